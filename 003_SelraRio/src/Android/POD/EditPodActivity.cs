@@ -1,0 +1,16 @@
+using SelraRio.Business.POD;
+using SelraRio.Model.POD;
+using Model;
+using System.Windows.Forms;
+
+namespace SelraRio.Android.POD
+{
+    public partial class EditPodActivity : DevExpress.XtraEditors.XtraForm
+    {
+        public EditPodActivity()
+        {
+            // Creates all eight buttons; their fields stay null until this runs.
+            InitializeComponent();
+        }
+    }
+}

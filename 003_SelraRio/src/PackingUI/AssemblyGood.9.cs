@@ -1,0 +1,321 @@
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPrinting;
+using FastColoredTextBoxNS;
+using General;
+using General.Extensions;
+using SelraRio.BusinessLogic;
+using SelraRio.BusinessLogic.Sale;
+using SelraRio.BusinessLogic.Settings;
+using SelraRio.BusinessLogic.Sharing;
+using SelraRio.BusinessLogic.Stock_Control;
+using SelraRio.BusinessLogic.System;
+using SelraRio.BusinessLogic.TechnologyAffairs;
+using SelraRio.BusinessLogic.FailureManagement;
+using SelraRio.BusinessLogic.System.Licence;
+using SelraRio.Communication;
+using SelraRio.Communication.USBCommunication;
+using SelraRio.Device;
+using SelraRio.Device.KHP;
+using SelraRio.Device.USB;
+using SelraRio.PackingUI.Misc;
+using SelraRio.PackingUI.Sale;
+using SelraRio.PackingUI.Settings;
+using SelraRio.PackingUI.Sharing;
+using SelraRio.PackingUI.Stock_Control;
+using SelraRio.PackingUI.System;
+using SelraRio.PackingUI.TechnologyAffairs;
+using SelraRio.PackingUI.FailureManagement;
+using SelraRio.PackingUI.System.Licence;
+using KDCReader;
+using Microsoft.Reporting.WinForms;
+using Model;
+using Model.Table;
+using Model.Table.Device;
+using Model.Table.GoodCode;
+using Model.Table.GoodManagement;
+using Model.Table.Package;
+using Model.Table.Sale;
+using Model.Table.Sale.Sales_Requests;
+using Model.Table.Stock_Control;
+using Model.Table.Stock_Control.QuickDoc;
+using Model.Table.Stock_Control.Sole_Identity;
+using Model.Table.System;
+using Model.Table.System.Interface;
+using Model.Table.System.Menu;
+using Model.Table.System.Warehouse;
+using Model.Table.Technology_Affairs;
+using Model.Table.Technology_Affairs.Sampling;
+using Model.View;
+using Model.View.FailureManagement;
+using Model.View.Sales.Invoice;
+using Model.View.Sales.Order;
+using Model.View.Sharing;
+using Model.View.System;
+using Model.View.Syndicate;
+using Model.View.TechnologyAffairs;
+using OpenNETCF.IO.Serial;
+using Sale;
+using SharedLibrary;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Advantech.Adam;
+using static SharedLibrary.HelpClass;
+using Timer = System.Windows.Forms.Timer;
+using Stimulsoft.Report;
+using Sharing.Stimul;
+using System.Data.Entity;
+namespace SelraRio.PackingUI
+{
+    public partial class AssemblyGood : XtraForm
+    {
+        private IContainer components;
+
+        private rdsTextBox txtBarcode;
+        private ToggleSwitch chkGetQty;
+        private rdsButton btnQuickNote;
+        public string GoodCode { get; set; }
+        public string Barcode { get; set; }
+
+        private List<ButtonPermission> lstButtonPermission;
+
+        private QuickNoteManager objQuickNote;
+
+        bool Action { get; set; }
+
+        private List<GoodCodeBOM> BOM = new List<GoodCodeBOM>();
+        private List<BOMForSerial> lstBomEx = new List<BOMForSerial>();
+        private bool AdminModeClose = false;
+        private bool ForceCloseForm = false;
+        private int AutoDocForBOM;
+
+        #region Events
+
+        /// <summary>
+        /// Close guard for the assembly form. A set ForceCloseForm skips every check. Any Cancel
+        /// left false lets the close go on, and a delete only runs after two Yes answers.
+        /// </summary>
+        private void AssemblyGood_FormClosing(object sender, FormClosingEventArgs e)
+
+        {
+            try
+            {
+                if (ForceCloseForm == true)
+                    return;
+                // The tolerance and missing-quantity checks run only when AutoDocForBOM is nonzero
+                // and the closing-message setting is on. The required-item check further down runs
+                // in every case.
+                if (AutoDocForBOM != 0
+                    && General.IsActiveShowGoodAssemblyFormClosingMessages == true)
+                {
+                    if (AdminModeClose == false)
+                    {
+                        // lstBomEx can hold several rows per GoodCodeID, as with separate serials
+                        // or batches, so the checks go per distinct good and not per row.
+                        var GoodCodeIDs = lstBomEx.GroupBy(x => x.GoodCodeID)
+                                                        .Select(x => x.Key);
+
+                        List<int> NotValidGoodCodeIDs = new List<int>();
+
+                        foreach (int GoodCodeID in GoodCodeIDs)
+                        {
+                            // Goods with nothing read are left out of the tolerance check. A good
+                            // is flagged only when it was partly scanned and its total stays below
+                            // the minimum. For example, rows reading 2 and 1 against a MinQty of 5
+                            // are flagged, and all zero is not.
+                            if (lstBomEx.Any(x => x.GoodCodeID == GoodCodeID && x.ReadedQty > 0))
+                            {
+                                decimal actReadedQty = lstBomEx.Where(x => x.GoodCodeID == GoodCodeID)
+                                                            .Sum(x => x.ReadedQty);
+
+                                // MinQty is taken from the first row of the group, so every row of
+                                // one good is expected to carry the same minimum.
+                                decimal iMinQty = lstBomEx.Where(x => x.GoodCodeID == GoodCodeID)
+                                                            .FirstOrDefault().MinQty;
+
+                                if (actReadedQty < iMinQty)
+                                    NotValidGoodCodeIDs.Add(GoodCodeID.ToInt32());
+
+                            }
+                        }
+
+                        // When goods fall below tolerance, the plain missing-quantity warning is
+                        // skipped and this stronger one is shown instead.
+                        if (NotValidGoodCodeIDs.Count > 0)
+                        {
+                            DialogResult message = rdsMessageBox.Show("مقدار برخی از آیتم ها کمتر از حداقل (حد پایین تلورانس) آن میباشد \nو با بستن فرم تمامی اسناد این آیتم ها حذف میگردد \nآیا از بستن فرم اطمینان دارید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation,
+                                                MessageBoxDefaultButton.Button1);
+                            if (message == System.Windows.Forms.DialogResult.No)
+                                e.Cancel = true;
+                            else
+                            {
+                                DialogResult message2 = rdsMessageBox.Show("آیا از حذف آیتم ها اطمینان دارید ؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation,
+                                MessageBoxDefaultButton.Button1);
+
+                                if (message2 == System.Windows.Forms.DialogResult.No)
+                                    e.Cancel = true;
+
+                                else
+                                {
+                                    // Every row of a flagged good is deleted, including rows that
+                                    // were read correctly.
+                                    var lstFullDeleteItem = lstBomEx.Where(m => NotValidGoodCodeIDs.Contains(m.GoodCodeID));
+
+                                    DeleleOnFormClosing(lstFullDeleteItem.ToList());
+                                }
+                            }
+                        }
+
+                        else if (lstBomEx.Any(x => x.ReadedQty <= 0))
+                        {
+                            DialogResult message = rdsMessageBox.Show("مقدار برخی از آیتم های BOM  وارد نشده است\n آیا از بستن فرم اطمینان دارید؟",
+                                       "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                            if (message == System.Windows.Forms.DialogResult.No)
+                                e.Cancel = true;
+                        }
+                    }
+
+                    else if (lstBomEx.Any(x => x.ReadedQty <= 0))
+                    {
+                        DialogResult message = rdsMessageBox.Show("مقدار برخی از آیتم های BOM  وارد نشده است\n آیا از بستن فرم اطمینان دارید؟",
+                                   "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        if (message == System.Windows.Forms.DialogResult.No)
+                            e.Cancel = true;
+                    }
+                }
+
+                // This runs even when an earlier answer has already set Cancel. A Yes here never
+                // clears it, but a confirmed delete would still run while the form stays open.
+                if (lstBomEx.Any(a => a.IsRequired == true && a.ReadedQty <= 0))
+                {
+                    DialogResult message3 = rdsMessageBox.Show("برخی از آیتم های اجباری وارد نشده اند \nو با بستن فرم تمامی آیتم ها حذف میگردد \nآیا از بستن فرم اطمینان دارید؟", "توجه", MessageBoxButtons.YesNo,
+                        MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    if (message3 == System.Windows.Forms.DialogResult.No)
+                    {
+                        e.Cancel = true;
+                        // The return stops further checks once the operator chooses to keep the
+                        // form open.
+                        return;
+                    }
+                    else
+                    {
+                        DialogResult message4 = rdsMessageBox.Show("آیا از حذف آیتم ها اطمینان دارید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation,
+                                                MessageBoxDefaultButton.Button1);
+
+                        if (message4 == System.Windows.Forms.DialogResult.No)
+                            e.Cancel = true;
+
+                        else
+                        {
+                            // Only rows with a quantity read have records to remove, so unread
+                            // rows are left out. This deletes all read items, not just the
+                            // required ones.
+                            var lstFullDeleteItem = lstBomEx.Where(w => w.ReadedQty > 0).ToList();
+
+                            DeleleOnFormClosing(lstFullDeleteItem);
+                        }
+                    }
+
+                }
+            }
+            catch (Exception o)
+            {
+                HandleException.GetError(o);
+            }
+        }
+
+        /// <summary>
+        /// Deletes by replaying each row's barcode through the normal scan path. Action is set to
+        /// false and the quantity prompt is turned off first so each replay removes without asking
+        /// for a quantity.
+        /// </summary>
+        void DeleleOnFormClosing(List<BOMForSerial> lstFullDeleteItem)
+        {
+            Action = false;
+            chkGetQty.IsOn = false;
+            foreach (BOMForSerial item in lstFullDeleteItem)
+            {
+                // A stuff item is addressed by GoodCode plus ChildID, and anything else by its
+                // batch or serial.
+                txtBarcode.Text = item.IsStuff == true ? (item.GoodCode + item.ChildID) : item.Batch_Serial;
+                // Validation is skipped so the delete is not blocked. A stuff row passes its full
+                // read quantity so the whole amount is removed in one pass, and a serial row
+                // passes 0.
+                KeyDownEvent(skipValidation: true, OneReadedValue:item.IsStuff == true? item.ReadedQty: 0);
+            }
+        }
+
+        private void btnQuickNote_Click(object sender, EventArgs e)
+        {
+
+            try
+            {
+
+                // The permission is checked before the list opens, so a denied user never sees the
+                // saved notes.
+                if (General.Instance.GetButtonPermission(lstButtonPermission, "btnQuickNote") == false)
+                {
+                    rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning,
+                                               MessageBoxDefaultButton.Button1);
+                    return;
+                }
+                using (QuickNoteList frm = new QuickNoteList())
+                {
+                    frm.ShowDialog();
+                    if (frm.DialogResult == DialogResult.Yes)
+                    {
+                        // The form is disabled while barcodes are applied so operator input cannot
+                        // interleave with the batch. The finally block re-enables it even after an
+                        // exception.
+                        this.Enabled = false;
+                        foreach (var note in frm.Barcodes)
+                        {
+                            txtBarcode.Text = note.Barcode;
+                            // Each note goes through the same Enter handler as a manual scan, so
+                            // it gets the same validation and quantity handling.
+                            txtBarcode_KeyDown(txtBarcode, new KeyEventArgs(Keys.Enter));
+                            // The box is cleared so the next note does not inherit this text.
+                            txtBarcode.Text = "";
+                            // A note is marked used or removed right after its scan. If a later
+                            // note throws, the earlier ones have already been consumed.
+                            if (note.IsDeleteBarcodeAfterUse)
+                            {
+                                objQuickNote.RemoveStateQuickNote(note.ID);
+                            }
+                            else
+                            { 
+                                objQuickNote.UseStateQuickNote(note.ID);
+                            }
+                        }
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+
+                HandleException.GetError(ex);
+            }
+            finally
+            {
+                this.Enabled = true;
+            }
+        }
+
+        #endregion
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

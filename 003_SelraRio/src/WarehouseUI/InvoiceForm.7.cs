@@ -1,0 +1,57 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.Utils;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using Model.Table.Invoice;
+using DevExpress.Utils.Extensions;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+using System.Data.Common;
+using CWinCEFarsi.Tools;
+using DevExpress.XtraBars;
+using DevExpress.XtraPrinting.Preview;
+using SelraRio.Utility;
+using SelraRio.WarehouseLogic;
+using Logic.Table;
+using Logic.Validation;
+using Model.Code;
+using Model.Table;
+using Model.Table.Invoice.Item;
+using Model.ViewModel.Invoice;
+using Model.ViewModel.Invoice.Item;
+using rdsControls;
+using PrinorioPOCFinalApp;
+using static Model.Enum.Enums;
+using System.Runtime.Serialization.Formatters.Binary;
+using DevExpress.Data.Filtering;
+using DevExpress.XtraEditors.Repository;
+using System.Runtime.Serialization.Json;
+using DevExpress.XtraGrid.Views.Layout;
+using Welrizo.SDSDataDealer;
+using Model.ViewModel;
+using Logic;
+using DevExpress.Utils.Helpers;
+
+namespace SelraRio.WarehouseUI
+{
+    public partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
+    {
+
+        /// <summary>
+        /// Display state of the picture panel for the selected goods on this form. Normal is the
+        /// first member, so it is the default value of an unset field of this type. The enum is
+        /// private, so its values are only used within InvoiceForm.
+        /// </summary>
+        private enum PicOfGoodInfoState
+        {
+            Normal,
+            Minimize,
+            Maximize,
+        };
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace SelraRio.WarehouseUI
+{
+    public partial class StuffWarehouseMobility : DevExpress.XtraEditors.XtraForm
+    {
+    }
+}

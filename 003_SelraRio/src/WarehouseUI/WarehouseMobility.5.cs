@@ -1,0 +1,5 @@
+namespace SelraRio.WarehouseUI {
+    public partial class WarehouseMobility : DevExpress.XtraBars.Ribbon.RibbonForm
+    {
+    }
+}

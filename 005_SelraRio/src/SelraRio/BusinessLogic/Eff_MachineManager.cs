@@ -1,0 +1,12 @@
+using SelraRio.DataAccess;
+using Model;
+
+namespace SelraRio.BusinessLogic
+{
+    public class Eff_MachineManager
+    {
+        public Eff_MachineManager()
+        {
+        }
+    }
+}

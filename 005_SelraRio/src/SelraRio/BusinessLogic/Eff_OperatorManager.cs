@@ -1,0 +1,14 @@
+using SelraRio.DataAccess;
+using Model;
+using SharedLibrary;
+using System.Windows.Forms;
+
+namespace SelraRio.BusinessLogic
+{
+    public class Eff_OperatorManager
+    {
+        public Eff_OperatorManager()
+        {
+        }
+    }
+}

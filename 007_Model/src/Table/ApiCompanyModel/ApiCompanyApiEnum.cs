@@ -1,0 +1,93 @@
+using SharedLibrary.Enum;
+using SharedLibrary.Enum.Api.ElementClassApi;
+
+namespace Model.Table.ApiCompanyModel
+{
+    /// <summary>
+    /// Explicit values 1 and 2, so 0 is neither group.
+    /// </summary>
+    public enum ApiMethodGroup
+    {
+        Doc=1,
+        Other=2
+    }
+    public enum HamkaranMethod
+    {
+        RegisterPart =1,
+        RegisterVoucher = 2,
+        GenerateParty = 3,
+        GeneratePartyDl = 4,
+        InsertInventoryVoucher_V2=5,
+        InsertInventoryVoucher_Hamkaran = 6,
+    }
+    public enum NornevelMethod
+    {
+        GetAllProductInfo = 1,
+        GetAllCustomerInfo = 2,
+        InsertInventoryReceipt = 3,
+        InsertInventoryDelivery = 4,
+        InsertInvoiceInventoryDelivery=5
+
+    }
+    public enum NornevelRdMethod
+    {
+        /// <summary>
+        /// Starts at 100 to keep these values apart from NornevelMethod.
+        /// </summary>
+        GetAllProductInfo = 100,
+        GetAllCustomerInfo = 101,
+        InsertInventoryReceipt = 102,
+        InsertInventoryDelivery = 103,
+        InsertInvoiceInventoryDelivery = 104,
+        InsertInventoryTransport = 105,
+
+    }
+    public enum NegashtMethod
+    {
+        AddWarehouseTransaction = 1,
+        GetWarehouseList = 2
+    }
+
+    /// <summary>
+    /// Implicit values from 1 give item_getitems=1 up to invoice_save=5. Inserting or reordering
+    /// members changes stored IDs.
+    /// </summary>
+    public enum HesabfaMethod
+    {
+        item_getitems = 1,
+        invoice_getinvoices,
+        contact_getcontacts,
+        invoice_SaveWarehouseReceipt,
+        invoice_save
+
+    }
+    /// <summary>
+    /// Implicit values run from InitializeResid=1 to ApproveMovement=11. Only append new members at
+    /// the end.
+    /// </summary>
+    public enum TadbirMethod
+    {
+        InitializeResid = 1,
+        GetCustomerInfo,
+        ListGoodCodeWithLevel,
+        ApproveResid,
+        InitializeHavale,
+        ApproveHavale,
+        GetAllPermission,
+        InitializeBargasht,
+        ApproveBargasht,
+        InitializeMovement,
+        ApproveMovement
+    }
+    public enum Vasta_PridaTixMethod
+    {
+        SaveInventoryDocument =1,
+        Confirmation=2,
+    }
+    public enum SevenProMethod
+    {
+        GetAllParts=1,
+        GetProviders=2,
+        SetDraftComplete=3
+    }
+}

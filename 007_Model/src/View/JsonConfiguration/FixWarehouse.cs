@@ -1,0 +1,10 @@
+namespace Model.View.JsonConfiguration
+{
+    /// <summary>
+    /// Fixed warehouse setting: whether a default quantity is turned on.
+    /// </summary>
+    public class FixWarehouse
+    {
+        public bool IsActiveDefualtQty { get; set; }
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+
+namespace Datasource
+{
+    /// <summary>
+    /// Same row layout as the other factory models, without the ProductGroup and Brand columns.
+    /// Unset strings stay null and unset numbers stay 0.
+    /// </summary>
+    public class WelleNixReportDataSource
+    {
+        public int ID { get; set; }
+        public string Serial { get; set; }
+        public string SubSerial { get; set; }
+        public string GoodCode { get; set; }
+        public string ProductDate { get; set; }
+        public string Number { get; set; }
+
+        public string RequestQty { get; set; }
+        public string MachineNo { get; set; }
+        public string MachineNumber { get; set; }
+        public string PackingUser { get; set; }
+        /// <summary>
+        /// This is a DateTime on the row, but Verified.CreateDateTime is a string, so the two
+        /// differ in type and formatting.
+        /// </summary>
+        public DateTime CreateDateTime { get; set; }
+        public int RecordCount { get; set; }
+        public string Surface { get; set; }
+        public string DocNo { get; set; }
+        public string DocDate { get; set; }
+        public string DocType { get; set; }
+        public int DocAction { get; set; }
+        public string WarehouseInOutID { get; set; }
+        /// <summary>
+        /// Weights and their difference are doubles, while quantities and counts are kept as text.
+        /// </summary>
+        public double SumNetWeight { get; set; }
+        public double SumGrossWeight { get; set; }
+        public string PermissionNo { get; set; }
+        public string PermissionDate { get; set; }
+        public string Store { get; set; }
+        public string StoreKeeper { get; set; }
+        public string Driver { get; set; }
+        public string DriverMobile { get; set; }
+        public string Barname { get; set; }
+        public string CarryMachine { get; set; }
+        public double DifferenceNetWeight { get; set; }
+        public string FromTo { get; set; }
+        public string Address { get; set; }
+        public string DocDescription { get; set; }
+        public string MinDocNo { get; set; }
+        public string MaxDocNo { get; set; }
+        /// <summary>
+        /// These are int range bounds, but DocDate, FromDate and ToDate are strings, so comparing
+        /// them needs a conversion.
+        /// </summary>
+        public int MinDocDate { get; set; }
+        public int MaxDocDate { get; set; }
+        public string DocName { get; set; }
+        public string FromDate { get; set; }
+        public string ToDate { get; set; }
+        public string RequestDate { get; set; }
+        public string ReceiptCount { get; set; }
+        public string FirdtCount { get; set; }
+        public string DraftCount { get; set; }
+        public string Shift { get; set; }
+        public string ShiftSupervisor { get; set; }
+        public string ShiftPersonnel { get; set; }
+        public string UnitName { get; set; }
+        public string UnitEng { get; set; }
+        public string Model { get; set; }
+        public string Size { get; set; }
+        public string Length { get; set; }
+        public string Width { get; set; }
+        public string Comment { get; set; }
+
+
+
+
+
+
+        /// <summary>
+        /// Verification record keyed by Serial and GoodsID. No row property points to it, so it is
+        /// filled separately.
+        /// </summary>
+        public class Verified
+        {
+            public bool IsVerified { get; set; }
+            public string Comment { get; set; }
+            public string SolarDateTime { get; set; }
+            public string CreateDateTime { get; set; }
+            public string FirstName { get; set; }
+            public string LastName { get; set; }
+            public string Serial { get; set; }
+            public string GoodsID { get; set; }
+        }
+    }
+}

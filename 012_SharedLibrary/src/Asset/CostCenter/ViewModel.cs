@@ -1,0 +1,12 @@
+namespace SharedLibrary.Asset.CostCenter
+{
+    /// <summary>
+    /// Cost center with its code and display name.
+    /// </summary>
+    public class ViewModel
+    {
+        public int ID { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+}

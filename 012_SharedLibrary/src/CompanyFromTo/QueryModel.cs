@@ -1,0 +1,9 @@
+namespace SharedLibrary.CompanyFromTo
+{
+    /// <summary>
+    /// No fields.
+    /// </summary>
+    public class QueryModel
+    {
+    }
+}

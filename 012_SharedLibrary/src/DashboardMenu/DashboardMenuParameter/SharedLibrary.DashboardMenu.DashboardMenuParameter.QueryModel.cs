@@ -1,0 +1,7 @@
+namespace SharedLibrary.DashboardMenu.DashboardMenuParameter
+{
+    public class QueryModel
+    {
+        public int ID { get; set; }
+    }
+}

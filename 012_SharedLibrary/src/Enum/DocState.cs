@@ -1,0 +1,16 @@
+using System;
+
+
+namespace SharedLibrary.Enum
+{
+    /// <summary>
+    /// Action done on a document. Values start at 1.
+    /// </summary>
+    public enum DocState
+    {
+        New = 1,
+        Edit = 2,
+        Delete = 3,
+       RePrint=4
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+
+
+namespace SharedLibrary.Enum
+{
+    /// <summary>
+    /// Form kinds. Values start at 1.
+    /// </summary>
+    public enum FormType
+    {
+        Packing = 1,
+        Permission = 2,
+        GoodCode = 3,
+        WIO_Divide = 4,
+        Types = 5
+    }
+
+    /// <summary>
+    /// Subject area of a form. Values start at 1.
+    /// </summary>
+    public enum FormTypeSubject
+    {
+        Warehouse=1,
+        ColorSystem=2,
+        StuffWarehouse=3
+    }
+}

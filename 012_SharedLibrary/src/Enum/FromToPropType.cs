@@ -1,0 +1,15 @@
+using System;
+
+namespace SharedLibrary.Enum
+{
+    /// <summary>
+    /// Kind of contact value held by a FromToItem.
+    /// </summary>
+    public enum FromToPropType
+    {
+        Address = 1,
+        Email = 2,
+        PhoneNumber = 3,
+        Mobile = 4
+    }
+}

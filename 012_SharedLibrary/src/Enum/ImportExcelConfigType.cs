@@ -1,0 +1,19 @@
+namespace SharedLibrary.Enum
+{
+    /// <summary>
+    /// Values start at 1, so default(ImportExcelConfigType) is 0, which names no member.
+    /// </summary>
+    public enum ImportExcelConfigType
+    {
+        NormalHav = 1,
+        /// <summary>
+        /// روان
+        /// </summary>
+        MovHav = 2,
+        StuffNormalHav = 3,
+        StuffMovHav = 4,
+        Receipt = 5,
+        Produce = 6,
+        ImportAsset = 7,
+    }
+}

@@ -1,0 +1,15 @@
+namespace SharedLibrary.Enum
+{
+    public enum InvoiceTypeItems
+    {
+        /// <summary>
+        /// None is -1, so BasedInPreInvoice gets 0, PreInvoice 1, up to PurchaseInvoice 4.
+        /// </summary>
+        None = -1,
+        BasedInPreInvoice,
+        PreInvoice,
+        Invoice,
+        ReturnInvoice,
+        PurchaseInvoice,
+    }
+}

@@ -1,0 +1,9 @@
+namespace SharedLibrary.FormSubject
+{
+    /// <summary>
+    /// No fields.
+    /// </summary>
+    public class SaveModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SharedLibrary.FromToArea
+{
+	/// <summary>
+	/// Has no members; a request built from it carries no criteria.
+	/// </summary>
+	public class QueryModel
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace SharedLibrary.FromToXRole
+{
+    /// <summary>
+    /// No fields.
+    /// </summary>
+    public class QueryModel
+    {
+    }
+}

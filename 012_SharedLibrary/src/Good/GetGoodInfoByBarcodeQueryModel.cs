@@ -1,0 +1,8 @@
+namespace SharedLibrary.Good
+{
+    public class GetGoodInfoByBarcodeQueryModel
+    {
+        public string Barcode { get; set; }
+        public int? PeriodID { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SharedLibrary.Good
+{
+    /// <summary>
+    /// The class has no members, so an instance carries no data.
+    /// </summary>
+    public class GoodInfoModels
+    {
+    }
+}

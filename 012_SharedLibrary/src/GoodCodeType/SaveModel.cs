@@ -1,0 +1,9 @@
+namespace SharedLibrary.GoodCodeType
+{
+    /// <summary>
+    /// No fields.
+    /// </summary>
+    public class SaveModel
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace SharedLibrary.ISExistOfOneSerialModel
+{
+    /// <summary>
+    /// Carries the good whose single serial is checked for existence.
+    /// </summary>
+    public class ISExistOfOneSerialModel
+    {
+        public int GoodID { get; set; }
+    }
+}

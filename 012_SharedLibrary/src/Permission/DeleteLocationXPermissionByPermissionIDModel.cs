@@ -1,0 +1,10 @@
+namespace SharedLibrary.Permission
+{
+    /// <summary>
+    /// Identifies the permission whose location links are deleted.
+    /// </summary>
+    public class DeleteLocationXPermissionByPermissionIDModel
+    {
+        public int PermissionID { get; set; }
+    }
+}

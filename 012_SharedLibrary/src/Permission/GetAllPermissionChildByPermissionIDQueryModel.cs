@@ -1,0 +1,10 @@
+namespace SharedLibrary.Permission
+{
+    /// <summary>
+    /// Identifies the base permission whose children are listed.
+    /// </summary>
+    public class GetAllPermissionChildByPermissionIDQueryModel
+    {
+        public int BasePermissionID { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace SharedLibrary.Permission
+{
+    /// <summary>
+    /// Identifies the permission whose draft info is read.
+    /// </summary>
+    public class GetPermissiondDraftInfoByPermissionIDQueryModel
+    {
+        public int PermissionID { get; set; }
+    }
+}

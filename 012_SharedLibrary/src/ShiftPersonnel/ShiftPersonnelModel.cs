@@ -1,0 +1,9 @@
+namespace SharedLibrary.ShiftPersonnel
+{
+    /// <summary>
+    /// Carries no data.
+    /// </summary>
+    public class ShiftPersonnelModel
+    {
+    }
+}
