@@ -1,0 +1,745 @@
+// Stand-in for DevExpress (XtraGrid): only the members SelraRio calls.
+// ColumnView holds the data logic: the rows of the grid's DataSource (filtered and sorted), the focused row,
+// the selection and cell values; it draws them through the DataGridView of its GridControl.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public abstract class BaseView : Component, ISupportInitialize
+    {
+        GridControl grid;
+        public GridControl GridControl
+        {
+            get => grid;
+            set { if (grid == value) return; grid = value; if (value != null && !value.ViewCollection.Contains(this)) value.ViewCollection.Add(this); OnGridChanged(); }
+        }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public string ViewCaption { get; set; }
+        public bool IsDisposing => false;
+        public BaseView ParentView => null;
+        public virtual int RowCount => 0;
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+        public virtual void BeginUpdate() { }
+        public virtual void EndUpdate() { }
+        public virtual void RefreshData() { }
+        public virtual void LayoutChanged() { }
+        public void Invalidate() => grid?.Grid.Invalidate();
+        public void Focus() => grid?.Grid.Focus();
+        public bool IsFocusedView => true;
+        public BorderStyles BorderStyle { get; set; }
+        public event KeyEventHandler KeyDown;
+        public event KeyPressEventHandler KeyPress;
+        public event MouseEventHandler MouseDown, MouseUp, MouseMove;
+        public event EventHandler Click, DoubleClick, Layout, GotFocus, LostFocus;
+        public event PrintInitializeEventHandler PrintInitialize;
+        internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        internal void RaiseMouse(int kind, MouseEventArgs e)
+        {
+            var dx = new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            if (kind == 0) MouseDown?.Invoke(this, dx); else if (kind == 1) MouseUp?.Invoke(this, dx);
+            else if (kind == 2) Click?.Invoke(this, dx); else DoubleClick?.Invoke(this, dx);
+        }
+        internal void RaiseLayout() => Layout?.Invoke(this, EventArgs.Empty);
+        protected virtual void OnGridChanged() { }
+        public void SaveLayoutToXml(string path) { }
+        public void SaveLayoutToXml(System.IO.Stream stream) { }
+        public void RestoreLayoutFromXml(string path) { }
+        public void RestoreLayoutFromXml(System.IO.Stream stream) { }
+        public void SaveLayoutToRegistry(string path) { }
+        public void RestoreLayoutFromRegistry(string path) { }
+        public void SaveLayoutToStream(System.IO.Stream stream) { }
+        public void RestoreLayoutFromStream(System.IO.Stream stream) { }
+    }
+
+    public class ColumnView : BaseView
+    {
+        IList rows = new ArrayList();
+        DataView ownView;             // the rows when the source is a table (live: follows the table)
+        IBindingList watched;
+        bool dirty = true, syncing, columnsDirty = true;
+        int focused = GridControl.InvalidRowHandle, updateCount;
+        object focusedObject;
+        GridColumn focusedColumn;
+        readonly HashSet<int> selected = new HashSet<int>();
+        readonly Dictionary<(object, GridColumn), object> unbound = new Dictionary<(object, GridColumn), object>();
+        string activeFilter = "", findText = "";
+
+        public ColumnView() { Columns = new GridColumnCollection(this); SortInfo = new GridColumnSortInfoCollection(this); }
+        public ColumnView(GridControl grid) : this() { GridControl = grid; }
+
+        public GridColumnCollection Columns { get; }
+        public GridColumnSortInfoCollection SortInfo { get; }
+        public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
+        public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex));
+        public GridColumnReadOnlyCollection GroupedColumns => new GridColumnReadOnlyCollection(Enumerable.Empty<GridColumn>());
+        public int GroupCount => 0;
+        public bool ActiveFilterEnabled { get; set; } = true;
+        public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; DataChanged(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
+        public Data.Filtering.CriteriaOperator ActiveFilterCriteria
+        {
+            get => string.IsNullOrEmpty(activeFilter) ? null : Data.Filtering.CriteriaOperator.Parse(activeFilter);
+            set => ActiveFilterString = value?.ToString() ?? "";
+        }
+        public ViewFilter ActiveFilter => new ViewFilter(this);
+        public string FindFilterText => findText;
+        public bool IsEditing => GridControl?.Grid.IsCurrentCellInEditMode ?? false;
+        public XtraEditors.BaseEdit ActiveEditor => null;
+        public object EditingValue { get => GridControl?.Grid.EditingControl?.Text; set { if (GridControl?.Grid.EditingControl != null) GridControl.Grid.EditingControl.Text = value?.ToString(); } }
+        public string NewItemRowText { get; set; }
+        public int TopRowIndex { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public List<object> MRUFiltersInfo { get; } = new List<object>();
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public event CellValueChangedEventHandler CellValueChanged, CellValueChanging;
+        public event SelectionChangedEventHandler SelectionChanged;
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event EventHandler ColumnFilterChanged, DataSourceChanged, ShownEditor, HiddenEditor, ColumnWidthChanged;
+        public event CancelEventHandler ShowingEditor;
+        public event XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
+        public event ValidateRowEventHandler ValidateRow;
+        public event InvalidRowExceptionEventHandler InvalidRowException;
+        public event Views.Grid.InitNewRowEventHandler InitNewRow;
+
+        // ----- data -------------------------------------------------------------------------------------
+        internal IList Rows { get { Ensure(); return rows; } }
+        object Source => GridControl?.DataSource;
+
+        internal void OnDataSourceChanged()
+        {
+            if (GridControl == null || GridControl.MainView != this && GridControl.MainView != null) { dirty = true; return; }
+            if (GridControl.Initializing) { dirty = true; return; }
+            if (Columns.Count == 0) PopulateColumns();
+            DataChanged();
+            DataSourceChanged?.Invoke(this, EventArgs.Empty);
+        }
+        protected override void OnGridChanged() { dirty = true; columnsDirty = true; }
+        internal void ColumnsChanged() { columnsDirty = true; if (updateCount == 0) Sync(); }
+        void DataChanged() { dirty = true; if (updateCount == 0) Sync(); }
+
+        static IList ResolveList(object source, string member)
+        {
+            if (source == null) return null;
+            if (source is BindingSource bs) return bs.List;
+            if (source is DataSet ds) return string.IsNullOrEmpty(member) ? (ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : null) : ds.Tables[member]?.DefaultView;
+            if (source is IListSource ls) return ls.GetList();
+            if (source is IList l) return l;
+            if (source is IEnumerable e) { var a = new ArrayList(); foreach (var o in e) a.Add(o); return a; }
+            return null;
+        }
+
+        void Ensure()
+        {
+            if (!dirty) return;
+            dirty = false;
+            if (watched != null) watched.ListChanged -= OnListChanged;
+            watched = null; ownView = null; unbound.Clear();
+            var list = ResolveList(Source, GridControl?.DataMember);
+            string filter = ActiveFilterEnabled ? ToRowFilter(activeFilter) : "", find = FindFilter(), sort = SortString();
+            if (list is DataView dv)
+            {
+                string combined = string.Join(" AND ", new[] { dv.RowFilter, filter, find }.Where(s => !string.IsNullOrEmpty(s)).Select(s => "(" + s + ")"));
+                if (combined == (string.IsNullOrEmpty(dv.RowFilter) ? "" : "(" + dv.RowFilter + ")") && sort.Length == 0) ownView = dv;
+                else
+                {
+                    try { ownView = new DataView(dv.Table, combined, sort.Length > 0 ? sort : dv.Sort, dv.RowStateFilter); }
+                    catch (Exception) { ownView = new DataView(dv.Table, dv.RowFilter, sort.Length > 0 ? sort : dv.Sort, dv.RowStateFilter); }
+                }
+                rows = ownView; watched = ownView;
+            }
+            else if (list != null)
+            {
+                IEnumerable<object> items = list.Cast<object>();
+                if (findText.Length > 0) items = items.Where(r => VisibleColumns.Any(c => (GetDisplayText(r, c) ?? "").IndexOf(findText, StringComparison.OrdinalIgnoreCase) >= 0));
+                var keys = Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex).ToList();
+                if (keys.Count > 0)
+                {
+                    IOrderedEnumerable<object> o = null;
+                    foreach (var k in keys)
+                    {
+                        Func<object, object> key = r => GetValue(r, k) is IComparable c ? c : null;
+                        var cmp = Comparer<object>.Create((a, b) => a == null ? (b == null ? 0 : -1) : b == null ? 1 : ((IComparable)a).CompareTo(b));
+                        o = o == null ? (k.SortOrder == ColumnSortOrder.Ascending ? items.OrderBy(key, cmp) : items.OrderByDescending(key, cmp))
+                                      : (k.SortOrder == ColumnSortOrder.Ascending ? o.ThenBy(key, cmp) : o.ThenByDescending(key, cmp));
+                    }
+                    items = o;
+                }
+                rows = findText.Length > 0 || keys.Count > 0 ? new ArrayList(items.ToList()) : list;
+                watched = list as IBindingList;
+            }
+            else rows = new ArrayList();
+            if (watched != null) watched.ListChanged += OnListChanged;
+            selected.RemoveWhere(h => h >= rows.Count);
+            UpdateFocus(rows.Count == 0 ? GridControl.InvalidRowHandle : focused < 0 || focused >= rows.Count ? 0 : focused, true);
+        }
+
+        void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (syncing) return;
+            if (ReferenceEquals(rows, watched)) { if (e.ListChangedType == ListChangedType.Reset) unbound.Clear(); } else dirty = true;
+            if (e.ListChangedType == ListChangedType.ItemChanged && GridControl?.Grid != null && e.NewIndex >= 0 && e.NewIndex < GridControl.Grid.RowCount) { GridControl.Grid.InvalidateRow(e.NewIndex); return; }
+            if (updateCount == 0) Sync();
+        }
+
+        string SortString()
+        {
+            var keys = Columns.Where(c => c.SortOrder != ColumnSortOrder.None && !string.IsNullOrEmpty(c.FieldName)).OrderBy(c => c.SortIndex);
+            var table = ResolveList(Source, GridControl?.DataMember) is DataView dv ? dv.Table : null;
+            return string.Join(", ", keys.Where(c => table == null || table.Columns.Contains(c.FieldName)).Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")));
+        }
+
+        string FindFilter()
+        {
+            if (findText.Length == 0) return "";
+            var table = ResolveList(Source, GridControl?.DataMember) is DataView dv ? dv.Table : null;
+            if (table == null) return "";
+            string t = findText.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+            var parts = VisibleColumns.Where(c => table.Columns.Contains(c.FieldName)).Select(c => "CONVERT([" + c.FieldName + "], 'System.String') LIKE '%" + t + "%'").ToList();
+            return parts.Count == 0 ? "" : string.Join(" OR ", parts);
+        }
+
+        /// <summary>Turns the criteria language of the filters into a DataView RowFilter.</summary>
+        internal static string ToRowFilter(string criteria)
+        {
+            if (string.IsNullOrWhiteSpace(criteria)) return "";
+            string s = criteria;
+            s = Regex.Replace(s, @"Contains\((\[[^\]]+\]),\s*'((?:[^']|'')*)'\)", "$1 LIKE '%$2%'", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"StartsWith\((\[[^\]]+\]),\s*'((?:[^']|'')*)'\)", "$1 LIKE '$2%'", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"EndsWith\((\[[^\]]+\]),\s*'((?:[^']|'')*)'\)", "$1 LIKE '%$2'", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"IsNullOrEmpty\((\[[^\]]+\])\)", "ISNULL(CONVERT($1, 'System.String'), '') = ''", RegexOptions.IgnoreCase);
+            s = Regex.Replace(s, @"#(\d{4}-\d{2}-\d{2}[^#]*)#", "#$1#");
+            s = Regex.Replace(s, @"\b(\d+)(m|L|u|s|ul)\b", "$1");
+            s = s.Replace("==", "=").Replace("&&", " AND ").Replace("||", " OR ").Replace("!=", "<>");
+            return s;
+        }
+
+        internal object GetValue(object row, GridColumn col)
+        {
+            if (row == null || col == null) return null;
+            string f = col.FieldName;
+            if (col.UnboundType == UnboundColumnType.Bound && !string.IsNullOrEmpty(f))
+            {
+                if (row is DataRowView drv) { if (drv.Row.Table.Columns.Contains(f)) return drv.Row.RowState == DataRowState.Deleted ? null : drv.Row[f]; }
+                else if (row is DataRow dr) { if (dr.Table.Columns.Contains(f)) return dr[f]; }
+                else { var p = TypeDescriptor.GetProperties(row).Find(f, true); if (p != null) return p.GetValue(row); }
+            }
+            if (unbound.TryGetValue((row, col), out var v)) return v;
+            if (CustomUnboundColumnData != null)
+            {
+                var e = new CustomColumnDataEventArgs(col, ListSourceIndex(row), null, true, row);
+                CustomUnboundColumnData(this, e);
+                return e.Value;
+            }
+            return null;
+        }
+        void SetValue(object row, GridColumn col, object value)
+        {
+            if (row == null || col == null) return;
+            string f = col.FieldName;
+            if (col.UnboundType == UnboundColumnType.Bound && !string.IsNullOrEmpty(f))
+            {
+                DataRow dr = (row as DataRowView)?.Row ?? row as DataRow;
+                if (dr != null && dr.Table.Columns.Contains(f))
+                {
+                    var t = dr.Table.Columns[f].DataType;
+                    if (value == null || value is string s && s.Length == 0 && t != typeof(string)) value = DBNull.Value;
+                    else if (!(value is DBNull) && !t.IsInstanceOfType(value)) { try { value = Convert.ChangeType(value, t); } catch (Exception) { } }
+                    dr[f] = value; return;
+                }
+                if (dr == null)
+                {
+                    var p = TypeDescriptor.GetProperties(row).Find(f, true);
+                    if (p != null && !p.IsReadOnly)
+                    {
+                        var t = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+                        if (value is DBNull) value = null;
+                        if (value != null && !t.IsInstanceOfType(value)) { try { value = t.IsEnum ? Enum.ToObject(t, value) : Convert.ChangeType(value, t); } catch (Exception) { } }
+                        p.SetValue(row, value); return;
+                    }
+                }
+            }
+            unbound[(row, col)] = value;
+            CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(col, ListSourceIndex(row), value, false, row));
+        }
+        int ListSourceIndex(object row)
+        {
+            if (row is DataRowView drv) return drv.Row.Table.Rows.IndexOf(drv.Row);
+            return ResolveList(Source, GridControl?.DataMember)?.IndexOf(row) ?? -1;
+        }
+        internal Type FieldType(GridColumn col)
+        {
+            if (col.UnboundType != UnboundColumnType.Bound) return col.UnboundDataType ?? UnboundTypeOf(col.UnboundType);
+            var list = ResolveList(Source, GridControl?.DataMember);
+            if (list is DataView dv) return dv.Table.Columns.Contains(col.FieldName) ? dv.Table.Columns[col.FieldName].DataType : typeof(object);
+            if (list is ITypedList tl) return tl.GetItemProperties(null).Find(col.FieldName ?? "", true)?.PropertyType ?? typeof(object);
+            var p = list == null ? null : ListBindingHelper.GetListItemProperties(list).Find(col.FieldName ?? "", true);
+            return p == null ? typeof(object) : Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
+        }
+        static Type UnboundTypeOf(UnboundColumnType t) => t == UnboundColumnType.Boolean ? typeof(bool) : t == UnboundColumnType.DateTime ? typeof(DateTime)
+            : t == UnboundColumnType.Decimal ? typeof(decimal) : t == UnboundColumnType.Integer ? typeof(int) : t == UnboundColumnType.String ? typeof(string) : typeof(object);
+
+        internal string GetDisplayText(object row, GridColumn col)
+        {
+            var v = GetValue(row, col);
+            string text = col.DisplayFormat.GetDisplayText(v);
+            if (col.ColumnEdit != null) { try { text = col.ColumnEdit.GetDisplayText(v); } catch (Exception) { } }
+            if (CustomColumnDisplayText != null)
+            {
+                var e = new CustomColumnDisplayTextEventArgs(col, v, text, IndexOfRow(row));
+                CustomColumnDisplayText(this, e); text = e.DisplayText;
+            }
+            return text;
+        }
+        int IndexOfRow(object row) { var r = Rows; for (int i = 0; i < r.Count; i++) if (ReferenceEquals(r[i], row)) return i; return GridControl.InvalidRowHandle; }
+
+        // ----- rows by handle -----------------------------------------------------------------------------
+        public override int RowCount => Rows.Count;
+        public int DataRowCount => Rows.Count;
+        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < Rows.Count;
+        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
+        public bool IsGroupRow(int rowHandle) => false;
+        public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
+        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
+        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null;
+        public DataRow GetDataRow(int rowHandle) { var r = GetRow(rowHandle); return (r as DataRowView)?.Row ?? r as DataRow; }
+        public object GetFocusedRow() => GetRow(focused);
+        public DataRow GetFocusedDataRow() => GetDataRow(focused);
+        public object FocusedRowObject => GetRow(focused);
+        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? ListSourceIndex(Rows[rowHandle]) : -1;
+        public int GetRowHandle(int dataSourceIndex)
+        {
+            var list = ResolveList(Source, GridControl?.DataMember);
+            if (list == null || dataSourceIndex < 0) return GridControl.InvalidRowHandle;
+            object target = list is DataView dv ? (dataSourceIndex < dv.Table.Rows.Count ? dv.Table.Rows[dataSourceIndex] : null) : dataSourceIndex < list.Count ? list[dataSourceIndex] : null;
+            var r = Rows;
+            for (int i = 0; i < r.Count; i++) if (ReferenceEquals(r[i] is DataRowView d ? d.Row : r[i], target)) return i;
+            return GridControl.InvalidRowHandle;
+        }
+        public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle;
+        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
+        public int GetChildRowCount(int rowHandle) => 0;
+        public int GetChildRowHandle(int rowHandle, int childIndex) => GridControl.InvalidRowHandle;
+        public int GetParentRowHandle(int rowHandle) => GridControl.InvalidRowHandle;
+        public string GetGroupRowDisplayText(int rowHandle) => "";
+        public object GetGroupRowValue(int rowHandle) => null;
+        public int LocateByValue(string fieldName, object value, params object[] args) => LocateByValue(0, Columns.ColumnByFieldName(fieldName), value);
+        public int LocateByValue(int startRowHandle, GridColumn column, object value)
+        {
+            if (column == null) return GridControl.InvalidRowHandle;
+            for (int i = Math.Max(0, startRowHandle); i < Rows.Count; i++) if (Same(GetValue(Rows[i], column), value)) return i;
+            return GridControl.InvalidRowHandle;
+        }
+        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
+        {
+            for (int i = Math.Max(0, startRowHandle); i < Rows.Count; i++) if (GetDisplayText(Rows[i], column) == text) return i;
+            return GridControl.InvalidRowHandle;
+        }
+        static bool Same(object a, object b)
+        {
+            if (a is DBNull) a = null; if (b is DBNull) b = null;
+            if (a == null || b == null) return a == null && b == null;
+            if (a.Equals(b)) return true;
+            try { if (a is IConvertible && b is IConvertible && !(a is string) && !(b is string)) return Convert.ToDecimal(a) == Convert.ToDecimal(b); } catch (Exception) { }
+            return a.ToString() == b.ToString();
+        }
+
+        GridColumn Col(string fieldName) => Columns.ColumnByFieldName(fieldName) ?? Columns.Ghost(fieldName);
+        public object GetRowCellValue(int rowHandle, string fieldName) => GetRowCellValue(rowHandle, Col(fieldName));
+        public object GetRowCellValue(int rowHandle, GridColumn column) => rowHandle == GridControl.NewItemRowHandle && pendingNew != null ? GetValue(pendingNew, column) : IsValidRowHandle(rowHandle) ? GetValue(Rows[rowHandle], column) : null;
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Col(fieldName));
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => IsValidRowHandle(rowHandle) ? GetDisplayText(Rows[rowHandle], column) : "";
+        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focused, fieldName);
+        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focused, column);
+        public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(focused, fieldName);
+        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(focused, column);
+        public object GetFocusedValue() => GetRowCellValue(focused, FocusedColumn);
+        public string GetFocusedDisplayText() => GetRowCellDisplayText(focused, FocusedColumn);
+        public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Col(fieldName), value);
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            object row = rowHandle == GridControl.NewItemRowHandle ? pendingNew : GetRow(rowHandle);
+            if (row == null || column == null) return;
+            CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            syncing = true;
+            try { SetValue(row, column, value); } finally { syncing = false; }
+            if (rowHandle >= 0 && GridControl != null && rowHandle < GridControl.Grid.RowCount) GridControl.Grid.InvalidateRow(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, GetValue(row, column)));
+            GridControl?.UpdateFooter();
+        }
+        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(focused, fieldName, value);
+        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focused, column, value);
+        public void SetFocusedValue(object value) => SetRowCellValue(focused, FocusedColumn, value);
+
+        // ----- focus and selection -----------------------------------------------------------------------
+        public int FocusedRowHandle
+        {
+            get { Ensure(); return focused; }
+            set { Ensure(); UpdateFocus(IsValidRowHandle(value) || value == GridControl.InvalidRowHandle ? value : focused, false); SyncFocus(); }
+        }
+        public GridColumn FocusedColumn
+        {
+            get => focusedColumn ?? VisibleColumns.FirstOrDefault();
+            set { var old = focusedColumn; focusedColumn = value; SyncFocus(); if (old != value) FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(old, value)); }
+        }
+        void UpdateFocus(int handle, bool dataChanged)
+        {
+            int prev = focused; object prevObj = focusedObject;
+            focused = handle;
+            focusedObject = IsValidRowHandle(handle) ? rows[handle] : null;
+            if (prev != handle || !ReferenceEquals(prevObj, focusedObject))
+            {
+                if (GridControl != null && GridControl.Initializing) return;
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
+                FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(handle, focusedObject));
+            }
+        }
+        public void FocusInvalidRow() { UpdateFocus(GridControl.InvalidRowHandle, false); SyncFocus(); }
+        public void MoveFirst() => FocusedRowHandle = 0;
+        public void MoveLast() => FocusedRowHandle = RowCount - 1;
+        public void MoveNext() => FocusedRowHandle = Math.Min(RowCount - 1, focused + 1);
+        public void MovePrev() => FocusedRowHandle = Math.Max(0, focused - 1);
+        public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, Math.Min(RowCount - 1, focused + delta));
+        public void MakeRowVisible(int rowHandle) { }
+        public void MakeRowVisible(int rowHandle, bool invalidate) { }
+
+        internal bool MultiSelect => (this as Views.Grid.GridView)?.OptionsSelection.MultiSelect ?? false;
+        internal bool CheckBoxSelect => this is Views.Grid.GridView g && g.OptionsSelection.MultiSelect && g.OptionsSelection.MultiSelectMode == Views.Grid.GridMultiSelectMode.CheckBoxRowSelect;
+        public int[] GetSelectedRows()
+        {
+            Ensure();
+            if (!MultiSelect) return IsValidRowHandle(focused) ? new[] { focused } : new int[0];
+            return selected.Where(IsValidRowHandle).OrderBy(h => h).ToArray();
+        }
+        public int SelectedRowsCount => GetSelectedRows().Length;
+        public bool IsRowSelected(int rowHandle) => MultiSelect ? selected.Contains(rowHandle) : rowHandle == focused && IsValidRowHandle(rowHandle);
+        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && selected.Add(rowHandle)) SelectionDone(CollectionChangeAction.Add, rowHandle); }
+        public void UnselectRow(int rowHandle) { if (selected.Remove(rowHandle)) SelectionDone(CollectionChangeAction.Remove, rowHandle); }
+        public void SelectRange(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) if (IsValidRowHandle(i)) selected.Add(i); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
+        public void SelectAll() { for (int i = 0; i < RowCount; i++) selected.Add(i); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
+        public void ClearSelection() { selected.Clear(); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
+        void SelectionDone(CollectionChangeAction action, int handle)
+        {
+            SyncSelection();
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(action, handle));
+        }
+
+        // ----- editing -----------------------------------------------------------------------------------
+        object pendingNew;
+        public void AddNewRow()
+        {
+            var list = ResolveList(Source, GridControl?.DataMember);
+            if (list == null) return;
+            object row;
+            if (list is DataView dv) row = dv.Table.NewRow();
+            else if (list is IBindingList bl && bl.AllowNew) { row = bl.AddNew(); (row as IEditableObject)?.EndEdit(); }
+            else
+            {
+                var t = ListBindingHelper.GetListItemType(list);
+                try { row = Activator.CreateInstance(t); } catch (Exception) { return; }
+                list.Add(row);
+            }
+            pendingNew = row is DataRow r ? r : row;
+            InitNewRow?.Invoke(this, new Views.Grid.InitNewRowEventArgs(GridControl.NewItemRowHandle));
+            if (row is DataRow nr) nr.Table.Rows.Add(nr);
+            pendingNew = null;
+            dirty = true; Sync();
+            int h = IndexOfRow(row is DataRow dr2 ? (object)Rows.Cast<object>().FirstOrDefault(o => o is DataRowView v && v.Row == dr2) : row);
+            if (h >= 0) FocusedRowHandle = h;
+        }
+        public void DeleteRow(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null) return;
+            if (row is DataRowView drv) drv.Row.Delete();
+            else ResolveList(Source, GridControl?.DataMember)?.Remove(row);
+            selected.Clear(); dirty = true; Sync();
+        }
+        public void DeleteSelectedRows() { foreach (var r in GetSelectedRows().Select(GetRow).ToList()) { if (r is DataRowView d) d.Row.Delete(); else ResolveList(Source, GridControl?.DataMember)?.Remove(r); } selected.Clear(); dirty = true; Sync(); }
+        public void ShowEditor() { var g = GridControl?.Grid; if (g?.CurrentCell != null && !g.IsCurrentCellInEditMode) g.BeginEdit(true); }
+        public void HideEditor() => GridControl?.Grid.CancelEdit();
+        public void CloseEditor() => GridControl?.Grid.EndEdit();
+        public bool PostEditor() { GridControl?.Grid.EndEdit(); return true; }
+        public bool UpdateCurrentRow() { PostEditor(); (GetFocusedRow() as DataRowView)?.EndEdit(); return true; }
+        public void CancelUpdateCurrentRow() => HideEditor();
+        public bool ValidateEditor() => true;
+        public void SetColumnError(GridColumn column, string errorText) { }
+        public void SetColumnError(GridColumn column, string errorText, object errorType) { }
+        public void ClearColumnErrors() { }
+        public bool HasColumnErrors => false;
+        internal bool Editable(GridColumn c)
+        {
+            var g = this as Views.Grid.GridView;
+            return (g == null || g.OptionsBehavior.Editable && !g.OptionsBehavior.ReadOnly) && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly;
+        }
+
+        // ----- sorting, filtering -----------------------------------------------------------------------
+        public void ClearSorting() { foreach (var c in Columns) c.SortOrder = ColumnSortOrder.None; DataChanged(); }
+        public void ClearGrouping() { }
+        public void ClearColumnsFilter() => ActiveFilterString = "";
+        public void ApplyFindFilter(string text) { findText = text ?? ""; DataChanged(); }
+        public void ClearFindFilter() => ApplyFindFilter("");
+        public void ShowFindPanel() { }
+        public void HideFindPanel() { }
+        internal void SortChanged() => DataChanged();
+        public void BeginSort() => updateCount++;
+        public void EndSort() => EndUpdate();
+        public void BeginDataUpdate() => updateCount++;
+        public void EndDataUpdate() => EndUpdate();
+        public override void BeginUpdate() => updateCount++;
+        public override void EndUpdate() { if (updateCount > 0) updateCount--; if (updateCount == 0) Sync(); }
+        public override void EndInit() => GridControl?.View?.OnDataSourceChanged();
+        public override void RefreshData() { dirty = true; Sync(); }
+        public void RefreshRow(int rowHandle) { if (GridControl != null && rowHandle >= 0 && rowHandle < GridControl.Grid.RowCount) GridControl.Grid.InvalidateRow(rowHandle); }
+        public override void LayoutChanged() => ColumnsChanged();
+        public void PopulateColumns()
+        {
+            var list = ResolveList(Source, GridControl?.DataMember);
+            if (list == null) return;
+            Columns.Clear();
+            PropertyDescriptorCollection props = list is ITypedList tl ? tl.GetItemProperties(null) : ListBindingHelper.GetListItemProperties(list);
+            int i = 0;
+            foreach (PropertyDescriptor p in props)
+                if (p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType))
+                    Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, Name = "col" + p.Name, Visible = true, VisibleIndex = i++ });
+        }
+        public void PopulateColumns(object dataSource) => PopulateColumns();
+        public void BestFitColumns() => GridControl?.Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+        public void BestFitColumns(bool full) => BestFitColumns();
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void ExpandGroupRow(int rowHandle) { }
+        public void CollapseGroupRow(int rowHandle) { }
+        public bool GetRowExpanded(int rowHandle) => false;
+        public void SetRowExpanded(int rowHandle, bool expanded) { }
+        public void ShowCustomization() { }
+        public void HideCustomization() { }
+        public void ShowFilterEditor(GridColumn column) { }
+        public void InvalidateRow(int rowHandle) => RefreshRow(rowHandle);
+        public void InvalidateRowCell(int rowHandle, GridColumn column) => RefreshRow(rowHandle);
+
+        // ----- drawing through the DataGridView ------------------------------------------------------------
+        DataGridView hooked;
+        internal void Sync()
+        {
+            var grid = GridControl;
+            if (grid == null || grid.MainView != this || grid.Initializing) return;
+            var g = grid.Grid;
+            if (hooked != g) Hook(g);
+            Ensure();
+            syncing = true;
+            try
+            {
+                if (g.IsCurrentCellInEditMode) g.CancelEdit();
+                if (columnsDirty) BuildColumns(g);
+                g.MultiSelect = MultiSelect && !CheckBoxSelect;
+                g.ReadOnly = this is Views.Grid.GridView gv && (!gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly);
+                if (g.RowCount != rows.Count) { g.RowCount = 0; g.RowCount = rows.Count; }
+                g.Invalidate();
+            }
+            finally { syncing = false; }
+            SyncFocus(); SyncSelection();
+            grid.UpdateFooter();
+        }
+        void BuildColumns(DataGridView g)
+        {
+            columnsDirty = false;
+            g.Columns.Clear();
+            if (CheckBoxSelect) g.Columns.Add(new DataGridViewCheckBoxColumn { Width = 30, HeaderText = "", Tag = "select", SortMode = DataGridViewColumnSortMode.NotSortable });
+            foreach (var c in VisibleColumns)
+            {
+                var t = FieldType(c);
+                bool check = t == typeof(bool) || c.ColumnEdit is XtraEditors.Repository.RepositoryItemCheckEdit;
+                DataGridViewColumn dc = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                dc.HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
+                dc.Name = c.Name ?? c.FieldName; dc.Tag = c;
+                dc.Width = c.Width > 0 ? c.Width : 75;
+                dc.ValueType = check ? typeof(bool) : t == typeof(object) ? null : t;
+                dc.ReadOnly = !Editable(c);
+                dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                dc.Frozen = c.Fixed == FixedStyle.Left;
+                if (c.SortOrder != ColumnSortOrder.None) dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
+                g.Columns.Add(dc);
+            }
+        }
+        void SyncFocus()
+        {
+            var g = GridControl?.Grid;
+            if (g == null || syncing || GridControl.MainView != this || g.ColumnCount == 0) return;
+            syncing = true;
+            try
+            {
+                if (IsValidRowHandle(focused) && focused < g.RowCount)
+                {
+                    int ci = focusedColumn == null ? -1 : g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == focusedColumn)?.Index ?? -1;
+                    if (ci < 0) ci = g.CurrentCell?.ColumnIndex ?? g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible)?.Index ?? 0;
+                    if (g.CurrentCell == null || g.CurrentCell.RowIndex != focused || g.CurrentCell.ColumnIndex != ci) g.CurrentCell = g[ci, focused];
+                }
+                else if (g.CurrentCell != null) g.CurrentCell = null;
+            }
+            catch (Exception) { }
+            finally { syncing = false; }
+        }
+        void SyncSelection()
+        {
+            var g = GridControl?.Grid;
+            if (g == null || syncing || GridControl.MainView != this || !MultiSelect) return;
+            syncing = true;
+            try
+            {
+                if (CheckBoxSelect) { g.Invalidate(); return; }
+                for (int i = 0; i < g.RowCount; i++) { bool s = selected.Contains(i); if (g.Rows[i].Selected != s) g.Rows[i].Selected = s; }
+            }
+            catch (Exception) { }
+            finally { syncing = false; }
+        }
+        GridColumn ColOf(int columnIndex, DataGridView g) => columnIndex >= 0 && columnIndex < g.ColumnCount ? g.Columns[columnIndex].Tag as GridColumn : null;
+        bool Mine(DataGridView g) => GridControl != null && GridControl.MainView == this && GridControl.Grid == g;
+
+        void Hook(DataGridView g)
+        {
+            hooked = g;
+            g.CellValueNeeded += (s, e) =>
+            {
+                if (!Mine(g) || e.RowIndex >= rows.Count) return;
+                if (g.Columns[e.ColumnIndex].Tag as string == "select") { e.Value = selected.Contains(e.RowIndex); return; }
+                var c = ColOf(e.ColumnIndex, g);
+                var v = GetValue(rows[e.RowIndex], c);
+                e.Value = v is DBNull ? null : v;
+            };
+            g.CellFormatting += (s, e) =>
+            {
+                if (!Mine(g) || e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
+                var c = ColOf(e.ColumnIndex, g);
+                if (c == null || e.Value is bool) return;
+                string text = GetDisplayText(rows[e.RowIndex], c);
+                if (text != null && !(g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) { e.Value = text; e.FormattingApplied = true; }
+                (this as Views.Grid.GridView)?.StyleRow(e.RowIndex, e.CellStyle);
+            };
+            g.CellValuePushed += (s, e) =>
+            {
+                if (!Mine(g) || e.RowIndex >= rows.Count) return;
+                if (g.Columns[e.ColumnIndex].Tag as string == "select") { if (e.Value is bool b && b) SelectRow(e.RowIndex); else UnselectRow(e.RowIndex); return; }
+                var c = ColOf(e.ColumnIndex, g);
+                if (c == null) return;
+                var ve = new XtraEditors.Controls.BaseContainerValidateEditorEventArgs(e.Value);
+                ValidatingEditor?.Invoke(this, ve);
+                if (!ve.Valid) { InvalidValueException?.Invoke(this, new XtraEditors.Controls.InvalidValueExceptionEventArgs(ve.ErrorText, null, ve.Value)); return; }
+                try { SetRowCellValue(e.RowIndex, c, ve.Value); }
+                catch (Exception ex)
+                {
+                    var ie = new InvalidRowExceptionEventArgs(e.RowIndex, rows[e.RowIndex], ex.Message, ex);
+                    InvalidRowException?.Invoke(this, ie);
+                    if (InvalidRowException == null) MessageBox.Show(ex.Message);
+                }
+            };
+            g.CellBeginEdit += (s, e) =>
+            {
+                if (!Mine(g)) return;
+                var ce = new CancelEventArgs();
+                ShowingEditor?.Invoke(this, ce);
+                e.Cancel = ce.Cancel;
+            };
+            g.EditingControlShowing += (s, e) => { if (Mine(g)) ShownEditor?.Invoke(this, EventArgs.Empty); };
+            g.CellEndEdit += (s, e) => { if (Mine(g)) HiddenEditor?.Invoke(this, EventArgs.Empty); };
+            g.RowValidating += (s, e) =>
+            {
+                if (!Mine(g) || syncing || ValidateRow == null || e.RowIndex >= rows.Count) return;
+                var ve = new ValidateRowEventArgs(e.RowIndex, rows[e.RowIndex]);
+                ValidateRow(this, ve);
+                if (!ve.Valid) { var ie = new InvalidRowExceptionEventArgs(e.RowIndex, rows[e.RowIndex], ve.ErrorText, null); InvalidRowException?.Invoke(this, ie); e.Cancel = ie.ExceptionMode != XtraEditors.Controls.ExceptionMode.Ignore && ie.ExceptionMode != XtraEditors.Controls.ExceptionMode.NoAction; if (e.Cancel && InvalidRowException == null) MessageBox.Show(ve.ErrorText); }
+            };
+            g.CurrentCellChanged += (s, e) =>
+            {
+                if (!Mine(g) || syncing) return;
+                var cell = g.CurrentCell;
+                var col = cell == null ? null : ColOf(cell.ColumnIndex, g);
+                if (col != null && col != focusedColumn) { var old = focusedColumn; focusedColumn = col; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(old, col)); }
+                int h = cell == null ? GridControl.InvalidRowHandle : cell.RowIndex;
+                if (h != focused) UpdateFocus(h, false);
+            };
+            g.SelectionChanged += (s, e) =>
+            {
+                if (!Mine(g) || syncing || !MultiSelect || CheckBoxSelect) return;
+                selected.Clear();
+                foreach (DataGridViewRow r in g.SelectedRows) selected.Add(r.Index);
+                foreach (DataGridViewCell c in g.SelectedCells) selected.Add(c.RowIndex);
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+            };
+            g.ColumnHeaderMouseClick += (s, e) =>
+            {
+                var c = Mine(g) ? ColOf(e.ColumnIndex, g) : null;
+                var gv = this as Views.Grid.GridView;
+                if (c == null || gv != null && !gv.OptionsCustomization.AllowSort || !c.OptionsColumn.AllowSort || e.Button != MouseButtons.Left) return;
+                var order = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+                foreach (var o in Columns) if (o != c) o.SortOrder = ColumnSortOrder.None;
+                c.SortOrder = order; columnsDirty = true; DataChanged();
+            };
+            g.ColumnWidthChanged += (s, e) => { var c = Mine(g) ? ColOf(e.Column.Index, g) : null; if (c != null && !syncing) { c.SetWidth(e.Column.Width); ColumnWidthChanged?.Invoke(this, EventArgs.Empty); RaiseLayout(); } };
+            g.CellMouseClick += (s, e) => { if (Mine(g) && e.RowIndex >= 0) OnCellClick(e.RowIndex, ColOf(e.ColumnIndex, g), e); };
+            g.MouseDown += (s, e) => { if (Mine(g)) RaiseMouse(0, e); };
+            g.MouseUp += (s, e) => { if (Mine(g)) RaiseMouse(1, e); };
+            g.MouseClick += (s, e) => { if (Mine(g)) RaiseMouse(2, e); };
+            g.MouseDoubleClick += (s, e) => { if (Mine(g)) RaiseMouse(3, e); };
+            g.KeyPress += (s, e) => { if (Mine(g)) KeyPress?.Invoke(this, e); };
+        }
+        internal virtual void OnCellClick(int rowHandle, GridColumn column, MouseEventArgs e) { }
+
+        // ----- export and print --------------------------------------------------------------------------
+        internal List<GridColumn> ExportColumns => VisibleColumns.ToList();
+        internal List<string[]> ExportRows() => Rows.Cast<object>().Select(r => ExportColumns.Select(c => GetDisplayText(r, c) ?? "").ToArray()).ToList();
+        public void ExportToXlsx(string path) => GridExport.Xlsx(this, path);
+        public void ExportToXlsx(string path, object options) => GridExport.Xlsx(this, path);
+        public void ExportToXls(string path) => GridExport.Html(this, path);
+        public void ExportToXls(string path, object options) => GridExport.Html(this, path);
+        public void ExportToCsv(string path) => GridExport.Text(this, path, ",");
+        public void ExportToCsv(string path, object options) => GridExport.Text(this, path, ",");
+        public void ExportToText(string path) => GridExport.Text(this, path, "\t");
+        public void ExportToText(string path, object options) => GridExport.Text(this, path, "\t");
+        public void ExportToHtml(string path) => GridExport.Html(this, path);
+        public void ExportToHtml(string path, object options) => GridExport.Html(this, path);
+        public void ExportToPdf(string path) => GridExport.Pdf(this, path);
+        public void ExportToPdf(string path, object options) => GridExport.Pdf(this, path);
+        public void ExportToRtf(string path) => GridExport.Rtf(this, path);
+        public void ExportToRtf(string path, object options) => GridExport.Rtf(this, path);
+        public void ExportToDocx(string path) => GridExport.Rtf(this, path);
+        public void ExportToDocx(string path, object options) => GridExport.Rtf(this, path);
+        public void ShowPrintPreview() => GridExport.Preview(this, false);
+        public void ShowRibbonPrintPreview() => GridExport.Preview(this, false);
+        public void Print() => GridExport.Preview(this, true);
+        public void PrintDialog() => GridExport.Preview(this, true);
+        public bool IsPrintingAvailable => true;
+    }
+
+    /// <summary>ActiveFilter of a view: its filter string.</summary>
+    public class ViewFilter
+    {
+        readonly ColumnView view;
+        internal ViewFilter(ColumnView view) { this.view = view; }
+        public void Clear() => view.ActiveFilterString = "";
+        public void NonColumnFilter(string s) => view.ActiveFilterString = s;
+        public string Expression => view.ActiveFilterString;
+        public bool IsEmpty => string.IsNullOrEmpty(view.ActiveFilterString);
+        public override string ToString() => view.ActiveFilterString;
+    }
+
+    public enum ScrollVisibility { Auto, Always, Never }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+}
