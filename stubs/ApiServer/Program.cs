@@ -1,0 +1,322 @@
+// Stand-in for the program's web API server (not in the tree). It answers the client's API.Api
+// calls by the URL convention on entities kept in memory and seeded from data.json:
+// Get<Entity>[By..] lists the stored rows filtered by the posted keys; Save/Insert/InsertUpdate/
+// Update store (a missing, empty, 0 or -1 ID inserts); Delete removes. Replies take the envelope
+// the client reads for the URL (endpoints.tsv: typed RdApiResultModel<T> or GET_JSON, otherwise a
+// DataSet {"root":[...]}). Other URLs (raw SQL, reports, processes) answer well-formed and empty.
+// Usage: mono ApiServer.exe PORT [TOKEN]
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace ApiServer
+{
+    static class Program
+    {
+        static Dictionary<string, List<JObject>> store = new Dictionary<string, List<JObject>>();
+        static readonly Dictionary<string, Dictionary<string, List<JObject>>> transactions = new Dictionary<string, Dictionary<string, List<JObject>>>();
+        static readonly Dictionary<string, string> kinds = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        static string token;
+        static readonly Regex Verb = new Regex("^(Get|InsertUpdate|InserUpdate|InsretUpdate|Insert|Save|Update|Delete)(.*)$");
+
+        static int Main(string[] args)
+        {
+            if (args.Length < 1 || !int.TryParse(args[0], out int port))
+            {
+                Console.Error.WriteLine("usage: mono ApiServer.exe PORT [TOKEN]");
+                return 2;
+            }
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            var data = JObject.Parse(File.ReadAllText(Path.Combine(dir, "data.json")));
+            token = args.Length > 1 ? args[1] : (string)data["Token"];
+            foreach (var p in ((JObject)data["Entities"]).Properties())
+                store[Key(p.Name)] = p.Value.Children<JObject>().ToList();
+            foreach (var f in File.ReadAllLines(Path.Combine(dir, "endpoints.tsv")).Select(l => l.Split('\t')).Where(f => f.Length > 1))
+                kinds[f[0]] = f[1];
+
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            Console.WriteLine("Listening on http://127.0.0.1:" + port + "/");
+            while (true)
+            {
+                var ctx = listener.GetContext();
+                try { Handle(ctx); }
+                catch (Exception ex) { try { Send(ctx, 999, ex.Message); } catch (Exception) { } }
+            }
+        }
+
+        // An entity name as a key: case, a trailing number and a plural ending do not count
+        // (Users2, User2 and User are one entity; Citys and City too).
+        static string Key(string name)
+        {
+            string k = Regex.Replace(name.ToLowerInvariant(), "[0-9]+$", "");
+            if (k.EndsWith("ies")) return k.Substring(0, k.Length - 3) + "y";
+            return k.EndsWith("s") && !k.EndsWith("ss") ? k.Substring(0, k.Length - 1) : k;
+        }
+
+        static void Handle(HttpListenerContext ctx)
+        {
+            var req = ctx.Request;
+            if (req.Headers["Authorization"] != "Bearer " + token)
+            {
+                ctx.Response.AddHeader("EResult", "Invalid token");
+                Send(ctx, 666, "");
+                return;
+            }
+            string body;
+            using (var reader = new StreamReader(req.InputStream, Encoding.UTF8)) body = reader.ReadToEnd();
+            var segs = req.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToArray();
+
+            // The reply kind: the longest leading part of the path named in endpoints.tsv; what
+            // follows it is a route value (…/GetStuffBatchImages/{id}).
+            int n = segs.Length;
+            string kind = null;
+            while (n > 1 && !kinds.TryGetValue(string.Join("/", segs.Take(n)), out kind)) n--;
+            if (kind == null) n = segs.Length;
+            string controller = n > 1 ? segs[n - 2] : "", action = segs[n - 1];
+
+            var keys = new JObject();
+            foreach (string q in req.QueryString.AllKeys.Where(q => q != null)) keys[q] = req.QueryString[q];
+            if (n < segs.Length) keys["ID"] = segs[n];
+            JArray list = null;
+            if (body.Trim().Length > 0)
+            {
+                var t = JToken.Parse(body);
+                if (t.Type == JTokenType.String) // the DataTable channel posts JSON inside a JSON string
+                    try { t = JToken.Parse((string)t); } catch (JsonException) { }
+                if (t is JObject o) foreach (var p in o.Properties()) keys[p.Name] = p.Value;
+                else if (t is JArray a && a.All(x => x is JObject)) list = a;
+                else if (t.Type != JTokenType.Null) keys["ID"] = t;
+            }
+
+            if (segs[0] == "Public" && controller == "Transaction") { Transaction(ctx, action, req.Headers["ClientConnectionId"]); return; }
+            if (segs[0] == "OtherCompaniesAPI") { Fail(ctx, kind, "The stand-in server does not forward to other companies' services."); return; }
+
+            var m = Verb.Match(action);
+            string verb = m.Success ? m.Groups[1].Value : null;
+            var rows = new List<JObject>();
+            int total = 0;
+            string entity = m.Success ? Entity(m.Groups[2].Value, controller, verb) : null;
+            if (verb == "Get")
+            {
+                var all = Filter(entity, keys, out _).ToList();
+                total = all.Count;
+                rows = Page(all, keys);
+            }
+            else if (verb == "Delete")
+            {
+                var found = Filter(entity, keys, out bool filtered).ToList();
+                if (filtered) { rows = found; store[entity].RemoveAll(found.Contains); }
+            }
+            else if (verb != null)
+            {
+                var byFields = Regex.Match(m.Groups[2].Value, "By([A-Z].*)$").Groups[1].Value.Split(new[] { "And" }, StringSplitOptions.RemoveEmptyEntries);
+                if (verb == "Update" && byFields.Length > 0 && !byFields.Contains("ID") && Find(keys, "ID") == null)
+                {
+                    var match = new JObject(keys.Properties().Where(p => byFields.Contains(p.Name, StringComparer.OrdinalIgnoreCase)));
+                    rows = Filter(entity, match, out bool filtered).ToList();
+                    if (!filtered) rows.Clear();
+                    foreach (var row in rows) Write(entity, row, keys, byFields);
+                }
+                else foreach (var item in list?.Cast<JObject>() ?? new[] { keys }) rows.Add(Upsert(entity, item));
+            }
+
+            if (kind == "GET_JSON") Send(ctx, 200, new JObject { ["root"] = Table(entity, rows), ["TotalRows"] = total }.ToString(Formatting.None));
+            else if (kind != null) Send(ctx, 200, Typed(kind, verb, entity, rows, total));
+            else Send(ctx, 200, new JObject { ["root"] = Table(entity, rows) }.ToString(Formatting.None));
+        }
+
+        // The entity the action names: Get[All|Any|Visible|Active]<Entity>[List|Cache|WithPaging][By…].
+        // An Update may add field names after the entity (UpdateStoreIsCheckReturnDocByID) or name
+        // only fields (Product/UpdateHasTracking): then the known entity it starts with, or the
+        // controller, is meant.
+        static string Entity(string rest, string controller, string verb)
+        {
+            rest = Regex.Replace(rest, "^(All|Any|Visible|Active)(?=[A-Z])", "");
+            var by = Regex.Match(rest, "By[A-Z]");
+            if (by.Success) rest = rest.Substring(0, by.Index);
+            rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging)$", "");
+            string k = Key(rest.Length > 0 ? rest : controller);
+            if (verb == "Update" && !store.ContainsKey(k))
+                k = store.Keys.Where(e => k.StartsWith(e)).OrderByDescending(e => e.Length).FirstOrDefault()
+                    ?? (store.ContainsKey(Key(controller)) ? Key(controller) : k);
+            if (!store.ContainsKey(k)) store[k] = new List<JObject>();
+            return k;
+        }
+
+        static JProperty Find(JObject o, string name) =>
+            o.Properties().FirstOrDefault(p => string.Equals(p.Name, name, StringComparison.OrdinalIgnoreCase));
+
+        static string Text(JToken t) => t == null || t.Type == JTokenType.Null ? null
+            : t is JValue v ? Convert.ToString(v.Value, CultureInfo.InvariantCulture) : t.ToString(Formatting.None);
+
+        static bool NewID(JToken id)
+        {
+            string s = Text(id);
+            return string.IsNullOrEmpty(s) || s == "0" || s == "-1" || s == Guid.Empty.ToString();
+        }
+
+        // The column a posted key filters on: the same name, or ID for <Entity>ID (UserGroupID on UserGroups).
+        static string Column(string entity, string key)
+        {
+            if (key.Equals("ID", StringComparison.OrdinalIgnoreCase)) return "ID";
+            var row = store[entity].FirstOrDefault(r => Find(r, key) != null);
+            if (row != null) return Find(row, key).Name;
+            if (key.EndsWith("ID", StringComparison.OrdinalIgnoreCase) && key.Length > 2 && Key(key.Substring(0, key.Length - 2)) == entity) return "ID";
+            return null;
+        }
+
+        // Rows whose columns equal every posted key that names a column (nulls and empty strings do
+        // not filter; an array or a comma list on …IDs matches any of its values).
+        static IEnumerable<JObject> Filter(string entity, JObject keys, out bool filtered)
+        {
+            var tests = new List<Func<JObject, bool>>();
+            foreach (var p in keys.Properties())
+            {
+                string col = Column(entity, p.Name);
+                var values = p.Value is JArray a ? a.Select(Text).ToList() : new List<string> { Text(p.Value) };
+                if (col == null && p.Name.EndsWith("IDs") && (col = Column(entity, p.Name.Substring(0, p.Name.Length - 1))) != null && values.Count == 1)
+                    values = values[0]?.Split(',').Select(s => s.Trim()).ToList() ?? values;
+                values.RemoveAll(string.IsNullOrEmpty);
+                if (col == null || values.Count == 0) continue;
+                tests.Add(r => values.Contains(Text(Find(r, col)?.Value), StringComparer.OrdinalIgnoreCase));
+            }
+            filtered = tests.Count > 0;
+            return store[entity].Where(r => tests.All(t => t(r)));
+        }
+
+        static List<JObject> Page(List<JObject> rows, JObject keys)
+        {
+            int Num(params string[] names) => names.Select(k => int.TryParse(Text(Find(keys, k)?.Value), out int v) ? v : 0).FirstOrDefault(v => v > 0);
+            int size = Num("PageSize", "RowsOfPage", "RowsInPage", "Take");
+            if (size <= 0) return rows;
+            int skip = Find(keys, "Skip") != null ? Num("Skip") : (Math.Max(Num("PageNumber", "Page"), 1) - 1) * size;
+            return rows.Skip(skip).Take(size).ToList();
+        }
+
+        static JObject Upsert(string entity, JObject keys)
+        {
+            var rows = store[entity];
+            var idKey = keys.Properties().FirstOrDefault(p => Column(entity, p.Name) == "ID");
+            JObject row = idKey == null || NewID(idKey.Value) ? null : rows.FirstOrDefault(r => Text(r["ID"]) == Text(idKey.Value));
+            if (row == null)
+            {
+                JToken id;
+                if (idKey != null && !NewID(idKey.Value)) id = Value(idKey.Value, rows, "ID");
+                else if (rows.Any(r => Guid.TryParse(Text(r["ID"]), out _)) || (idKey != null && Text(idKey.Value) == Guid.Empty.ToString())) id = Guid.NewGuid().ToString();
+                else id = rows.Select(r => long.TryParse(Text(r["ID"]), out long v) ? v : 0).DefaultIfEmpty(0).Max() + 1;
+                row = new JObject { ["ID"] = id };
+                rows.Add(row);
+            }
+            Write(entity, row, keys, idKey == null ? new string[0] : new[] { idKey.Name });
+            return row;
+        }
+
+        static void Write(string entity, JObject row, JObject keys, string[] skip)
+        {
+            foreach (var p in keys.Properties().Where(p => !skip.Contains(p.Name, StringComparer.OrdinalIgnoreCase)))
+            {
+                string col = Column(entity, p.Name) ?? p.Name;
+                if (col == "ID") continue;
+                row[col] = Value(p.Value, store[entity], col);
+            }
+        }
+
+        // The DataTable channel posts text ("True", "12"); it is stored as the column's type so that
+        // replies carry real JSON numbers and bools. Text columns and codes like "007" stay text.
+        static JToken Value(JToken v, List<JObject> rows, string col)
+        {
+            if (v.Type != JTokenType.String) return v.DeepClone();
+            string s = (string)v;
+            var sample = rows.Select(r => r[col]).FirstOrDefault(t => t != null && t.Type != JTokenType.Null);
+            if (sample != null && sample.Type == JTokenType.String) return s;
+            if (s.Length == 0) return sample == null ? (JToken)s : JValue.CreateNull();
+            if (bool.TryParse(s, out bool b)) return b;
+            if (Regex.IsMatch(s, @"^-?(0|[1-9][0-9]{0,17})$")) return long.Parse(s);
+            if (Regex.IsMatch(s, @"^-?[0-9]+\.[0-9]+$")) return decimal.Parse(s, CultureInfo.InvariantCulture);
+            return s;
+        }
+
+        // Rows as a DataTable: every column the entity has, ID first, nulls included (dr["X"] must exist).
+        static JArray Table(string entity, List<JObject> rows)
+        {
+            var cols = new List<string> { "ID" };
+            foreach (var r in entity == null ? rows : store[entity].Concat(rows))
+                foreach (var p in r.Properties()) if (!cols.Contains(p.Name)) cols.Add(p.Name);
+            if (!rows.Any(r => r["ID"] != null)) cols.Remove("ID");
+            return new JArray(rows.Select(r => new JObject(cols.Select(c => new JProperty(c, r[c] ?? JValue.CreateNull())))));
+        }
+
+        // A row as a typed model: its own values, nulls left out (they would not fit an int or bool).
+        static JObject Model(JObject row) => new JObject(row.Properties().Where(p => p.Value.Type != JTokenType.Null));
+
+        static string Typed(string kind, string verb, string entity, List<JObject> rows, int total)
+        {
+            bool write = verb != null && verb != "Get" && verb != "Delete";
+            JToken id = rows.Count > 0 ? rows[0]["ID"] : null;
+            JToken data;
+            if (Regex.IsMatch(kind, @"^(I?List<(int|Int32|long)>|int\[\])$")) data = new JArray(rows.Select(r => r["ID"]));
+            else if (kind.StartsWith("List<") || kind.StartsWith("IList<")) data = new JArray(rows.Select(Model));
+            else if (kind.StartsWith("PagedResultDto")) data = new JObject { ["Items"] = Table(entity, rows), ["TotalCount"] = total };
+            else if (kind.StartsWith("RdApiResultData<")) data = new JObject { ["Root"] = new JArray(rows.Select(Model)) };
+            else if (kind == "DataTable" || kind.StartsWith("RootClassObj<")) data = new JObject { ["root"] = Table(entity, rows) };
+            else if (kind.EndsWith("SaveEntityResultModel")) data = new JObject { ["ID"] = id };
+            else if (kind == "CountEntityResultModel") data = new JObject { ["Count"] = rows.Count };
+            else if (kind.StartsWith("ResultModel<")) data = new JObject();
+            else if (kind == "string" || kind == "String") data = write && id != null ? Text(id) : "";
+            else if (kind == "bool") data = write || rows.Count > 0;
+            else if (kind == "object") data = JValue.CreateNull();
+            else if (rows.Count > 0) data = Model(rows[0]);
+            else if (verb == "Get")
+                return new JObject { ["IsSuccess"] = false, ["StatusCode"] = 204, ["Message"] = null, ["Error"] = new JObject { ["Message"] = "No data", ["Code"] = 100 }, ["Data"] = null }.ToString(Formatting.None);
+            else data = new JObject();
+            return new JObject { ["IsSuccess"] = true, ["StatusCode"] = 200, ["Message"] = null, ["Error"] = null, ["Data"] = data }.ToString(Formatting.None);
+        }
+
+        // Public/Transaction/*: Begin keeps a copy of the store under a new ClientConnectionId and
+        // hands the id over in a ClientInfo table; End drops the copy, RollBack puts it back.
+        static void Transaction(HttpListenerContext ctx, string action, string id)
+        {
+            if (action == "BeginTransaction")
+            {
+                id = Guid.NewGuid().ToString();
+                transactions[id] = store.ToDictionary(e => e.Key, e => e.Value.Select(r => (JObject)r.DeepClone()).ToList());
+                Send(ctx, 200, new JObject { ["ClientInfo"] = new JArray(new JObject { ["ClientConnectionId"] = id }) }.ToString(Formatting.None));
+                return;
+            }
+            if (id == null || !transactions.TryGetValue(id, out var copy)) { Fail(ctx, null, "Transaction " + id + " is not open."); return; }
+            transactions.Remove(id);
+            if (action == "RollBackTransaction") store = copy;
+            Send(ctx, 200, "{\"root\":[]}");
+        }
+
+        static void Fail(HttpListenerContext ctx, string kind, string message)
+        {
+            var error = new JObject { ["Message"] = message, ["Code"] = 0 };
+            Send(ctx, 200, kind == null ? new JObject { ["Error"] = new JArray(error) }.ToString(Formatting.None)
+                : kind == "GET_JSON" ? new JObject { ["error"] = new JArray(error) }.ToString(Formatting.None)
+                : new JObject { ["IsSuccess"] = false, ["StatusCode"] = 400, ["Message"] = message, ["Error"] = error, ["Data"] = null }.ToString(Formatting.None));
+        }
+
+        static void Send(HttpListenerContext ctx, int status, string text)
+        {
+            var res = ctx.Response;
+            res.StatusCode = status;
+            if (status == 666) res.StatusDescription = "Token";
+            if (status == 999) res.StatusDescription = "Error";
+            res.ContentType = status == 999 ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
+            byte[] bytes = Encoding.UTF8.GetBytes(text);
+            res.ContentLength64 = bytes.Length;
+            res.OutputStream.Write(bytes, 0, bytes.Length);
+            res.Close();
+        }
+    }
+}
