@@ -14,6 +14,7 @@ using System.Security.Principal;
 using System.Threading.Tasks;
 using Common;
 using System.Text;
+using Utility;
 
 namespace API
 {
@@ -37,6 +38,12 @@ namespace API
         public static string Token = AppConfiguration.Token;
 
         public static string BaseUrl = AppConfiguration.BaseUrl;
+
+        /// <summary>
+        /// The current user's SID for the UserName header; where the platform has none (Mono throws
+        /// NotImplementedException) the login name stands in, so the request still goes out.
+        /// </summary>
+        public static string UserSid { get { try { return WindowsIdentity.GetCurrent().User.Value; } catch (NotImplementedException) { return WindowsIdentity.GetCurrent().Name; } } }
 
 
 
@@ -204,7 +211,7 @@ namespace API
                 // that value.
                 client.DefaultRequestHeaders.Add("ClientConnectionId", ClientConnectionId);
                
-                client.DefaultRequestHeaders.Add("UserName", WindowsIdentity.GetCurrent().User.Value);
+                client.DefaultRequestHeaders.Add("UserName", UserSid);
                 client.DefaultRequestHeaders.Add("ViewName", WindowsIdentity.GetCurrent().Name);
 
                 if (method == Method.GET)
@@ -339,7 +346,7 @@ namespace API
                 client.DefaultRequestHeaders.Add("Authorization", "Bearer " + General.Decrypt(Token));
                 client.DefaultRequestHeaders.Add("ClientConnectionId", ClientConnectionId);
                
-                client.DefaultRequestHeaders.Add("UserName", WindowsIdentity.GetCurrent().User.Value);
+                client.DefaultRequestHeaders.Add("UserName", UserSid);
                 client.DefaultRequestHeaders.Add("ViewName", WindowsIdentity.GetCurrent().Name);
 
                 HttpResponseMessage response = null;
@@ -444,7 +451,7 @@ namespace API
                 client.DefaultRequestHeaders.Add("Authorization", "Bearer "+ General.Decrypt(Token));
                 client.DefaultRequestHeaders.Add("ClientConnectionId", ClientConnectionId);
                
-                client.DefaultRequestHeaders.Add("UserName", WindowsIdentity.GetCurrent().User.Value);
+                client.DefaultRequestHeaders.Add("UserName", UserSid);
                 client.DefaultRequestHeaders.Add("ViewName", WindowsIdentity.GetCurrent().Name);
 
                 if (method == Method.GET)
@@ -538,7 +545,7 @@ namespace API
 
                 client.DefaultRequestHeaders.Add("Authorization", "Bearer " + General.Decrypt(Token));
                 client.DefaultRequestHeaders.Add("ClientConnectionId", ClientConnectionId);
-                client.DefaultRequestHeaders.Add("UserName", System.Security.Principal.WindowsIdentity.GetCurrent().User.Value);
+                client.DefaultRequestHeaders.Add("UserName", UserSid);
                 client.DefaultRequestHeaders.Add("ViewName", System.Security.Principal.WindowsIdentity.GetCurrent().Name);
 
                 HttpResponseMessage response = null;
@@ -726,7 +733,7 @@ namespace API
 
                 client.DefaultRequestHeaders.Add("Authorization", "Bearer " + General.Decrypt(Token));
                 client.DefaultRequestHeaders.Add("ClientConnectionId", ClientConnectionId);
-                client.DefaultRequestHeaders.Add("UserName", System.Security.Principal.WindowsIdentity.GetCurrent().User.Value);
+                client.DefaultRequestHeaders.Add("UserName", UserSid);
                 client.DefaultRequestHeaders.Add("ViewName", System.Security.Principal.WindowsIdentity.GetCurrent().Name);
 
                 if (method == Method.GET)

@@ -110,7 +110,7 @@ namespace API.OtherCompaniesAPI
                         {
                             // Logging failures are swallowed so a broken logger cannot stop the
                             // post; the logged form data includes every parameter value as sent.
-                            EvvevikLogger.Instance.Log(LogLevel.Information, JsonConvert.SerializeObject(parameters), General.CurrentUserName, "");
+                            RdsLogger.Instance.Log(LogLevel.INFO, JsonConvert.SerializeObject(parameters), Utility.General.CurrentUserName, "");
                         }
                         catch
                         {

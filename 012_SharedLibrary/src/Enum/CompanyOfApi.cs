@@ -14,7 +14,9 @@ namespace SharedLibrary.Enum
         Hesabfa = 5,
         Vasta_PridaTix = 6,
         SevenPro = 7,
-        NornevelMirenix=8
+        NornevelMirenix=8,
+        // Other names the callers use for the same companies
+        SevenPor = SevenPro, NornevelRD = NornevelMirenix, NornevelRecord = NornevelMirenix, Parsigas = Vasta_PridaTix
 
     }
 }

@@ -1,5 +1,5 @@
 using System;
-using static SharedLibrary.Enum;
+using SharedLibrary.Enum;
 
 namespace SharedLibrary.FEFO
 {

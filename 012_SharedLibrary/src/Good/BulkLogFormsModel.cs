@@ -9,7 +9,7 @@ namespace SharedLibrary.Good
     /// </summary>
     public class BulkInsertLogFormsModel
     {
-        public FormType FormType { get; set; }
+        public SharedLibrary.Enum.FormType FormType { get; set; }
         public List<LogFormsBulkData> BulkData { get; set; }
         public int UserID { get; set; }
     }

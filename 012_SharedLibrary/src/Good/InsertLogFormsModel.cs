@@ -8,7 +8,7 @@ namespace SharedLibrary.Good
     /// </summary>
     public class InsertLogFormsModel
     {
-        public FormType FormType { get; set; }
+        public SharedLibrary.Enum.FormType FormType { get; set; }
         public DocState DocState { get; set; }
         public string DocNo { get; set; }
         public int CurrentUserID { get; set; }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SharedLibrary.PaletTemplate;
 
 namespace SharedLibrary.Good
 {

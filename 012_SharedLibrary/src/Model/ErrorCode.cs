@@ -180,5 +180,6 @@ namespace Model
 
 
         , MultiRequest = 1000
+        , NoContent = 204
     }
 }

@@ -1,4 +1,5 @@
-using static SharedLibrary.Enum;
+using SharedLibrary.Enum;
+using SelectionModeType = SharedLibrary.Enum.SelectionMode;
 
 namespace SharedLibrary.Prop
 {

@@ -1,4 +1,4 @@
-using static SharedLibrary.Enum;
+using SharedLibrary.Enum;
 
 namespace SharedLibrary.Prop
 {

@@ -33,12 +33,12 @@ using Model.View;
 using rdsControls;
 using SharedLibrary;
 using Utility.Classes;
-using static SharedLibrary.GridOption;
+using SharedLibrary.GridOption;
 using TextBox = System.Windows.Forms.rdsTextBox;
 
 namespace Utility
 {
-    public class General
+    public partial class General
     {
         public const string UserNameDorrilinDelivery = "DorrilinDeliveryUser";
         public const string ForceRTL = "‫‏‏";

@@ -56,7 +56,7 @@ namespace SelraRio.BusinessLogic
             {
                 API.Api.POST("Public/Common/RemoveClient");
                 // The current Windows user's SID is passed as the value for the IP parameter.
-                RemoveClientByIP(System.Security.Principal.WindowsIdentity.GetCurrent().User.Value);
+                RemoveClientByIP(API.Api.UserSid);
             }
         }
         public void InsertClientChangeData(string ClientIP, int UserID, bool TypesChange, bool PropertyChange, bool ProductChange)

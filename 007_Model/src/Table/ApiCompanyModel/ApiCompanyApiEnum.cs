@@ -1,5 +1,4 @@
 using SharedLibrary.Enum;
-using SharedLibrary.Enum.Api.ElementClassApi;
 
 namespace Model.Table.ApiCompanyModel
 {

@@ -1,4 +1,3 @@
-using SharedLibrary.Enum.Api.ElementClassApi;
 
 namespace Model.Table.Invoice
 {

@@ -1,4 +1,3 @@
-using SharedLibrary.Class;
 using SharedLibrary.Enum;
 using System;
 using System.Collections.Generic;

@@ -120,7 +120,7 @@ namespace Utility.Classes
             // The user name is always appended here, even when empty, and exception must not be
             // null.
             var data4Log = message + " - " + exception.Message + " - " + "Username: " + userName;
-            FileStream(level: SharedLibrary.Enum.LogLevel.Error, data4Log, subfolder);
+            FileStream(level: SharedLibrary.Enum.LogLevel.ERROR, data4Log, subfolder);
         }
     }
 }

@@ -1,5 +1,4 @@
 using SharedLibrary.Enum;
-using SharedLibrary.Enum.Api.ElementClassApi;
 using System.ComponentModel;
 namespace Model.Table.ApiCompany.ApiCommonModel
 {
