@@ -252,7 +252,11 @@ namespace ApiServer
             foreach (var r in entity == null ? rows : store[entity].Concat(rows))
                 foreach (var p in r.Properties()) if (!cols.Contains(p.Name)) cols.Add(p.Name);
             if (!rows.Any(r => r["ID"] != null)) cols.Remove("ID");
-            return new JArray(rows.Select(r => new JObject(cols.Select(c => new JProperty(c, r[c] ?? JValue.CreateNull())))));
+            // A column holding text in some rows and numbers in others goes out as text, since the
+            // client types each column by its first value.
+            var text = cols.Where(c => rows.Select(r => r[c]?.Type).Where(t => t != null && t != JTokenType.Null).Distinct().Count() > 1).ToList();
+            return new JArray(rows.Select(r => new JObject(cols.Select(c => new JProperty(c,
+                r[c] == null ? JValue.CreateNull() : text.Contains(c) && r[c].Type != JTokenType.Null ? (JToken)Text(r[c]) : r[c])))));
         }
 
         // A row as a typed model: its own values, nulls left out (they would not fit an int or bool).
