@@ -39,9 +39,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public void Invalidate() => grid?.Grid.Invalidate();
         public void Focus() => grid?.Grid.Focus();
         public bool IsFocusedView => true;
-        public BorderStyles BorderStyle { get; set; }
+        public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event KeyEventHandler KeyDown;
         public event KeyPressEventHandler KeyPress;
+        internal void RaiseKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
         public event MouseEventHandler MouseDown, MouseUp, MouseMove;
         public event EventHandler Click, DoubleClick, Layout, GotFocus, LostFocus;
         public event PrintInitializeEventHandler PrintInitialize;
@@ -87,11 +88,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnReadOnlyCollection GroupedColumns => new GridColumnReadOnlyCollection(Enumerable.Empty<GridColumn>());
         public int GroupCount => 0;
         public bool ActiveFilterEnabled { get; set; } = true;
-        public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; DataChanged(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
+        public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; if (activeFilter.Length == 0) criteria = null; DataChanged(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
+        Data.Filtering.CriteriaOperator criteria;
         public Data.Filtering.CriteriaOperator ActiveFilterCriteria
         {
-            get => string.IsNullOrEmpty(activeFilter) ? null : Data.Filtering.CriteriaOperator.Parse(activeFilter);
-            set => ActiveFilterString = value?.ToString() ?? "";
+            get => criteria;
+            set { criteria = value; DataChanged(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
         }
         public ViewFilter ActiveFilter => new ViewFilter(this);
         public string FindFilterText => findText;
@@ -186,6 +188,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 watched = list as IBindingList;
             }
             else rows = new ArrayList();
+            if (criteria != null && ActiveFilterEnabled)
+            {
+                var kept = new ArrayList();
+                foreach (var r in rows) { var row = r; if (criteria.Fit(f => GetValue(row, Col(f)))) kept.Add(r); }
+                rows = kept;
+            }
             if (watched != null) watched.ListChanged += OnListChanged;
             selected.RemoveWhere(h => h >= rows.Count);
             UpdateFocus(rows.Count == 0 ? GridControl.InvalidRowHandle : focused < 0 || focused >= rows.Count ? 0 : focused, true);
@@ -698,7 +706,7 @@ namespace DevExpress.XtraGrid.Views.Base
             g.MouseUp += (s, e) => { if (Mine(g)) RaiseMouse(1, e); };
             g.MouseClick += (s, e) => { if (Mine(g)) RaiseMouse(2, e); };
             g.MouseDoubleClick += (s, e) => { if (Mine(g)) RaiseMouse(3, e); };
-            g.KeyPress += (s, e) => { if (Mine(g)) KeyPress?.Invoke(this, e); };
+            g.KeyPress += (s, e) => { if (Mine(g)) RaiseKeyPress(e); };
         }
         internal virtual void OnCellClick(int rowHandle, GridColumn column, MouseEventArgs e) { }
 

@@ -151,7 +151,7 @@ namespace DevExpress.XtraGrid.Columns
         protected override void OnInsertComplete(int index, object value) { ((GridColumn)value).view = view; view?.ColumnsChanged(); }
         protected override void OnRemoveComplete(int index, object value) { ((GridColumn)value).view = null; view?.ColumnsChanged(); }
         protected override void OnClearComplete() => view?.ColumnsChanged();
-        IEnumerator<GridColumn> IEnumerable<GridColumn>.GetEnumerator() { foreach (GridColumn c in List) yield return c; }
+        public new IEnumerator<GridColumn> GetEnumerator() { foreach (GridColumn c in List) yield return c; }
     }
 
     public class GridColumnReadOnlyCollection : IEnumerable<GridColumn>

@@ -87,7 +87,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public CustomDrawEventArgs(Graphics graphics, Rectangle bounds, AppearanceObject appearance) { Graphics = graphics; Bounds = bounds; Appearance = appearance ?? new AppearanceObject(); }
         public Graphics Graphics { get; }
-        public GraphicsCache Cache => null;
+        public Utils.Drawing.GraphicsCache Cache => new Utils.Drawing.GraphicsCache(Graphics);
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
         public bool Handled { get; set; }

@@ -130,7 +130,7 @@ namespace DevExpress.XtraGrid
         public void AddRange(BaseView[] views) { foreach (var v in views) if (!Contains(v)) Add(v); }
         public bool Contains(BaseView view) => List.Contains(view);
         public void Remove(BaseView view) => List.Remove(view);
-        IEnumerator<BaseView> IEnumerable<BaseView>.GetEnumerator() { foreach (BaseView v in List) yield return v; }
+        public new IEnumerator<BaseView> GetEnumerator() { foreach (BaseView v in List) yield return v; }
     }
 
     public class GridLevelNode

@@ -80,10 +80,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
 {
     public class BandedGridHitInfo : Grid.ViewInfo.GridHitInfo { public GridBand Band { get; set; } }
 }
-namespace DevExpress.XtraGrid.Views.BandedGrid.Handler
-{
-    public class BandedGridHandler { }
-}
+namespace DevExpress.XtraGrid.Views.BandedGrid.Handler { internal static class NamespaceAnchor { } }
 
 namespace DevExpress.XtraGrid.Views.Card
 {
@@ -116,13 +113,13 @@ namespace DevExpress.XtraGrid.Views.Layout
     }
 }
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { public class LayoutViewHitInfo : Grid.ViewInfo.GridHitInfo { } }
-namespace DevExpress.XtraGrid.Views.Layout.Customization { public class CustomizationModes { } }
-namespace DevExpress.XtraGrid.Views.Layout.Helpers { public class LayoutViewHelper { } }
+namespace DevExpress.XtraGrid.Views.Layout.Customization { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.Layout.Helpers { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Views.Base.ViewInfo { public class ColumnViewInfo : Base.BaseViewInfo { } }
-namespace DevExpress.XtraGrid.Views.Grid.EditForm.Helpers { public class EditFormHelper { } }
-namespace DevExpress.XtraGrid.EditForm.Helpers { public class EditFormOwnerHelper { } }
+namespace DevExpress.XtraGrid.Views.Grid.EditForm.Helpers { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.EditForm.Helpers { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraGrid.Menu { public class GridViewMenu : System.Windows.Forms.ContextMenuStrip { } }
-namespace DevExpress.XtraGrid.Repository { public class GridRepositoryHelper { } }
+namespace DevExpress.XtraGrid.Repository { internal static class NamespaceAnchor { } }
 
 namespace DevExpress.XtraGrid.Views.Tile
 {
