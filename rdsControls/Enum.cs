@@ -6,6 +6,8 @@ namespace rdsControls
     }
 }
 
-namespace rdsControls.rdsCommon.Base
-{
-}
+// Namespaces of the library that screens import.
+namespace rdsControls.rdsCommon.Base { }
+namespace Rds.UI.Prop { }
+namespace Rds.UI.ListViewHelpOleDb { }
+namespace Rds.PersianDate { }

@@ -461,7 +461,7 @@ namespace SelraRio
             resources.ApplyResources(this.txtUserName, "txtUserName");
             this.txtUserName.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtUserName.Name = "txtUserName";
-            this.txtUserName.TextType = System.Windows.Forms.rdsTextBox.InputType.PositiveDecimal;
+            this.txtUserName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtUserName.ValidChar = null;
             // 
             // panel1

@@ -98,46 +98,46 @@ namespace SelraRio
                 PackingClass packingList = new PackingClass(this, General.ProductID);
                 // Each CreateControls call is followed by SetControlLoc. The lookup inside
                 // SetControlLoc only works after the control has been added to pnlFields.
-                packingList.CreateControls(0, 0, "بارکد", "", "Barcode", (int)rdsTextBox.InputType.NumbericIntegerType, 0, pnlFields, false, true, null, 20, -1);
+                packingList.CreateControls(0, 0, "بارکد", "", "Barcode", (int)rdsTextBox.InputType.All, 0, pnlFields, false, true, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("Barcode", 0, 0); else SetControlLoc_L2R("Barcode", 0, 0);
 
                 packingList.CreateControls(0, 0, "سريال", "", "Serial", 5, 0, pnlFields, false, true, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("Serial", 1, 0); else SetControlLoc_L2R("Serial", 1, 0);
 
-                packingList.CreateControls(0, 0, "شماره پالت", "Name", "Palet", (int)rdsTextBox.InputType.NumbericIntegerType, 0, pnlFields, true, true, null, 20, -1);
+                packingList.CreateControls(0, 0, "شماره پالت", "Name", "Palet", (int)rdsTextBox.InputType.All, 0, pnlFields, true, true, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("Palet", 1, 1); else SetControlLoc_L2R("Palet", 1, 1);
 
-                packingList.CreateControls(0, 0, "کد کالا", "", "GoodCode", (int)rdsTextBox.InputType.NumbericIntegerType, 0, pnlFields, false, true, null, 20, -1);
+                packingList.CreateControls(0, 0, "کد کالا", "", "GoodCode", (int)rdsTextBox.InputType.All, 0, pnlFields, false, true, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("GoodCode", 2, 0); else SetControlLoc_L2R("GoodCode", 2, 0);
 
-                packingList.CreateControls(0, 0, "کد فرعی", "", "SecGoodCode", (int)rdsTextBox.InputType.NumbericIntegerType, 0, pnlFields, false, true, null, 20, -1);
+                packingList.CreateControls(0, 0, "کد فرعی", "", "SecGoodCode", (int)rdsTextBox.InputType.All, 0, pnlFields, false, true, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("SecGoodCode", 2, 1); else SetControlLoc_L2R("SecGoodCode", 2, 1);
 
-                packingList.CreateControls(0, 0, "شرح کالا", "", "GoodCodeName", (int)rdsTextBox.InputType.NumbericIntegerType, 0, pnlFields, false, true, null, 20, -1);
+                packingList.CreateControls(0, 0, "شرح کالا", "", "GoodCodeName", (int)rdsTextBox.InputType.All, 0, pnlFields, false, true, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("GoodCodeName", 3, 0); else SetControlLoc_L2R("GoodCodeName", 3, 0);
 
-                packingList.CreateControls(0, 0, "زمان", "", "Time", (int)rdsTextBox.InputType.NumbericIntegerType, 0, pnlFields, false, true, null, 20, -1);
+                packingList.CreateControls(0, 0, "زمان", "", "Time", (int)rdsTextBox.InputType.All, 0, pnlFields, false, true, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("Time", 4, 0); else SetControlLoc_L2R("Time", 4, 0);
 
-                packingList.CreateControls(-1, -1, "تاريخ لیبلینگ", "", "ProductDate", (int)rdsTextBox.InputType.NumbericIntegerType, 3, pnlFields, false, true, null, 20, -1);
+                packingList.CreateControls(-1, -1, "تاريخ لیبلینگ", "", "ProductDate", (int)rdsTextBox.InputType.All, 3, pnlFields, false, true, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("ProductDate", 5, 0); else SetControlLoc_L2R("ProductDate", 5, 0);
 
-                packingList.CreateControls(-1, -1, "شیفت تولید", "ShiftName", "Shift", (int)rdsTextBox.InputType.NumbericIntegerType, 2, pnlFields, false, false, null, 20, -1);
+                packingList.CreateControls(-1, -1, "شیفت تولید", "ShiftName", "Shift", (int)rdsTextBox.InputType.All, 2, pnlFields, false, false, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("Shift", 5, 1); else SetControlLoc_L2R("Shift", 5, 1);
 
-                packingList.CreateControls(-1, -1, "شیفت پرسنل", "ShiftPersonnelName", "ShiftPersonnel", (int)rdsTextBox.InputType.NumbericIntegerType, 2, pnlFields, false, false, null, 20, -1);
+                packingList.CreateControls(-1, -1, "شیفت پرسنل", "ShiftPersonnelName", "ShiftPersonnel", (int)rdsTextBox.InputType.All, 2, pnlFields, false, false, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("ShiftPersonnel", 6, 0); else SetControlLoc_L2R("ShiftPersonnel", 6, 0);
                 
-                packingList.CreateControls(-1, -1, "سرپرست شیفت", "ShiftSupervisorName", "ShiftSupervisor", (int)rdsTextBox.InputType.NumbericIntegerType, 2, pnlFields, false, false, null, 20, -1);
+                packingList.CreateControls(-1, -1, "سرپرست شیفت", "ShiftSupervisorName", "ShiftSupervisor", (int)rdsTextBox.InputType.All, 2, pnlFields, false, false, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("ShiftSupervisor", 6, 1); else SetControlLoc_L2R("ShiftSupervisor", 6, 1);
 
-                packingList.CreateControls(-1, -1, "مشتری", "Name", "FromTo", (int)rdsTextBox.InputType.NumbericIntegerType, 2, pnlFields, false, false, null, 20, -1);
+                packingList.CreateControls(-1, -1, "مشتری", "Name", "FromTo", (int)rdsTextBox.InputType.All, 2, pnlFields, false, false, null, 20, -1);
                 if (General.LanguageIsRtl) SetControlLoc("FromTo", 7, 0); else SetControlLoc_L2R("FromTo", 7, 0);
                 // PreSerial is created only for products with tracking. Later code checks that
                 // txtPreSerial exists before using it, because this field stays null otherwise.
                 if (drProduct.HasTracking)
                 {
-                    packingList.CreateControls(0, 0, "بارکد ردیابی محصول", "Name", "PreSerial", (int)rdsTextBox.InputType.NumbericIntegerType, 0, pnlFields, true, true, null, 20, -1);
+                    packingList.CreateControls(0, 0, "بارکد ردیابی محصول", "Name", "PreSerial", (int)rdsTextBox.InputType.All, 0, pnlFields, true, true, null, 20, -1);
                     // PreSerial shares row 4 with Time, filling the right-hand column of that row.
                     if (General.LanguageIsRtl) SetControlLoc("PreSerial", 4, 1); else SetControlLoc_L2R("PreSerial", 4, 1);
                     txtPreSerial = (rdsTextBox)this.Controls.Find("txtPreSerial", true)[0];
@@ -405,12 +405,12 @@ namespace SelraRio
                 string noPictureProperties = "";
                 foreach (SharedLibrary.Prop.GoodPropertyModel item in dtChild.Where(p => p.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.Picture && p.CheckValue == true))
                 {
-                    rdsPictureBox rdsPictureBox = this.Controls.Find("pic" + item.NameEng, true)[0] as rdsPictureBox;
-                    if (rdsPictureBox.OriginalImage == null)
+                    evvevikPictureBox evvevikPictureBox = this.Controls.Find("pic" + item.NameEng, true)[0] as evvevikPictureBox;
+                    if (evvevikPictureBox.OriginalImage == null)
                     {
                         noPictureProperties += item.Name + ",";
 
-                        rdsPictureBox.LoadImageData = lstGoodPictureInfo.FirstOrDefault(f => f.ID == rdsPictureBox.ID.ID);
+                        evvevikPictureBox.LoadImageData = lstGoodPictureInfo.FirstOrDefault(f => f.ID == evvevikPictureBox.ID.ID);
                     }
                 }
                 if (noPictureProperties != "")
@@ -498,7 +498,7 @@ namespace SelraRio
                             if (tempGoodPictureInfo != null)
                             {
                                 NameEng = item.NameEng;
-                                (this.Controls.Find("pic" + NameEng, true)[0] as rdsPictureBox).LoadImageData = tempGoodPictureInfo;
+                                (this.Controls.Find("pic" + NameEng, true)[0] as evvevikPictureBox).LoadImageData = tempGoodPictureInfo;
                             }
                         }
                     }
@@ -790,8 +790,8 @@ namespace SelraRio
                                 };
                                 break;
                             case (int)SharedLibrary.Enum.SelectionModes.Picture:
-                                var rdsPictureBox = this.Controls.Find("pic" + item.NameEng, true)[0] as rdsPictureBox;
-                                var currentSaveModel = GetValueOfPicBoxControl(rdsPictureBox, existDefValProp, item.ID);
+                                var evvevikPictureBox = this.Controls.Find("pic" + item.NameEng, true)[0] as evvevikPictureBox;
+                                var currentSaveModel = GetValueOfPicBoxControl(evvevikPictureBox, existDefValProp, item.ID);
                                 if (currentSaveModel != null)
                                 {
                                     pictureDatas.Add(currentSaveModel);
@@ -865,20 +865,20 @@ namespace SelraRio
                 // now carries an ID.
                 foreach (SharedLibrary.Prop.GoodPropertyModel item in dtChild.Where(w => w.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.Picture))
                 {
-                    rdsPictureBox rdsPictureBox = this.Controls.Find("pic" + item.NameEng, true)[0] as rdsPictureBox;
-                    if (rdsPictureBox.ID.ID != Guid.Empty && rdsPictureBox.ID.RemovePic == true && rdsPictureBox.OriginalImage == null)
+                    evvevikPictureBox evvevikPictureBox = this.Controls.Find("pic" + item.NameEng, true)[0] as evvevikPictureBox;
+                    if (evvevikPictureBox.ID.ID != Guid.Empty && evvevikPictureBox.ID.RemovePic == true && evvevikPictureBox.OriginalImage == null)
                     {
-                        rdsPictureBox.ID = (Guid.Empty, false);
+                        evvevikPictureBox.ID = (Guid.Empty, false);
                     }
-                    else if (rdsPictureBox.ID.RemovePic == true && rdsPictureBox.ID.ID != Guid.Empty && rdsPictureBox.OriginalImage != null)
+                    else if (evvevikPictureBox.ID.RemovePic == true && evvevikPictureBox.ID.ID != Guid.Empty && evvevikPictureBox.OriginalImage != null)
                     {
-                        rdsPictureBox.ID = (rdsPictureBox.ID.ID, false);
+                        evvevikPictureBox.ID = (evvevikPictureBox.ID.ID, false);
                     }
-                    else if (rdsPictureBox.ID.RemovePic == false && rdsPictureBox.ID.ID == Guid.Empty && rdsPictureBox.OriginalImage != null)
+                    else if (evvevikPictureBox.ID.RemovePic == false && evvevikPictureBox.ID.ID == Guid.Empty && evvevikPictureBox.OriginalImage != null)
                     {
                         SharedLibrary.GoodPropPicture.ViewModel tempGoodPictureInfo = objGoodPropPictureManager.GetGoodPropPicture(new SharedLibrary.GoodPropPicture.QueryModel { PropID = item.ID, GoodID = dtGoodInfo.Rows[0]["ID"].ToInt32(), WithBigImage = false }).FirstOrDefault();
                         if (tempGoodPictureInfo != null)
-                            rdsPictureBox.LoadImageData = tempGoodPictureInfo;
+                            evvevikPictureBox.LoadImageData = tempGoodPictureInfo;
                     }
                 }
             }
@@ -911,7 +911,7 @@ namespace SelraRio
                 // The column name is lower-case "serial" here and "Serial" elsewhere.
                 txtSerial.Text = dtGoodInfo.Rows[0]["serial"].ToString();
                 txtSerial.ReadOnly = !drProduct.ManualSerial;
-                txtSerial.TextType = rdsTextBox.InputType.NumbericIntegerType;
+                txtSerial.TextType = rdsTextBox.InputType.All;
                 txtTime.Text = dtGoodInfo.Rows[0]["createdateTime"].ToString();
                 txtTime.ReadOnly = true;
 
@@ -1029,19 +1029,19 @@ namespace SelraRio
         /// falls back to the default picture. A new box that still has no image gives null, so
         /// nothing is saved for it.
         /// </summary>
-        private SharedLibrary.GoodPropPicture.PictureData GetValueOfPicBoxControl(rdsPictureBox rdsPictureBox, bool useDefaultValue, int propID)
+        private SharedLibrary.GoodPropPicture.PictureData GetValueOfPicBoxControl(evvevikPictureBox evvevikPictureBox, bool useDefaultValue, int propID)
         {
             try
             {
                 SharedLibrary.GoodPropPicture.PictureData res = null;
-                if (rdsPictureBox.ID.ID == Guid.Empty || rdsPictureBox.ID.RemovePic)
+                if (evvevikPictureBox.ID.ID == Guid.Empty || evvevikPictureBox.ID.RemovePic)
                 {
                     res = new SharedLibrary.GoodPropPicture.PictureData
                     {
-                        ID = rdsPictureBox.ID.ID,
+                        ID = evvevikPictureBox.ID.ID,
                         PropertiesID = propID,
-                        Image = rdsPictureBox.OriginalImage,
-                        Thumbnail = rdsPictureBox.ThumbnailImage
+                        Image = evvevikPictureBox.OriginalImage,
+                        Thumbnail = evvevikPictureBox.ThumbnailImage
                     };
                 }
                 if (res != null && res.Image == null && useDefaultValue && lstPropertiesDefValue.Any(s => s.PropID == propID))
@@ -1053,7 +1053,7 @@ namespace SelraRio
                         res.Thumbnail = tempPicPropDefaultValue.ThumbnailImage;
                     }
                 }
-                if (rdsPictureBox.ID.ID == Guid.Empty && res.Image == null)
+                if (evvevikPictureBox.ID.ID == Guid.Empty && res.Image == null)
                     res = null;
                 return res;
             }
@@ -1326,7 +1326,7 @@ namespace SelraRio
             this.txtPassword.Properties.UseSystemPasswordChar = true;
             this.txtPassword.Size = new System.Drawing.Size(167, 22);
             this.txtPassword.TabIndex = 65;
-            this.txtPassword.TextType = rdsTextBox.InputType.NumbericIntegerType;
+            this.txtPassword.TextType = rdsTextBox.InputType.All;
             this.txtPassword.ValidChar = null;
             this.txtPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPassword_KeyDown);
             // 

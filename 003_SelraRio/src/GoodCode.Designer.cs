@@ -62,7 +62,7 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			btnRefreshFilters = new System.Windows.Forms.Button();
 			pnlCode = new System.Windows.Forms.Panel();
 			txtGTIN = new System.Windows.Forms.rdsTextBox();
-			picGCImage = new rdsPictureBox();
+			picGCImage = new evvevikPictureBox();
 			cmbGTIN = new DevExpress.XtraEditors.LookUpEdit();
 			chkVisible = new DevExpress.XtraEditors.CheckEdit();
 			cmbSecGoodCodeUnit = new DevExpress.XtraEditors.LookUpEdit();
@@ -129,7 +129,7 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			pnlGS1Config = new System.Windows.Forms.Panel();
 			cmbMultiGTIN_GS1Config = new DevExpress.XtraEditors.LookUpEdit();
 			navigationPicture = new DevExpress.XtraBars.Navigation.NavigationPage();
-			picGCImageForShow = new rdsPictureBox();
+			picGCImageForShow = new evvevikPictureBox();
 			navigationPDefaultQty = new DevExpress.XtraBars.Navigation.NavigationPage();
 			grpDefaultQty = new DevExpress.XtraEditors.GroupControl();
 			grdGoodCodeXQty = new DevExpress.XtraGrid.GridControl();
@@ -325,10 +325,10 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// 
 			// txtGTIN
 			// 
-			txtGTIN.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtGTIN.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			resources.ApplyResources(txtGTIN, "txtGTIN");
 			txtGTIN.Name = "txtGTIN";
-			txtGTIN.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtGTIN.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtGTIN.ValidChar = null;
 			// 
 			// picGCImage
@@ -402,16 +402,16 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtSecGoodCode
 			// 
 			resources.ApplyResources(txtSecGoodCode, "txtSecGoodCode");
-			txtSecGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtSecGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtSecGoodCode.Name = "txtSecGoodCode";
 			txtSecGoodCode.Properties.AccessibleDescription = resources.GetString("txtSecGoodCode.Properties.AccessibleDescription");
-			txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtSecGoodCode.ValidChar = null;
 			// 
 			// txtGoodCodeName
 			// 
 			resources.ApplyResources(txtGoodCodeName, "txtGoodCodeName");
-			txtGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.FARSI;
+			txtGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
 			txtGoodCodeName.Name = "txtGoodCodeName";
 			txtGoodCodeName.Properties.AccessibleDescription = resources.GetString("txtGoodCodeName.Properties.AccessibleDescription");
 			// 
@@ -438,10 +438,10 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtGoodCode
 			// 
 			resources.ApplyResources(txtGoodCode, "txtGoodCode");
-			txtGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtGoodCode.Name = "txtGoodCode";
 			txtGoodCode.Properties.AccessibleDescription = resources.GetString("txtGoodCode.Properties.AccessibleDescription");
-			txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtGoodCode.ValidChar = null;
 			txtGoodCode.Validating += new System.ComponentModel.CancelEventHandler(txtGoodCode_Validating);
 			// 
@@ -472,10 +472,10 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// 
 			resources.ApplyResources(txtFilter, "txtFilter");
 			txtFilter.EnterMoveNextControl = true;
-			txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Both;
+			txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.None;
 			txtFilter.Name = "txtFilter";
 			txtFilter.Properties.NullValuePrompt = resources.GetString("txtFilter.Properties.NullValuePrompt");
-			txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtFilter.ValidChar = null;
 			txtFilter.TextChanged += new EventHandler(txtFilter_TextChanged);
 			// 
@@ -710,24 +710,24 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtGoodCodeTolerances
 			// 
 			resources.ApplyResources(txtGoodCodeTolerances, "txtGoodCodeTolerances");
-			txtGoodCodeTolerances.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtGoodCodeTolerances.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtGoodCodeTolerances.Name = "txtGoodCodeTolerances";
 			txtGoodCodeTolerances.Properties.AccessibleDescription = resources.GetString("txtGoodCodeTolerances.Properties.AccessibleDescription");
-			txtGoodCodeTolerances.TextType = System.Windows.Forms.rdsTextBox.InputType.ENGFloat;
+			txtGoodCodeTolerances.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
 			txtGoodCodeTolerances.ValidChar = null;
 			// 
 			// txtDaysLeftToExpire
 			// 
 			resources.ApplyResources(txtDaysLeftToExpire, "txtDaysLeftToExpire");
-			txtDaysLeftToExpire.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtDaysLeftToExpire.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtDaysLeftToExpire.Name = "txtDaysLeftToExpire";
-			txtDaysLeftToExpire.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtDaysLeftToExpire.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtDaysLeftToExpire.ValidChar = null;
 			// 
 			// txtComment
 			// 
 			resources.ApplyResources(txtComment, "txtComment");
-			txtComment.Language = System.Windows.Forms.rdsTextBox.Languages.FARSI;
+			txtComment.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
 			txtComment.Name = "txtComment";
 			txtComment.Properties.MaxLength = 3000;
 			txtComment.Properties.NullValuePrompt = resources.GetString("txtComment.Properties.NullValuePrompt");
@@ -740,45 +740,45 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtwidth
 			// 
 			resources.ApplyResources(txtwidth, "txtwidth");
-			txtwidth.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtwidth.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtwidth.Name = "txtwidth";
 			txtwidth.Properties.AccessibleDescription = resources.GetString("txtwidth.Properties.AccessibleDescription");
 			txtwidth.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
 			txtwidth.Properties.MaskSettings.Set("mask", "N3");
-			txtwidth.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtwidth.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtwidth.ValidChar = null;
 			// 
 			// txtlength
 			// 
 			resources.ApplyResources(txtlength, "txtlength");
-			txtlength.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtlength.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtlength.Name = "txtlength";
 			txtlength.Properties.AccessibleDescription = resources.GetString("txtlength.Properties.AccessibleDescription");
 			txtlength.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
 			txtlength.Properties.MaskSettings.Set("mask", "N3");
-			txtlength.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtlength.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtlength.ValidChar = null;
 			// 
 			// txtweight
 			// 
 			resources.ApplyResources(txtweight, "txtweight");
-			txtweight.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtweight.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtweight.Name = "txtweight";
 			txtweight.Properties.AccessibleDescription = resources.GetString("txtweight.Properties.AccessibleDescription");
 			txtweight.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
 			txtweight.Properties.MaskSettings.Set("mask", "N3");
-			txtweight.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtweight.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtweight.ValidChar = null;
 			// 
 			// txtHeight
 			// 
 			resources.ApplyResources(txtHeight, "txtHeight");
-			txtHeight.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtHeight.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtHeight.Name = "txtHeight";
 			txtHeight.Properties.AccessibleDescription = resources.GetString("txtHeight.Properties.AccessibleDescription");
 			txtHeight.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
 			txtHeight.Properties.MaskSettings.Set("mask", "N3");
-			txtHeight.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtHeight.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtHeight.ValidChar = null;
 			// 
 			// chkIsWeste
@@ -811,10 +811,10 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtIranCode
 			// 
 			resources.ApplyResources(txtIranCode, "txtIranCode");
-			txtIranCode.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtIranCode.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtIranCode.Name = "txtIranCode";
 			txtIranCode.Properties.AccessibleDescription = resources.GetString("txtIranCode.Properties.AccessibleDescription");
-			txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtIranCode.ValidChar = null;
 			// 
 			// label11
@@ -847,10 +847,10 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtTolerances
 			// 
 			resources.ApplyResources(txtTolerances, "txtTolerances");
-			txtTolerances.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtTolerances.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtTolerances.Name = "txtTolerances";
 			txtTolerances.Properties.AccessibleDescription = resources.GetString("txtTolerances.Properties.AccessibleDescription");
-			txtTolerances.TextType = System.Windows.Forms.rdsTextBox.InputType.ENGFloat;
+			txtTolerances.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
 			txtTolerances.ValidChar = null;
 			// 
 			// label10
@@ -866,10 +866,10 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtFixWeight
 			// 
 			resources.ApplyResources(txtFixWeight, "txtFixWeight");
-			txtFixWeight.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtFixWeight.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtFixWeight.Name = "txtFixWeight";
 			txtFixWeight.Properties.AccessibleDescription = resources.GetString("txtFixWeight.Properties.AccessibleDescription");
-			txtFixWeight.TextType = System.Windows.Forms.rdsTextBox.InputType.Float;
+			txtFixWeight.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
 			txtFixWeight.ValidChar = null;
 			// 
 			// navigationPGS1AI_ToGTIN
@@ -1081,10 +1081,10 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtDefaultQty2
 			// 
 			resources.ApplyResources(txtDefaultQty2, "txtDefaultQty2");
-			txtDefaultQty2.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtDefaultQty2.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtDefaultQty2.Name = "txtDefaultQty2";
 			txtDefaultQty2.Properties.NullValuePrompt = resources.GetString("txtDefaultQty2.Properties.NullValuePrompt");
-			txtDefaultQty2.TextType = System.Windows.Forms.rdsTextBox.InputType.ENGFloat;
+			txtDefaultQty2.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
 			txtDefaultQty2.ValidChar = null;
 			// 
 			// lblDefaultQty
@@ -1096,10 +1096,10 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtDefaultQty
 			// 
 			resources.ApplyResources(txtDefaultQty, "txtDefaultQty");
-			txtDefaultQty.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtDefaultQty.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtDefaultQty.Name = "txtDefaultQty";
 			txtDefaultQty.Properties.NullValuePrompt = resources.GetString("txtDefaultQty.Properties.NullValuePrompt");
-			txtDefaultQty.TextType = System.Windows.Forms.rdsTextBox.InputType.ENGFloat;
+			txtDefaultQty.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
 			txtDefaultQty.ValidChar = null;
 			// 
 			// lblGTIN
@@ -1123,12 +1123,12 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtDfQtyGoodCodeName
 			// 
 			resources.ApplyResources(txtDfQtyGoodCodeName, "txtDfQtyGoodCodeName");
-			txtDfQtyGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.FARSI;
+			txtDfQtyGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
 			txtDfQtyGoodCodeName.Name = "txtDfQtyGoodCodeName";
 			txtDfQtyGoodCodeName.Properties.MaskSettings.Set("mask", null);
 			txtDfQtyGoodCodeName.Properties.MaxLength = 200;
 			txtDfQtyGoodCodeName.Properties.NullValuePrompt = resources.GetString("txtDfQtyGoodCodeName.Properties.NullValuePrompt");
-			txtDfQtyGoodCodeName.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtDfQtyGoodCodeName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtDfQtyGoodCodeName.ValidChar = null;
 			// 
 			// lblGoodCodeID
@@ -1140,12 +1140,12 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtDfQtyGoodCode
 			// 
 			resources.ApplyResources(txtDfQtyGoodCode, "txtDfQtyGoodCode");
-			txtDfQtyGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtDfQtyGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtDfQtyGoodCode.Name = "txtDfQtyGoodCode";
 			txtDfQtyGoodCode.Properties.MaskSettings.Set("mask", null);
 			txtDfQtyGoodCode.Properties.MaxLength = 50;
 			txtDfQtyGoodCode.Properties.NullValuePrompt = resources.GetString("txtDfQtyGoodCode.Properties.NullValuePrompt");
-			txtDfQtyGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtDfQtyGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtDfQtyGoodCode.ValidChar = null;
 			// 
 			// navigationPOrderPoints
@@ -1253,11 +1253,11 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// 
 			// txtOPOrderPoint
 			// 
-			txtOPOrderPoint.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtOPOrderPoint.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			resources.ApplyResources(txtOPOrderPoint, "txtOPOrderPoint");
 			txtOPOrderPoint.Name = "txtOPOrderPoint";
 			txtOPOrderPoint.Properties.AccessibleDescription = resources.GetString("txtOPOrderPoint.Properties.AccessibleDescription");
-			txtOPOrderPoint.TextType = System.Windows.Forms.rdsTextBox.InputType.ENGFloat;
+			txtOPOrderPoint.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
 			txtOPOrderPoint.ValidChar = null;
 			// 
 			// lblOPOrderPoint
@@ -1287,17 +1287,17 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			// txtOPGoodCodeName
 			// 
 			resources.ApplyResources(txtOPGoodCodeName, "txtOPGoodCodeName");
-			txtOPGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtOPGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			txtOPGoodCodeName.Name = "txtOPGoodCodeName";
-			txtOPGoodCodeName.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtOPGoodCodeName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtOPGoodCodeName.ValidChar = null;
 			// 
 			// txtOPGoodCode
 			// 
-			txtOPGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.ENG;
+			txtOPGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.English;
 			resources.ApplyResources(txtOPGoodCode, "txtOPGoodCode");
 			txtOPGoodCode.Name = "txtOPGoodCode";
-			txtOPGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
+			txtOPGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 			txtOPGoodCode.ValidChar = null;
 			// 
 			// lblOPGoodCode

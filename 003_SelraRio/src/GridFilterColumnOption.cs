@@ -222,7 +222,7 @@ namespace SelraRio
             // txtDgvRowHeight
             // 
             this.txtDgvRowHeight.EditValue = "21";
-            this.txtDgvRowHeight.Language = rdsTextBox.Languages.Farsi;
+            this.txtDgvRowHeight.Language = rdsTextBox.Languages.Persian;
             this.txtDgvRowHeight.Location = new Point(239, 3);
             this.txtDgvRowHeight.Name = "txtDgvRowHeight";
             this.txtDgvRowHeight.Properties.Appearance.Options.UseTextOptions = true;
@@ -230,7 +230,7 @@ namespace SelraRio
             this.txtDgvRowHeight.Properties.MaxLength = 3;
             this.txtDgvRowHeight.Size = new Size(47, 20);
             this.txtDgvRowHeight.TabIndex = 17;
-            this.txtDgvRowHeight.TextType = rdsTextBox.InputType.Number;
+            this.txtDgvRowHeight.TextType = rdsTextBox.InputType.Numeric;
             this.txtDgvRowHeight.ValidChar = null;
             // 
             // panel1

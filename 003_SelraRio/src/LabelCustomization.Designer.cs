@@ -148,7 +148,7 @@ namespace SelraRio
             // txtTextOfControl
             // 
             this.txtTextOfControl.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.txtTextOfControl.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtTextOfControl.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtTextOfControl.Location = new System.Drawing.Point(18, 26);
             this.txtTextOfControl.Name = "txtTextOfControl";
             this.txtTextOfControl.Size = new System.Drawing.Size(194, 20);

@@ -1410,7 +1410,7 @@ namespace SelraRio
             // dpkLEDDate
             // 
             this.dpkLEDDate.CustomFormat = "dd/MM/yyyy";
-            this.dpkLEDDate.Format = Rds.UI.DateTimeSelectorFormat.Long_Date;
+            this.dpkLEDDate.Format = Rds.UI.DateTimeSelectorFormat.Long;
             resources.ApplyResources(this.dpkLEDDate, "dpkLEDDate");
             this.dpkLEDDate.Name = "dpkLEDDate";
             this.dpkLEDDate.OutputCustomFormat = "yyyy/MM/dd";

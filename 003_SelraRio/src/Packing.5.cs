@@ -448,7 +448,7 @@ namespace SelraRio
                     }
                     else if (p.SelectionMode == 9)//تصویر
                     {
-                        var pic = Controls.Find("pic" + p.NameEng, true)[0] as rdsPictureBox;
+                        var pic = Controls.Find("pic" + p.NameEng, true)[0] as evvevikPictureBox;
                         pic.LoadImageData = null;
                     }
                 }

@@ -742,11 +742,11 @@ namespace SelraRio
             {
                 if (cmbLabelLanguage.SelectedIndex == 0)
                 {
-                    LabelLanguage = rdsTextBox.Languages.Langfa;
+                    LabelLanguage = rdsTextBox.Languages.Persian;
                 }
                 else
                 {
-                    LabelLanguage = rdsTextBox.Languages.Langen;
+                    LabelLanguage = rdsTextBox.Languages.English;
                 }
             }
             catch (Exception ex)

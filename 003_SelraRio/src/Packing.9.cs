@@ -237,7 +237,7 @@ namespace SelraRio
             try
             {
                 rdsTextBox.Languages l;
-                if (cmbLabelLanguagePalet.SelectedIndex == 0) l = rdsTextBox.Languages.Farsi; else l = rdsTextBox.Languages.English;
+                if (cmbLabelLanguagePalet.SelectedIndex == 0) l = rdsTextBox.Languages.Persian; else l = rdsTextBox.Languages.English;
                 DataTable dtGood = TransactionManager.ExecuteQuery("select ID From Good  WHERE Good.Palet = 'P" + nupPaletNo.Value.ToString() + "' OR Good.Palet= '" + nupPaletNo.Value.ToString() + "'", true);
                 string TempPath = ".\\labels\\" + General.CompanyName + "\\Palet\\" + this.cmbLabelPalet.SelectedItem.ToString() + ".mrt";
                 // The English template uses the same file name with "Eng" added before the

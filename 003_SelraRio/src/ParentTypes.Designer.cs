@@ -156,7 +156,7 @@ namespace SelraRio
             // 
             resources.ApplyResources(this.txtFilter, "txtFilter");
             this.errInvalidCode.SetIconAlignment(this.txtFilter, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("txtFilter.IconAlignment"))));
-            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Properties.AutoHeight = ((bool)(resources.GetObject("txtFilter.Properties.AutoHeight")));
             this.txtFilter.Properties.Mask.EditMask = resources.GetString("txtFilter.Properties.Mask.EditMask");
@@ -279,7 +279,7 @@ namespace SelraRio
             // 
             resources.ApplyResources(this.txtNameProp, "txtNameProp");
             this.errInvalidCode.SetIconAlignment(this.txtNameProp, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("txtNameProp.IconAlignment"))));
-            this.txtNameProp.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtNameProp.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtNameProp.Name = "txtNameProp";
             this.txtNameProp.Properties.AutoHeight = ((bool)(resources.GetObject("txtNameProp.Properties.AutoHeight")));
             this.txtNameProp.Properties.Mask.EditMask = resources.GetString("txtNameProp.Properties.Mask.EditMask");
@@ -417,7 +417,7 @@ namespace SelraRio
             resources.ApplyResources(this.txtMaxValidWeight, "txtMaxValidWeight");
             this.txtMaxValidWeight.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtMaxValidWeight.Name = "txtMaxValidWeight";
-            this.txtMaxValidWeight.TextType = System.Windows.Forms.rdsTextBox.InputType.Decimal;
+            this.txtMaxValidWeight.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
             this.txtMaxValidWeight.ValidChar = null;
             // 
             // txtMinValidWeight
@@ -425,7 +425,7 @@ namespace SelraRio
             resources.ApplyResources(this.txtMinValidWeight, "txtMinValidWeight");
             this.txtMinValidWeight.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtMinValidWeight.Name = "txtMinValidWeight";
-            this.txtMinValidWeight.TextType = System.Windows.Forms.rdsTextBox.InputType.Decimal;
+            this.txtMinValidWeight.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
             this.txtMinValidWeight.ValidChar = null;
             // 
             // btnHelp

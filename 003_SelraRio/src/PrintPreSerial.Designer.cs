@@ -369,7 +369,7 @@ namespace SelraRio
             // txtComment
             // 
             this.txtComment.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.txtComment.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtComment.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtComment.Location = new System.Drawing.Point(394, 237);
             this.txtComment.Name = "txtComment";
             this.txtComment.Size = new System.Drawing.Size(243, 40);
@@ -388,7 +388,7 @@ namespace SelraRio
             this.txtSerialCount.Properties.Appearance.Options.UseForeColor = true;
             this.txtSerialCount.Size = new System.Drawing.Size(241, 20);
             this.txtSerialCount.TabIndex = 4;
-            this.txtSerialCount.TextType = System.Windows.Forms.rdsTextBox.InputType.Number;
+            this.txtSerialCount.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
             this.txtSerialCount.ValidChar = null;
             // 
             // cmbTitle
@@ -464,12 +464,12 @@ namespace SelraRio
             // 
             // txtGoodCode
             // 
-            this.txtGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtGoodCode.Location = new System.Drawing.Point(31, 0);
             this.txtGoodCode.Name = "txtGoodCode";
             this.txtGoodCode.Size = new System.Drawing.Size(241, 20);
             this.txtGoodCode.TabIndex = 30;
-            this.txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.NumberAndChar;
+            this.txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtGoodCode.ValidChar = null;
             this.txtGoodCode.TextChanged += new System.EventHandler(this.txtGoodCode_TextChanged);
             this.txtGoodCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtGoodCode_KeyDown);

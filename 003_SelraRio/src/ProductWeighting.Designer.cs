@@ -201,14 +201,14 @@ namespace SelraRio
             // txtSerial
             // 
             this.txtSerial.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtSerial.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtSerial.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtSerial.Location = new System.Drawing.Point(45, 69);
             this.txtSerial.Name = "txtSerial";
             this.txtSerial.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtSerial.Properties.Appearance.Options.UseFont = true;
             this.txtSerial.Size = new System.Drawing.Size(216, 26);
             this.txtSerial.TabIndex = 138;
-            this.txtSerial.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtSerial.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtSerial.ValidChar = null;
             this.txtSerial.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtGrossWeight_KeyDown);
             // 
@@ -325,7 +325,7 @@ namespace SelraRio
             // 
             // txtPassword
             // 
-            this.txtPassword.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtPassword.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtPassword.Location = new System.Drawing.Point(27, 66);
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 10F);
@@ -334,7 +334,7 @@ namespace SelraRio
             this.txtPassword.Properties.UseSystemPasswordChar = true;
             this.txtPassword.Size = new System.Drawing.Size(167, 22);
             this.txtPassword.TabIndex = 65;
-            this.txtPassword.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtPassword.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtPassword.ValidChar = null;
             this.txtPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPassword_KeyDown);
             // 

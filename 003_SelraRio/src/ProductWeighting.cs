@@ -166,7 +166,7 @@ namespace SelraRio
                 {
                     string PalletID;
                     // Single quotes in the serial are doubled before it is put into the SQL text.
-                    DataTable dt = TransactionManager.ExecuteQuery(ObjGood.MakeGoodInfoSQLQuery_EngFields(rdsTextBox.Languages.Eng.ToString(), true, false, false, false, true, false) + " WHERE Good.Serial = '" + (Serial ?? "").Replace("'", "''") + "'", true);
+                    DataTable dt = TransactionManager.ExecuteQuery(ObjGood.MakeGoodInfoSQLQuery_EngFields(rdsTextBox.Languages.English.ToString(), true, false, false, false, true, false) + " WHERE Good.Serial = '" + (Serial ?? "").Replace("'", "''") + "'", true);
                     // Rows[0] is read before the row count check that follows, so an empty result
                     // throws here and goes to the catch.
                     PalletID = dt.Rows[0]["ID"].ToString();
@@ -191,7 +191,7 @@ namespace SelraRio
                         string printerName = AppConfiguration.PrinterName.Length == 0 ? cmbPrinterName.Text : AppConfiguration.PrinterName;
                         if (printerName.IsNullOrEmpty())
                             throw new Exception("پرینتر انتخاب نشده است");
-                        new Printing().Run(ReportPath, printerName, lstBarcodeSymbology, GoodCode, reportParameters, dt, "", rdsTextBox.Languages.Eng, chkPreview.Checked);
+                        new Printing().Run(ReportPath, printerName, lstBarcodeSymbology, GoodCode, reportParameters, dt, "", rdsTextBox.Languages.English, chkPreview.Checked);
                     }
 
 

@@ -139,7 +139,7 @@ namespace SelraRio
             // txtFilter
             // 
             this.txtFilter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilter.Location = new System.Drawing.Point(363, 26);
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Size = new System.Drawing.Size(238, 20);

@@ -149,7 +149,7 @@ namespace SelraRio
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Size = new System.Drawing.Size(286, 20);
             this.txtFilter.TabIndex = 35;
-            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFilter.ValidChar = null;
             this.txtFilter.TextChanged += new System.EventHandler(this.txtFilter_TextChanged);
             // 

@@ -16,7 +16,7 @@ using WarehouseSale;
 using KDCReader;
 using ConnectLogic.Socket;
 using DevExpress.Utils;
-using DateTimeSelector;
+using Rds.UI;
 using DevExpress.XtraBars.Ribbon;
 using SelraRio.BusinessLogic;
 using Model.Table.Store;

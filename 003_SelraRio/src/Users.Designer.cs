@@ -374,7 +374,7 @@ namespace SelraRio
             txtFixedPhone.Name = "txtFixedPhone";
             txtFixedPhone.Size = new Size(250, 20);
             txtFixedPhone.TabIndex = 6;
-            txtFixedPhone.TextType = rdsTextBox.InputType.Numbers;
+            txtFixedPhone.TextType = rdsTextBox.InputType.All;
             txtFixedPhone.ValidChar = null;
             // 
             // label9
@@ -396,7 +396,7 @@ namespace SelraRio
             txtPersonnelCode.Properties.MaxLength = 32;
             txtPersonnelCode.Size = new Size(250, 20);
             txtPersonnelCode.TabIndex = 1;
-            txtPersonnelCode.TextType = rdsTextBox.InputType.Numbers;
+            txtPersonnelCode.TextType = rdsTextBox.InputType.All;
             txtPersonnelCode.ValidChar = null;
             txtPersonnelCode.Validating += TextBox_Validating;
             // 
@@ -408,7 +408,7 @@ namespace SelraRio
             txtUserName.Name = "txtUserName";
             txtUserName.Size = new Size(250, 20);
             txtUserName.TabIndex = 1;
-            txtUserName.TextType = rdsTextBox.InputType.Numbers;
+            txtUserName.TextType = rdsTextBox.InputType.All;
             txtUserName.ValidChar = null;
             txtUserName.Validating += TextBox_Validating;
             // 
@@ -430,7 +430,7 @@ namespace SelraRio
             txtPassword.Properties.PasswordChar = '*';
             txtPassword.Size = new Size(250, 20);
             txtPassword.TabIndex = 4;
-            txtPassword.TextType = rdsTextBox.InputType.Numbers;
+            txtPassword.TextType = rdsTextBox.InputType.All;
             txtPassword.ValidChar = null;
             txtPassword.Validating += TextBox_Validating;
             // 
@@ -442,7 +442,7 @@ namespace SelraRio
             txtLastName.Name = "txtLastName";
             txtLastName.Size = new Size(250, 20);
             txtLastName.TabIndex = 3;
-            txtLastName.TextType = rdsTextBox.InputType.Numbers;
+            txtLastName.TextType = rdsTextBox.InputType.All;
             txtLastName.ValidChar = null;
             txtLastName.Validating += TextBox_Validating;
             // 
@@ -455,7 +455,7 @@ namespace SelraRio
             txtRePassword.Properties.PasswordChar = '*';
             txtRePassword.Size = new Size(250, 20);
             txtRePassword.TabIndex = 5;
-            txtRePassword.TextType = rdsTextBox.InputType.Numbers;
+            txtRePassword.TextType = rdsTextBox.InputType.All;
             txtRePassword.ValidChar = null;
             txtRePassword.Validating += TextBox_Validating;
             // 
@@ -467,7 +467,7 @@ namespace SelraRio
             txtFirstName.Name = "txtFirstName";
             txtFirstName.Size = new Size(250, 20);
             txtFirstName.TabIndex = 2;
-            txtFirstName.TextType = rdsTextBox.InputType.Numbers;
+            txtFirstName.TextType = rdsTextBox.InputType.All;
             txtFirstName.ValidChar = null;
             txtFirstName.Validating += TextBox_Validating;
             // 
@@ -479,7 +479,7 @@ namespace SelraRio
             txtMobile.Name = "txtMobile";
             txtMobile.Size = new Size(250, 20);
             txtMobile.TabIndex = 7;
-            txtMobile.TextType = rdsTextBox.InputType.Numbers;
+            txtMobile.TextType = rdsTextBox.InputType.All;
             txtMobile.ValidChar = null;
             // 
             // txtEmail
@@ -490,7 +490,7 @@ namespace SelraRio
             txtEmail.Name = "txtEmail";
             txtEmail.Size = new Size(250, 20);
             txtEmail.TabIndex = 8;
-            txtEmail.TextType = rdsTextBox.InputType.Numbers;
+            txtEmail.TextType = rdsTextBox.InputType.All;
             txtEmail.ValidChar = null;
             // 
             // grpAction

@@ -64,7 +64,7 @@ public class EnglishTextBox : TextBox
         }
         catch (Exception ex)
         {
-            evvevikMessageBox.Show(ex.Message, "");
+            rdsMessageBox.Show(ex.Message, "");
         }
     }
     protected override void OnLeave(System.EventArgs e)
@@ -102,7 +102,7 @@ public class CustomColorPickEdit : ColorPickEdit
         }
         catch (Exception ex)
         {
-            evvevikMessageBox.Show(ex.Message, General.ResManager.GetString("msgErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            rdsMessageBox.Show(ex.Message, General.ResManager.GetString("msgErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -134,7 +134,7 @@ public class CustomColorPickEdit : ColorPickEdit
         }
         catch (Exception ex)
         {
-            evvevikMessageBox.Show(ex.Message, General.ResManager.GetString("msgErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            rdsMessageBox.Show(ex.Message, General.ResManager.GetString("msgErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -158,7 +158,7 @@ public class CustomColorPickEdit : ColorPickEdit
         }
         catch (Exception ex)
         {
-            evvevikMessageBox.Show(ex.Message, General.ResManager.GetString("msgErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            rdsMessageBox.Show(ex.Message, General.ResManager.GetString("msgErrorTitle"), MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }
@@ -302,7 +302,7 @@ public class evvevikPictureBox : DevExpress.XtraEditors.XtraUserControl
                 }
                 catch (Exception ex)
                 {
-                    evvevikMessageBox.Show("Unable to load file: " + ex.Message);
+                    rdsMessageBox.Show("Unable to load file: " + ex.Message);
                 }
             }
             openFile.Dispose();

@@ -443,7 +443,7 @@ public class PackingClass : IDisposable
             else if (SelectionMode == 4 && OnLineWeight == false)
             {
                 this.CreateTextBox(PropID.ToString(), NameEng, InputType, lbl, Container, TopFirstControl, LeftControl);
-                ((rdsTextBox)Container.Controls.Find("txt" + NameEng, true)[0]).TextType = rdsTextBox.InputType.Weight;
+                ((rdsTextBox)Container.Controls.Find("txt" + NameEng, true)[0]).TextType = rdsTextBox.InputType.Numeric;
                 ((rdsTextBox)Container.Controls.Find("txt" + NameEng, true)[0]).KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtWeight_KeyPress);
                 ((rdsTextBox)Container.Controls.Find("txt" + NameEng, true)[0]).Leave += new System.EventHandler(this.txtWeight_Leave);
             }
@@ -475,7 +475,7 @@ public class PackingClass : IDisposable
 
     private void CreatePictureBox(string PropID, string NameEng, rdsLabel lbl, Control Container, int TopFirstControl,int LeftControl)
     {
-        rdsPictureBox pic = new rdsPictureBox();
+        evvevikPictureBox pic = new evvevikPictureBox();
         pic.Name = "pic" + NameEng;
         pic.Tag = PropID;
 
@@ -949,7 +949,7 @@ public class PackingClass : IDisposable
                 // read, and values it cannot read leave the field unchanged.
                 if (decimal.TryParse(string.Format("{0:F20}", new DataTable().Compute(Formula, null)), out decimal decRes))
                 {
-                    if (txtChild.TextType == rdsTextBox.InputType.Integer || txtChild.TextType == rdsTextBox.InputType.BigInteger)
+                    if (txtChild.TextType == rdsTextBox.InputType.Integer || txtChild.TextType == rdsTextBox.InputType.Integer)
                     {
                         txtChild.Text = Math.Round(decRes, 0).ToString();
                     }
@@ -2614,7 +2614,7 @@ public class PackingClass : IDisposable
 
                 if (lstProp[i].SelectionMode == 9)
                 {
-                    rdsPictureBox pic = new rdsPictureBox();
+                    evvevikPictureBox pic = new evvevikPictureBox();
                     pic.Anchor = AnchorStyles.None;
                     pic.Name = "pic" + lstProp[i].NameEng;
                     pic.Tag = lstProp[i].ID;

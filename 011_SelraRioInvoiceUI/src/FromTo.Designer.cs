@@ -260,7 +260,7 @@ namespace SelraRio.InvoiceUI
             // 
             // txtPhoneNumber
             // 
-            this.txtPhoneNumber.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtPhoneNumber.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtPhoneNumber.Location = new System.Drawing.Point(312, 74);
             this.txtPhoneNumber.Name = "txtPhoneNumber";
             this.txtPhoneNumber.Size = new System.Drawing.Size(219, 20);
@@ -270,7 +270,7 @@ namespace SelraRio.InvoiceUI
             // 
             // txtAddress
             // 
-            this.txtAddress.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtAddress.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtAddress.Location = new System.Drawing.Point(312, 100);
             this.txtAddress.Name = "txtAddress";
             this.txtAddress.Size = new System.Drawing.Size(219, 40);
@@ -298,7 +298,7 @@ namespace SelraRio.InvoiceUI
             // 
             // txtName
             // 
-            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtName.Location = new System.Drawing.Point(312, 47);
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(219, 20);
@@ -308,7 +308,7 @@ namespace SelraRio.InvoiceUI
             // 
             // txtPostalCode
             // 
-            this.txtPostalCode.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtPostalCode.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtPostalCode.Location = new System.Drawing.Point(6, 101);
             this.txtPostalCode.Name = "txtPostalCode";
             this.txtPostalCode.Size = new System.Drawing.Size(219, 20);

@@ -179,7 +179,7 @@ namespace SelraRio.InvoiceUI
             this.txtNameEng.Name = "txtNameEng";
             this.txtNameEng.Size = new System.Drawing.Size(315, 21);
             this.txtNameEng.TabIndex = 6;
-            this.txtNameEng.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtNameEng.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             // 
             // txtName
             // 
@@ -188,7 +188,7 @@ namespace SelraRio.InvoiceUI
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(315, 21);
             this.txtName.TabIndex = 4;
-            this.txtName.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             // 
             // grdBaseData
             // 

@@ -93,13 +93,13 @@ namespace SelraRio.Asset
             // txtTel
             // 
             this.txtTel.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.txtTel.Language = System.Windows.Forms.rdsTextBox.Languages.nonpersian;
+            this.txtTel.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtTel.Location = new System.Drawing.Point(461, 49);
             this.txtTel.Name = "txtTel";
             this.txtTel.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.txtTel.Size = new System.Drawing.Size(156, 20);
             this.txtTel.TabIndex = 2;
-            this.txtTel.TextType = System.Windows.Forms.rdsTextBox.InputType.Numbers;
+            this.txtTel.TextType = System.Windows.Forms.rdsTextBox.InputType.Integer;
             this.txtTel.ValidChar = null;
             this.txtTel.Visible = false;
             // 
@@ -117,13 +117,13 @@ namespace SelraRio.Asset
             // txtAddress
             // 
             this.txtAddress.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.txtAddress.Language = System.Windows.Forms.rdsTextBox.Languages.persian;
+            this.txtAddress.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtAddress.Location = new System.Drawing.Point(10, 50);
             this.txtAddress.Name = "txtAddress";
             this.txtAddress.Properties.MaxLength = 20;
             this.txtAddress.Size = new System.Drawing.Size(402, 20);
             this.txtAddress.TabIndex = 3;
-            this.txtAddress.TextType = System.Windows.Forms.rdsTextBox.InputType.General;
+            this.txtAddress.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtAddress.ValidChar = null;
             this.txtAddress.Visible = false;
             // 
@@ -141,12 +141,12 @@ namespace SelraRio.Asset
             // txtComboBoxCRUDName
             // 
             this.txtComboBoxCRUDName.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.txtComboBoxCRUDName.Language = System.Windows.Forms.rdsTextBox.Languages.nonpersian;
+            this.txtComboBoxCRUDName.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtComboBoxCRUDName.Location = new System.Drawing.Point(12, 27);
             this.txtComboBoxCRUDName.Name = "txtComboBoxCRUDName";
             this.txtComboBoxCRUDName.Size = new System.Drawing.Size(402, 20);
             this.txtComboBoxCRUDName.TabIndex = 1;
-            this.txtComboBoxCRUDName.TextType = System.Windows.Forms.rdsTextBox.InputType.General;
+            this.txtComboBoxCRUDName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtComboBoxCRUDName.ValidChar = null;
             // 
             // label6
@@ -162,13 +162,13 @@ namespace SelraRio.Asset
             // txtCode
             // 
             this.txtCode.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.txtCode.Language = System.Windows.Forms.rdsTextBox.Languages.persian;
+            this.txtCode.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtCode.Location = new System.Drawing.Point(461, 26);
             this.txtCode.Name = "txtCode";
             this.txtCode.Properties.MaxLength = 20;
             this.txtCode.Size = new System.Drawing.Size(156, 20);
             this.txtCode.TabIndex = 0;
-            this.txtCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Numbers;
+            this.txtCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Integer;
             this.txtCode.ValidChar = null;
             // 
             // label5
@@ -301,13 +301,13 @@ namespace SelraRio.Asset
             // 
             this.txtFilter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.nonpersian;
+            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtFilter.Location = new System.Drawing.Point(2, 27);
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Properties.NullValuePrompt = "جستجو";
             this.txtFilter.Size = new System.Drawing.Size(124, 20);
             this.txtFilter.TabIndex = 2;
-            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.General;
+            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFilter.ValidChar = null;
             this.txtFilter.TextChanged += new System.EventHandler(this.txtFilter_TextChanged);
             // 

@@ -64,7 +64,7 @@ namespace SelraRio.Asset
             // txtCostCenterName
             // 
             this.txtCostCenterName.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.txtCostCenterName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtCostCenterName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtCostCenterName.Location = new System.Drawing.Point(79, 27);
             this.txtCostCenterName.Name = "txtCostCenterName";
             this.txtCostCenterName.Size = new System.Drawing.Size(225, 20);
@@ -190,7 +190,7 @@ namespace SelraRio.Asset
             // txtFilter
             // 
             this.txtFilter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilter.Location = new System.Drawing.Point(0, 27);
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Properties.NullValuePrompt = "جستجو";

@@ -119,7 +119,7 @@ namespace SelraRio.Asset
             // txtLocationName
             // 
             this.txtLocationName.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.txtLocationName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtLocationName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtLocationName.Location = new System.Drawing.Point(79, 27);
             this.txtLocationName.Name = "txtLocationName";
             this.txtLocationName.Size = new System.Drawing.Size(225, 20);
@@ -244,7 +244,7 @@ namespace SelraRio.Asset
             // txtFilter
             // 
             this.txtFilter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilter.Location = new System.Drawing.Point(0, 27);
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Properties.NullValuePrompt = "جستجو";

@@ -904,7 +904,7 @@ namespace SelraRio.Classes
             this.txtWeight.Name = "txtWeight";
             this.txtWeight.Properties.ReadOnly = true;
             this.txtWeight.TabIndex = 0;
-            this.txtWeight.TextType = System.Windows.Forms.rdsTextBox.InputType.Decimal;
+            this.txtWeight.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
             this.txtWeight.ValidChar = "";
             this.txtWeight.Leave += new System.EventHandler(this.txtWeight_Leave);
             // 

@@ -119,7 +119,7 @@ namespace SelraRio.Efficiency
                         // The label layout is chosen per company through a path relative to the
                         // working directory, for example
                         // ".\Labels\<CompanyName>\Types\TypesLabel.rdlc".
-                        objprn.Run(".\\Labels\\" + General.CompanyName + "\\Types\\TypesLabel.rdlc", "", lstBarcode, "", Param, new System.Data.DataTable(), "", rdsTextBox.Languages.Farsi, true);
+                        objprn.Run(".\\Labels\\" + General.CompanyName + "\\Types\\TypesLabel.rdlc", "", lstBarcode, "", Param, new System.Data.DataTable(), "", rdsTextBox.Languages.Persian, true);
                         break;
                 }
             }
@@ -384,7 +384,7 @@ namespace SelraRio.Efficiency
             // txtName
             // 
             this.txtName.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.txtName.Language = rdsTextBox.Languages.Farsi;
+            this.txtName.Language = rdsTextBox.Languages.Persian;
             this.txtName.Location = new System.Drawing.Point(35, 52);
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(527, 22);

@@ -317,7 +317,7 @@ namespace SelraRio.Efficiency
             // txtName
             // 
             this.txtName.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.txtName.Language = rdsTextBox.Languages.Farsi;
+            this.txtName.Language = rdsTextBox.Languages.Persian;
             this.txtName.Location = new System.Drawing.Point(35, 50);
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(527, 22);

@@ -239,7 +239,7 @@ namespace SelraRio.PackingUI
             this.txtBarcode.Size = new System.Drawing.Size(522, 26);
             this.txtBarcode.StyleController = this.layoutControl1;
             this.txtBarcode.TabIndex = 5;
-            this.txtBarcode.TextType = System.Windows.Forms.rdsTextBox.InputType.Int;
+            this.txtBarcode.TextType = System.Windows.Forms.rdsTextBox.InputType.Integer;
             this.txtBarcode.ValidChar = null;
             this.txtBarcode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBarcode_KeyDown);
             // 

@@ -117,7 +117,7 @@ namespace SelraRio.PackingUI
 				// The report reads the barcode image from imgBarcode.jpg in the temp folder, so
 				// the barcodeParams entry and the imgBarcode path must stay in step. The layout
 				// path depends on General.CompanyName and is relative to the working directory.
-				new Printing().Run(".\\Labels\\" + General.CompanyName + "\\Parts\\AssemblyTypesLabel.rdlc", "", barcodeParams, "", RprtParams, dt, "", rdsTextBox.Languages.Farsi, true);
+				new Printing().Run(".\\Labels\\" + General.CompanyName + "\\Parts\\AssemblyTypesLabel.rdlc", "", barcodeParams, "", RprtParams, dt, "", rdsTextBox.Languages.Persian, true);
 			}
 			catch (Exception exc)
 			{

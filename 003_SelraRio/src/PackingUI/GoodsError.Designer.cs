@@ -117,7 +117,7 @@ namespace SelraRio.PackingUI
             // 
             this.txtName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtName.Location = new System.Drawing.Point(22, 53);
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(237, 20);
@@ -207,7 +207,7 @@ namespace SelraRio.PackingUI
             // 
             this.txtFilter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilter.Location = new System.Drawing.Point(5, 25);
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Properties.NullValuePrompt = "جستجو";

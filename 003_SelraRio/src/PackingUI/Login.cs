@@ -454,7 +454,7 @@ public class Login : FormProvider
 		txtUserName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
 		resources.ApplyResources(txtUserName, "txtUserName");
 		txtUserName.Name = "txtUserName";
-		txtUserName.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+		txtUserName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 		txtUserName.ValidChar = null;
 		resources.ApplyResources(label1, "label1");
 		label1.Name = "label1";
@@ -506,7 +506,7 @@ public class Login : FormProvider
 		resources.ApplyResources(txtPassword, "txtPassword");
 		txtPassword.Name = "txtPassword";
 		txtPassword.Properties.PasswordChar = '●';
-		txtPassword.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+		txtPassword.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
 		txtPassword.ValidChar = null;
 		lblCompanyName.Appearance.Font = (System.Drawing.Font)resources.GetObject("lblCompanyName.Appearance.Font");
 		lblCompanyName.Appearance.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);

@@ -303,7 +303,7 @@ namespace SelraRio.PackingUI
             this.txtBarcode.Name = "txtBarcode";
             this.txtBarcode.Size = new System.Drawing.Size(415, 20);
             this.txtBarcode.TabIndex = 0;
-            this.txtBarcode.TextType = System.Windows.Forms.rdsTextBox.InputType.Barcode;
+            this.txtBarcode.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtBarcode.ValidChar = null;
             this.txtBarcode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBarcode_KeyDown);
             // 

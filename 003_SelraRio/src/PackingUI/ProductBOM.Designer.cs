@@ -41,7 +41,7 @@ namespace SelraRio.PackingUI
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject16 = new DevExpress.Utils.SerializableAppearanceObject();
             this.colRevisionName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.grpBOMAction = new System.Windows.Forms.rdsGroupControl();
-            this.btnActions = new SelraRio.CustomControls.rdsButtons();
+            this.btnActions = new CustomControls.rdsButtons();
             this.btnHelp = new System.Windows.Forms.rdsButton();
             this.rdsGroupControl1 = new System.Windows.Forms.rdsGroupControl();
             this.pnlGoodCode = new System.Windows.Forms.Panel();
@@ -588,7 +588,7 @@ namespace SelraRio.PackingUI
             this.txtBOMname.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtBOMname.EditValue = "";
-            this.txtBOMname.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtBOMname.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtBOMname.Location = new System.Drawing.Point(3, 3);
             this.txtBOMname.Name = "txtBOMname";
             this.txtBOMname.Properties.Appearance.Options.UseTextOptions = true;
@@ -1154,7 +1154,7 @@ namespace SelraRio.PackingUI
         private DevExpress.XtraDiagram.Bars.DiagramCommandStatusBarZoomEditorBarEditItem diagramCommandStatusBarZoomEditorBarEditItem1;
         private DevExpress.XtraEditors.ZoomTrackBarControl zoomTrackBarControl1;
         private System.Windows.Forms.rdsButton btnExportDiagram;
-        private SelraRio.CustomControls.rdsButtons btnActions;
+        private CustomControls.rdsButtons btnActions;
         private System.Windows.Forms.Panel pnlTopInBomLine;
         private DevExpress.XtraGrid.GridControl grdRevision;
         private DevExpress.XtraGrid.Views.Grid.GridView grdViewRevision;

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors.Repository;
 using SelraRio.BusinessLogic;
-using SelraRio.CustomControls;
+using CustomControls;
 using SelraRio.Properties;
 using Model.Table.GoodCode;
 using Model.View;

@@ -116,7 +116,7 @@ namespace SelraRio.PackingUI
             this.txtPassWord.Properties.UseSystemPasswordChar = true;
             this.txtPassWord.Size = new System.Drawing.Size(184, 22);
             this.txtPassWord.TabIndex = 1;
-            this.txtPassWord.TextType = System.Windows.Forms.rdsTextBox.InputType.Password;
+            this.txtPassWord.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtPassWord.ValidChar = null;
             this.txtPassWord.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPassWord_KeyDown);
             // 

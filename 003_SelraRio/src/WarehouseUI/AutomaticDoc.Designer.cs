@@ -65,7 +65,7 @@ namespace SelraRio.WarehouseUI
             // rdsFromToName
             // 
             this.rdsFromToName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.rdsFromToName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.rdsFromToName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.rdsFromToName.Location = new System.Drawing.Point(464, 21);
             this.rdsFromToName.Name = "rdsFromToName";
             this.rdsFromToName.ReadOnly = true;

@@ -172,10 +172,10 @@ namespace SelraRio.WarehouseUI
             // txtCountyCityFilter
             // 
             resources.ApplyResources(this.txtCountyCityFilter, "txtCountyCityFilter");
-            this.txtCountyCityFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtCountyCityFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtCountyCityFilter.Name = "txtCountyCityFilter";
             this.txtCountyCityFilter.Properties.NullValuePrompt = resources.GetString("txtCountyCityFilter.Properties.NullValuePrompt");
-            this.txtCountyCityFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.NoControl;
+            this.txtCountyCityFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtCountyCityFilter.ValidChar = null;
             this.txtCountyCityFilter.TextChanged += new System.EventHandler(this.txtCountyCityFilter_TextChanged);
             // 
@@ -265,10 +265,10 @@ namespace SelraRio.WarehouseUI
             // txtCityFilter
             // 
             resources.ApplyResources(this.txtCityFilter, "txtCityFilter");
-            this.txtCityFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtCityFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtCityFilter.Name = "txtCityFilter";
             this.txtCityFilter.Properties.NullValuePrompt = resources.GetString("txtCityFilter.Properties.NullValuePrompt");
-            this.txtCityFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.NoControl;
+            this.txtCityFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtCityFilter.ValidChar = null;
             this.txtCityFilter.TextChanged += new System.EventHandler(this.txtCityFilter_TextChanged);
             // 
@@ -310,10 +310,10 @@ namespace SelraRio.WarehouseUI
             // txtCity
             // 
             resources.ApplyResources(this.txtCity, "txtCity");
-            this.txtCity.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtCity.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtCity.Name = "txtCity";
             this.txtCity.Properties.MaxLength = 20;
-            this.txtCity.TextType = System.Windows.Forms.rdsTextBox.InputType.NoControl;
+            this.txtCity.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtCity.ValidChar = null;
             // 
             // label7
@@ -324,9 +324,9 @@ namespace SelraRio.WarehouseUI
             // txtCityEng
             // 
             resources.ApplyResources(this.txtCityEng, "txtCityEng");
-            this.txtCityEng.Language = System.Windows.Forms.rdsTextBox.Languages.Enlgish;
+            this.txtCityEng.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtCityEng.Name = "txtCityEng";
-            this.txtCityEng.TextType = System.Windows.Forms.rdsTextBox.InputType.NoControl;
+            this.txtCityEng.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtCityEng.ValidChar = null;
             // 
             // label6

@@ -53,7 +53,7 @@ namespace SelraRio.WarehouseUI
             // txtCertificationNo
             // 
             this.txtCertificationNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtCertificationNo.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtCertificationNo.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtCertificationNo.Location = new System.Drawing.Point(154, 79);
             this.txtCertificationNo.Name = "txtCertificationNo";
             this.txtCertificationNo.Size = new System.Drawing.Size(225, 20);
@@ -74,7 +74,7 @@ namespace SelraRio.WarehouseUI
             // txtCarryMachine
             // 
             this.txtCarryMachine.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtCarryMachine.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtCarryMachine.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtCarryMachine.Location = new System.Drawing.Point(489, 55);
             this.txtCarryMachine.Name = "txtCarryMachine";
             this.txtCarryMachine.Size = new System.Drawing.Size(228, 20);
@@ -85,7 +85,7 @@ namespace SelraRio.WarehouseUI
             // txtDriver
             // 
             this.txtDriver.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtDriver.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtDriver.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtDriver.Location = new System.Drawing.Point(489, 28);
             this.txtDriver.Name = "txtDriver";
             this.txtDriver.Size = new System.Drawing.Size(228, 20);
@@ -106,7 +106,7 @@ namespace SelraRio.WarehouseUI
             // txtDriverMobile
             // 
             this.txtDriverMobile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtDriverMobile.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtDriverMobile.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtDriverMobile.Location = new System.Drawing.Point(154, 52);
             this.txtDriverMobile.Name = "txtDriverMobile";
             this.txtDriverMobile.Size = new System.Drawing.Size(225, 20);
@@ -127,7 +127,7 @@ namespace SelraRio.WarehouseUI
             // txtMachineNo
             // 
             this.txtMachineNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtMachineNo.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtMachineNo.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtMachineNo.Location = new System.Drawing.Point(154, 28);
             this.txtMachineNo.Name = "txtMachineNo";
             this.txtMachineNo.Properties.MaxLength = 20;
@@ -197,7 +197,7 @@ namespace SelraRio.WarehouseUI
             // txtFilter
             // 
             this.txtFilter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilter.Location = new System.Drawing.Point(0, 26);
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Properties.NullValuePrompt = "جستجو";

@@ -27,12 +27,12 @@ namespace SelraRio.WarehouseUI
             // 
             // txtFilterDrivers
             // 
-            this.txtFilterDrivers.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilterDrivers.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilterDrivers.Location = new System.Drawing.Point(180, 8);
             this.txtFilterDrivers.Name = "txtFilterDrivers";
             this.txtFilterDrivers.Size = new System.Drawing.Size(412, 20);
             this.txtFilterDrivers.TabIndex = 26;
-            this.txtFilterDrivers.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtFilterDrivers.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFilterDrivers.ValidChar = null;
             this.txtFilterDrivers.TextChanged += new System.EventHandler(this.txtFilterDriver_TextChanged);
             // 

@@ -142,12 +142,12 @@ namespace SelraRio.WarehouseUI
             // txtName
             // 
             this.txtName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtName.Location = new System.Drawing.Point(193, 82);
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(315, 20);
             this.txtName.TabIndex = 17;
-            this.txtName.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtName.ValidChar = null;
             // 
             // grpDetail

@@ -202,7 +202,7 @@ namespace SelraRio.WarehouseUI
             // txtFirstCompanyName
             // 
             resources.ApplyResources(this.txtFirstCompanyName, "txtFirstCompanyName");
-            this.txtFirstCompanyName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFirstCompanyName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFirstCompanyName.Name = "txtFirstCompanyName";
             this.txtFirstCompanyName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFirstCompanyName.ValidChar = null;
@@ -408,7 +408,7 @@ namespace SelraRio.WarehouseUI
             // txtLastName
             // 
             resources.ApplyResources(this.txtLastName, "txtLastName");
-            this.txtLastName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtLastName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtLastName.Name = "txtLastName";
             this.txtLastName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtLastName.ValidChar = null;
@@ -509,7 +509,7 @@ namespace SelraRio.WarehouseUI
             // 
             // txtfilter
             // 
-            this.txtfilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtfilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             resources.ApplyResources(this.txtfilter, "txtfilter");
             this.txtfilter.Name = "txtfilter";
             this.txtfilter.Properties.NullValuePrompt = resources.GetString("txtfilter.Properties.NullValuePrompt");

@@ -96,7 +96,7 @@ namespace SelraRio.WarehouseUI
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(476, 20);
             this.txtCode.TabIndex = 3;
-            this.txtCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Number;
+            this.txtCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
             this.txtCode.ValidChar = null;
             // 
             // txtNameEng
@@ -108,7 +108,7 @@ namespace SelraRio.WarehouseUI
             this.txtNameEng.Name = "txtNameEng";
             this.txtNameEng.Size = new System.Drawing.Size(787, 20);
             this.txtNameEng.TabIndex = 6;
-            this.txtNameEng.TextType = System.Windows.Forms.rdsTextBox.InputType.String;
+            this.txtNameEng.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtNameEng.ValidChar = null;
             // 
             // txtName
@@ -120,7 +120,7 @@ namespace SelraRio.WarehouseUI
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(787, 20);
             this.txtName.TabIndex = 4;
-            this.txtName.TextType = System.Windows.Forms.rdsTextBox.InputType.String;
+            this.txtName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtName.ValidChar = null;
             // 
             // grpAction
@@ -171,7 +171,7 @@ namespace SelraRio.WarehouseUI
             this.txtFilter.Properties.NullValuePrompt = "جستجو";
             this.txtFilter.Size = new System.Drawing.Size(354, 20);
             this.txtFilter.TabIndex = 33;
-            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.String;
+            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFilter.ValidChar = null;
             this.txtFilter.TextChanged += new System.EventHandler(this.txtFilter_TextChanged);
             // 

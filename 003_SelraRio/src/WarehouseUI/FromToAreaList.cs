@@ -209,12 +209,12 @@ namespace SelraRio.WarehouseUI
             // 
             this.txtFilter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilter.Location = new System.Drawing.Point(101, 29);
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Size = new System.Drawing.Size(190, 20);
             this.txtFilter.TabIndex = 37;
-            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.FarsiAlphaNumeric;
+            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.Persian;
             this.txtFilter.ValidChar = null;
             this.txtFilter.TextChanged += new System.EventHandler(this.txtFilter_TextChanged);
             // 

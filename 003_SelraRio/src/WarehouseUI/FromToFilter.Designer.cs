@@ -176,24 +176,24 @@ namespace SelraRio.WarehouseUI
             // txtPostalCode
             // 
             this.txtPostalCode.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.txtPostalCode.Language = System.Windows.Forms.rdsTextBox.Languages.EN;
+            this.txtPostalCode.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtPostalCode.Location = new System.Drawing.Point(279, 94);
             this.txtPostalCode.Name = "txtPostalCode";
             this.txtPostalCode.Size = new System.Drawing.Size(151, 20);
             this.txtPostalCode.TabIndex = 21;
-            this.txtPostalCode.TextType = System.Windows.Forms.rdsTextBox.InputType.AllChar;
+            this.txtPostalCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtPostalCode.ValidChar = null;
             // 
             // txtDetailCode
             // 
             this.txtDetailCode.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.txtDetailCode.Enabled = false;
-            this.txtDetailCode.Language = System.Windows.Forms.rdsTextBox.Languages.EN_READONLY;
+            this.txtDetailCode.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtDetailCode.Location = new System.Drawing.Point(42, 120);
             this.txtDetailCode.Name = "txtDetailCode";
             this.txtDetailCode.Size = new System.Drawing.Size(162, 20);
             this.txtDetailCode.TabIndex = 20;
-            this.txtDetailCode.TextType = System.Windows.Forms.rdsTextBox.InputType.AllChar;
+            this.txtDetailCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtDetailCode.ValidChar = null;
             // 
             // chkActive
@@ -217,7 +217,7 @@ namespace SelraRio.WarehouseUI
             // txtMobile
             // 
             this.txtMobile.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.txtMobile.Language = System.Windows.Forms.rdsTextBox.Languages.FA;
+            this.txtMobile.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtMobile.Location = new System.Drawing.Point(279, 62);
             this.txtMobile.Name = "txtMobile";
             this.txtMobile.Size = new System.Drawing.Size(151, 20);
@@ -228,80 +228,80 @@ namespace SelraRio.WarehouseUI
             // txtPhone
             // 
             this.txtPhone.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.txtPhone.Language = System.Windows.Forms.rdsTextBox.Languages.FA;
+            this.txtPhone.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtPhone.Location = new System.Drawing.Point(529, 89);
             this.txtPhone.Name = "txtPhone";
             this.txtPhone.Size = new System.Drawing.Size(167, 20);
             this.txtPhone.TabIndex = 3;
-            this.txtPhone.TextType = System.Windows.Forms.rdsTextBox.InputType.AllChar;
+            this.txtPhone.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtPhone.ValidChar = null;
             // 
             // txtEmail
             // 
             this.txtEmail.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.txtEmail.Enabled = false;
-            this.txtEmail.Language = System.Windows.Forms.rdsTextBox.Languages.EN_READONLY;
+            this.txtEmail.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtEmail.Location = new System.Drawing.Point(41, 89);
             this.txtEmail.Name = "txtEmail";
             this.txtEmail.Size = new System.Drawing.Size(162, 20);
             this.txtEmail.TabIndex = 5;
-            this.txtEmail.TextType = System.Windows.Forms.rdsTextBox.InputType.AllChar;
+            this.txtEmail.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtEmail.ValidChar = null;
             // 
             // txtAddress
             // 
             this.txtAddress.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.txtAddress.Language = System.Windows.Forms.rdsTextBox.Languages.FA;
+            this.txtAddress.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtAddress.Location = new System.Drawing.Point(279, 120);
             this.txtAddress.Name = "txtAddress";
             this.txtAddress.Size = new System.Drawing.Size(417, 20);
             this.txtAddress.TabIndex = 6;
-            this.txtAddress.TextType = System.Windows.Forms.rdsTextBox.InputType.AllChar;
+            this.txtAddress.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtAddress.ValidChar = null;
             // 
             // txtCode
             // 
             this.txtCode.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.txtCode.Language = System.Windows.Forms.rdsTextBox.Languages.EN;
+            this.txtCode.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtCode.Location = new System.Drawing.Point(529, 35);
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(167, 20);
             this.txtCode.TabIndex = 0;
-            this.txtCode.TextType = System.Windows.Forms.rdsTextBox.InputType.AllChar;
+            this.txtCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtCode.ValidChar = null;
             // 
             // txtNameEng
             // 
             this.txtNameEng.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.txtNameEng.Language = System.Windows.Forms.rdsTextBox.Languages.EN;
+            this.txtNameEng.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtNameEng.Location = new System.Drawing.Point(279, 31);
             this.txtNameEng.Name = "txtNameEng";
             this.txtNameEng.Size = new System.Drawing.Size(151, 20);
             this.txtNameEng.TabIndex = 2;
-            this.txtNameEng.TextType = System.Windows.Forms.rdsTextBox.InputType.AllChar;
+            this.txtNameEng.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtNameEng.ValidChar = null;
             // 
             // txtName
             // 
             this.txtName.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.FA;
+            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtName.Location = new System.Drawing.Point(529, 62);
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(167, 20);
             this.txtName.TabIndex = 1;
-            this.txtName.TextType = System.Windows.Forms.rdsTextBox.InputType.AllChar;
+            this.txtName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtName.ValidChar = null;
             // 
             // txtFilter
             // 
             this.txtFilter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.FA;
+            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilter.Location = new System.Drawing.Point(354, 5);
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Size = new System.Drawing.Size(422, 20);
             this.txtFilter.TabIndex = 0;
-            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.AllChar;
+            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFilter.ValidChar = null;
             this.txtFilter.TextChanged += new System.EventHandler(this.txtFilter_TextChanged);
             // 
@@ -392,7 +392,7 @@ namespace SelraRio.WarehouseUI
             // 
             this.txtPagingCurrentPage.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.txtPagingCurrentPage.EditValue = "1";
-            this.txtPagingCurrentPage.Language = System.Windows.Forms.rdsTextBox.Languages.EN;
+            this.txtPagingCurrentPage.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtPagingCurrentPage.Location = new System.Drawing.Point(406, 2);
             this.txtPagingCurrentPage.Name = "txtPagingCurrentPage";
             this.txtPagingCurrentPage.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
@@ -403,7 +403,7 @@ namespace SelraRio.WarehouseUI
             this.txtPagingCurrentPage.Properties.MaskSettings.Set("mask", "n0");
             this.txtPagingCurrentPage.Size = new System.Drawing.Size(44, 20);
             this.txtPagingCurrentPage.TabIndex = 4;
-            this.txtPagingCurrentPage.TextType = System.Windows.Forms.rdsTextBox.InputType.AllChar;
+            this.txtPagingCurrentPage.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtPagingCurrentPage.ValidChar = null;
             this.txtPagingCurrentPage.EditValueChanged += new System.EventHandler(this.txtPagingCurrentPage_EditValueChanged);
             this.txtPagingCurrentPage.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.txtPagingCurrentPage_EditValueChanging);

@@ -421,7 +421,7 @@ namespace SelraRio.WarehouseUI
             this.txtFromToName.Properties.AutoHeight = false;
             this.txtFromToName.Size = new global::System.Drawing.Size(267, 22);
             this.txtFromToName.TabIndex = 3;
-            this.txtFromToName.TextType = global::System.Windows.Forms.rdsTextBox.InputType.String;
+            this.txtFromToName.TextType = global::System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFromToName.ValidChar = null;
             this.txtFromToName.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.txtFromToName_KeyDown);
             this.txtFromToName.Leave += new global::System.EventHandler(this.txtFromToName_Leave);
@@ -432,7 +432,7 @@ namespace SelraRio.WarehouseUI
             this.txtFromToAddress.Name = "txtFromToAddress";
             this.txtFromToAddress.Size = new global::System.Drawing.Size(356, 20);
             this.txtFromToAddress.TabIndex = 4;
-            this.txtFromToAddress.TextType = global::System.Windows.Forms.rdsTextBox.InputType.String;
+            this.txtFromToAddress.TextType = global::System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFromToAddress.ValidChar = null;
             this.label18.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
             this.label18.AutoSize = true;
@@ -452,7 +452,7 @@ namespace SelraRio.WarehouseUI
             this.label2.Text = "توضيحات :";
             this.cmbExpireDate.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
             this.cmbExpireDate.CustomFormat = "dd/MM/yyyy";
-            this.cmbExpireDate.Format = global::Rds.UI.DateTimeSelectorFormat.CustomFormat;
+            this.cmbExpireDate.Format = global::Rds.UI.DateTimeSelectorFormat.Custom;
             this.cmbExpireDate.Location = new global::System.Drawing.Point(2, 53);
             this.cmbExpireDate.Name = "cmbExpireDate";
             this.cmbExpireDate.OutputCustomFormat = "yyyy/MM/dd";
@@ -912,7 +912,7 @@ namespace SelraRio.WarehouseUI
             this.txtPermissionNo.Size = new global::System.Drawing.Size(211, 20);
             this.txtPermissionNo.TabIndex = 2;
             this.txtPermissionNo.Tag = componentResourceManager.GetString("txtPermissionNo.Tag");
-            this.txtPermissionNo.TextType = global::System.Windows.Forms.rdsTextBox.InputType.String;
+            this.txtPermissionNo.TextType = global::System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtPermissionNo.ValidChar = null;
             this.txtHavNo.Anchor = ((global::System.Windows.Forms.AnchorStyles)(((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left) 
             | global::System.Windows.Forms.AnchorStyles.Right)));
@@ -937,7 +937,7 @@ namespace SelraRio.WarehouseUI
             this.txtOfficialInvoiceNo.Size = new global::System.Drawing.Size(211, 20);
             this.txtOfficialInvoiceNo.TabIndex = 0;
             this.txtOfficialInvoiceNo.Tag = componentResourceManager.GetString("txtOfficialInvoiceNo.Tag");
-            this.txtOfficialInvoiceNo.TextType = global::System.Windows.Forms.rdsTextBox.InputType.String;
+            this.txtOfficialInvoiceNo.TextType = global::System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtOfficialInvoiceNo.ValidChar = null;
             this.label12.AutoSize = true;
             this.label12.Dock = global::System.Windows.Forms.DockStyle.Fill;
@@ -977,7 +977,7 @@ namespace SelraRio.WarehouseUI
             this.txtTransportAddress.Name = "txtTransportAddress";
             this.txtTransportAddress.Size = new global::System.Drawing.Size(356, 20);
             this.txtTransportAddress.TabIndex = 5;
-            this.txtTransportAddress.TextType = global::System.Windows.Forms.rdsTextBox.InputType.String;
+            this.txtTransportAddress.TextType = global::System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtTransportAddress.ValidChar = null;
             this.label1.Anchor = ((global::System.Windows.Forms.AnchorStyles)((global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Right)));
             this.label1.AutoSize = true;
@@ -1018,7 +1018,7 @@ namespace SelraRio.WarehouseUI
             this.txtPrePay.Size = new global::System.Drawing.Size(154, 20);
             this.txtPrePay.TabIndex = 2;
             this.txtPrePay.Tag = componentResourceManager.GetString("txtPrePay.Tag");
-            this.txtPrePay.TextType = global::System.Windows.Forms.rdsTextBox.InputType.String;
+            this.txtPrePay.TextType = global::System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtPrePay.ValidChar = null;
             this.label5.AutoSize = true;
             this.label5.Dock = global::System.Windows.Forms.DockStyle.Fill;
@@ -1061,7 +1061,7 @@ namespace SelraRio.WarehouseUI
             this.label11.Text = "تاریخ سند :";
             this.label11.TextAlign = global::System.Drawing.ContentAlignment.MiddleRight;
             this.cmbInvoiceDate.CustomFormat = "dd/MM/yyyy";
-            this.cmbInvoiceDate.Format = global::Rds.UI.DateTimeSelectorFormat.CustomFormat;
+            this.cmbInvoiceDate.Format = global::Rds.UI.DateTimeSelectorFormat.Custom;
             this.cmbInvoiceDate.Location = new global::System.Drawing.Point(2, 25);
             this.cmbInvoiceDate.Name = "cmbInvoiceDate";
             this.cmbInvoiceDate.OutputCustomFormat = "yyyy/MM/dd";

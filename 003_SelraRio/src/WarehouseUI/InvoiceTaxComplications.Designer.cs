@@ -174,7 +174,7 @@ namespace SelraRio.WarehouseUI
             this.txtTax.Properties.Appearance.Options.UseTextOptions = true;
             this.txtTax.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.txtTax.Properties.MaxLength = 50;
-            this.txtTax.TextType = System.Windows.Forms.rdsTextBox.InputType.Number;
+            this.txtTax.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
             this.txtTax.ValidChar = null;
             this.txtTax.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.txtTax_EditValueChanging);
             // 
@@ -192,7 +192,7 @@ namespace SelraRio.WarehouseUI
             // txtGoodCodeName
             // 
             resources.ApplyResources(this.txtGoodCodeName, "txtGoodCodeName");
-            this.txtGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtGoodCodeName.Name = "txtGoodCodeName";
             this.txtGoodCodeName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtGoodCodeName.ValidChar = null;
@@ -226,7 +226,7 @@ namespace SelraRio.WarehouseUI
             this.txtComplications.Properties.Appearance.Options.UseTextOptions = true;
             this.txtComplications.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.txtComplications.Properties.MaxLength = 50;
-            this.txtComplications.TextType = System.Windows.Forms.rdsTextBox.InputType.Number;
+            this.txtComplications.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
             this.txtComplications.ValidChar = null;
             this.txtComplications.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.txtTax_EditValueChanging);
             // 

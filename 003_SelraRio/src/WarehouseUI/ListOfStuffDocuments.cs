@@ -1225,7 +1225,7 @@ namespace SelraRio.WarehouseUI
 			((Control)lblDocNoFrom).TabIndex = 37;
 			((Control)lblDocNoFrom).Text = "شماره سند :";
 			((Control)txtDocNoFrom).Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-			txtDocNoFrom.Language = rdsTextBox.Languages.Farsi;
+			txtDocNoFrom.Language = rdsTextBox.Languages.Persian;
 			((Control)txtDocNoFrom).Location = new Point(5, 118);
 			((Control)txtDocNoFrom).Name = "txtDocNoFrom";
 			((DevExpress.XtraEditors.Repository.RepositoryItem)((DevExpress.XtraEditors.TextEdit)txtDocNoFrom).Properties).Appearance.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);

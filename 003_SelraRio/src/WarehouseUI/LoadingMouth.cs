@@ -468,7 +468,7 @@ namespace SelraRio.WarehouseUI
             txtCode.Name = "txtCode";
             txtCode.Size = new System.Drawing.Size(376, 22);
             txtCode.TabIndex = 3;
-            txtCode.TextType = rdsTextBox.InputType.NumericPositive;
+            txtCode.TextType = rdsTextBox.InputType.Integer;
             txtCode.ValidChar = null;
             // 
             // txtNameEng
@@ -480,7 +480,7 @@ namespace SelraRio.WarehouseUI
             txtNameEng.Name = "txtNameEng";
             txtNameEng.Size = new System.Drawing.Size(686, 22);
             txtNameEng.TabIndex = 6;
-            txtNameEng.TextType = rdsTextBox.InputType.TextAll;
+            txtNameEng.TextType = rdsTextBox.InputType.All;
             txtNameEng.ValidChar = null;
             // 
             // txtName
@@ -492,7 +492,7 @@ namespace SelraRio.WarehouseUI
             txtName.Name = "txtName";
             txtName.Size = new System.Drawing.Size(686, 22);
             txtName.TabIndex = 4;
-            txtName.TextType = rdsTextBox.InputType.TextAll;
+            txtName.TextType = rdsTextBox.InputType.All;
             txtName.ValidChar = null;
             // 
             // grdMouth
@@ -573,7 +573,7 @@ namespace SelraRio.WarehouseUI
             txtFilter.Properties.NullValuePromptShowForEmptyValue = true;
             txtFilter.Size = new System.Drawing.Size(254, 22);
             txtFilter.TabIndex = 33;
-            txtFilter.TextType = rdsTextBox.InputType.TextAll;
+            txtFilter.TextType = rdsTextBox.InputType.All;
             txtFilter.ValidChar = null;
             // 
             // btnActions

@@ -260,7 +260,7 @@ namespace SelraRio.WarehouseUI
             // txtFromToName
             // 
             this.txtFromToName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtFromToName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFromToName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFromToName.Location = new System.Drawing.Point(354, 45);
             this.txtFromToName.Name = "txtFromToName";
             this.txtFromToName.Size = new System.Drawing.Size(323, 22);

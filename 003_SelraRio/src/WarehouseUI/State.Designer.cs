@@ -52,18 +52,18 @@ namespace SelraRio.WarehouseUI
             this.txtStateEng.Name = "txtStateEng";
             this.txtStateEng.Size = new System.Drawing.Size(255, 20);
             this.txtStateEng.TabIndex = 27;
-            this.txtStateEng.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtStateEng.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtStateEng.ValidChar = null;
             // 
             // txtState
             // 
             this.txtState.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.txtState.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtState.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtState.Location = new System.Drawing.Point(483, 34);
             this.txtState.Name = "txtState";
             this.txtState.Size = new System.Drawing.Size(255, 20);
             this.txtState.TabIndex = 26;
-            this.txtState.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtState.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtState.ValidChar = null;
             // 
             // label11
@@ -126,13 +126,13 @@ namespace SelraRio.WarehouseUI
             // txtStateFilter
             // 
             this.txtStateFilter.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtStateFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtStateFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtStateFilter.Location = new System.Drawing.Point(5, 25);
             this.txtStateFilter.Name = "txtStateFilter";
             this.txtStateFilter.Properties.NullValuePrompt = "جستجو";
             this.txtStateFilter.Size = new System.Drawing.Size(260, 20);
             this.txtStateFilter.TabIndex = 33;
-            this.txtStateFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtStateFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtStateFilter.ValidChar = null;
             this.txtStateFilter.TextChanged += new System.EventHandler(this.txtFilterState_TextChanged);
             // 

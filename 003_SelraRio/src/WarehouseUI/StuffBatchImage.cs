@@ -327,7 +327,7 @@ namespace SelraRio.WarehouseUI
             {
                 // Errors are re-thrown with a prefix so the outer handler in the context button
                 // click can show them.
-                throw new Exception("rdsPictureBox" + ex.Message);
+                throw new Exception("evvevikPictureBox" + ex.Message);
             }
         }
 
@@ -357,7 +357,7 @@ namespace SelraRio.WarehouseUI
             }
             catch (Exception ex)
             {
-                throw new Exception("rdsPictureBox" + ex.Message);
+                throw new Exception("evvevikPictureBox" + ex.Message);
             }
         }
 

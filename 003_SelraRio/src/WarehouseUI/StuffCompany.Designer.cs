@@ -78,7 +78,7 @@ namespace SelraRio.WarehouseUI
             // txtFilterCompany
             // 
             this.txtFilterCompany.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtFilterCompany.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilterCompany.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilterCompany.Location = new System.Drawing.Point(4, 23);
             this.txtFilterCompany.Name = "txtFilterCompany";
             this.txtFilterCompany.Size = new System.Drawing.Size(134, 22);
@@ -195,7 +195,7 @@ namespace SelraRio.WarehouseUI
             // txtName
             // 
             this.txtName.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtName.Location = new System.Drawing.Point(267, 23);
             this.txtName.Name = "txtName";
             this.txtName.Properties.Mask.EditMask = null;

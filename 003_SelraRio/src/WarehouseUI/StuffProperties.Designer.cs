@@ -136,7 +136,7 @@ namespace SelraRio.WarehouseUI
             this.txtFilter.Properties.NullValuePromptShowForEmptyValue = true;
             this.txtFilter.Size = new System.Drawing.Size(309, 20);
             this.txtFilter.TabIndex = 0;
-            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.Alphanumeric;
+            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFilter.ValidChar = null;
             this.txtFilter.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFilter_KeyPress);
             // 
@@ -310,7 +310,7 @@ namespace SelraRio.WarehouseUI
             this.txtDelimitersGoodCodeName.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtDelimitersGoodCodeName.Size = new System.Drawing.Size(23, 20);
             this.txtDelimitersGoodCodeName.TabIndex = 8;
-            this.txtDelimitersGoodCodeName.TextType = System.Windows.Forms.rdsTextBox.InputType.Alphanumeric;
+            this.txtDelimitersGoodCodeName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtDelimitersGoodCodeName.ToolTip = "جداکننده کلمات از یکدیگر\r\n*مقدار پیش فرض فاصله می باشد";
             this.txtDelimitersGoodCodeName.ToolTipTitle = "؟";
             this.txtDelimitersGoodCodeName.ValidChar = null;
@@ -557,7 +557,7 @@ namespace SelraRio.WarehouseUI
             this.txtNameProp.Properties.Appearance.Options.UseFont = true;
             this.txtNameProp.Size = new System.Drawing.Size(165, 22);
             this.txtNameProp.TabIndex = 0;
-            this.txtNameProp.TextType = System.Windows.Forms.rdsTextBox.InputType.Alphanumeric;
+            this.txtNameProp.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtNameProp.ValidChar = null;
             // 
             // txtNameEngProp
@@ -570,7 +570,7 @@ namespace SelraRio.WarehouseUI
             this.txtNameEngProp.Properties.Appearance.Options.UseFont = true;
             this.txtNameEngProp.Size = new System.Drawing.Size(165, 22);
             this.txtNameEngProp.TabIndex = 1;
-            this.txtNameEngProp.TextType = System.Windows.Forms.rdsTextBox.InputType.English;
+            this.txtNameEngProp.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtNameEngProp.ValidChar = null;
             // 
             // grpPropsType

@@ -86,12 +86,12 @@ namespace SelraRio.WarehouseUI
             this.txtFromToName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtFromToName.Enabled = false;
-            this.txtFromToName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFromToName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFromToName.Location = new System.Drawing.Point(308, 12);
             this.txtFromToName.Name = "txtFromToName";
             this.txtFromToName.Size = new System.Drawing.Size(200, 20);
             this.txtFromToName.TabIndex = 1;
-            this.txtFromToName.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtFromToName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFromToName.ValidChar = null;
             // 
             // btnFindDoc

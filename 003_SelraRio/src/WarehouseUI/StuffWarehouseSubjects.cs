@@ -393,12 +393,12 @@ namespace SelraRio.WarehouseUI
             // txtName
             // 
             this.txtName.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtName.Location = new System.Drawing.Point(169, 23);
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(199, 20);
             this.txtName.TabIndex = 1;
-            this.txtName.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtName.ValidChar = null;
             // 
             // lblNameOfSub

@@ -77,12 +77,12 @@ namespace SelraRio.WarehouseUI
             // 
             // txtFilterStuff
             // 
-            this.txtFilterStuff.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilterStuff.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilterStuff.Location = new System.Drawing.Point(167, 25);
             this.txtFilterStuff.Name = "txtFilterStuff";
             this.txtFilterStuff.Size = new System.Drawing.Size(722, 20);
             this.txtFilterStuff.TabIndex = 32;
-            this.txtFilterStuff.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtFilterStuff.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFilterStuff.ValidChar = null;
             this.txtFilterStuff.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFilterStuff_KeyPress);
             // 
@@ -140,7 +140,7 @@ namespace SelraRio.WarehouseUI
             // 
             this.txtPagingCurrentPage.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.txtPagingCurrentPage.EditValue = "1";
-            this.txtPagingCurrentPage.Language = System.Windows.Forms.rdsTextBox.Languages.US;
+            this.txtPagingCurrentPage.Language = System.Windows.Forms.rdsTextBox.Languages.English;
             this.txtPagingCurrentPage.Location = new System.Drawing.Point(463, 5);
             this.txtPagingCurrentPage.Name = "txtPagingCurrentPage";
             this.txtPagingCurrentPage.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -151,7 +151,7 @@ namespace SelraRio.WarehouseUI
             this.txtPagingCurrentPage.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.txtPagingCurrentPage.Size = new System.Drawing.Size(44, 20);
             this.txtPagingCurrentPage.TabIndex = 54;
-            this.txtPagingCurrentPage.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtPagingCurrentPage.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtPagingCurrentPage.ValidChar = null;
             this.txtPagingCurrentPage.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.txtPagingCurrentPage_EditValueChanging);
             // 

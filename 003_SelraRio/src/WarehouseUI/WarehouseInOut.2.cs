@@ -348,7 +348,7 @@ namespace SelraRio.WarehouseUI
                 // Input language FA or EN is set as such, in any case; any other value allows any
                 // language.
                 if (txt[0].GetType() == typeof(rdsTextBox))
-                    (txt[0] as rdsTextBox).Language = itmSubject.FieldNameInputLanguage.ToUpper() == "FA" ? rdsTextBox.Languages.Farsi : itmSubject.FieldNameInputLanguage.ToUpper() == "EN" ? rdsTextBox.Languages.English : rdsTextBox.Languages.Any;
+                    (txt[0] as rdsTextBox).Language = itmSubject.FieldNameInputLanguage.ToUpper() == "FA" ? rdsTextBox.Languages.Persian : itmSubject.FieldNameInputLanguage.ToUpper() == "EN" ? rdsTextBox.Languages.English : rdsTextBox.Languages.None;
             }
         }
 

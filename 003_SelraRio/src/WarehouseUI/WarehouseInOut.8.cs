@@ -1,5 +1,5 @@
 using Advantech.Adam;
-using DateTimeSelector;
+using Rds.UI;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -70,7 +70,7 @@ namespace SelraRio.WarehouseUI
             this.txtSubject.Name = "txtSubject";
             this.txtSubject.Size = new System.Drawing.Size(321, 20);
             this.txtSubject.TabIndex = 26;
-            this.txtSubject.TextType = System.Windows.Forms.rdsTextBox.InputType.Custom;
+            this.txtSubject.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtSubject.ValidChar = null;
             // 
             // lblNameOfSub

@@ -308,12 +308,12 @@ namespace SelraRio.WarehouseUI {
             // 
             this.txtSubject.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtSubject.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtSubject.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtSubject.Location = new System.Drawing.Point(102, 26);
             this.txtSubject.Name = "txtSubject";
             this.txtSubject.Size = new System.Drawing.Size(321, 22);
             this.txtSubject.TabIndex = 26;
-            this.txtSubject.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            this.txtSubject.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtSubject.ValidChar = null;
             // 
             // lblNameOfSub

@@ -380,12 +380,12 @@ namespace SelraRio.WarehouseUI
             // txtRoleCode
             // 
             this.txtRoleCode.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.txtRoleCode.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtRoleCode.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtRoleCode.Location = new System.Drawing.Point(670, 25);
             this.txtRoleCode.Name = "txtRoleCode";
             this.txtRoleCode.Size = new System.Drawing.Size(199, 20);
             this.txtRoleCode.TabIndex = 26;
-            this.txtRoleCode.TextType = System.Windows.Forms.rdsTextBox.InputType.NumberOnly;
+            this.txtRoleCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtRoleCode.ValidChar = null;
             // 
             // label1
@@ -401,12 +401,12 @@ namespace SelraRio.WarehouseUI
             // txtRole
             // 
             this.txtRole.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.txtRole.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtRole.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtRole.Location = new System.Drawing.Point(670, 51);
             this.txtRole.Name = "txtRole";
             this.txtRole.Size = new System.Drawing.Size(199, 20);
             this.txtRole.TabIndex = 27;
-            this.txtRole.TextType = System.Windows.Forms.rdsTextBox.InputType.NumberOnly;
+            this.txtRole.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtRole.ValidChar = null;
             // 
             // txtRoleEng
@@ -417,7 +417,7 @@ namespace SelraRio.WarehouseUI
             this.txtRoleEng.Name = "txtRoleEng";
             this.txtRoleEng.Size = new System.Drawing.Size(199, 20);
             this.txtRoleEng.TabIndex = 28;
-            this.txtRoleEng.TextType = System.Windows.Forms.rdsTextBox.InputType.NumberOnly;
+            this.txtRoleEng.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtRoleEng.ValidChar = null;
             // 
             // label5

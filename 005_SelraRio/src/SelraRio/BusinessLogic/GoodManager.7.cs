@@ -403,7 +403,7 @@ INNER JOIN (
             }
             catch (Exception ex)
             {
-                SharedLibrary.Utility.rdsMessageBox.Show("Error in Re-Auto Generate Barcode!\n" + ex.Message);
+                global::rdsMessageBox.Show("Error in Re-Auto Generate Barcode!\n" + ex.Message);
             }
         }
 

@@ -76,7 +76,7 @@ namespace Reports.Class
             this.txtGoodCode.Properties.AppearanceFocused.Options.UseBackColor = true;
             this.txtGoodCode.Size = new System.Drawing.Size(184, 22);
             this.txtGoodCode.TabIndex = 72;
-            this.txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.ModelNumber;
+            this.txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtGoodCode.ValidChar = null;
             // 
             // lblGoodCode

@@ -96,7 +96,7 @@ namespace Reports.Class
                 FillcmbCompany();
                 if (SharedLibrary.Extension.IsNullOrEmpty(PrefixWhereClause))
                 {
-                    Reports.Class.rdsMessageBox.Show("Developer! fill PrefixWhereClause property");
+                    global::rdsMessageBox.Show("Developer! fill PrefixWhereClause property");
                     throw new Exception("by by!");
                 }
             }
@@ -120,7 +120,7 @@ namespace Reports.Class
             }
             catch (Exception ex)
             {
-                Reports.Class.rdsMessageBox.Show(ex.Message);
+                global::rdsMessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -151,7 +151,7 @@ namespace Reports.Class
             }
             catch (Exception ex)
             {
-                Reports.Class.rdsMessageBox.Show(ex.Message);
+                global::rdsMessageBox.Show(ex.Message);
             }
         }
         /// <summary>

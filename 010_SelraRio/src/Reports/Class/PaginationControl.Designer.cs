@@ -87,7 +87,7 @@ namespace Reports.Class
             // 
             this.txtPagingCurrentPage.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)));
             this.txtPagingCurrentPage.EditValue = "1";
-            this.txtPagingCurrentPage.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtPagingCurrentPage.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtPagingCurrentPage.Location = new System.Drawing.Point(273, 2);
             this.txtPagingCurrentPage.Name = "txtPagingCurrentPage";
             this.txtPagingCurrentPage.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);

@@ -650,7 +650,7 @@ namespace Reports.Class
             // 
             this.txtGoodCode.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txtGoodCode.EditValue = "";
-            this.txtGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.Default;
+            this.txtGoodCode.Language = System.Windows.Forms.rdsTextBox.Languages.None;
             this.txtGoodCode.Location = new System.Drawing.Point(0, 48);
             this.txtGoodCode.Name = "txtGoodCode";
             this.txtGoodCode.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -46,13 +46,13 @@ namespace Reports.Class
             // txtFilter
             // 
             this.txtFilter.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtFilter.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtFilter.Location = new System.Drawing.Point(40, 0);
             this.txtFilter.Name = "txtFilter";
             this.txtFilter.Properties.AccessibleDescription = "hgjhjhg";
             this.txtFilter.Size = new System.Drawing.Size(193, 20);
             this.txtFilter.TabIndex = 0;
-            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.AnyChar;
+            this.txtFilter.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtFilter.ValidChar = null;
             // 
             // TextBoxReport

@@ -285,7 +285,7 @@ namespace SelraRio.ReportViewer
             this.txtDocNoTo.Name = "txtDocNoTo";
             this.txtDocNoTo.Size = new System.Drawing.Size(98, 20);
             this.txtDocNoTo.TabIndex = 3;
-            this.txtDocNoTo.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtDocNoTo.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtDocNoTo.ValidChar = null;
             // 
             // txtDocNoFrom
@@ -297,7 +297,7 @@ namespace SelraRio.ReportViewer
             this.txtDocNoFrom.Name = "txtDocNoFrom";
             this.txtDocNoFrom.Size = new System.Drawing.Size(87, 20);
             this.txtDocNoFrom.TabIndex = 2;
-            this.txtDocNoFrom.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtDocNoFrom.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtDocNoFrom.ValidChar = null;
             // 
             // lblDocNoFrom
@@ -877,48 +877,48 @@ namespace SelraRio.ReportViewer
             // 
             this.txtSubject1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtSubject1.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtSubject1.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtSubject1.Location = new System.Drawing.Point(5, 3);
             this.txtSubject1.Name = "txtSubject1";
             this.txtSubject1.Size = new System.Drawing.Size(148, 20);
             this.txtSubject1.TabIndex = 0;
-            this.txtSubject1.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtSubject1.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtSubject1.ValidChar = null;
             // 
             // txtSubject2
             // 
             this.txtSubject2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtSubject2.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtSubject2.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtSubject2.Location = new System.Drawing.Point(5, 24);
             this.txtSubject2.Name = "txtSubject2";
             this.txtSubject2.Size = new System.Drawing.Size(148, 20);
             this.txtSubject2.TabIndex = 1;
-            this.txtSubject2.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtSubject2.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtSubject2.ValidChar = null;
             // 
             // txtSubject3
             // 
             this.txtSubject3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtSubject3.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtSubject3.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtSubject3.Location = new System.Drawing.Point(5, 45);
             this.txtSubject3.Name = "txtSubject3";
             this.txtSubject3.Size = new System.Drawing.Size(148, 20);
             this.txtSubject3.TabIndex = 2;
-            this.txtSubject3.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtSubject3.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtSubject3.ValidChar = null;
             // 
             // txtSubject4
             // 
             this.txtSubject4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtSubject4.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtSubject4.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtSubject4.Location = new System.Drawing.Point(5, 66);
             this.txtSubject4.Name = "txtSubject4";
             this.txtSubject4.Size = new System.Drawing.Size(148, 20);
             this.txtSubject4.TabIndex = 3;
-            this.txtSubject4.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtSubject4.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtSubject4.ValidChar = null;
             // 
             // cmbFromTo

@@ -269,7 +269,7 @@ namespace SelraRio.ReportViewer
             txtSerialType.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             txtSerialType.Size = new System.Drawing.Size(177, 20);
             txtSerialType.TabIndex = 7;
-            txtSerialType.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            txtSerialType.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             txtSerialType.ValidChar = null;
             // 
             // label10
@@ -316,7 +316,7 @@ namespace SelraRio.ReportViewer
             txtCommerSerial.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             txtCommerSerial.Size = new System.Drawing.Size(177, 20);
             txtCommerSerial.TabIndex = 7;
-            txtCommerSerial.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            txtCommerSerial.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             txtCommerSerial.ValidChar = null;
             // 
             // label5
@@ -341,7 +341,7 @@ namespace SelraRio.ReportViewer
             txtBatchType.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             txtBatchType.Size = new System.Drawing.Size(177, 20);
             txtBatchType.TabIndex = 9;
-            txtBatchType.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            txtBatchType.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             txtBatchType.ValidChar = null;
             // 
             // txtSerial
@@ -355,7 +355,7 @@ namespace SelraRio.ReportViewer
             txtSerial.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             txtSerial.Size = new System.Drawing.Size(177, 20);
             txtSerial.TabIndex = 7;
-            txtSerial.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            txtSerial.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             txtSerial.ValidChar = null;
             // 
             // txtRecType
@@ -369,7 +369,7 @@ namespace SelraRio.ReportViewer
             txtRecType.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             txtRecType.Size = new System.Drawing.Size(177, 20);
             txtRecType.TabIndex = 9;
-            txtRecType.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            txtRecType.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             txtRecType.ValidChar = null;
             // 
             // grpGCode
@@ -459,7 +459,7 @@ namespace SelraRio.ReportViewer
             txtGS1.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             txtGS1.Size = new System.Drawing.Size(178, 20);
             txtGS1.TabIndex = 11;
-            txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             txtGS1.ValidChar = null;
             // 
             // txtIranCode
@@ -473,7 +473,7 @@ namespace SelraRio.ReportViewer
             txtIranCode.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             txtIranCode.Size = new System.Drawing.Size(178, 20);
             txtIranCode.TabIndex = 12;
-            txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             txtIranCode.ValidChar = null;
             // 
             // txtGoodCodeName
@@ -487,7 +487,7 @@ namespace SelraRio.ReportViewer
             txtGoodCodeName.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             txtGoodCodeName.Size = new System.Drawing.Size(178, 20);
             txtGoodCodeName.TabIndex = 13;
-            txtGoodCodeName.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            txtGoodCodeName.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             txtGoodCodeName.ValidChar = null;
             // 
             // txtSecGoodCode
@@ -501,7 +501,7 @@ namespace SelraRio.ReportViewer
             txtSecGoodCode.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             txtSecGoodCode.Size = new System.Drawing.Size(178, 20);
             txtSecGoodCode.TabIndex = 14;
-            txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             txtSecGoodCode.ValidChar = null;
             // 
             // txtGoodCode
@@ -515,7 +515,7 @@ namespace SelraRio.ReportViewer
             txtGoodCode.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             txtGoodCode.Size = new System.Drawing.Size(178, 20);
             txtGoodCode.TabIndex = 15;
-            txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Text;
+            txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             txtGoodCode.ValidChar = null;
             // 
             // pnlTop

@@ -81,7 +81,7 @@ namespace SelraRio.ReportViewer
             }
             catch (Exception ex)
             {
-                Utility.Classes.rdsMessageBox.Show(ex.Message + "\n msg : " + ex.InnerException?.InnerException?.Message,
+                global::rdsMessageBox.Show(ex.Message + "\n msg : " + ex.InnerException?.InnerException?.Message,
                       "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }

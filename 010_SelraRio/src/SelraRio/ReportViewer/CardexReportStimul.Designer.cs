@@ -528,7 +528,7 @@ namespace SelraRio.ReportViewer
             this.txtGoodCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtGoodCode.Size = new System.Drawing.Size(213, 20);
             this.txtGoodCode.TabIndex = 12;
-            this.txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Code;
+            this.txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtGoodCode.ValidChar = null;
             // 
             // stiReport1

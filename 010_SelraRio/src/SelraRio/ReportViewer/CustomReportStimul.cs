@@ -2,8 +2,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
 using Janus.Windows.GridEX;
-using Evvevik.Model;
-using Evvevik.UI;
 using SharedLibrary;
 using SharedLibrary.CustomReportsMenu;
 using SharedLibrary.Prop;
@@ -72,7 +70,7 @@ namespace SelraRio.ReportViewer
                 }
                 else
                 {
-                    evvevikMessageBox.Show("تنظیمات گزارش یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    rdsMessageBox.Show("تنظیمات گزارش یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     // Closing from Load needs the return so nothing below runs on a null view
                     // model.
                     Close();
@@ -86,7 +84,7 @@ namespace SelraRio.ReportViewer
             }
             catch (Exception ex)
             {
-                evvevikMessageBox.Show(ex.Message + "\n msg : " + ex.InnerException?.InnerException?.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                rdsMessageBox.Show(ex.Message + "\n msg : " + ex.InnerException?.InnerException?.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -169,19 +167,19 @@ namespace SelraRio.ReportViewer
                         if (c.Length > 0)
                         {
                             Control ctl = c[0];
-                            if (ctl as evvevikComboBox != null)
+                            if (ctl as rdsComboBox != null)
                             {
                                 // Skipping leaves the variable at the value just reloaded from the
                                 // file, so an empty filter means the report's own default.
-                                if ((ctl as evvevikComboBox).ItemIndex <= -1)
+                                if ((ctl as rdsComboBox).ItemIndex <= -1)
                                     continue;
-                                stiReport1[itm.Name] = (ctl as evvevikComboBox).EditValue;
+                                stiReport1[itm.Name] = (ctl as rdsComboBox).EditValue;
                             }
-                            else if (ctl as evvevikTextBox != null)
+                            else if (ctl as rdsTextBox != null)
                             {
-                                if ((ctl as evvevikTextBox).Text.IsNullOrEmpty())
+                                if ((ctl as rdsTextBox).Text.IsNullOrEmpty())
                                     continue;
-                                stiReport1[itm.Name] = (ctl as evvevikTextBox).Text;
+                                stiReport1[itm.Name] = (ctl as rdsTextBox).Text;
                             }
                             else if (ctl as DateTimePicker != null)
                             {
@@ -216,7 +214,7 @@ namespace SelraRio.ReportViewer
             }
             catch (Exception ex)
             {
-                evvevikMessageBox.Show("نمایش گزارش با خطا مواجه شد\n" + ex.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                rdsMessageBox.Show("نمایش گزارش با خطا مواجه شد\n" + ex.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             finally
             {
@@ -289,7 +287,7 @@ namespace SelraRio.ReportViewer
 
                 foreach (Control item in pnlFields.Controls)
                 {
-                    if (!(item.GetType() == typeof(evvevikLabel)) && !item.Name.StartsWith("TypeOfFilter_"))
+                    if (!(item.GetType() == typeof(rdsLabel)) && !item.Name.StartsWith("TypeOfFilter_"))
                     {
                         // Assumes each filter control name is a three-character prefix followed by
                         // the parameter name. A name with no stored default leaves val null, the
@@ -299,12 +297,12 @@ namespace SelraRio.ReportViewer
 
                         switch (item)
                         {
-                            case evvevikComboBox rcbo:
+                            case rdsComboBox rcbo:
                                 // Combo defaults must parse as int. Any other value leaves no
                                 // selection.
                                 rcbo.EditValue = notNull ? (int.TryParse(val.ToString(), out int result) ? (object)result : null) : null;
                                 break;
-                            case evvevikTextBox rtb:
+                            case rdsTextBox rtb:
                                 rtb.Text = notNull ? (val != null ? val.ToString() : null) : "";
                                 break;
                             case DateTimePicker dtp:

@@ -402,7 +402,7 @@ namespace SelraRio.ReportViewer
             this.txtPermissionNo.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtPermissionNo.Size = new System.Drawing.Size(213, 20);
             this.txtPermissionNo.TabIndex = 33;
-            this.txtPermissionNo.TextType = System.Windows.Forms.rdsTextBox.InputType.OnlyNumric;
+            this.txtPermissionNo.TextType = System.Windows.Forms.rdsTextBox.InputType.Integer;
             this.txtPermissionNo.ValidChar = null;
             // 
             // lblPermissionNo
@@ -506,7 +506,7 @@ namespace SelraRio.ReportViewer
             this.txtGS1.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtGS1.Size = new System.Drawing.Size(213, 20);
             this.txtGS1.TabIndex = 33;
-            this.txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.OnlyNumric;
+            this.txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.Integer;
             this.txtGS1.ValidChar = null;
             // 
             // txtIranCode
@@ -520,7 +520,7 @@ namespace SelraRio.ReportViewer
             this.txtIranCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtIranCode.Size = new System.Drawing.Size(213, 20);
             this.txtIranCode.TabIndex = 32;
-            this.txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.OnlyNumric;
+            this.txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Integer;
             this.txtIranCode.ValidChar = null;
             // 
             // txtSecGoodCode
@@ -534,7 +534,7 @@ namespace SelraRio.ReportViewer
             this.txtSecGoodCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtSecGoodCode.Size = new System.Drawing.Size(213, 20);
             this.txtSecGoodCode.TabIndex = 31;
-            this.txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.OnlyNumric;
+            this.txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Integer;
             this.txtSecGoodCode.ValidChar = null;
             // 
             // txtGoodCodeName
@@ -559,7 +559,7 @@ namespace SelraRio.ReportViewer
             this.txtGoodCodee.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtGoodCodee.Size = new System.Drawing.Size(213, 20);
             this.txtGoodCodee.TabIndex = 29;
-            this.txtGoodCodee.TextType = System.Windows.Forms.rdsTextBox.InputType.OnlyNumbersAndAlphabet;
+            this.txtGoodCodee.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtGoodCodee.ValidChar = null;
             // 
             // lbltxtGS1
@@ -785,7 +785,7 @@ namespace SelraRio.ReportViewer
             this.txtDocNoFrom.Name = "txtDocNoFrom";
             this.txtDocNoFrom.Size = new System.Drawing.Size(69, 20);
             this.txtDocNoFrom.TabIndex = 24;
-            this.txtDocNoFrom.TextType = System.Windows.Forms.rdsTextBox.InputType.OnlyNumbersAndAlphabet;
+            this.txtDocNoFrom.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtDocNoFrom.ValidChar = null;
             // 
             // cmbUserD
@@ -807,7 +807,7 @@ namespace SelraRio.ReportViewer
             this.txtDocNoTo.Name = "txtDocNoTo";
             this.txtDocNoTo.Size = new System.Drawing.Size(80, 20);
             this.txtDocNoTo.TabIndex = 26;
-            this.txtDocNoTo.TextType = System.Windows.Forms.rdsTextBox.InputType.OnlyNumbersAndAlphabet;
+            this.txtDocNoTo.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtDocNoTo.ValidChar = null;
             // 
             // lblDocType

@@ -386,7 +386,7 @@ namespace SelraRio.ReportViewer
             this.txtSerialPalet.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtSerialPalet.Size = new System.Drawing.Size(214, 20);
             this.txtSerialPalet.TabIndex = 28;
-            this.txtSerialPalet.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtSerialPalet.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtSerialPalet.ValidChar = null;
             // 
             // lblSerialPalet
@@ -537,7 +537,7 @@ namespace SelraRio.ReportViewer
             this.txtGoodCodee.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtGoodCodee.Size = new System.Drawing.Size(214, 20);
             this.txtGoodCodee.TabIndex = 12;
-            this.txtGoodCodee.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtGoodCodee.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtGoodCodee.ValidChar = null;
             // 
             // navigationPFields

@@ -94,20 +94,20 @@ namespace SelraRio.ReportViewer
                 cPacking.CreateControls(0, 0, "GTIN", "Name", "GS1", 6, 0, pnlCode, true, true, null, 20, -1);
                 txtGoodCodee = this.Controls.Find("txtGoodCodee", true)[0] as rdsTextBox;
                 txtGoodCodee.RightToLeft = RightToLeft.No;
-                txtGoodCodee.TextType = rdsTextBox.InputType.NaturalNumber;
+                txtGoodCodee.TextType = rdsTextBox.InputType.AlphaNumeric;
                 txtGoodCodee.Anchor = AnchorStyles.Right | AnchorStyles.Top;
 
                 txtSecGoodCode = this.Controls.Find("txtSecGoodCode", true)[0] as rdsTextBox;
                 txtSecGoodCode.RightToLeft = RightToLeft.No;
-                txtSecGoodCode.TextType = rdsTextBox.InputType.ASCII;
+                txtSecGoodCode.TextType = rdsTextBox.InputType.AlphaNumeric;
 
                 txtIranCode = this.Controls.Find("txtIranCode", true)[0] as rdsTextBox;
                 txtIranCode.RightToLeft = RightToLeft.No;
-                txtIranCode.TextType = rdsTextBox.InputType.ASCII;
+                txtIranCode.TextType = rdsTextBox.InputType.AlphaNumeric;
 
                 txtGS1 = this.Controls.Find("txtGS1", true)[0] as rdsTextBox;
                 txtGS1.RightToLeft = RightToLeft.No;
-                txtGS1.TextType = rdsTextBox.InputType.ASCII;
+                txtGS1.TextType = rdsTextBox.InputType.AlphaNumeric;
 
                 txtGoodCodeName = this.Controls.Find("txtGoodCodeName", true)[0] as rdsTextBox;
                 txtGoodCodeName.Language = rdsTextBox.Languages.Persian;

@@ -486,7 +486,7 @@ namespace SelraRio.ReportViewer
             this.txtGS1.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtGS1.Size = new System.Drawing.Size(213, 20);
             this.txtGS1.TabIndex = 24;
-            this.txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.LeftToRight;
+            this.txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtGS1.ValidChar = null;
             // 
             // txtIranCode
@@ -500,7 +500,7 @@ namespace SelraRio.ReportViewer
             this.txtIranCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtIranCode.Size = new System.Drawing.Size(213, 20);
             this.txtIranCode.TabIndex = 23;
-            this.txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.LeftToRight;
+            this.txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtIranCode.ValidChar = null;
             // 
             // txtSecGoodCode
@@ -514,7 +514,7 @@ namespace SelraRio.ReportViewer
             this.txtSecGoodCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtSecGoodCode.Size = new System.Drawing.Size(213, 20);
             this.txtSecGoodCode.TabIndex = 22;
-            this.txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.LeftToRight;
+            this.txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtSecGoodCode.ValidChar = null;
             // 
             // txtGoodCodeName

@@ -432,7 +432,7 @@ namespace SelraRio.ReportViewer
             this.txtSerialPalet.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.txtSerialPalet.Size = new System.Drawing.Size(213, 20);
             this.txtSerialPalet.TabIndex = 36;
-            this.txtSerialPalet.TextType = System.Windows.Forms.rdsTextBox.InputType.Alphanumeric;
+            this.txtSerialPalet.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtSerialPalet.ValidChar = null;
             // 
             // txtGS1
@@ -500,7 +500,7 @@ namespace SelraRio.ReportViewer
             this.txtGoodCodee.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtGoodCodee.Size = new System.Drawing.Size(213, 20);
             this.txtGoodCodee.TabIndex = 29;
-            this.txtGoodCodee.TextType = System.Windows.Forms.rdsTextBox.InputType.Alphanumeric;
+            this.txtGoodCodee.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtGoodCodee.ValidChar = null;
             // 
             // lblSerialPalet

@@ -210,7 +210,7 @@ namespace SelraRio.ReportViewer
             // txtComment
             // 
             txtComment.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            txtComment.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            txtComment.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             txtComment.Location = new System.Drawing.Point(11, 192);
             txtComment.Name = "txtComment";
             txtComment.Size = new System.Drawing.Size(218, 57);
@@ -391,7 +391,7 @@ namespace SelraRio.ReportViewer
             // txtGoodCodeName
             // 
             txtGoodCodeName.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            txtGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            txtGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             txtGoodCodeName.Location = new System.Drawing.Point(5, 104);
             txtGoodCodeName.Name = "txtGoodCodeName";
             txtGoodCodeName.Properties.AccessibleDescription = "hgjhjhg";

@@ -274,7 +274,7 @@ namespace SelraRio.ReportViewer
             this.txtInvoiceNo.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtInvoiceNo.Size = new System.Drawing.Size(218, 20);
             this.txtInvoiceNo.TabIndex = 7;
-            this.txtInvoiceNo.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtInvoiceNo.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtInvoiceNo.ValidChar = null;
             // 
             // lblSupplieNo
@@ -391,7 +391,7 @@ namespace SelraRio.ReportViewer
             this.txtGS1.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtGS1.Size = new System.Drawing.Size(293, 20);
             this.txtGS1.TabIndex = 33;
-            this.txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtGS1.ValidChar = null;
             // 
             // txtIranCode
@@ -405,7 +405,7 @@ namespace SelraRio.ReportViewer
             this.txtIranCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtIranCode.Size = new System.Drawing.Size(293, 20);
             this.txtIranCode.TabIndex = 32;
-            this.txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtIranCode.ValidChar = null;
             // 
             // txtSecGoodCode
@@ -419,7 +419,7 @@ namespace SelraRio.ReportViewer
             this.txtSecGoodCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtSecGoodCode.Size = new System.Drawing.Size(293, 20);
             this.txtSecGoodCode.TabIndex = 31;
-            this.txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtSecGoodCode.ValidChar = null;
             // 
             // txtGoodCodeName

@@ -8,7 +8,7 @@ using Microsoft.Reporting.WinForms;
 using System.IO;
 using SharedLibrary;
 using SharedLibrary.Prop;
-using DateTimeSelector.Calendar.Controls.SolarPersianCalendar;
+using Rds.UI;
 
 namespace SelraRio.ReportViewer
 {

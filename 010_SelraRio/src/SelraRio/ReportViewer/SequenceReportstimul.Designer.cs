@@ -190,7 +190,7 @@ namespace SelraRio.ReportViewer
             // 
             this.ToDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.ToDate.CustomFormat = "dd/MM/yyyy";
-            this.ToDate.Format = Rds.UI.DateTimeSelectorFormat.FullDate;
+            this.ToDate.Format = Rds.UI.DateTimeSelectorFormat.Long;
             this.ToDate.Location = new System.Drawing.Point(81, 50);
             this.ToDate.Name = "ToDate";
             this.ToDate.OutputCustomFormat = "yyyy/MM/dd";
@@ -213,7 +213,7 @@ namespace SelraRio.ReportViewer
             // 
             this.FromDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.FromDate.CustomFormat = "dd/MM/yyyy";
-            this.FromDate.Format = Rds.UI.DateTimeSelectorFormat.FullDate;
+            this.FromDate.Format = Rds.UI.DateTimeSelectorFormat.Long;
             this.FromDate.Location = new System.Drawing.Point(81, 24);
             this.FromDate.Name = "FromDate";
             this.FromDate.OutputCustomFormat = "yyyy/MM/dd";
@@ -334,7 +334,7 @@ namespace SelraRio.ReportViewer
             this.txtSerial.Properties.Appearance.Options.UseFont = true;
             this.txtSerial.Size = new System.Drawing.Size(213, 22);
             this.txtSerial.TabIndex = 38;
-            this.txtSerial.TextType = System.Windows.Forms.rdsTextBox.InputType.NumbersAndCurrency;
+            this.txtSerial.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtSerial.ValidChar = null;
             // 
             // lblSerial
@@ -393,7 +393,7 @@ namespace SelraRio.ReportViewer
             // 
             this.ToDateGood.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.ToDateGood.CustomFormat = "dd/MM/yyyy";
-            this.ToDateGood.Format = Rds.UI.DateTimeSelectorFormat.FullDate;
+            this.ToDateGood.Format = Rds.UI.DateTimeSelectorFormat.Long;
             this.ToDateGood.Location = new System.Drawing.Point(133, 29);
             this.ToDateGood.Name = "ToDateGood";
             this.ToDateGood.OutputCustomFormat = "yyyy/MM/dd";
@@ -416,7 +416,7 @@ namespace SelraRio.ReportViewer
             // 
             this.FromDateGood.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.FromDateGood.CustomFormat = "dd/MM/yyyy";
-            this.FromDateGood.Format = Rds.UI.DateTimeSelectorFormat.FullDate;
+            this.FromDateGood.Format = Rds.UI.DateTimeSelectorFormat.Long;
             this.FromDateGood.Location = new System.Drawing.Point(133, 6);
             this.FromDateGood.Name = "FromDateGood";
             this.FromDateGood.OutputCustomFormat = "yyyy/MM/dd";
@@ -479,7 +479,7 @@ namespace SelraRio.ReportViewer
             this.txtGoodCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtGoodCode.Size = new System.Drawing.Size(213, 20);
             this.txtGoodCode.TabIndex = 12;
-            this.txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.NumbersAndCurrency;
+            this.txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtGoodCode.ValidChar = null;
             // 
             // SequenceReportStimul

@@ -91,7 +91,7 @@ namespace SelraRio.ReportViewer
             // 
             // txtSubSerial
             // 
-            this.txtSubSerial.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtSubSerial.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtSubSerial.Location = new System.Drawing.Point(17, 87);
             this.txtSubSerial.Name = "txtSubSerial";
             this.txtSubSerial.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
@@ -115,7 +115,7 @@ namespace SelraRio.ReportViewer
             // 
             // txtBarcode
             // 
-            this.txtBarcode.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtBarcode.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtBarcode.Location = new System.Drawing.Point(17, 47);
             this.txtBarcode.Name = "txtBarcode";
             this.txtBarcode.RightToLeft = System.Windows.Forms.RightToLeft.No;
@@ -136,7 +136,7 @@ namespace SelraRio.ReportViewer
             // 
             // txtCarpetNo
             // 
-            this.txtCarpetNo.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtCarpetNo.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtCarpetNo.Location = new System.Drawing.Point(17, 115);
             this.txtCarpetNo.Name = "txtCarpetNo";
             this.txtCarpetNo.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
@@ -161,7 +161,7 @@ namespace SelraRio.ReportViewer
             // 
             // txtSerial
             // 
-            this.txtSerial.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtSerial.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtSerial.Location = new System.Drawing.Point(17, 19);
             this.txtSerial.Name = "txtSerial";
             this.txtSerial.Properties.Appearance.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));

@@ -368,7 +368,7 @@ namespace SelraRio.ReportViewer
             this.txtGS1.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtGS1.Size = new System.Drawing.Size(213, 20);
             this.txtGS1.TabIndex = 21;
-            this.txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtGS1.ValidChar = null;
             // 
             // txtIranCode
@@ -382,7 +382,7 @@ namespace SelraRio.ReportViewer
             this.txtIranCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtIranCode.Size = new System.Drawing.Size(213, 20);
             this.txtIranCode.TabIndex = 20;
-            this.txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtIranCode.ValidChar = null;
             // 
             // txtSecGoodCode
@@ -396,7 +396,7 @@ namespace SelraRio.ReportViewer
             this.txtSecGoodCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtSecGoodCode.Size = new System.Drawing.Size(213, 20);
             this.txtSecGoodCode.TabIndex = 19;
-            this.txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Normal;
+            this.txtSecGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.All;
             this.txtSecGoodCode.ValidChar = null;
             // 
             // lblGS1
@@ -476,7 +476,7 @@ namespace SelraRio.ReportViewer
             this.txtGoodCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtGoodCode.Size = new System.Drawing.Size(213, 20);
             this.txtGoodCode.TabIndex = 12;
-            this.txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Code;
+            this.txtGoodCode.TextType = System.Windows.Forms.rdsTextBox.InputType.AlphaNumeric;
             this.txtGoodCode.ValidChar = null;
             // 
             // navigationPFields

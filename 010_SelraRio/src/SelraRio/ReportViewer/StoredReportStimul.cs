@@ -634,7 +634,7 @@ namespace SelraRio.ReportViewer
 			// 
 			this.ToDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.ToDate.CustomFormat = "dd/MM/yyyy";
-			this.ToDate.Format = Rds.UI.DateTimeSelectorFormat.CustomFormat;
+			this.ToDate.Format = Rds.UI.DateTimeSelectorFormat.Custom;
 			this.ToDate.Location = new System.Drawing.Point(122, 29);
 			this.ToDate.Name = "ToDate";
 			this.ToDate.OutputCustomFormat = "yyyy/MM/dd";
@@ -659,7 +659,7 @@ namespace SelraRio.ReportViewer
 			// 
 			this.FromDate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
 			this.FromDate.CustomFormat = "dd/MM/yyyy";
-			this.FromDate.Format = Rds.UI.DateTimeSelectorFormat.CustomFormat;
+			this.FromDate.Format = Rds.UI.DateTimeSelectorFormat.Custom;
 			this.FromDate.Location = new System.Drawing.Point(122, 6);
 			this.FromDate.Name = "FromDate";
 			this.FromDate.OutputCustomFormat = "yyyy/MM/dd";
@@ -692,7 +692,7 @@ namespace SelraRio.ReportViewer
 			this.txtGS1.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.txtGS1.Size = new System.Drawing.Size(213, 20);
 			this.txtGS1.TabIndex = 40;
-			this.txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.OnlyNumber;
+			this.txtGS1.TextType = System.Windows.Forms.rdsTextBox.InputType.Integer;
 			this.txtGS1.ValidChar = null;
 			// 
 			// txtIranCode
@@ -706,7 +706,7 @@ namespace SelraRio.ReportViewer
 			this.txtIranCode.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.txtIranCode.Size = new System.Drawing.Size(213, 20);
 			this.txtIranCode.TabIndex = 39;
-			this.txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.OnlyNumber;
+			this.txtIranCode.TextType = System.Windows.Forms.rdsTextBox.InputType.Integer;
 			this.txtIranCode.ValidChar = null;
 			// 
 			// lblGS1

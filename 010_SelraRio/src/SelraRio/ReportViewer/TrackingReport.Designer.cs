@@ -79,7 +79,7 @@ namespace SelraRio.ReportViewer
             ((DevExpress.XtraEditors.Repository.RepositoryItem)(this.txtPreSerial.Properties)).Appearance.Options.UseFont = true;
             ((System.Windows.Forms.Control)this.txtPreSerial).Size = new System.Drawing.Size(171, 22);
             ((System.Windows.Forms.Control)this.txtPreSerial).TabIndex = 15;
-            this.txtPreSerial.TextType = rdsTextBox.InputType.NumberWithDot;
+            this.txtPreSerial.TextType = rdsTextBox.InputType.Numeric;
             this.txtPreSerial.ValidChar = null;
             // 
             // label1

@@ -76,15 +76,15 @@ namespace SelraRio.ReportViewer
 
                 txtSecGoodCode = this.Controls.Find("txtSecGoodCode", true)[0] as rdsTextBox;
                 txtSecGoodCode.RightToLeft = RightToLeft.No;
-                txtSecGoodCode.TextType = rdsTextBox.InputType.Number;
+                txtSecGoodCode.TextType = rdsTextBox.InputType.Numeric;
 
                 txtIranCode = this.Controls.Find("txtIranCode", true)[0] as rdsTextBox;
                 txtIranCode.RightToLeft = RightToLeft.No;
-                txtIranCode.TextType = rdsTextBox.InputType.Number;
+                txtIranCode.TextType = rdsTextBox.InputType.Numeric;
 
                 txtGS1 = this.Controls.Find("txtGS1", true)[0] as rdsTextBox;
                 txtGS1.RightToLeft = RightToLeft.No;
-                txtGS1.TextType = rdsTextBox.InputType.Number;
+                txtGS1.TextType = rdsTextBox.InputType.Numeric;
 
                 txtGoodCodeName = this.Controls.Find("txtGoodCodeName", true)[0] as rdsTextBox;
                 txtGoodCodeName.Language = rdsTextBox.Languages.Persian;

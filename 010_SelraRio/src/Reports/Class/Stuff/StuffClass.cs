@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using SelraRio.BusinessLogic;
 using Model.Table.StuffAndStuffBatch;
-using Evvevik.UI;
 using SharedLibrary;
 
 namespace Reports.Class.Stuff
@@ -64,7 +63,7 @@ namespace Reports.Class.Stuff
         {
             try
             {
-                var lblCreate = new evvevikLabel();
+                var lblCreate = new rdsLabel();
                 lblCreate.Text = Name + " :";
                 lblCreate.Name = "lbl" + NameEng;
                 lblCreate.RightToLeft = General.LanguageIsRtl ? RightToLeft.Yes : RightToLeft.No;
@@ -116,9 +115,9 @@ namespace Reports.Class.Stuff
         /// back from there.
         /// </summary>
         private void CreateComboBox(string PropID, int SimilarID, string Name, string NameEng, string DisplayName,
-            evvevikLabel lbl, Control Container, bool HaveDependency, bool? Visible, int TopFirstControl)
+            rdsLabel lbl, Control Container, bool HaveDependency, bool? Visible, int TopFirstControl)
         {
-            var cmb = new evvevikComboBox();
+            var cmb = new rdsComboBox();
             var dt = new DataTable();
             cmb.Properties.NullText = "";
             cmb.Properties.PopupFilterMode = PopupFilterMode.StartsWith;
@@ -224,7 +223,7 @@ namespace Reports.Class.Stuff
         }
 
         private void CreateCheckedComboBox(string PropID, int SimilarID, string NameEng, string DisplayName,
-            evvevikLabel lbl, Control Container, bool? Visible, int TopFirstControl)
+            rdsLabel lbl, Control Container, bool? Visible, int TopFirstControl)
         {
             var cmb = new CheckedComboBoxEdit();
             var dt = new DataTable();
@@ -286,7 +285,7 @@ namespace Reports.Class.Stuff
         /// property ID and chosen item ID in lstParents. Each parent combo must exist in the group
         /// control, or indexing [0] throws.
         /// </summary>
-        private void FindParents(evvevikComboBox CB, evvevikGroupControl grpExtraDetailStuff)
+        private void FindParents(rdsComboBox CB, rdsGroupControl grpExtraDetailStuff)
         {
             string PropID = CB.Tag.ToString();
             int? P = StuffPropertiesManager.StuffPropertyList.First(fd => fd.ID == PropID.ToInt32()).ParentID;
@@ -294,7 +293,7 @@ namespace Reports.Class.Stuff
                 StuffPropertiesManager.StuffPropertyList.First(fd => fd.ID == P.Value).PropsType == (int) CommonDataType.GoodPropertyType.List)
             {
                 var CmbParent =
-                    (evvevikComboBox) grpExtraDetailStuff.Controls
+                    (rdsComboBox) grpExtraDetailStuff.Controls
                         .Find(
                             "cmb" + StuffPropertiesManager.StuffPropertyList.First(fd => fd.ID == P.ToInt32()).NameEng,
                             false)[0];
@@ -310,14 +309,14 @@ namespace Reports.Class.Stuff
         List<ParentsID_ValueID> lstParents = new List<ParentsID_ValueID>();
         // رابطه والدی دار ها بابت سرچ ایتم در گروه های دارای فرزند والدی 
 
-        private void CreateTextBox(string PropID, string NameEng, int InputType, evvevikLabel lbl, Control Container,
+        private void CreateTextBox(string PropID, string NameEng, int InputType, rdsLabel lbl, Control Container,
             int TopFirstControl)
         {
-            var txt = new evvevikTextBox();
+            var txt = new rdsTextBox();
             txt.Name = "txt" + NameEng;
             txt.Width = 150;
             txt.Tag = PropID;
-            txt.TextType = evvevikTextBox.GetInputTypeByIndex(InputType);
+            txt.TextType = rdsTextBox.GetInputTypeByIndex(InputType);
             if (Container.Controls.Count == 0)
             {
                 txt.Top = TopFirstControl;
@@ -356,7 +355,7 @@ namespace Reports.Class.Stuff
             W_lblAndControl = lbl.Width + txt.Width;
         }
 
-        private void CreateSolarDatePicker(string PropID, string NameEng, evvevikLabel lbl, Control Container,
+        private void CreateSolarDatePicker(string PropID, string NameEng, rdsLabel lbl, Control Container,
             int TopFirstControl)
         {
             var dtp = new DateTimeSelector();
@@ -404,7 +403,7 @@ namespace Reports.Class.Stuff
             lbl.Top = dtp.Top + 5;
         }
 
-        private void CreateDatePicker(string PropID, string NameEng, evvevikLabel lbl, Control Container, int TopFirstControl)
+        private void CreateDatePicker(string PropID, string NameEng, rdsLabel lbl, Control Container, int TopFirstControl)
         {
             var dtp = new DateTimePicker();
             dtp.Name = "dpk" + NameEng;
@@ -474,10 +473,10 @@ namespace Reports.Class.Stuff
             {
                 if (e.KeyCode == Keys.Back || e.KeyCode == Keys.Delete)
                 {
-                    if (sender.GetType() == typeof(evvevikComboBox) &&
-                        (sender as evvevikComboBox).Text.IsNullOrEmpty())
+                    if (sender.GetType() == typeof(rdsComboBox) &&
+                        (sender as rdsComboBox).Text.IsNullOrEmpty())
                     {
-                        (sender as evvevikComboBox).SendKey(new KeyEventArgs(Keys.RButton | Keys.MButton | Keys.Back |
+                        (sender as rdsComboBox).SendKey(new KeyEventArgs(Keys.RButton | Keys.MButton | Keys.Back |
                                                                          Keys.Space | Keys.Control));
                     }
                     else if (sender.GetType() == typeof(CheckedComboBoxEdit))
@@ -502,7 +501,7 @@ namespace Reports.Class.Stuff
         public void RefreshComboBox(object sender, bool IsSetGoodCodeName)
         {
             int SenderTag = -1;
-            var SenderTagType = ((evvevikComboBox) sender).Tag;
+            var SenderTagType = ((rdsComboBox) sender).Tag;
             if (SenderTagType.GetType() != typeof(Tuple<int, int>))
             {
                 SenderTag = Convert.ToInt32(SenderTagType);
@@ -524,7 +523,7 @@ namespace Reports.Class.Stuff
                 {
                     if (drProp.RelationType != (int) RelationTypeEnum.n_One)
                     {
-                        if (((evvevikComboBox) sender).ItemIndex > -1)
+                        if (((rdsComboBox) sender).ItemIndex > -1)
                         {
                             FindcmbChildAndSetDataSource(drProp, sender);
                         }
@@ -560,11 +559,11 @@ namespace Reports.Class.Stuff
                         p.ParentID == ParentID && p.RelationType == (int) RelationTypeEnum.n_One))
                     {
                         if (ActiveForm.Controls.Find("cmb" + drCount.NameEng, true).Count() > 0 &&
-                            ((evvevikComboBox) (ActiveForm.Controls.Find("cmb" + drCount.NameEng, true)[0]))
+                            ((rdsComboBox) (ActiveForm.Controls.Find("cmb" + drCount.NameEng, true)[0]))
                             .EditValue != null)
                         {
                             strWhere += " AND " + drCount.NameEng + " = " +
-                                        ((evvevikComboBox) (ActiveForm.Controls.Find("cmb" + drCount.NameEng, true)[0]))
+                                        ((rdsComboBox) (ActiveForm.Controls.Find("cmb" + drCount.NameEng, true)[0]))
                                         .EditValue.ToString();
                             i += 1;
                         }
@@ -586,7 +585,7 @@ namespace Reports.Class.Stuff
                         var rcb =
                             ActiveForm.Controls.Find(
                                 "cmb" + lstGoodProperties.Single(p => p.ID == ParentID.Value).NameEng, true)[0] as
-                                evvevikComboBox;
+                                rdsComboBox;
                         rcb.Properties.DisplayMember = "Name";
                         rcb.Properties.ValueMember = "ID";
                         rcb.Properties.DataSource = dtCount;
@@ -610,7 +609,7 @@ namespace Reports.Class.Stuff
                                 .NameEng,
                             true).Count() > 0)
                     {
-                        ((evvevikComboBox) (ActiveForm.Controls.Find(
+                        ((rdsComboBox) (ActiveForm.Controls.Find(
                                 "cmb" + lstGoodProperties.Single(p => p.ID == ParentID.Value)
                                     .NameEng, true)[0])).Properties.DataSource = null;
                     }
@@ -634,7 +633,7 @@ namespace Reports.Class.Stuff
             {
                 if (ActiveForm.Controls.Find("cmb" + drProp.NameEng, true).Length > 0)
                 {
-                    var cmbChild = ActiveForm.Controls.Find("cmb" + drProp.NameEng, true)[0] as evvevikComboBox;
+                    var cmbChild = ActiveForm.Controls.Find("cmb" + drProp.NameEng, true)[0] as rdsComboBox;
                     DataTable dtChild = new DataTable();
                     int ChildProp = drProp.ID;
                     if (drProp.RelationType != (int) RelationTypeEnum.n_One)
@@ -642,7 +641,7 @@ namespace Reports.Class.Stuff
                         // The sender's EditValue must be a boxed int here, because the cast is
                         // unboxing.
                         dtChild = StuffPropItemsManager.GetStuffPropItemsByParentChildID(
-                            (int) ((evvevikComboBox) sender).EditValue, ChildProp);
+                            (int) ((rdsComboBox) sender).EditValue, ChildProp);
                     }
                     else
                     {
@@ -734,7 +733,7 @@ namespace Reports.Class.Stuff
             {
                 if (ActiveForm.Controls.Find("cmb" + drProp.NameEng, true).Length > 0)
                 {
-                    evvevikComboBox cmbChild = ActiveForm.Controls.Find("cmb" + drProp.NameEng, true)[0] as evvevikComboBox;
+                    rdsComboBox cmbChild = ActiveForm.Controls.Find("cmb" + drProp.NameEng, true)[0] as rdsComboBox;
                     cmbChild.Properties.DataSource = null;
                     cmbChild.ItemIndex = -1;
                     RefreshComboBox(cmbChild, true);
@@ -767,12 +766,12 @@ namespace Reports.Class.Stuff
                         {
                             CreateContorols(drProp.ID, drProp.Name, "Name", drProp.NameEng, drProp.InputType,
                                 drProp.PropsType, Container, CheckedDependency, null, 20);
-                            ((evvevikComboBox) ((Control.ControlCollection) Container.Controls)
+                            ((rdsComboBox) ((Control.ControlCollection) Container.Controls)
                                 .Find("cmb" + drProp.NameEng, true)[0]).Properties.TextEditStyle =
                                 DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-                            ((evvevikComboBox) ((Control.ControlCollection) Container.Controls)
+                            ((rdsComboBox) ((Control.ControlCollection) Container.Controls)
                                 .Find("cmb" + drProp.NameEng, true)[0]).ItemIndex = -1;
-                            ((evvevikComboBox) ((Control.ControlCollection) Container.Controls)
+                            ((rdsComboBox) ((Control.ControlCollection) Container.Controls)
                                 .Find("cmb" + drProp.NameEng, true)[0]).Text = "";
                         }
                         else
@@ -794,7 +793,7 @@ namespace Reports.Class.Stuff
                             drProp.InputType == (int) StuffPropertiesManager.InputTypeList.Integer)
                         {
                             var txt = ((Control.ControlCollection) Container.Controls)
-                                .Find("txt" + drProp.NameEng, true)[0] as evvevikTextBox;
+                                .Find("txt" + drProp.NameEng, true)[0] as rdsTextBox;
                             ConfigControl4Reports(txt, Container);
                         }
                     }
@@ -909,7 +908,7 @@ namespace Reports.Class.Stuff
         /// Fills the group picker with group names and hides the ID column. It starts with nothing
         /// selected.
         /// </summary>
-        public static void FillcmbStuffGroup(evvevikComboBox cmb)
+        public static void FillcmbStuffGroup(rdsComboBox cmb)
         {
             try
             {
@@ -941,7 +940,7 @@ namespace Reports.Class.Stuff
         /// <summary>
         /// Fills the supplier picker and shows only the Name column.
         /// </summary>
-        public static void FillcmbStuffCompany(evvevikComboBox cmb)
+        public static void FillcmbStuffCompany(rdsComboBox cmb)
         {
             try
             {
@@ -987,7 +986,7 @@ namespace Reports.Class.Stuff
                         var pTable = StuffPropertiesManager.GetWhichColInGoodCodeByPropID(ctr.Tag.ToInt32());
                         if (!pTable.IsNull())
                         {
-                            if (ctr.GetType() == typeof(evvevikComboBox) && (ctr as evvevikComboBox).ItemIndex > -1)
+                            if (ctr.GetType() == typeof(rdsComboBox) && (ctr as rdsComboBox).ItemIndex > -1)
                             {
                                 // A single-choice list filters on the stored item ID. For example,
                                 // column 3 with value 12 gives " AND (GoodCode.StuffPropID3 =
@@ -995,7 +994,7 @@ namespace Reports.Class.Stuff
                                 strWhere += string.Format(" AND (GoodCode.StuffPropID{0} = {1})", pTable.Value,
                                     (ctr as LookUpEdit).EditValue);
                             }
-                            else if (ctr.GetType() == typeof(evvevikTextBox) && !string.IsNullOrEmpty((ctr as evvevikTextBox).Text))
+                            else if (ctr.GetType() == typeof(rdsTextBox) && !string.IsNullOrEmpty((ctr as rdsTextBox).Text))
                             {
                                 // Numeric text boxes have a "TypeOfFilter_" picker beside them and
                                 // compare by the chosen operator. Text that does not parse as a
@@ -1012,7 +1011,7 @@ namespace Reports.Class.Stuff
                                     // decimal point is always written as "." whatever the UI
                                     // culture is. For example, "2.5" with ">=" on column 4 gives "
                                     // AND (StuffProp4.[Name] >= 2.5)".
-                                    if (decimal.TryParse((ctr as evvevikTextBox).Text, NumberStyles.Float,
+                                    if (decimal.TryParse((ctr as rdsTextBox).Text, NumberStyles.Float,
                                         CultureInfo.InvariantCulture, out number))
                                     {
                                         strWhere +=
@@ -1027,7 +1026,7 @@ namespace Reports.Class.Stuff
                                     // the N'...' literal.
                                     strWhere +=
                                         string.Format(" AND (StuffProp{0}.[Name] LIKE N'%{1}%')", pTable.Value,
-                                            (ctr as evvevikTextBox).Text.Replace("'", "''"));
+                                            (ctr as rdsTextBox).Text.Replace("'", "''"));
                                 }
                             }
                             else if (ctr.GetType() == typeof(DateTimePicker) && (ctr as DateTimePicker).Checked)
@@ -1113,14 +1112,14 @@ namespace Reports.Class.Stuff
                         // Filter-operator pickers and labels are skipped, because they accompany a
                         // field rather than being fields themselves. Controls with empty text are
                         // skipped too.
-                        if (!ctr.Name.StartsWith("TypeOfFilter_") && !(ctr.GetType() == typeof(evvevikLabel)) &&
+                        if (!ctr.Name.StartsWith("TypeOfFilter_") && !(ctr.GetType() == typeof(rdsLabel)) &&
                             !(ctr.GetType() == typeof(Label)) && !ctr.Text.IsNullOrDBNullOrEmpty())
                         {
                             // A control counts only when it really holds a value: a lookup with an
                             // item chosen, a DateTimePicker whose check box is ticked, a
                             // DateTimeSelector with a value, or a ComboBox with a selection.
                             // CheckedListBox controls are never summarised.
-                            if ((ctr.GetType() != typeof(evvevikComboBox) || (ctr as evvevikComboBox).ItemIndex != -1) &&
+                            if ((ctr.GetType() != typeof(rdsComboBox) || (ctr as rdsComboBox).ItemIndex != -1) &&
                                 (ctr.GetType() != typeof(DateTimePicker) || (ctr as DateTimePicker).Checked) &&
                                 (ctr.GetType() != typeof(DateTimeSelector) || (ctr as DateTimeSelector).Value.HasValue)
                                 && (ctr.GetType() != typeof(ComboBox) || (ctr as ComboBox).SelectedIndex != -1) &&

@@ -595,7 +595,7 @@ namespace Reports.ReportViewer.Stuff
             this.txtOrderPoint.Properties.NullValuePrompt = null;
             this.txtOrderPoint.Size = new System.Drawing.Size(196, 20);
             this.txtOrderPoint.TabIndex = 2;
-            this.txtOrderPoint.TextType = System.Windows.Forms.rdsTextBox.InputType.Number;
+            this.txtOrderPoint.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
             this.txtOrderPoint.ValidChar = null;
             // 
             // lblGoodCodeName

@@ -694,7 +694,7 @@ namespace SelraRio.ReportViewer.Stuff
             // 
             this.txtGCComment.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtGCComment.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtGCComment.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtGCComment.Location = new System.Drawing.Point(5, 115);
             this.txtGCComment.Name = "txtGCComment";
             this.txtGCComment.Properties.MaxLength = 3000;
@@ -715,14 +715,14 @@ namespace SelraRio.ReportViewer.Stuff
             this.txtOrderPoint.Properties.NullValuePrompt = null;
             this.txtOrderPoint.Size = new System.Drawing.Size(207, 20);
             this.txtOrderPoint.TabIndex = 2;
-            this.txtOrderPoint.TextType = System.Windows.Forms.rdsTextBox.InputType.Number;
+            this.txtOrderPoint.TextType = System.Windows.Forms.rdsTextBox.InputType.Numeric;
             this.txtOrderPoint.ValidChar = null;
             // 
             // txtGoodCodeName
             // 
             this.txtGoodCodeName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtGoodCodeName.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtGoodCodeName.Location = new System.Drawing.Point(5, 77);
             this.txtGoodCodeName.Name = "txtGoodCodeName";
             this.txtGoodCodeName.Properties.AccessibleDescription = "hgjhjhg";
@@ -788,7 +788,7 @@ namespace SelraRio.ReportViewer.Stuff
             // 
             this.txtStuffBatchComment.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.txtStuffBatchComment.Language = System.Windows.Forms.rdsTextBox.Languages.Farsi;
+            this.txtStuffBatchComment.Language = System.Windows.Forms.rdsTextBox.Languages.Persian;
             this.txtStuffBatchComment.Location = new System.Drawing.Point(6, 110);
             this.txtStuffBatchComment.Name = "txtStuffBatchComment";
             this.txtStuffBatchComment.Properties.MaxLength = 3000;

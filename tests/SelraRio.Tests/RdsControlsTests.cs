@@ -1,0 +1,45 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Rds.UI;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    public class RdsControlsTests
+    {
+        static bool Typed(Control box, char c)
+        {
+            var e = new KeyPressEventArgs(c);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e });
+            return !e.Handled;
+        }
+
+        [Fact]
+        public void NumericBoxRefusesLettersAndASecondPoint()
+        {
+            using (var txt = new rdsTextBox { TextType = rdsTextBox.InputType.Numeric })
+            {
+                Assert.False(Typed(txt, 'a'));
+                Assert.True(Typed(txt, '7'));
+                txt.Text = "1.5";
+                Assert.False(Typed(txt, '.'));
+                txt.ValidChar = "-";
+                Assert.True(Typed(txt, '-'));
+            }
+        }
+
+        [Fact]
+        public void DateSelectorShowsAndReadsSolarDates()
+        {
+            using (var dtp = new DateTimeSelector { Format = DateTimeSelectorFormat.Custom, CustomFormat = "dd/MM/yyyy", OutputCustomFormat = "yyyy/MM/dd" })
+            {
+                dtp.Value = new DateTime(2024, 3, 20);
+                Assert.Equal("1403/01/01", dtp.Text);
+                Assert.Equal("1403/01", dtp.GetText("yyyy/MM"));
+                dtp.Text = "1402/12/29";
+                Assert.Equal(new DateTime(2024, 3, 19), dtp.Value);
+            }
+        }
+    }
+}
