@@ -1,11 +1,8 @@
 using API;
-using API.SelraRioAPI;
 using API.OtherCompaniesAPI;
 using Common;
 using Model;
-using Model.Security;
 using SharedLibrary;
-using SharedLibrary.Security;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;

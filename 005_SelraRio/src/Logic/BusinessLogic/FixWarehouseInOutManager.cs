@@ -1,14 +1,12 @@
 using API;
-using Common.Constants;
 using FixWarehouseInOut;
 using Model;
 using SharedLibrary;
 using SharedLibrary.Common;
-using SharedLibrary.Good_GoodCodeX;
-using SharedLibrary.HelpEntities;
 using System;
 using System.Collections.Generic;
 using GoodInfoQueryModel = SharedLibrary.FixWarehouseInOut.GetGoodByBarcodeTypeForFixWarehouseInOut.QueryModel;
+using Utility;
 
 namespace Logic.BusinessLogic
 {

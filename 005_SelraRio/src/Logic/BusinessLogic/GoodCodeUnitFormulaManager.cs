@@ -1,6 +1,5 @@
 using API;
 using Common;
-using Common.Constants;
 using Model.Table.GoodCodeUnitFormula;
 using SharedLibrary;
 using SharedLibrary.GoodCodeUnitFormula;

@@ -1,6 +1,5 @@
 using API;
 using Common;
-using Common.Constants;
 using Model;
 using SharedLibrary;
 using SharedLibrary.GoodCodeXQty;

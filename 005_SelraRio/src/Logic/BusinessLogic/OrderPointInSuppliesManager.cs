@@ -1,6 +1,5 @@
 using API;
 using Common;
-using Common.Constants;
 using SharedLibrary.Common;
 using SharedLibrary.OrderPointInSupplies;
 using System.Collections.Generic;

@@ -18,6 +18,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Utility;
 
 namespace Logic.BusinessLogic
 {

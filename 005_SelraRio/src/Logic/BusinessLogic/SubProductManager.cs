@@ -8,6 +8,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using SubProduct = SharedLibrary.SubProduct;
+using SubProductXProperties = SharedLibrary.SubProduct.SubProductXProperties;
+using SubProductXStuffGroup = SharedLibrary.SubProduct.SubProductXStuffGroup;
+using SubProductXTypes = SharedLibrary.SubProduct.SubProductXTypes;
 
 namespace Logic.BusinessLogic
 {
@@ -24,7 +28,7 @@ namespace Logic.BusinessLogic
 
             try
             {
-                var openTransactions = Api.POST<List<SharedLibrary.SubProduct.SubProduct.ViewModel>>("SubProduct/GetSubProductByProductID", new SubProduct.QueryModel
+                var openTransactions = Api.POST<List<SharedLibrary.SubProduct.ViewModel>>("SubProduct/GetSubProductByProductID", new SubProduct.QueryModel
                 {
                     ProductID = ProductID,
                     IsActive = IsActive,
@@ -77,7 +81,7 @@ namespace Logic.BusinessLogic
 
             try
             {
-                var delivery = Api.POST<List<SharedLibrary.SubProduct.SubProduct.ViewModel>>("SubProduct/GetSubProductByProductID", new SubProduct.QueryModel
+                var delivery = Api.POST<List<SharedLibrary.SubProduct.ViewModel>>("SubProduct/GetSubProductByProductID", new SubProduct.QueryModel
                 {
                     ProductID = ProductID,
                     IsActive = IsActive,

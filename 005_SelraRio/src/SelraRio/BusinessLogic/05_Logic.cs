@@ -6,8 +6,8 @@ using System.Linq;
 using System.Text;
 using Model.Table.Location;
 using SharedLibrary;
-using SharedLibrary.Location.ViewModel;
 using SharedLibrary.Prop;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

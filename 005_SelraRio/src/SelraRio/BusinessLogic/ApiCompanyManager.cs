@@ -6,7 +6,6 @@ using Model.Table.ApiCompanyModel;
 using System.Data.SqlClient;
 using API;
 using Utility;
-using static SharedLibrary.SaveFormData;
 using Model.Table;
 
 namespace SelraRio.BusinessLogic

@@ -9,7 +9,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using static SharedLibrary.Message.MessageInfo;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

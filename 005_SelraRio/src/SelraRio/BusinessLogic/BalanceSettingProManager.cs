@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using SharedLibrary;
-using static SharedLibrary.Message.MessageInfo;
 using Model;
 using Model.Table;
 

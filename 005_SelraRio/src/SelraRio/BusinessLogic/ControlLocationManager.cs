@@ -1,11 +1,7 @@
 using Common;
 using Model;
-using Model.Table.Serial;
 using SharedLibrary;
 using SharedLibrary.Enum;
-using SharedLibrary.Enum.TransferProduct;
-using SharedLibrary.IndAPI;
-using SharedLibrary.Serial;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using Utility;
-using Utility.ErrorHandling;
 namespace SelraRio.BusinessLogic
 {
     public class CrmTaskManager

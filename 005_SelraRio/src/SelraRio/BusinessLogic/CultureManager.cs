@@ -7,6 +7,7 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -1,6 +1,5 @@
 using API;
 using Common;
-using Model.Table.DocTypeXStore;
 using SharedLibrary;
 using SharedLibrary.Common;
 using SharedLibrary.DocType;
@@ -10,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -1,4 +1,3 @@
-using SelraRio.DataAccess;
 using Model;
 
 namespace SelraRio.BusinessLogic

@@ -1,4 +1,3 @@
-using SelraRio.DataAccess;
 using SharedLibrary;
 using System.Text;
 using System;

@@ -1,4 +1,3 @@
-using SelraRio.DataAccess;
 using Model;
 using SharedLibrary;
 using System.Windows.Forms;

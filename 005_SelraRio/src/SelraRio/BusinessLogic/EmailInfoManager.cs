@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Net.Mail;
+using Utility;
 namespace SelraRio.BusinessLogic
 {
    /// <summary>

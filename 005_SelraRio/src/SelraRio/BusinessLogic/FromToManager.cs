@@ -1,10 +1,9 @@
+using Utility;
 namespace SelraRio.BusinessLogic
 {
     using API;
     using Common;
-    using SelraRio.Model.Table.FromTo;
-    using SelraRio.Model.Table.WorkShedule;
-    using Model.Table.GuardOffice;
+    using Model.Table.FromTo;
     using SharedLibrary;
     using System;
     using System.Collections.Generic;

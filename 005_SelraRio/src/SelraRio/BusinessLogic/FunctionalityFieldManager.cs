@@ -3,6 +3,7 @@ using Model;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

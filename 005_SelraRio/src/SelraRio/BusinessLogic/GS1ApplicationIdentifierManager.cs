@@ -1,5 +1,5 @@
 using API;
-using SelraRio.SharedLibrary;
+using SharedLibrary;
 using Model.Table.GS1ApplicationIdentifier;
 using Model.View;
 using System;

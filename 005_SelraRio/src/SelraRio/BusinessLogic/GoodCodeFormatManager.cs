@@ -3,6 +3,7 @@ using SharedLibrary;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

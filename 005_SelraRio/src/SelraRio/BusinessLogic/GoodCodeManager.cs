@@ -10,8 +10,6 @@ using Model.Table.GoodCode;
 using Model.View;
 using Utility;
 using SharedLibrary.Common;
-using SelraRio.BusinessLogic.Core;
-using SelraRio.BusinessLogic.Inventory;
 using SharedLibrary.GoodCode;
 using SharedLibrary.GoodCodeUnit;
 using SharedLibrary.Prop;

@@ -7,6 +7,7 @@ using System.Linq;
 using SharedLibrary;
 using SharedLibrary.Prop;
 using API;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -3,11 +3,9 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using HearthCoreLib.Domain.Model;
 using SharedLibrary;
-using SharedLibrary.Domain.Service;
 using Model;
-using AxisApi.Domain.Control.SubSys.Common;
+using Utility;
 
 
 namespace SelraRio.BusinessLogic

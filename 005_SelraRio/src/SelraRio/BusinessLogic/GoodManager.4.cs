@@ -1,10 +1,12 @@
-using SelraRio.SharedLibrary;
+using SharedLibrary;
 using API;
 using System;
 using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Collections.Generic;
+using Prop = SharedLibrary.Prop;
+using Good = SharedLibrary.Good;
 
 namespace SelraRio.BusinessLogic
 {

@@ -8,12 +8,10 @@ using System.Text;
 using DevExpress.XtraBars;
 using Model.View;
 using SharedLibrary;
-using SharedLibrary.Configuration;
 using SharedLibrary.Enum;
 using SharedLibrary.Location;
-using SharedLibrary.Log;
 using SharedLibrary.Prop;
-using SharedLibrary.Serial;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -7,6 +7,7 @@ using Model.View;
 using SharedLibrary;
 using SharedLibrary.Good;
 using SharedLibrary.Prop;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -1,4 +1,3 @@
-using SelraRio.DataLayer;
 using Model;
 using Model.Table;
 using Model.Table.Good;
@@ -8,7 +7,6 @@ using SharedLibrary;
 using SharedLibrary.Common;
 using SharedLibrary.Enum;
 using SharedLibrary.Good;
-using SharedLibrary.Serial;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -7,6 +7,7 @@ using Common;
 using SharedLibrary;
 using Model.Table.Properties;
 using SharedLibrary.Prop;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

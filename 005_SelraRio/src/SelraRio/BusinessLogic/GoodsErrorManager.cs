@@ -6,6 +6,7 @@ using Model.Table.GoodsError;
 using API;
 using SharedLibrary;
 using Common;
+using GoodsError = SharedLibrary.GoodsError;
 
 namespace SelraRio.BusinessLogic
 {

@@ -8,6 +8,7 @@ using Common;
 using SelraRio;
 using SharedLibrary;
 using SharedLibrary.GridOption;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -3,6 +3,7 @@ using System.Media;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

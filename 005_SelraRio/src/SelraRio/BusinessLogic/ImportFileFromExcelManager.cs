@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using SelraRio.Core;
-using Model.Table.Provider;
 using Model.View;
 using System.Data;
 using System.Security.Policy;
 using Model.Table.ImportDataFromExcel;
-using SelraRio.SharedLibrary;
+using SharedLibrary;
 using API;
 using Common;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

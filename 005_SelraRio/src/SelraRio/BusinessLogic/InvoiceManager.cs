@@ -7,17 +7,14 @@ using System.Windows.Forms;
 
 using SharedLibrary;
 using Model.Table.Invoice;
-using SelraRio.BusinessLogic.Enum;
 using SharedLibrary.Enum;
 using Model.Table.Store;
 using System.ComponentModel.DataAnnotations;
-using rDataValidation;
 using SharedLibrary.Invoice;
 using Model.Table.StuffWarehouse;
-using SharedLibrary.Models;
 using Model;
 using Model.Table;
-using SharedLibrary.DataFilters;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

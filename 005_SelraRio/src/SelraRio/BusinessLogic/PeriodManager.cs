@@ -1,6 +1,4 @@
 using Common;
-using SelraRio.Utilities;
-using Model.Config;
 using SharedLibrary.Period;
 using System;
 using System.Collections.Generic;
@@ -11,6 +9,7 @@ using API;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Ribbon;
 using Model;
+using Utility;
 namespace SelraRio.BusinessLogic
 {
     /// <summary>

@@ -16,7 +16,7 @@ using SharedLibrary.GridOption;
 using SharedLibrary.LocationXPermission;
 using SharedLibrary.Permission;
 using SharedLibrary.Prop;
-using Utility.Base;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -1,5 +1,6 @@
 using SharedLibrary;
 using SharedLibrary.Enum;
+using Product = SharedLibrary.Product;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Model.Table.Properties;
 using API;
-using SelraRio.SharedLibrary;
+using SharedLibrary;
 using System.Data;
 
 

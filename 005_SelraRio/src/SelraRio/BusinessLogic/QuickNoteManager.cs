@@ -2,6 +2,7 @@ using API;
 using SharedLibrary.QuickNote;
 using System;
 using System.Collections.Generic;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

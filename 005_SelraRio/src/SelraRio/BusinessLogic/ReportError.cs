@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

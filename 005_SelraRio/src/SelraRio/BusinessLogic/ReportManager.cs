@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;
-using Model.DesignPattern.DAL;
-using Model.DesignPattern.BEL;
 using System.Data;
-using SharedDataAccessLayer;
 using System.Data.SqlClient;
 using SharedLibrary;
 using System.Runtime.Remoting;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -2,7 +2,7 @@ using Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using static SharedLibrary.Role;
+using SharedLibrary.Role;
 
 namespace SelraRio.BusinessLogic
 {

@@ -1,6 +1,5 @@
 using SelraRio.BusinessLogic;
 using API;
-using SelraRio.DataAccess;
 using SharedLibrary;
 using System;
 using System.Collections.Generic;

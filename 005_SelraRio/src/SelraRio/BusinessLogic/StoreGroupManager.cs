@@ -4,9 +4,9 @@ using System.Data.SqlClient;
 
 using Common;
 using Model;
-using Common.Interface;
 using API;
 using SharedLibrary;
+using StoreGroup = SharedLibrary.StoreGroup;
 
 namespace SelraRio.BusinessLogic
 {

@@ -2,9 +2,13 @@ using Model.Table.Store;
 using SharedLibrary;
 using SharedLibrary.Store;
 using SharedLibrary.UserXStore;
+using ViewModel = SharedLibrary.Store.ViewModel;
+using QueryModel = SharedLibrary.Store.QueryModel;
+using SaveModel = SharedLibrary.Store.SaveModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

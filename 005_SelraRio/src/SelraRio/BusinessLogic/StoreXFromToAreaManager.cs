@@ -1,4 +1,4 @@
-using SelraRio.Utility;
+using Utility;
 using System;
 using System.Collections.Generic;
 using System.Data;

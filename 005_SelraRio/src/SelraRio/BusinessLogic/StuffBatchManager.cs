@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using Model;
-using SharedLibrary.Dto;
 using API;
 using SharedLibrary;
 using Utility;

@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using SelraRio.API;
-using SelraRio.Logic;
-using SelraRio.Model.Table.StuffAndStuffBatch;
-using SelraRio.Model.Table.StuffWarehouse;
+using Logic;
+using Model.Table.StuffAndStuffBatch;
+using Model.Table.StuffWarehouse;
 using Model.Table;
 using SharedLibrary;
 using SharedLibrary.Common;
 using SharedLibrary.Stuff;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using Model.Table.StuffAndStuffBatch;
 using System.Collections.Generic;
-using Model.RequestParams;
 using Model;
 using SharedLibrary;
 using Model.Table.Types;

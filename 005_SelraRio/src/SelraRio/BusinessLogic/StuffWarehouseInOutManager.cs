@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -7,6 +7,7 @@ using Model.Table.SuppliesSys;
 using SharedLibrary;
 using SharedLibrary.Common;
 using API;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -3,6 +3,7 @@ using SharedLibrary.POD.Team.TeamHeader;
 using TeamLine = SharedLibrary.POD.Team.TeamLine;
 using System;
 using System.Collections.Generic;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using SelraRio.BusinessLogic.ProductConfiguration;
 using SharedLibrary;
-using SharedLibrary.ProductConfiguration;
 using System.Text;
-using TransactionManager = API.TransactionManager;
+using TransactionManager = SelraRio.BusinessLogic.TransactionManager;
 using SharedLibrary.Prop;
 
 namespace SelraRio.BusinessLogic
@@ -104,17 +102,17 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                API.TransactionManager.BeginTransaction();
+                TransactionManager.BeginTransaction();
                 parameters = new Dictionary<string, object>();
                 parameters.Add("PreSerial", PreSerial);
                 parameters.Add("SequenceID", SequenceID.ToString());
                 API.Api.POST("Tracking/DeleteTrackingMasterAndTrackingByPreSerialSeqID", parameters);
-                API.TransactionManager.EndTransaction();
+                TransactionManager.EndTransaction();
             }
 
             catch (Exception ex)
             {
-                API.TransactionManager.RollBackTransaction();
+                TransactionManager.RollBackTransaction();
                 throw ex;
             }
         }
@@ -279,7 +277,7 @@ namespace SelraRio.BusinessLogic
                     stbquery.Append(") AS N3  ON  N3.Preserial = N2.Preserial ");
                 }
                 #endregion
-                result = API.TransactionManager.ExecuteQuery(stbquery.ToString());
+                result = TransactionManager.ExecuteQuery(stbquery.ToString());
                 return result;
             }
             catch (Exception ex)
@@ -528,7 +526,7 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                API.TransactionManager.BeginTransaction();
+                TransactionManager.BeginTransaction();
 
                 #region Insert Into TrackingMaster
 
@@ -548,12 +546,12 @@ namespace SelraRio.BusinessLogic
                 }
 
                 #endregion
-                API.TransactionManager.EndTransaction();
+                TransactionManager.EndTransaction();
 
             }
             catch (Exception ex)
             {
-                API.TransactionManager.RollBackTransaction();
+                TransactionManager.RollBackTransaction();
                 throw ex;
             }
         }

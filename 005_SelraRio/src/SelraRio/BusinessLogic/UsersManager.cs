@@ -1,4 +1,3 @@
-using SelraRio.DataLayer;
 using Model.Table;
 using Model.Table.Store;
 using Common;

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data;
-using Model.Logic;
 using SharedLibrary;
 using System.Data.SqlClient;
 using System.Collections;
@@ -19,8 +18,8 @@ using SharedLibrary.WarehouseInOutLine;
 using SharedLibrary.FEFO;
 using SharedLibrary.Enum;
 using Model;
-using Model.Dto;
 using Model.View;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {

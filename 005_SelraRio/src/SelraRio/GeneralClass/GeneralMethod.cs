@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlTypes;
 using System.Data;
-using SelraRio.Model;
 
 using Utility;
 using SharedLibrary;

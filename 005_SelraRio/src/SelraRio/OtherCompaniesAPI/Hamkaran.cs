@@ -854,7 +854,7 @@ namespace SelraRio.OtherCompaniesAPI
                     );
                 }
 
-                var d = HamkaranAPI.CallApi_V2(url, data, Method.Post);
+                var d = HamkaranAPI.CallApi_V2(url, data, Method.POST);
                 int n;
                 // A missing, non-numeric or non-positive ID counts as failure, and the ERP's error
                 // message is appended to the failure text.
@@ -1013,7 +1013,7 @@ namespace SelraRio.OtherCompaniesAPI
 
                 // This posts through NornevelAPI.CallApi. A positive Item2 is read as the new
                 // document number.
-                result = NornevelAPI.CallApi(url, data, Method.Post);
+                result = NornevelAPI.CallApi(url, data, Method.POST);
                 if (result.Item2<=0 )
                     result = new ValueTuple<string, int>("سند در سیستم همکاران ثبت نشد\n" + result.Item1, -1);
                 else

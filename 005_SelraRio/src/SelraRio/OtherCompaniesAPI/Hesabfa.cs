@@ -1,10 +1,8 @@
 using API.Enum;
-using API.Model.AppConfig;
 using API.OtherCompaniesAPI;
 using SelraRio.BusinessLogic;
 using Model.Table.ApiCompanyModel;
 using Model.Table.ApiCompanyModel.Private;
-using Model.Table.WareHouseModel.WarehouseInOutModel.StuffWarehouseInOutModel;
 using SharedLibrary;
 using SharedLibrary.Enum;
 using System;
@@ -12,6 +10,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.Remoting.Contexts;
+using Utility;
 
 namespace SelraRio.OtherCompaniesAPI
 {

@@ -2,15 +2,14 @@ using Model.Table.ApiCompanyModel;
 using Model.Table.ApiCompanyModel.Private;
 using SharedLibrary.Enum;
 using System;
-using API.OtherCompaniesAPI.NegashtAPI;
+using static API.OtherCompaniesAPI.NegashtAPI;
 using System.Collections.Generic;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
 using API;
-using SelraRio.Utility;
+using Utility;
 using System.Data;
 using Model.Table.StuffAndStuffBatch;
-using Model.Table.ApiCompanyModel.Negasht;
 using System.Linq;
 
 namespace SelraRio.OtherCompaniesAPI

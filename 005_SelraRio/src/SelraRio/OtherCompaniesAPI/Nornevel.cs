@@ -1,18 +1,15 @@
 using API.OtherCompaniesAPI;
 using SelraRio.BusinessLogic;
-using SelraRio.BusinessLogic.API.Products;
 using Model;
-using Model.Connection;
 using Model.Table.ApiCompanyModel;
 using Model.Table.ApiCompanyModel.Private;
-using Model.Table.GeneralInformationModel;
-using Model.Table.InventoryModel.ManipulationInventoryModel;
 using SharedLibrary;
 using SharedLibrary.Enum;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Utility;
 
 namespace SelraRio.OtherCompaniesAPI
 {

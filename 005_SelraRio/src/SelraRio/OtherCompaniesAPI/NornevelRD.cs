@@ -9,6 +9,7 @@ using SharedLibrary.OtherCompaniesAPI;
 using SharedLibrary.OtherCompaniesAPI.NornevelMirenix;
 using Common;
 using System.Linq;
+using Utility;
 
 namespace SelraRio.OtherCompaniesAPI
 {

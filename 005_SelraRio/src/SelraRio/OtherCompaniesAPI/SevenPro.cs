@@ -1,15 +1,14 @@
 using API;
-using AutoUpdater;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CleaningKade;
 using Common;
 using Configuration;
 using SharedLibrary;
 using Model.Table.ApiCompanyModel;
 using Model.Table.ApiCompanyModel.Private;
 using SharedLibrary.Enum;
+using Utility;
 
 namespace SelraRio.OtherCompaniesAPI
 {
