@@ -16,7 +16,7 @@ namespace SharedLibrary.Enum
         SevenPro = 7,
         NornevelMirenix=8,
         // Other names the callers use for the same companies
-        SevenPor = SevenPro, NornevelRD = NornevelMirenix, NornevelRecord = NornevelMirenix, Parsigas = Vasta_PridaTix
+        SevenPor = SevenPro, NornevelRD = NornevelMirenix, NornevelRecord = NornevelMirenix, Parsigas = Vasta_PridaTix, SEVENPRO = SevenPro
 
     }
 }

@@ -11,6 +11,8 @@ namespace SharedLibrary.Enum
         New = 1,
         Edit = 2,
         Delete = 3,
-       RePrint=4
+       RePrint=4,
+        // Other names the 005 callers use
+        Update = Edit
     }
 }

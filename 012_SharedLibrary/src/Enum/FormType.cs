@@ -12,7 +12,9 @@ namespace SharedLibrary.Enum
         Permission = 2,
         GoodCode = 3,
         WIO_Divide = 4,
-        Types = 5
+        Types = 5,
+        // Other names the 005 callers use
+        Good = 6, WarehouseInOut = 7, Warehouse_DocsInOut_OtherSide = 8
     }
 
     /// <summary>

@@ -10,6 +10,8 @@ namespace SharedLibrary.Enum
         Address = 1,
         Email = 2,
         PhoneNumber = 3,
-        Mobile = 4
+        Mobile = 4,
+        // Other names the 005 callers use
+        Person = 5
     }
 }

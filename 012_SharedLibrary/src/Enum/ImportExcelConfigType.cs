@@ -15,5 +15,7 @@ namespace SharedLibrary.Enum
         Receipt = 5,
         Produce = 6,
         ImportAsset = 7,
+        // Other names the 005 callers use
+        WarehouseReceipt = 8, WarehouseDraft = 9, Draft = 10
     }
 }

@@ -11,6 +11,8 @@ namespace SharedLibrary.Enum
         NonAlphanumeric = 3,
         PositiveDecimal = 4,
         PositiveInteger = 5,
-        String = 6
+        String = 6,
+        // Other names the 005 callers use
+        Int = Integer, Date = 7, Time = 8
     }
 }

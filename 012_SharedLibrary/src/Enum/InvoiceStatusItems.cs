@@ -14,5 +14,7 @@ namespace SharedLibrary.Enum
         Usual = 7,
         Cancel = 8,
         FinalFactor = 9,
+        // Other names the 005 callers use
+        Return = 10
     }
 }

@@ -11,5 +11,7 @@ namespace SharedLibrary.Enum
         Invoice,
         ReturnInvoice,
         PurchaseInvoice,
+        // Other names the 005 callers use
+        BackOffice = 5
     }
 }

@@ -20,5 +20,8 @@ namespace SharedLibrary.Enum
         /// برای اکسل مودال در پیوست تصویر
         /// </summary>
         public const int Picture = 9;
+
+        // Other name the 005 callers use
+        public const int AutonomousAssignment = Formula;
     }
 }

@@ -7,6 +7,7 @@ using System.Text;
 using Model.Table.Location;
 using SharedLibrary;
 using SharedLibrary.Prop;
+using SharedLibrary.Enum;
 using Utility;
 
 namespace SelraRio.BusinessLogic

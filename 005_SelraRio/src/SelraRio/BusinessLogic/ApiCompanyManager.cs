@@ -38,7 +38,7 @@ namespace SelraRio.BusinessLogic
                 dt = API.Api.POST("Public/Stable/GetApiCompanyMethod", parameters, "root");
                 foreach (DataRow row in dt.Rows)
                 {
-                    list.Add(new ApiCompanyMethod()
+                    list.Add(new ApiCompanyMethod(null)
                     {
                         ID = row["ID"].ToInt32(),
                         ApiCompanyID = row["ApiCompanyID"].ToInt32(),
@@ -243,7 +243,7 @@ namespace SelraRio.BusinessLogic
                     CompanyID= CompanyID,
                     IsSuccessfullySentToApiCompany = IsSuccessfullySentToApiCompany,
                     ForceToNewRecord = ForceToNewRecord,
-                    UserID = SelraRio.GeneralClass.General.CurrentUserID
+                    UserID = General.CurrentUserID
                 };
                 API.Api.POST<string>("SendStuffDocToApiCompany/SaveSendStuffDocToApiCompany", sendStuffDocToApiCompany);
             }
@@ -298,7 +298,7 @@ namespace SelraRio.BusinessLogic
                     CompanyID = CompanyID,
                     IsSuccessfullySentToApiCompany = IsSuccessfullySentToApiCompany,
                     ForceToNewRecord = ForceToNewRecord,
-                    UserID = SelraRio.GeneralClass.General.CurrentUserID
+                    UserID = General.CurrentUserID
                 };
                 API.Api.POST<string>("SendDocToApiCompany/SaveSendDocToApiCompany", sendDocToApiCompany);
             }

@@ -54,7 +54,7 @@ namespace SelraRio.BusinessLogic
             }
             finally
             {
-                API.Api.POST("Public/Common/RemoveClient");
+                API.Api.POST("Public/Common/RemoveClient", null);
                 // The current Windows user's SID is passed as the value for the IP parameter.
                 RemoveClientByIP(API.Api.UserSid);
             }

@@ -923,7 +923,7 @@ namespace SelraRio.BusinessLogic
 				// StuffGroupIDs is filtered to integers before being joined in. Null or empty
 				// input leaves an empty IN list.
 				string query = @"UPDATE GoodCode SET  IsTrackingNo = " + (Active ? "1" : "0") + "  WHERE  (StuffGroupID in( " + ToSqlIdList(StuffGroupIDs) + "))";
-				TransactionManager.ExecuteQuery(query, executeScalar: false);
+				TransactionManager.ExecuteQuery(query, ToJson: false);
 			}
 			catch (Exception ex)
 			{
@@ -940,7 +940,7 @@ namespace SelraRio.BusinessLogic
 			try
 			{
 				string query = @"SELECT IsTrackingNo FROM GoodCode WHERE  (StuffGroupID in( " + ToSqlIdList(StuffGroupIDs) + ")) GROUP BY IsTrackingNo";
-				var dt = TransactionManager.ExecuteQuery(query, executeScalar: true);
+				var dt = TransactionManager.ExecuteQuery(query, ToJson: true);
 				// Grouping by IsTrackingNo means more than one row means the values are mixed.
 				if (dt.Rows.Count == 0 || dt.Rows.Count > 1)
 					return null;
@@ -960,7 +960,7 @@ namespace SelraRio.BusinessLogic
 			try
 			{
 				string query = @"UPDATE GoodCode SET   StuffGroupID =" + NewStuffGroupID.ToString() + @"  WHERE  (ID = " + GoodCodeID.ToString() + ") ";
-				TransactionManager.ExecuteQuery(query, executeScalar: false);
+				TransactionManager.ExecuteQuery(query, ToJson: false);
 			}
 			catch (Exception ex)
 			{
@@ -976,7 +976,7 @@ namespace SelraRio.BusinessLogic
 				// GoodCode is escaped as a text literal, and the group id is an int, so it is
 				// inserted directly.
 				string query = @"SELECT ID FROM GoodCode WHERE (StuffGroupID = " + stuffGroupID.ToString() + ") AND (GoodCode = '" + ToSqlText(GoodCode) + "')";
-				var dt = TransactionManager.ExecuteQuery(query, executeScalar: true);
+				var dt = TransactionManager.ExecuteQuery(query, ToJson: true);
 				if (dt.Rows.Count > 0)
 				{
 					return true;
@@ -1012,7 +1012,7 @@ namespace SelraRio.BusinessLogic
 
 					string query = "SELECT ID FROM GoodCodeGTIN WHERE (GTIN = '" + ToSqlText(GTIN) + "') " + _ExceptGoodID;
 
-					var dt = TransactionManager.ExecuteQuery(query, executeScalar: true);
+					var dt = TransactionManager.ExecuteQuery(query, ToJson: true);
 					if (dt.Rows.Count == 0)
 					{
 						return false;
@@ -1033,7 +1033,7 @@ namespace SelraRio.BusinessLogic
 
 					string query = "SELECT ID FROM GoodCode WHERE (GS1 = '" + ToSqlText(GTIN) + "') " + _ExceptGood;
 
-					var dt = TransactionManager.ExecuteQuery(query, executeScalar: true);
+					var dt = TransactionManager.ExecuteQuery(query, ToJson: true);
 					if (dt.Rows.Count == 0)
 					{
 						return false;
@@ -1097,7 +1097,7 @@ namespace SelraRio.BusinessLogic
 				// concatenating them cannot break the quoting.
 				var query = @"SELECT * FROM dbo.GoodCodeUnitFormula Where GoodCodeID = " + GoodCodeID + " AND UnitID = " + GoodCodeUnitID + @" And MainToSec = 0 ";
 
-				var response = TransactionManager.ExecuteQuery(query, executeScalar: true);
+				var response = TransactionManager.ExecuteQuery(query, ToJson: true);
 				return response;
 			}
 			catch (Exception ex)
@@ -1115,7 +1115,7 @@ namespace SelraRio.BusinessLogic
 				// have not yet committed. IsStuff = 0 limits the count to serial codes.
 				var query = @"SELECT COUNT(*) AS [Count] FROM [dbo].[GoodCode] WITH (NOLOCK) WHERE Visible = 1 AND IsStuff = 0 ";
 
-				var dt = TransactionManager.ExecuteQuery(query, executeScalar: true);
+				var dt = TransactionManager.ExecuteQuery(query, ToJson: true);
 				// A DBNull first cell, or no rows at all, gives 0.
 				if (dt.Rows.Count > 0)
 					return dt.Rows[0][0].ToIntNull() ?? 0;

@@ -572,7 +572,7 @@ namespace SelraRio.BusinessLogic
         /// Types.NameEng, and anything else reads Types.Name. The QC columns follow the product's
         /// CheckQC setting instead of a parameter.
         /// </summary>
-        public string MakeGoodInfoSQLQuery_EngFields(string Language , bool HasImage, bool HasSubSerial, bool GetStoreName, bool IncludeLocationCol = false, bool IncludeTransNoCol = true, bool IsStuffBatchFromlabeling = false)
+        public string MakeGoodInfoSQLQuery_EngFields(string Language , bool HasImage = false, bool HasSubSerial = false, bool GetStoreName = false, bool IncludeLocationCol = false, bool IncludeTransNoCol = true, bool IsStuffBatchFromlabeling = false)
         {
             try
             {

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Collections.Generic;
 using Prop = SharedLibrary.Prop;
 using Good = SharedLibrary.Good;
+using InputType = SharedLibrary.Enum.InputType;
 
 namespace SelraRio.BusinessLogic
 {

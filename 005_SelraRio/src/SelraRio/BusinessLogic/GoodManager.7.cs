@@ -343,9 +343,9 @@ INNER JOIN (
                                     break;
                                 }
 
-                                if (SharedLibrary.Prop.GoodPropertyManager.PropertyList.FirstOrDefault(f => f.NameEng == row.ItemNameEng) != null)
+                                if (GoodPropertyManager.PropertyList.FirstOrDefault(f => f.NameEng == row.ItemNameEng) != null)
                                 {
-                                    var prop = SharedLibrary.Prop.GoodPropertyManager.PropertyList.FirstOrDefault(f => f.NameEng == row.ItemNameEng);
+                                    var prop = GoodPropertyManager.PropertyList.FirstOrDefault(f => f.NameEng == row.ItemNameEng);
                                     if (prop.SelectionMode == 2 || prop.SelectionMode == 1)
                                     {
                                         strSQL.Append(ReturnColInCastFormat("Types_" + prop.NameEng + ".Code", "NVARCHAR", itemLength, "0", '+', true));
@@ -380,9 +380,9 @@ INNER JOIN (
                 {
                     foreach (var row in lstSerialFormats)
                     {
-                        if (SharedLibrary.Prop.GoodPropertyManager.PropertyList.FirstOrDefault(f => f.NameEng == row.ItemNameEng) != null)
+                        if (GoodPropertyManager.PropertyList.FirstOrDefault(f => f.NameEng == row.ItemNameEng) != null)
                         {
-                            var prop = SharedLibrary.Prop.GoodPropertyManager.PropertyList.FirstOrDefault(f => f.NameEng == row.ItemNameEng);
+                            var prop = GoodPropertyManager.PropertyList.FirstOrDefault(f => f.NameEng == row.ItemNameEng);
                             if (prop.SelectionMode == 1)
                             {
                                 strSQL.AppendLine(@" INNER JOIN Types AS Types_" + prop.NameEng + " with(nolock) ON GoodCode." + prop.NameEng + "ID = Types_" + prop.NameEng + ".ID ");

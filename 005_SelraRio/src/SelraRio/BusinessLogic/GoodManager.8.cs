@@ -249,7 +249,7 @@ namespace SelraRio.BusinessLogic
                 }
 
                 var logFormsBulkDatas = new List<LogFormsBulkData>();
-                logFormsBulkDatas = lstPropXValue.Where(w => w.LogData.hasLog).Select(s => new LogFormsBulkData { DocState = s.LogData.typeEvent, DocNo = s.LogData.message }).ToList();
+                logFormsBulkDatas = lstPropXValue.Where(w => w.LogData.IsFilled).Select(s => new LogFormsBulkData { DocState = s.LogData.DocState, DocNo = s.LogData.PropText }).ToList();
                 if (logFormsBulkDatas.Count > 0)
                 BulkInsertLogForm(SharedLibrary.Enum.FormType.Good, logFormsBulkDatas);
 

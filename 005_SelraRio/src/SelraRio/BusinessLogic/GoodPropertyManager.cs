@@ -20,6 +20,15 @@ namespace SelraRio.BusinessLogic
 	{
 		private Dictionary<string, object> parameters;
 
+		/// <summary>
+		/// Level of a list property: on the good code or on the good (SelectionMode 1 and 2).
+		/// </summary>
+		public enum PropertySelectionMode
+		{
+			GoodCode = 1,
+			Good = 2
+		}
+
         static List<GoodPropertyModel> _PropertyList;
 
         public static List<GoodPropertyModel> PropertyList
@@ -226,7 +235,7 @@ namespace SelraRio.BusinessLogic
             }
         }
 
-        public DataTable GetPropByProductID(int ProductID, bool? IsTracking, bool? IsMultiValue = null)
+        public DataTable GetPropByProductID(int ProductID, bool? IsTracking = null, bool? IsMultiValue = null)
         {
             try
             {
@@ -291,7 +300,7 @@ namespace SelraRio.BusinessLogic
             return objectProperties.Where(w => w.SelectionMode == selectionMode).ToList();
         }
 
-        public DataTable GetBothPropByProductID(int ProductID, bool IsTracking, bool? IsMultiValue = null)
+        public DataTable GetBothPropByProductID(int ProductID, bool IsTracking = false, bool? IsMultiValue = null)
         {
             try
             {

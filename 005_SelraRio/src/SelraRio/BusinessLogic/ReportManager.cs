@@ -392,7 +392,7 @@ SELECT @AllPaletSerial AS AllPaletSerial FOR json PATH,INCLUDE_NULL_VALUES,root(
         }
         
         
-        public DataTable GetWarehouseInOutInfo(int ProductID,string GoodWhereClause, string WarehouseInOutWhereClause, string OrderExpression, bool ShowAllDoc, bool IsEnglishField, bool IsEnglishHeader,bool ShowPairedMovDoc)
+        public DataTable GetWarehouseInOutInfo(int ProductID,string GoodWhereClause, string WarehouseInOutWhereClause, string OrderExpression, bool ShowAllDoc, bool IsEnglishField = false, bool IsEnglishHeader = false,bool ShowPairedMovDoc = false)
         {
             try
             {
@@ -406,7 +406,7 @@ SELECT @AllPaletSerial AS AllPaletSerial FOR json PATH,INCLUDE_NULL_VALUES,root(
                 throw ExceptionObj;
             }
         }
-        public string GetWarehouseInOutInfoSQLQuery(int ProductID, string GoodWhereClause, string WarehouseInOutWhereClause, string OrderExpression, bool ShowAllDoc, bool IsEnglishField, bool IsEnglishHeader,bool ShowPairedMovDoc)
+        public string GetWarehouseInOutInfoSQLQuery(int ProductID, string GoodWhereClause, string WarehouseInOutWhereClause, string OrderExpression, bool ShowAllDoc, bool IsEnglishField = false, bool IsEnglishHeader = false,bool ShowPairedMovDoc = false)
         {
             try
             {

@@ -47,7 +47,7 @@ namespace SelraRio.BusinessLogic
             }
         }
 
-        public List<StoreRow> GetStoreList(bool? isStoreDoc)
+        public List<StoreRow> GetStoreList(bool? isStoreDoc = null)
         {
             try
             {

@@ -1237,7 +1237,7 @@ namespace SelraRio.BusinessLogic
                 string sp = "SELECT       StatusOfDocID AS StatusID " + "\n" +
                             "FROM            StuffWarehouseInOut " + "\n" +
                             "WHERE        (ID = " + SWIO.ToString() + ")";
-                DataTable dt = TransactionManager.ExecuteQuery(sp, isLazyConnection: true);
+                DataTable dt = TransactionManager.ExecuteQuery(sp);
                 if (dt.Rows.Count < 1)
                 {
                     return -1;

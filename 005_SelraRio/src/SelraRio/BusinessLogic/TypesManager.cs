@@ -23,7 +23,7 @@ namespace SelraRio.BusinessLogic
 
         #region Method
 
-        public string[] SaveTypes(string ID, string Code, string Name, string NameEng, string PropID, bool Visible, bool? IsExist1, bool EditBool, Byte[] TypesImage, string StrSubject, bool ChkTransaction, bool SuperEditBool)
+        public string[] SaveTypes(string ID, string Code, string Name, string NameEng, string PropID, bool Visible, bool? IsExist1, bool EditBool = false, Byte[] TypesImage = null, string StrSubject = "", bool ChkTransaction = false, bool SuperEditBool = false)
         {
             try
             {
@@ -703,7 +703,7 @@ namespace SelraRio.BusinessLogic
             return "[" + (name ?? "").Replace("]", "]]") + "]";
         }
 
-        public void SaveLink(string ParentID, string ChildID, string PropID, bool EditBool)
+        public void SaveLink(string ParentID, string ChildID, string PropID, bool EditBool = false)
         {
             try
             {

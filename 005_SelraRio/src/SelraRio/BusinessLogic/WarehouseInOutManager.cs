@@ -32,7 +32,7 @@ namespace SelraRio.BusinessLogic
         public DataTable SaveWarehouseInOut(
         int ID, string UserID, string DocNo, string DocDate, string DocTypeID, string FromToID, string StoreID, string PermissionNo, string PermissionDate, string Driver, string Barname, string CarryMachine, string DriverMobile, string MachineNo, string CertificationNo,
         string RequestNo, int? CostCenterID, int? CurrencyID, string Description, string CustomerAddress, int? RequestID, string RequestDate, int? StoreDestinatioanID, string BeamNo, string IncomingNo,
-        string Subject1, string Subject2, string Subject3, string Subject4, int? Subject5, int? Subject6, string AttachmentPath, int? LoadingTypeID, int PeriodID, string WareHouseRefID, string TransDate = "")
+        string Subject1, string Subject2, string Subject3, string Subject4, int? Subject5, int? Subject6, string AttachmentPath, int? LoadingTypeID, int PeriodID, string WareHouseRefID = null, string TransDate = "")
         {
             try
             {

@@ -18,6 +18,8 @@ namespace Model.Table.ApiCompanyModel
         GeneratePartyDl = 4,
         InsertInventoryVoucher_V2=5,
         InsertInventoryVoucher_Hamkaran = 6,
+        // Other names the 005 callers use
+        GenerateParyDl = 7, InsertInventoryVoucher = 8
     }
     public enum NornevelMethod
     {
@@ -39,12 +41,15 @@ namespace Model.Table.ApiCompanyModel
         InsertInventoryDelivery = 103,
         InsertInvoiceInventoryDelivery = 104,
         InsertInventoryTransport = 105,
-
+        // Other names the 005 callers use
+        ViewData = 106, SendData = 107
     }
     public enum NegashtMethod
     {
         AddWarehouseTransaction = 1,
-        GetWarehouseList = 2
+        GetWarehouseList = 2,
+        // Other names the 005 callers use
+        AddDraft = 3, AddDocToSanad = 4
     }
 
     /// <summary>
@@ -57,8 +62,9 @@ namespace Model.Table.ApiCompanyModel
         invoice_getinvoices,
         contact_getcontacts,
         invoice_SaveWarehouseReceipt,
-        invoice_save
-
+        invoice_save,
+        // Other names the 005 callers use
+        person_getpersons = 6, invoice_save_warehouse_receipt = 7
     }
     /// <summary>
     /// Implicit values run from InitializeResid=1 to ApproveMovement=11. Only append new members at
@@ -76,7 +82,11 @@ namespace Model.Table.ApiCompanyModel
         InitializeBargasht,
         ApproveBargasht,
         InitializeMovement,
-        ApproveMovement
+        ApproveMovement,
+        // Other names the 005 callers use
+        InitializeWarehouseInOutForTadbir = 12, ApproveWarehouseInOutForTadbir, InitializeWarehouseInOutForTadbir_Out, ApproveWarehouseInOutForTadbir_Out,
+        InitializeWarehouseInOutForTadbir_Return, ApproveWarehouseInOutForTadbir_Return, InitializeWarehouseInOutForTadbir_Move, ApproveWarehouseInOutForTadbir_Move,
+        GetAllCustomer, GetAllGoodCodeWithLevel, GetAllPermissionStuffWarehouseInOut
     }
     public enum Vasta_PridaTixMethod
     {

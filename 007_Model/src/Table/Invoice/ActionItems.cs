@@ -11,6 +11,8 @@ namespace Model.Table.Invoice
         Deleted=-1,
          Saved=0,
         NewInsert=1,
-        Updated =2
+        Updated =2,
+        // Other names the 005 callers use
+        Add = NewInsert, Delete = Deleted, Edit = Updated
     }
 }
