@@ -1,0 +1,260 @@
+// Stand-in helper shared by the report-engine stand-ins (Stimulsoft, Microsoft.Reporting.WinForms,
+// CrystalDecisions): it shows, pages, prints and writes out what the code handed a report, that is
+// its parameters/variables and the rows of each data source. The real engines' templates are not
+// read for layout.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace StandIn.Reporting
+{
+    internal sealed class ReportContent
+    {
+        public string Title = "";
+        public readonly List<KeyValuePair<string, string>> Parameters = new List<KeyValuePair<string, string>>();
+        public readonly List<DataTable> Tables = new List<DataTable>();
+        public readonly List<string> Messages = new List<string>();
+
+        public void AddParameter(string name, object value) =>
+            Parameters.Add(new KeyValuePair<string, string>(name, value is IEnumerable e && !(value is string)
+                ? string.Join(", ", e.Cast<object>()) : Convert.ToString(value)));
+
+        public void AddData(string name, object value)
+        {
+            var t = ToTable(value);
+            if (t == null) return;
+            t = t.Copy();
+            t.TableName = name;
+            Tables.Add(t);
+        }
+
+        // The forms hand DataTables, DataViews, DataSets, binding sources and lists of objects.
+        public static DataTable ToTable(object value)
+        {
+            switch (value)
+            {
+                case null: return null;
+                case DataTable t: return t;
+                case DataView v: return v.ToTable();
+                case DataSet s: return s.Tables.Count > 0 ? s.Tables[0] : null;
+                case BindingSource b: return ToTable(b.List);
+                case IListSource ls: return ToTable(ls.GetList());
+                case IEnumerable e when !(value is string):
+                    var table = new DataTable();
+                    PropertyDescriptorCollection props = null;
+                    foreach (var item in e)
+                    {
+                        if (item == null) continue;
+                        if (props == null)
+                        {
+                            props = TypeDescriptor.GetProperties(item);
+                            if (props.Count == 0 || item is string || item.GetType().IsPrimitive)
+                            {
+                                props = PropertyDescriptorCollection.Empty;
+                                table.Columns.Add("Value");
+                            }
+                            foreach (PropertyDescriptor p in props) table.Columns.Add(p.Name);
+                        }
+                        table.Rows.Add(props.Count == 0 ? new object[] { item }
+                            : props.Cast<PropertyDescriptor>().Select(p => (object)Convert.ToString(p.GetValue(item))).ToArray());
+                    }
+                    return table;
+                default: return ToTable(new[] { value });
+            }
+        }
+    }
+
+    // The viewer: a tool bar, then one tab for the parameters and one grid per data source.
+    internal class ReportView : UserControl
+    {
+        public readonly ToolStrip Bar = new ToolStrip { Dock = DockStyle.Top };
+        readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        ReportContent content;
+        public event EventHandler PrintClick;
+        public event EventHandler<DataRow> RowDoubleClick;
+
+        public ReportView()
+        {
+            var print = new ToolStripButton("Print");
+            print.Click += (s, e) => { if (PrintClick != null) PrintClick(this, e); else if (content != null) ReportPrinter.Print(content, null, true); };
+            Bar.Items.Add(print);
+            Controls.Add(tabs);
+            Controls.Add(Bar);
+        }
+
+        public ToolStripItem PrintButton => Bar.Items[0];
+
+        public void Display(ReportContent c)
+        {
+            content = c;
+            tabs.TabPages.Clear();
+            if (c == null) return;
+            var pars = new DataTable("Parameters");
+            pars.Columns.Add("Name");
+            pars.Columns.Add("Value");
+            foreach (var p in c.Parameters) pars.Rows.Add(p.Key, p.Value);
+            foreach (var m in c.Messages) pars.Rows.Add("!", m);
+            AddGrid(string.IsNullOrEmpty(c.Title) ? "Parameters" : c.Title, pars);
+            foreach (var t in c.Tables) AddGrid(t.TableName, t);
+        }
+
+        void AddGrid(string title, DataTable table)
+        {
+            var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = table };
+            grid.CellDoubleClick += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && e.RowIndex < table.Rows.Count) RowDoubleClick?.Invoke(this, table.Rows[e.RowIndex]);
+            };
+            var page = new TabPage(title);
+            page.Controls.Add(grid);
+            tabs.TabPages.Add(page);
+        }
+    }
+
+    // Pages of plain text and table rows, drawn on a printer page or on a bitmap.
+    internal static class ReportPrinter
+    {
+        sealed class Line
+        {
+            public string Text; public string[] Cells; public bool Bold;
+        }
+
+        static List<Line> Lines(ReportContent c)
+        {
+            var lines = new List<Line>();
+            if (!string.IsNullOrEmpty(c.Title)) lines.Add(new Line { Text = c.Title, Bold = true });
+            foreach (var p in c.Parameters) lines.Add(new Line { Text = p.Key + ": " + p.Value });
+            foreach (var m in c.Messages) lines.Add(new Line { Text = m });
+            foreach (var t in c.Tables)
+            {
+                lines.Add(new Line { Text = "" });
+                lines.Add(new Line { Text = t.TableName, Bold = true });
+                lines.Add(new Line { Cells = t.Columns.Cast<DataColumn>().Select(col => col.ColumnName).ToArray(), Bold = true });
+                foreach (DataRow r in t.Rows)
+                    lines.Add(new Line { Cells = r.ItemArray.Select(v => Convert.ToString(v)).ToArray() });
+            }
+            return lines;
+        }
+
+        // Draws the lines from index on; returns the index of the first line left for the next page.
+        static int DrawPage(Graphics g, Rectangle bounds, List<Line> lines, int index)
+        {
+            using (var font = new Font(FontFamily.GenericSansSerif, 9f))
+            using (var bold = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold))
+            {
+                float y = bounds.Top, h = font.GetHeight(g) + 2;
+                var fmt = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
+                while (index < lines.Count && y + h <= bounds.Bottom)
+                {
+                    var line = lines[index++];
+                    var f = line.Bold ? bold : font;
+                    if (line.Cells == null)
+                        g.DrawString(line.Text, f, Brushes.Black, new RectangleF(bounds.Left, y, bounds.Width, h), fmt);
+                    else
+                    {
+                        float w = bounds.Width / (float)Math.Max(1, line.Cells.Length);
+                        for (int i = 0; i < line.Cells.Length; i++)
+                        {
+                            var cell = new RectangleF(bounds.Left + i * w, y, w, h);
+                            g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
+                            g.DrawString(line.Cells[i], f, Brushes.Black, cell, fmt);
+                        }
+                    }
+                    y += h;
+                }
+            }
+            return index;
+        }
+
+        public static PrintDocument CreateDocument(ReportContent c)
+        {
+            var lines = Lines(c);
+            int next = 0;
+            var doc = new PrintDocument { DocumentName = string.IsNullOrEmpty(c.Title) ? "Report" : c.Title };
+            doc.BeginPrint += (s, e) => next = 0;
+            doc.PrintPage += (s, e) =>
+            {
+                next = DrawPage(e.Graphics, e.MarginBounds, lines, next);
+                e.HasMorePages = next < lines.Count;
+            };
+            return doc;
+        }
+
+        // Prints to the printer the settings name (the default printer when none are given).
+        public static bool Print(ReportContent c, PrinterSettings settings, bool showDialog)
+        {
+            using (var doc = CreateDocument(c))
+            {
+                if (settings != null) doc.PrinterSettings = settings;
+                if (showDialog)
+                    using (var dialog = new PrintDialog { Document = doc, UseEXDialog = true })
+                        if (dialog.ShowDialog() != DialogResult.OK) return false;
+                doc.Print();
+                return true;
+            }
+        }
+
+        // A4 pages at the given resolution.
+        public static List<Bitmap> RenderPages(ReportContent c, float dpi)
+        {
+            var lines = Lines(c);
+            var pages = new List<Bitmap>();
+            int width = (int)(8.27f * dpi), height = (int)(11.69f * dpi), margin = (int)(0.5f * dpi), index = 0;
+            do
+            {
+                var page = new Bitmap(width, height);
+                page.SetResolution(dpi, dpi);
+                using (var g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    g.PageUnit = GraphicsUnit.Display;
+                    g.PageScale = dpi / 100f;
+                    var bounds = new Rectangle(50, 50, (int)(width * 100 / dpi) - 100, (int)(height * 100 / dpi) - 100);
+                    index = DrawPage(g, bounds, lines, index);
+                }
+                pages.Add(page);
+            } while (index < lines.Count);
+            return pages;
+        }
+
+        // An Enhanced Metafile holding the page bitmap (header, one StretchDIBits record, end of file).
+        public static void WriteEmf(Bitmap page, Stream stream)
+        {
+            int w = page.Width, h = page.Height, stride = (w * 3 + 3) & ~3, bits = stride * h;
+            int header = 108, body = 80 + 40 + bits, total = header + body + 20;
+            float dpi = page.HorizontalResolution;
+            var b = new BinaryWriter(stream);
+            void Rect(int l, int t, int r, int btm) { b.Write(l); b.Write(t); b.Write(r); b.Write(btm); }
+            b.Write(1); b.Write(header); Rect(0, 0, w - 1, h - 1); Rect(0, 0, (int)(w * 2540 / dpi), (int)(h * 2540 / dpi));
+            b.Write(0x464D4520); b.Write(0x10000); b.Write(total); b.Write(3); b.Write((short)1); b.Write((short)0);
+            b.Write(0); b.Write(0); b.Write(0);
+            b.Write(w); b.Write(h); b.Write((int)(w * 25.4f / dpi)); b.Write((int)(h * 25.4f / dpi));
+            b.Write(0); b.Write(0); b.Write(0); b.Write((int)(w * 25400 / dpi)); b.Write((int)(h * 25400 / dpi));
+            b.Write(0x51); b.Write(body); Rect(0, 0, w - 1, h - 1);
+            b.Write(0); b.Write(0); b.Write(0); b.Write(0); b.Write(w); b.Write(h);
+            b.Write(80); b.Write(40); b.Write(120); b.Write(bits); b.Write(0); b.Write(0x00CC0020); b.Write(w); b.Write(h);
+            b.Write(40); b.Write(w); b.Write(h); b.Write((short)1); b.Write((short)24); b.Write(0); b.Write(bits);
+            b.Write((int)(dpi / 0.0254f)); b.Write((int)(dpi / 0.0254f)); b.Write(0); b.Write(0);
+            var data = page.LockBits(new Rectangle(0, 0, w, h), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            try
+            {
+                var row = new byte[stride];
+                for (int y = h - 1; y >= 0; y--)
+                {
+                    System.Runtime.InteropServices.Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, w * 3);
+                    b.Write(row);
+                }
+            }
+            finally { page.UnlockBits(data); }
+            b.Write(14); b.Write(20); b.Write(0); b.Write(16); b.Write(20);
+            b.Flush();
+        }
+    }
+}
