@@ -219,26 +219,32 @@ namespace SolriVel
         }
 
         /// <summary>
-        /// Adds received bytes to the link's buffer and handles every whole packet in it. A packet from another
-        /// sender or with a wrong checksum empties the buffer.
+        /// Adds received bytes to the link's buffer and handles every whole packet in it. A packet that is not
+        /// whole waits for the rest; one from another sender, of a wrong length or with a wrong checksum empties the
+        /// buffer.
         /// </summary>
         private void ReceiveBytes(byte[] buffer, int count)
         {
             int index = LinkIndex;
             strTemp[index] = (strTemp[index] ?? "") + Code1256.GetString(buffer, 0, count);
-            while (strTemp[index].Length >= 5)
+            while (true)
             {
                 byte[] bytes = Code1256.GetBytes(strTemp[index]);
-                bool identification = bytes[0] == 0 && bytes[1] == 0 && bytes[2] == 46 && bytes[3] == 4 && bytes[4] == 0x15;
-                int length = identification ? 10 : isNewProtocol || NewVersion ? bytes[2] : bytes[3];
-                if (!IsValidLenghtPacket(bytes))
+                bool newFrames = isNewProtocol || NewVersion;
+                if (bytes.Length < (newFrames ? 4 : 5))
+                    return;
+                bool identification = bytes.Length >= 5 && bytes[0] == 0 && bytes[1] == 0 && bytes[2] == 46 && bytes[3] == 4 && bytes[4] == 0x15;
+                int length = identification ? 10 : newFrames ? bytes[2] : bytes[3];
+                bool header = identification || bytes[0] == (newFrames ? UniqueCodeScale : 0);
+                if (header && length >= 4 && bytes.Length < length)
+                    return;
+                byte[] packet = new byte[Math.Min(Math.Max(length, 0), bytes.Length)];
+                Array.Copy(bytes, packet, packet.Length);
+                if (!header || length < 4 || !IsValidLenghtPacket(packet))
                 {
-                    if (isSalePacketFail)
-                        strTemp[index] = "";
+                    strTemp[index] = "";
                     return;
                 }
-                if (length < 4 || bytes.Length < length)
-                    return;
                 if (!identification && !IsValidPacket(strTemp[index]))
                 {
                     WriteToLogFile("Packet checksum is not valid", "");
@@ -248,11 +254,7 @@ namespace SolriVel
                 strTemp[index] = strTemp[index].Substring(length);
                 lastOnlineCheck = DateTime.Now;
                 if (!identification)
-                {
-                    byte[] packet = new byte[length];
-                    Array.Copy(bytes, packet, length);
                     ReadAnswer(packet);
-                }
             }
         }
 
