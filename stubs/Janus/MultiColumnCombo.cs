@@ -16,7 +16,7 @@ namespace Janus.Windows.GridEX.EditControls
 
     public class MultiColumnCombo : UserControl, ISupportInitialize
     {
-        readonly Button dropButton = new Button { Dock = DockStyle.Right, Width = 20, Text = "▾" };
+        readonly Button dropButton = new Button { Dock = DockStyle.Right, Width = 20, Text = "v" };
         object selected;
         int closedHeight = 21;
         bool settingText;

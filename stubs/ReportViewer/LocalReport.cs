@@ -96,11 +96,12 @@ namespace Microsoft.Reporting.WinForms
 
         internal IEnumerable<KeyValuePair<string, string[]>> ParameterValues()
         {
-            var names = new List<string>();
-            try { names.AddRange(GetParameters().Select(p => p.Name)); } catch (LocalProcessingException) { }
-            foreach (var n in values.Keys) if (!names.Contains(n)) names.Add(n);
-            foreach (var n in names)
-                yield return new KeyValuePair<string, string[]>(n, values.TryGetValue(n, out var v) ? v : new string[0]);
+            var list = new List<KeyValuePair<string, string[]>>();
+            try { list.AddRange(GetParameters().Select(p => new KeyValuePair<string, string[]>(p.Name, p.Values.ToArray()))); }
+            catch (LocalProcessingException) { }
+            foreach (var v in values)
+                if (!list.Any(p => p.Key == v.Key)) list.Add(new KeyValuePair<string, string[]>(v.Key, v.Value));
+            return list;
         }
     }
 

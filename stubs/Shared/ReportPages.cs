@@ -107,7 +107,11 @@ namespace StandIn.Reporting
 
         void AddGrid(string title, DataTable table)
         {
-            var grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = table };
+            var grid = new DataGridView
+            {
+                Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = table,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells
+            };
             grid.CellDoubleClick += (s, e) =>
             {
                 if (e.RowIndex >= 0 && e.RowIndex < table.Rows.Count) RowDoubleClick?.Invoke(this, table.Rows[e.RowIndex]);
