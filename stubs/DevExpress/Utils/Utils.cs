@@ -527,6 +527,113 @@ namespace DevExpress.Utils.Behaviors
     }
 }
 
+namespace DevExpress.Utils.Filtering.Internal
+{
+    public enum FilterUIElementLocalizerStringId
+    {
+        CustomizeDialog_ByValues, CustomizeDialog_CustomFilter, CustomizeDialog_FirstCondition, CustomizeDialog_SecondCondition,
+        CustomizeDialog_TwoConditions, DateTimeOperator_LastMonth, DateTimeOperator_LastQuarter, DateTimeOperator_LastWeek, DateTimeOperator_LastYear,
+        DateTimeOperator_Next, DateTimeOperator_NextMonth, DateTimeOperator_NextQuarter, DateTimeOperator_NextWeek, DateTimeOperator_NextYear,
+        DateTimeOperator_Previous, DateTimeOperator_ThisDay, DateTimeOperator_ThisMonth, DateTimeOperator_ThisQuarter, DateTimeOperator_ThisWeek,
+        DateTimeOperator_ThisYear, DateTimeOperator_Today, DateTimeOperator_Tomorrow, DateTimeOperator_Yesterday, EmptyValueDataText_Select,
+        EmptyValueDataText_SelectADate, EmptyValueDataText_SelectATime, EmptyValueDataText_SelectDate, EmptyValueDataText_SelectTime,
+        EmptyValueDataText_SelectValue, EmptyValueDataText_TypeSearchText, EmptyValueDataText_TypeValue, Extraction_Day, Extraction_Month, Extraction_Year,
+        FilterControl_OperandType, FilterControl_Value, HeaderFilterForm_ClearFilter, HeaderFilterForm_Close, MessageBar_SelectSomething,
+        NumericOperator_Equal, NumericOperator_NotEqual, TextOperator_BeginsWith, TextOperator_Contains, TextOperator_EndsWith, TextOperator_IsEmptyOrNull,
+        TextOperator_IsNotEmptyOrNull, TextOperator_Like, TextOperator_NotBeginsWith, TextOperator_NotContains, TextOperator_NotEndsWith,
+        TextOperator_NotLike, Types_DateTime, Types_DateTime_PeriodRistrictions, Types_Numeric, Types_String, Types_Time
+    }
+
+    /// <summary>Strings of the filter UI; a subclass may answer them.</summary>
+    public class FilterUIElementResXLocalizer : Localization.XtraLocalizer<FilterUIElementLocalizerStringId>
+    {
+        public override string Language => "English";
+        public override string GetLocalizedString(FilterUIElementLocalizerStringId id) => id.ToString();
+    }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    public class DXMenuItem
+    {
+        public DXMenuItem() { }
+        public DXMenuItem(string caption) { Caption = caption; }
+        public DXMenuItem(string caption, EventHandler click) : this(caption) { if (click != null) Click += click; }
+        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
+        public event EventHandler Click;
+        public string Caption { get; set; } = "";
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public bool BeginGroup { get; set; }
+        public object Tag { get; set; }
+        public Image Image { get; set; }
+        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public Keys Shortcut { get; set; }
+        public void GenerateClickEvent() => Click?.Invoke(this, EventArgs.Empty);
+        /// <summary>The WinForms menu item that shows this item.</summary>
+        internal virtual ToolStripItem ToToolStripItem()
+        {
+            var t = new ToolStripMenuItem(Caption, Image ?? ImageOptions.Image) { Enabled = Enabled, Visible = Visible, Tag = this };
+            t.Click += (s, e) => GenerateClickEvent();
+            return t;
+        }
+    }
+
+    public class DXMenuCheckItem : DXMenuItem
+    {
+        public DXMenuCheckItem() { }
+        public DXMenuCheckItem(string caption, bool check) : base(caption) { Checked = check; }
+        public event EventHandler CheckedChanged;
+        bool isChecked;
+        public bool Checked { get => isChecked; set { if (isChecked == value) return; isChecked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); } }
+        internal override ToolStripItem ToToolStripItem()
+        {
+            var t = (ToolStripMenuItem)base.ToToolStripItem();
+            t.Checked = Checked;
+            t.Click += (s, e) => Checked = !Checked;
+            return t;
+        }
+    }
+
+    public class DXMenuItemCollection : System.Collections.ObjectModel.Collection<DXMenuItem>
+    {
+        public void AddRange(DXMenuItem[] items) { foreach (var i in items) Add(i); }
+    }
+
+    public class DXSubMenuItem : DXMenuItem
+    {
+        public DXSubMenuItem() { }
+        public DXSubMenuItem(string caption) : base(caption) { }
+        public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
+        internal override ToolStripItem ToToolStripItem()
+        {
+            var t = new ToolStripMenuItem(Caption, Image ?? ImageOptions.Image) { Enabled = Enabled, Visible = Visible, Tag = this };
+            foreach (var i in Items) t.DropDownItems.Add(i.ToToolStripItem());
+            return t;
+        }
+    }
+
+    public enum MenuViewType { Menu, RadialMenu }
+
+    /// <summary>A context menu; the stand-in shows it as a ContextMenuStrip.</summary>
+    public class DXPopupMenu : DXSubMenuItem
+    {
+        public DXPopupMenu() { }
+        public MenuViewType MenuViewType { get; set; }
+        internal ContextMenuStrip ToContextMenuStrip()
+        {
+            var m = new ContextMenuStrip();
+            foreach (var i in Items)
+            {
+                if (i.BeginGroup && m.Items.Count > 0) m.Items.Add(new ToolStripSeparator());
+                m.Items.Add(i.ToToolStripItem());
+            }
+            return m;
+        }
+        internal void ShowAt(Control control, Point location) { if (Items.Count > 0) ToContextMenuStrip().Show(control, location); }
+    }
+}
+
 // Namespaces that the code names only in a using directive.
 namespace DevExpress.Utils.Frames { internal static class NamespaceAnchor { } }
 namespace DevExpress.Utils.Gesture { internal static class NamespaceAnchor { } }
@@ -537,4 +644,3 @@ namespace DevExpress.Utils.MVVM.UI { internal static class NamespaceAnchor { } }
 namespace DevExpress.Utils.Registrator { internal static class NamespaceAnchor { } }
 namespace DevExpress.Utils.VisualEffects { internal static class NamespaceAnchor { } }
 namespace DevExpress.Utils.Win { internal static class NamespaceAnchor { } }
-namespace DevExpress.Utils.Menu { internal static class NamespaceAnchor { } }

@@ -135,6 +135,10 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ImageComboBoxItemCollection : Collection<ImageComboBoxItem>
     {
+        internal event EventHandler CollectionChanged;
+        protected override void InsertItem(int index, ImageComboBoxItem item) { base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         public void AddRange(ImageComboBoxItem[] items) { foreach (var i in items) Add(i); }
         public ImageComboBoxItem Add(string description, object value, int imageIndex) { var i = new ImageComboBoxItem(description, value, imageIndex); Add(i); return i; }
         public ImageComboBoxItem GetItem(object value) { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; }
@@ -281,7 +285,34 @@ namespace DevExpress.XtraEditors.Controls
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
 
     // Localizer ----------------------------------------------------------------------------------------------
-    public enum StringId { None }
+    public enum StringId
+    {
+        None, ButtonBrowse, CalcToday, ConfigFCAnyCheckedItem, ConfigRuleClearAllBtnText, ConfigRuleEditorLabel, ConfigRuleEditorOperatorBeginsWith,
+        ConfigRuleEditorOperatorBetween, ConfigRuleEditorOperatorBetweenAnd, ConfigRuleEditorOperatorContains, ConfigRuleEditorOperatorEndsWith,
+        ConfigRuleEditorOperatorEquals, ConfigRuleEditorOperatorGreater, ConfigRuleEditorOperatorGreaterOrEqualTo, ConfigRuleEditorOperatorIsNotNull,
+        ConfigRuleEditorOperatorIsNotNullOrBlank, ConfigRuleEditorOperatorIsNull, ConfigRuleEditorOperatorIsNullOrBlank, ConfigRuleEditorOperatorLess,
+        ConfigRuleEditorOperatorLessOrEqualTo, ConfigRuleEditorOperatorLike, ConfigRuleEditorOperatorNonOf, ConfigRuleEditorOperatorNotBetween,
+        ConfigRuleEditorOperatorNotContains, ConfigRuleEditorOperatorNotEqual, ConfigRuleEditorOperatorNotLike, ConfigRuleEditorPleaseSpecifyValueMsg,
+        ConfigRuleIsBlankLabel, ConfigRuleKeyDelete, ConfigRuleKeyInsert, ConfigRuleManageBtnText, ConfigRuleMenuAddGroup, ConfigRuleMenuAddSubItem,
+        ConfigRuleMenuAdditem, ConfigRuleMenuRemoveItem, ConfigureColumnsLabel, DataErrorCancelButton, DataErrorOkButton, DateFilterDayAfter,
+        DateFilterDayPast, DateFilterFuturePeriodAfter, DateFilterHourAfter, DateFilterHourPast, DateFilterMonthAfter, DateFilterMonthPast, DateFilterPast,
+        DateFilterYearAfter, DateFilterYearPast, ExcMessageBoxCancel, ExcMessageBoxDontShowAgain, ExcMessageBoxIgnore, ExcMessageBoxNo, ExcMessageBoxRetry,
+        ExcMessageBoxYes, FCConditionalFormattingManagerAnyRowItemName, FCConditionalFormattingManagerFormCaption, FCConditionalFormattingManagerFormText,
+        FCConditionalFormattingManagerFormatNone, FCFormatConditionApplyToRowColName, FCFormatConditionApplyToSectionCaption,
+        FCFormatConditionConditionColName, FCFormatConditionDeleteBtnText, FCFormatConditionEditBtnText, FCFormatConditionEditRuleFormCaption,
+        FCFormatConditionEditRuleTypeLabelText, FCFormatConditionFieldNameColName, FCFormatConditionFormatColName, FCFormatConditionMoveDownBtnText,
+        FCFormatConditionMoveUpBtnText, FCFormatConditionNewBtnText, FCFormatConditionNewRuleFormCaption, FCFormatConditionPreviewTextLabelCaption,
+        FCFormatConditionRuleTypeLabelText, FCFormatConditionStopIfTrueColName, FilterAboveAverageText, FilterApplyFilterButtonText, FilterBuilderDayOfMonth,
+        FilterContainsText, FilterControlEmptyValuePanelText, FilterControlToolTipTitleColumn, FilterControlToolTipTitleOperator, FilterEditorDateLastWeek,
+        FilterEditorDateNextWeek, FilterEditorDateThisMonth, FilterEditorDateThisWeek, FilterEditorDateToday, FilterEditorDateTomorrow,
+        FilterEditorDateYesterday, FilterEditorValueEditorBetweenItem, FilterEditorValueEditorNotNull, FilterEditorValueEditorNull, FilterEndsWithText,
+        FormatConditionRuleDataBarCloseParenthesis, FormatConditionRuleDataBarOpenParenthesis, GridFilterColumnText, InvalidLookupValueText, InvalidValueText,
+        MemoContextMenu_Copy, MemoContextMenu_Cut, MemoContextMenu_Load, MemoContextMenu_Paste, MemoContextMenu_Remove, MemoContextMenu_Save,
+        NavigatorDeleteButtonHint, NavigatorTextStringFormat, NewFormatCondition_Caption_Long, NullLookupValueDisplayText, PictureEdit_ContextMenu_ExportTo,
+        PictureEdit_ContextMenu_SaveAs, PivotGridCustomizationFormFieldsArea, PivotGridStatAverage, PivotGridStatCount, PivotGridStatMax, PivotGridStatMin,
+        PivotGridStatSum, PopupEditMenu_Any, PopupEditMenu_Open, PreviewFormZoomItemName, TextEditMenuCopy, TextEditMenuCut, TextEditMenuDelete,
+        TextEditMenuPaste, TextEditMenuSelectAll, TextEditMenuUndo
+    }
 
     /// <summary>Strings of the editors (buttons of message boxes, menus …); a subclass may answer them.</summary>
     public class Localizer : Utils.Localization.XtraLocalizer<StringId>

@@ -52,6 +52,13 @@ namespace DevExpress.XtraEditors.Repository
     public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
     public enum GridLookUpSearchMode { AutoComplete, AutoFilter, AutoSearch, OnlyInPopup }
 
+    /// <summary>The editors a grid keeps for its columns.</summary>
+    public class RepositoryItemCollection : System.Collections.ObjectModel.Collection<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
+        public RepositoryItem this[string name] { get { foreach (var i in this) if (i.Name == name) return i; return null; } }
+    }
+
     public class RepositoryItem : Component, ISupportInitialize
     {
         BaseEdit ownerEdit;
