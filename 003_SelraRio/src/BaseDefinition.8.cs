@@ -15,7 +15,7 @@ using SharedLibrary.Prop;
 using Model;
 using Model.BaseInfo;
 using System.Data.SqlClient;
-using DorriLin.Properties;
+using SelraRio.Properties;
 using SelraRio.UDP;
 using SharedLibrary.Prop_Value;
 using SharedLibrary.Product;

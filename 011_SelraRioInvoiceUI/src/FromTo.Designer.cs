@@ -331,7 +331,7 @@ namespace SelraRio.InvoiceUI
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImageLayoutStore = System.Windows.Forms.ImageLayout.Stretch;
-            this.BackgroundImageStore = global::Sale.Properties.Resources.Gray;
+            this.BackgroundImageStore = global::SelraRio.Properties.Resources.Gray;
             this.ClientSize = new System.Drawing.Size(601, 495);
             this.Controls.Add(this.grpDetail);
             this.Controls.Add(this.rdsGroupControl2);
