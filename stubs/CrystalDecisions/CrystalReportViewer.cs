@@ -9,7 +9,6 @@ namespace CrystalDecisions.Windows.Forms
 {
     public class ViewerEventArgs : EventArgs
     {
-        public bool Handled { get; set; }
     }
 
     public delegate void RefreshEventHandler(object source, ViewerEventArgs e);

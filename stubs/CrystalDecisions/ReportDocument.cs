@@ -17,7 +17,7 @@ namespace CrystalDecisions.CrystalReports.Engine
 
     public class ReportDocument : Component
     {
-        public string FileName { get; private set; }
+        internal string FileName { get; private set; }
         public Database Database { get; } = new Database();
         public DataDefinition DataDefinition { get; } = new DataDefinition();
         public SubreportObjects Subreports { get; } = new SubreportObjects();

@@ -7,17 +7,12 @@ using System.Windows.Forms;
 
 namespace FastColoredTextBoxNS
 {
-    public enum Language { Custom, CSharp, VB, HTML, XML, SQL, PHP, JS, Lua, JSON }
+    public enum Language { Custom, SQL }
 
+    // The colours of the folding markers, read from the form's resources.
     [Serializable]
     public class ServiceColors
     {
-        public Color CollapseMarkerForeColor { get; set; }
-        public Color CollapseMarkerBackColor { get; set; }
-        public Color CollapseMarkerBorderColor { get; set; }
-        public Color ExpandMarkerForeColor { get; set; }
-        public Color ExpandMarkerBackColor { get; set; }
-        public Color ExpandMarkerBorderColor { get; set; }
     }
 
     public class FastColoredTextBox : TextBox, ISupportInitialize

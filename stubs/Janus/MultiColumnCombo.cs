@@ -45,7 +45,6 @@ namespace Janus.Windows.GridEX.EditControls
         public GridEXLayout DesignTimeLayout { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public event EventHandler ValueChanged;
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -83,7 +82,6 @@ namespace Janus.Windows.GridEX.EditControls
                 settingText = true;
                 TextBox.Text = selected == null ? "" : Convert.ToString(GridEX.Value(selected, DisplayMember) ?? selected);
                 settingText = false;
-                ValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

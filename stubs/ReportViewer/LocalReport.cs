@@ -17,7 +17,6 @@ namespace Microsoft.Reporting.WinForms
 
     public sealed class Warning
     {
-        public string Message { get; internal set; }
     }
 
     public class LocalProcessingException : Exception
@@ -78,8 +77,6 @@ namespace Microsoft.Reporting.WinForms
                 list.Add(new ReportParameterInfo
                 {
                     Name = name,
-                    Prompt = Child(p, "Prompt"),
-                    DataType = Child(p, "DataType"),
                     Values = values.TryGetValue(name, out var v) ? v : defaults
                 });
             }
@@ -110,8 +107,6 @@ namespace Microsoft.Reporting.WinForms
         public ReportDataSourceCollection DataSources { get; } = new ReportDataSourceCollection();
         public bool EnableExternalImages { get; set; }
         public event SubreportProcessingEventHandler SubreportProcessing;
-
-        public void Refresh() { }
 
         // What the report shows: its parameters, its data sources and the data the subreports asked for.
         internal ReportContent Content()
@@ -144,8 +139,6 @@ namespace Microsoft.Reporting.WinForms
                 yield return new KeyValuePair<string, Dictionary<string, string>>(target, pars);
             }
         }
-
-        public byte[] Render(string format) => throw new NotSupportedException(format);
 
         public void Render(string format, string deviceInfo, CreateStreamCallback createStream, out Warning[] warnings)
         {
@@ -200,8 +193,6 @@ namespace Microsoft.Reporting.WinForms
 
     public sealed class ReportParameter
     {
-        public ReportParameter() { }
-        public ReportParameter(string name) { Name = name; }
         public ReportParameter(string name, string value) : this(name, new[] { value }) { }
         public ReportParameter(string name, string value, bool visible) : this(name, new[] { value }, visible) { }
         public ReportParameter(string name, string[] values) : this(name, values, true) { }
@@ -213,14 +204,12 @@ namespace Microsoft.Reporting.WinForms
         }
         public string Name { get; set; }
         public System.Collections.Specialized.StringCollection Values { get; } = new System.Collections.Specialized.StringCollection();
-        public bool Visible { get; set; } = true;
+        internal bool Visible;
     }
 
     public sealed class ReportParameterInfo
     {
         public string Name { get; internal set; }
-        public string Prompt { get; internal set; }
-        public string DataType { get; internal set; }
         public IList<string> Values { get; internal set; }
     }
 

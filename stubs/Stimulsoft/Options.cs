@@ -10,8 +10,8 @@ namespace Stimulsoft.Base
 
 namespace Stimulsoft.Report
 {
-    public enum StiReportLanguageType { CSharp, VB, JS }
-    public enum StiReportUnitType { Centimeters, HundredthsOfInch, Inches, Millimeters }
+    public enum StiReportLanguageType { CSharp }
+    public enum StiReportUnitType { Inches }
 
     public class StiExpression
     {

@@ -265,7 +265,5 @@ namespace Stimulsoft.Report
             PrinterSettings.PrintDialogResult = printed ? DialogResult.OK : DialogResult.Cancel;
             if (printed) Printed?.Invoke(this, EventArgs.Empty);
         }
-
-        public void Print() => Print(true, null);
     }
 }

@@ -12,7 +12,7 @@ using StandIn.Reporting;
 
 namespace Stimulsoft.Report.Viewer
 {
-    public enum StiPageViewMode { SinglePage, Continuous, MultiplePages, Page = SinglePage }
+    public enum StiPageViewMode { SinglePage, Page }
 
     public class StiViewerControl : UserControl
     {
@@ -97,7 +97,7 @@ namespace Stimulsoft.Dashboard.Viewer
 
 namespace Stimulsoft.Controls.Win.DotNetBar
 {
-    public enum eImagePosition { Left, Right, Top, Bottom }
+    public enum eImagePosition { Left }
 
     public class BaseItem
     {
@@ -113,13 +113,11 @@ namespace Stimulsoft.Controls.Win.DotNetBar
         public System.Drawing.Image Image { get => Button.Image; set => Button.Image = value; }
         public eImagePosition ImagePosition
         {
-            get => Button.TextImageRelation == TextImageRelation.TextBeforeImage ? eImagePosition.Right : eImagePosition.Left;
+            get => eImagePosition.Left;
             set
             {
                 Button.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                Button.TextImageRelation = value == eImagePosition.Right ? TextImageRelation.TextBeforeImage
-                    : value == eImagePosition.Top ? TextImageRelation.ImageAboveText
-                    : value == eImagePosition.Bottom ? TextImageRelation.TextAboveImage : TextImageRelation.ImageBeforeText;
+                Button.TextImageRelation = TextImageRelation.ImageBeforeText;
             }
         }
     }

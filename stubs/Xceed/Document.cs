@@ -15,8 +15,8 @@ using PIC = DocumentFormat.OpenXml.Drawing.Pictures;
 
 namespace Xceed.Document.NET
 {
-    public enum DocumentTypes { Document, Template }
-    public enum Alignment { left, center, right, both }
+    public enum DocumentTypes { Document }
+    public enum Alignment { left, center }
     public enum Direction { LeftToRight, RightToLeft }
 
     public class Font
@@ -89,8 +89,8 @@ namespace Xceed.Document.NET
     {
         internal Picture(Image image) { Image = image; }
         internal Image Image { get; }
-        public int Width { get; set; }
-        public int Height { get; set; }
+        internal int Width;
+        internal int Height;
     }
 
     public class Footer : Container { }
@@ -98,8 +98,8 @@ namespace Xceed.Document.NET
     public class Footers
     {
         public Footer First { get; internal set; }
-        public Footer Odd { get; internal set; }
-        public Footer Even { get; internal set; }
+        internal Footer Odd;
+        internal Footer Even;
     }
 
     public class Document : Container, IDisposable
@@ -112,8 +112,8 @@ namespace Xceed.Document.NET
         internal Document(string path) { this.path = path; }
 
         // Letter paper in points, as Word measures it.
-        public float PageWidth { get; set; } = 612;
-        public float PageHeight { get; set; } = 792;
+        public float PageWidth => 612;
+        internal float PageHeight => 792;
         public bool DifferentFirstPage { get; set; }
         public Footers Footers { get; } = new Footers();
 
@@ -189,9 +189,7 @@ namespace Xceed.Document.NET
             var props = new W.ParagraphProperties();
             if (p.Direction == Direction.RightToLeft) props.Append(new W.BiDi());
             if (p.After.HasValue) props.Append(new W.SpacingBetweenLines { After = ((int)(p.After.Value * 20)).ToString() });
-            var justify = p.Alignment == Alignment.center ? W.JustificationValues.Center
-                : p.Alignment == Alignment.right ? W.JustificationValues.Right
-                : p.Alignment == Alignment.both ? W.JustificationValues.Both : W.JustificationValues.Left;
+            var justify = p.Alignment == Alignment.center ? W.JustificationValues.Center : W.JustificationValues.Left;
             props.Append(new W.Justification { Val = justify });
             var para = new W.Paragraph(props);
             foreach (var r in p.Runs)
