@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;
-using Model.DesignPattern.DAL;
-using Model.DesignPattern.BEL;
 using System.Data;
-using SharedDataAccessLayer;
 using System.Data.SqlClient;
 using SharedLibrary;
 using System.Runtime.Remoting;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {
@@ -394,7 +392,7 @@ SELECT @AllPaletSerial AS AllPaletSerial FOR json PATH,INCLUDE_NULL_VALUES,root(
         }
         
         
-        public DataTable GetWarehouseInOutInfo(int ProductID,string GoodWhereClause, string WarehouseInOutWhereClause, string OrderExpression, bool ShowAllDoc, bool IsEnglishField, bool IsEnglishHeader,bool ShowPairedMovDoc)
+        public DataTable GetWarehouseInOutInfo(int ProductID,string GoodWhereClause, string WarehouseInOutWhereClause, string OrderExpression, bool ShowAllDoc, bool IsEnglishField = false, bool IsEnglishHeader = false,bool ShowPairedMovDoc = false)
         {
             try
             {
@@ -408,7 +406,7 @@ SELECT @AllPaletSerial AS AllPaletSerial FOR json PATH,INCLUDE_NULL_VALUES,root(
                 throw ExceptionObj;
             }
         }
-        public string GetWarehouseInOutInfoSQLQuery(int ProductID, string GoodWhereClause, string WarehouseInOutWhereClause, string OrderExpression, bool ShowAllDoc, bool IsEnglishField, bool IsEnglishHeader,bool ShowPairedMovDoc)
+        public string GetWarehouseInOutInfoSQLQuery(int ProductID, string GoodWhereClause, string WarehouseInOutWhereClause, string OrderExpression, bool ShowAllDoc, bool IsEnglishField = false, bool IsEnglishHeader = false,bool ShowPairedMovDoc = false)
         {
             try
             {
