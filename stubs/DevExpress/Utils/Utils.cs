@@ -365,22 +365,27 @@ namespace DevExpress.Utils
 
     public class ContextItem
     {
+        public Guid Id { get; set; }
         public string Name { get; set; }
         public ContextItemVisibility Visibility { get; set; }
-        public ContextItemPosition Position { get; set; }
         public ContextItemAlignmentOptions AlignmentOptions { get; } = new ContextItemAlignmentOptions();
         public string ToolTip { get; set; }
         public object Tag { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public Image Glyph { get; set; }
-        public Image HoverGlyph { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public ContextItemImageOptionsCollection ImageOptionsCollection { get; } = new ContextItemImageOptionsCollection();
         public AppearanceObject AppearanceNormal { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHover { get; } = new AppearanceObject();
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public int Width { get; set; }
         public int Height { get; set; }
         public Size Size { get; set; }
+    }
+    public class ContextItemImageOptionsCollection
+    {
+        public ImageOptions ItemNormal { get; } = new ImageOptions();
+        public ImageOptions ItemHovered { get; } = new ImageOptions();
     }
     public class ContextItemAlignmentOptions
     {
@@ -391,17 +396,24 @@ namespace DevExpress.Utils
     {
         public string Caption { get; set; }
         public Color GlyphSkinColor { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
         public bool AllowHtmlText { get; set; }
     }
+    /// <summary>A track bar among the context items; moving it raises the owner's ContextButtonValueChanged.</summary>
     public class TrackBarContextButton : ContextItem
     {
         public int Value { get; set; }
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
+        public int MiddleValue { get; set; } = 50;
+        public bool AllowUseMiddleValue { get; set; }
+        public bool ShowZoomButtons { get; set; } = true;
     }
     public class ContextItemCollection : CollectionBase
     {
+        internal event EventHandler CollectionChanged;
+        protected override void OnInsertComplete(int index, object value) { base.OnInsertComplete(index, value); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnRemoveComplete(int index, object value) { base.OnRemoveComplete(index, value); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void OnClearComplete() { base.OnClearComplete(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
         public ContextItem this[int index] => (ContextItem)List[index];
         public ContextItem this[string name] { get { foreach (ContextItem i in List) if (i.Name == name) return i; return null; } }
         public int Add(ContextItem item) => List.Add(item);
@@ -427,16 +439,15 @@ namespace DevExpress.Utils
     {
         public Color TopPanelColor { get; set; }
         public Color BottomPanelColor { get; set; }
+        public Color CenterPanelColor { get; set; }
         public Padding TopPanelPadding { get; set; }
         public Padding BottomPanelPadding { get; set; }
         public Padding CenterPanelPadding { get; set; }
         public bool AllowGlyphSkinning { get; set; }
         public bool AllowHtmlText { get; set; }
-        public bool AllowAnimation { get; set; }
-        public Color CenterPanelColor { get; set; }
-        public int AnimationTime { get; set; }
-        public int AnimationType { get; set; }
-        public ContextItemVisibility Indent { get; set; }
+        public int Indent { get; set; }
+        public Cursor ItemCursor { get; set; }
+        public Cursor PanelCursor { get; set; }
     }
 }
 
@@ -489,7 +500,12 @@ namespace DevExpress.Utils.Extensions
 {
     public static class ListExtensions
     {
-        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action) { foreach (var i in items) action(i); }
+        /// <summary>Removes the first item that matches; false when none does.</summary>
+        public static bool Remove<T>(this IList<T> list, Predicate<T> match)
+        {
+            for (int i = 0; i < list.Count; i++) if (match(list[i])) { list.RemoveAt(i); return true; }
+            return false;
+        }
     }
 }
 
@@ -513,7 +529,7 @@ namespace DevExpress.Utils.Localization
 
 namespace DevExpress.Utils.Animation
 {
-    public enum Transitions { Dissolve, Fade, Shape, Clock, SlideFade, Cover, Comb, Push }
+    public enum Transitions { Default, Dissolve, Fade, Shape, Clock, SlideFade, Cover, Comb, Push, Flip }
 }
 
 namespace DevExpress.Utils.Behaviors

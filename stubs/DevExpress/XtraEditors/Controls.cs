@@ -21,7 +21,35 @@ namespace DevExpress.XtraEditors.Controls
     public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
     public enum ShowDropDown { Never, SingleClick, DoubleClick }
     public enum SpinStyles { Vertical, Horizontal }
-    public enum ImageSlider { }
+    /// <summary>Shows one of its Images at a time, with buttons to the previous and next.</summary>
+    public class ImageSlider : Control
+    {
+        readonly PictureBox box = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
+        int current;
+        public ImageSlider()
+        {
+            var prev = new Button { Text = "<", Dock = DockStyle.Left, Width = 24 };
+            var next = new Button { Text = ">", Dock = DockStyle.Right, Width = 24 };
+            prev.Click += (s, e) => Show(current - 1);
+            next.Click += (s, e) => Show(current + 1);
+            Controls.Add(box); Controls.Add(prev); Controls.Add(next);
+            Images.CollectionChanged += (s, e) => Show(current);
+        }
+        public ImageSliderImages Images { get; } = new ImageSliderImages();
+        public int CurrentImageIndex => Images.Count == 0 ? -1 : current;
+        void Show(int index)
+        {
+            current = Images.Count == 0 ? 0 : Math.Max(0, Math.Min(index, Images.Count - 1));
+            box.Image = Images.Count == 0 ? null : Images[current];
+        }
+    }
+    public class ImageSliderImages : Collection<Image>
+    {
+        internal event EventHandler CollectionChanged;
+        protected override void InsertItem(int index, Image item) { base.InsertItem(index, item); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { base.ClearItems(); CollectionChanged?.Invoke(this, EventArgs.Empty); }
+    }
 
     /// <summary>A button beside the text of a ButtonEdit (or of any editor built on it).</summary>
     public class EditorButton

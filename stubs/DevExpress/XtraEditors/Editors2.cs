@@ -39,6 +39,7 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public CalendarView CalendarView { get; set; }
+        public DefaultBoolean VistaDisplayMode { get; set; }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DefaultBoolean CalendarTimeEditing { get; set; }
         public bool ShowClear { get; set; } = true;
@@ -52,6 +53,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTimeSpanEdit : RepositoryItemButtonEdit
     {
+        public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
+        public bool UseMaskAsDisplayFormat { get => Mask.UseMaskAsDisplayFormat; set => Mask.UseMaskAsDisplayFormat = value; }
         public bool AllowEditDays { get; set; } = true;
         public bool AllowEditHours { get; set; } = true;
         public bool AllowEditMinutes { get; set; } = true;
@@ -98,6 +101,7 @@ namespace DevExpress.XtraEditors.Repository
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
+        public object HtmlImages { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
             var item = Items.GetItem(editValue);
@@ -197,18 +201,25 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
+        double zoomPercent = 100;
+        public RepositoryItemPictureEdit() { ContextButtons.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public event ContextItemClickEventHandler ContextButtonClick;
+        public event ContextButtonValueChangedEventHandler ContextButtonValueChanged;
+        internal event EventHandler ZoomChanged;
         public PictureSizeMode SizeMode { get; set; }
         public ShowMenu ShowMenu { get; set; }
         public DefaultBoolean ShowZoomSubMenu { get; set; }
+        public bool ShowScrollBars { get; set; }
         public bool AllowScrollViaMouseDrag { get; set; }
         public bool AllowZoomOnMouseWheel { get; set; }
         public ContextButtonOptions ContextButtonOptions { get; } = new ContextButtonOptions();
         public ContextItemCollection ContextButtons { get; } = new ContextItemCollection();
-        public int ZoomPercent { get; set; } = 100;
-        internal void RaiseContextButtonClick(object s, ContextItemClickEventArgs e) => ContextButtonClick?.Invoke(s, e);
+        public double ZoomPercent { get => zoomPercent; set { if (zoomPercent == value) return; zoomPercent = value; ZoomChanged?.Invoke(this, EventArgs.Empty); } }
+        internal void RaiseContextButtonClick(ContextItem item) => ContextButtonClick?.Invoke(this, new ContextItemClickEventArgs(item, null));
+        internal void RaiseContextButtonValueChanged(ContextItem item, object value) => ContextButtonValueChanged?.Invoke(this, new ContextButtonValueEventArgs(item, value));
         protected override BaseEdit CreateEditorCore() => new PictureEdit();
     }
+    public delegate void ContextButtonValueChangedEventHandler(object sender, ContextButtonValueEventArgs e);
     public enum ShowMenu { Default, Never, Always }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
@@ -516,18 +527,81 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>An image box; EditValue is the Image (or its bytes).</summary>
+    /// <summary>An image box; EditValue is the Image (or its bytes). Context buttons sit in bars over it.</summary>
     public class PictureEdit : BaseEdit
     {
-        readonly PictureBox box = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
-        public PictureEdit() { ForwardEvents(box); Controls.Add(box); Size = new Size(100, 96); }
+        readonly Panel view = new Panel { Dock = DockStyle.Fill };
+        readonly PictureBox box = new PictureBox { SizeMode = PictureBoxSizeMode.Normal };
+        readonly FlowLayoutPanel topBar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Visible = false };
+        readonly FlowLayoutPanel bottomBar = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, Visible = false };
+        public PictureEdit()
+        {
+            ForwardEvents(box);
+            view.Controls.Add(box);
+            Controls.Add(view); Controls.Add(topBar); Controls.Add(bottomBar);
+            Size = new Size(100, 96);
+            view.Resize += (s, e) => ArrangeImage();
+            Properties.ZoomChanged += (s, e) => { ArrangeImage(); ZoomPercentChanged?.Invoke(this, EventArgs.Empty); };
+            BuildContextButtons();
+        }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPictureEdit();
         public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
         public event Events.PopupMenuShowingEventHandler PopupMenuShowing;
         public event EventHandler ZoomPercentChanged;
         public event ContextItemClickEventHandler ContextButtonClick { add => Properties.ContextButtonClick += value; remove => Properties.ContextButtonClick -= value; }
         public Image Image { get => box.Image; set => EditValue = value; }
-        public double ZoomPercent { get => Properties.ZoomPercent; set { Properties.ZoomPercent = (int)value; ZoomPercentChanged?.Invoke(this, EventArgs.Empty); } }
+        public double ZoomPercent { get => Properties.ZoomPercent; set => Properties.ZoomPercent = value; }
+        protected override void OnPropertiesChanged() { base.OnPropertiesChanged(); BuildContextButtons(); }
+        /// <summary>One button (or track bar) per context item, in the top or bottom bar.</summary>
+        void BuildContextButtons()
+        {
+            if (topBar == null) return;
+            topBar.Controls.Clear(); bottomBar.Controls.Clear();
+            foreach (ContextItem item in Properties.ContextButtons)
+            {
+                if (!item.Visible) continue;
+                Control c;
+                if (item is TrackBarContextButton t)
+                {
+                    var bar = new TrackBar { Minimum = t.Minimum, Maximum = Math.Max(t.Minimum, t.Maximum), TickStyle = TickStyle.None, Width = 150 };
+                    bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, t.AllowUseMiddleValue && t.Value == 0 ? t.MiddleValue : t.Value));
+                    bar.ValueChanged += (s, e) => { t.Value = bar.Value; Properties.RaiseContextButtonValueChanged(t, bar.Value); };
+                    c = bar;
+                }
+                else
+                {
+                    var img = item.ImageOptionsCollection.ItemNormal.Image ?? item.ImageOptions.Image;
+                    var b = new Button { Image = img, Text = img == null ? (item as ContextButton)?.Caption ?? item.Name : "", AutoSize = true, Enabled = item.Enabled, FlatStyle = FlatStyle.Flat };
+                    if (Properties.ContextButtonOptions.ItemCursor != null) b.Cursor = Properties.ContextButtonOptions.ItemCursor;
+                    b.Click += (s, e) => Properties.RaiseContextButtonClick(item);
+                    if (!string.IsNullOrEmpty(item.ToolTip)) new ToolTip().SetToolTip(b, item.ToolTip);
+                    c = b;
+                }
+                (item.AlignmentOptions.Panel == ContextItemPanel.Bottom ? bottomBar : topBar).Controls.Add(c);
+            }
+            topBar.Visible = topBar.Controls.Count > 0;
+            bottomBar.Visible = bottomBar.Controls.Count > 0;
+            if (!Properties.ContextButtonOptions.TopPanelColor.IsEmpty) topBar.BackColor = Color.FromArgb(255, Properties.ContextButtonOptions.TopPanelColor);
+            if (!Properties.ContextButtonOptions.BottomPanelColor.IsEmpty) bottomBar.BackColor = Color.FromArgb(255, Properties.ContextButtonOptions.BottomPanelColor);
+        }
+        /// <summary>Fits, stretches or zooms the image as SizeMode and ZoomPercent ask.</summary>
+        void ArrangeImage()
+        {
+            if (box == null) return;
+            var img = box.Image;
+            view.AutoScroll = Properties.ShowScrollBars || Properties.ZoomPercent != 100;
+            if (img == null) { box.Size = Size.Empty; return; }
+            if (Properties.ZoomPercent != 100 || Properties.SizeMode == PictureSizeMode.Clip)
+            {
+                box.SizeMode = PictureBoxSizeMode.StretchImage; box.Dock = DockStyle.None;
+                box.Size = new Size(Math.Max(1, (int)(img.Width * Properties.ZoomPercent / 100)), Math.Max(1, (int)(img.Height * Properties.ZoomPercent / 100)));
+            }
+            else
+            {
+                box.Dock = DockStyle.Fill;
+                box.SizeMode = Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : PictureBoxSizeMode.Zoom;
+            }
+        }
         public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) ChangeEditValue(Image.FromFile(d.FileName), true); }
         public void SaveImage() { if (box.Image == null) return; using (var d = new SaveFileDialog { Filter = "PNG|*.png|JPEG|*.jpg|BMP|*.bmp" }) if (d.ShowDialog() == DialogResult.OK) box.Image.Save(d.FileName); }
         public void CopyImage() { if (box.Image != null) Clipboard.SetImage(box.Image); }
@@ -547,7 +621,7 @@ namespace DevExpress.XtraEditors
             menu.Items.Add(new Utils.Menu.DXMenuItem(L(StringId.MemoContextMenu_Load), (s, a) => LoadImage()) { Enabled = !ReadOnly, BeginGroup = true });
             menu.Items.Add(new Utils.Menu.DXMenuItem(L(StringId.MemoContextMenu_Save), (s, a) => SaveImage()) { Enabled = box.Image != null });
             var zoom = new Utils.Menu.DXSubMenuItem(L(StringId.PreviewFormZoomItemName)) { BeginGroup = true };
-            foreach (var z in new[] { 50, 100, 200 }) { int percent = z; zoom.Items.Add(new Utils.Menu.DXMenuItem(z + "%", (s, a) => ZoomPercent = percent)); }
+            foreach (var z in new[] { 50, 100, 200 }) { double percent = z; zoom.Items.Add(new Utils.Menu.DXMenuItem(z + "%", (s, a) => ZoomPercent = percent)); }
             menu.Items.Add(zoom);
             var args = new Events.PopupMenuShowingEventArgs(menu, e.Location);
             PopupMenuShowing?.Invoke(this, args);
@@ -560,7 +634,7 @@ namespace DevExpress.XtraEditors
             if (v is Image img) box.Image = img;
             else if (v is byte[] bytes && bytes.Length > 0) { try { box.Image = Image.FromStream(new System.IO.MemoryStream(bytes)); } catch (ArgumentException) { box.Image = null; } }
             else box.Image = null;
-            box.SizeMode = Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : Properties.SizeMode == PictureSizeMode.Clip ? PictureBoxSizeMode.Normal : PictureBoxSizeMode.Zoom;
+            ArrangeImage();
         }
     }
 

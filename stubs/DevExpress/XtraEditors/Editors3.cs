@@ -45,6 +45,7 @@ namespace DevExpress.XtraEditors
         public bool MultiColumn { get => list.MultiColumn; set => list.MultiColumn = value; }
         public SelectionMode SelectionMode { get => list.SelectionMode; set => list.SelectionMode = value; }
         public bool HotTrackItems { get; set; }
+        public bool FormattingEnabled { get => list.FormattingEnabled; set => list.FormattingEnabled = value; }
         internal ListSource Source => source ?? (source = new ListSource(dataSource));
         protected bool Bound => dataSource != null;
         /// <summary>Count of rows (bound) or items.</summary>

@@ -97,6 +97,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowMouseWheel { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public string NullText { get; set; } = "";
+        public string AccessibleName { get; set; }
+        public string AccessibleDescription { get; set; }
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
@@ -251,6 +253,7 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
         public string KeyMember { get; set; } = "";
         public BestFitMode BestFitMode { get; set; }
+        public bool ShowFooter { get; set; } = true;
         public PopupFilterMode PopupFilterMode { get; set; }
         public PopupWidthMode PopupWidthMode { get; set; }
         public int PopupWidth { get; set; }
@@ -320,9 +323,9 @@ namespace DevExpress.XtraEditors.Repository
         public event LookUpEditAutoSearchEventHandler AutoSearch;
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public bool ShowHeader { get; set; } = true;
-        public bool ShowFooter { get; set; } = true;
         public bool ShowLines { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
+        public bool UseDropDownRowsAsMaxCount { get; set; }
         public int DropDownItemHeight { get; set; }
         public int AutoSearchColumnIndex { get; set; }
         public int SortColumnIndex { get; set; }
