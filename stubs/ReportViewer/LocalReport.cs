@@ -17,7 +17,6 @@ namespace Microsoft.Reporting.WinForms
 
     public sealed class Warning
     {
-        public string Message { get; internal set; }
     }
 
     public class LocalProcessingException : Exception
@@ -78,8 +77,6 @@ namespace Microsoft.Reporting.WinForms
                 list.Add(new ReportParameterInfo
                 {
                     Name = name,
-                    Prompt = Child(p, "Prompt"),
-                    DataType = Child(p, "DataType"),
                     Values = values.TryGetValue(name, out var v) ? v : defaults
                 });
             }
@@ -96,11 +93,12 @@ namespace Microsoft.Reporting.WinForms
 
         internal IEnumerable<KeyValuePair<string, string[]>> ParameterValues()
         {
-            var names = new List<string>();
-            try { names.AddRange(GetParameters().Select(p => p.Name)); } catch (LocalProcessingException) { }
-            foreach (var n in values.Keys) if (!names.Contains(n)) names.Add(n);
-            foreach (var n in names)
-                yield return new KeyValuePair<string, string[]>(n, values.TryGetValue(n, out var v) ? v : new string[0]);
+            var list = new List<KeyValuePair<string, string[]>>();
+            try { list.AddRange(GetParameters().Select(p => new KeyValuePair<string, string[]>(p.Name, p.Values.ToArray()))); }
+            catch (LocalProcessingException) { }
+            foreach (var v in values)
+                if (!list.Any(p => p.Key == v.Key)) list.Add(new KeyValuePair<string, string[]>(v.Key, v.Value));
+            return list;
         }
     }
 
@@ -109,8 +107,6 @@ namespace Microsoft.Reporting.WinForms
         public ReportDataSourceCollection DataSources { get; } = new ReportDataSourceCollection();
         public bool EnableExternalImages { get; set; }
         public event SubreportProcessingEventHandler SubreportProcessing;
-
-        public void Refresh() { }
 
         // What the report shows: its parameters, its data sources and the data the subreports asked for.
         internal ReportContent Content()
@@ -143,8 +139,6 @@ namespace Microsoft.Reporting.WinForms
                 yield return new KeyValuePair<string, Dictionary<string, string>>(target, pars);
             }
         }
-
-        public byte[] Render(string format) => throw new NotSupportedException(format);
 
         public void Render(string format, string deviceInfo, CreateStreamCallback createStream, out Warning[] warnings)
         {
@@ -199,8 +193,6 @@ namespace Microsoft.Reporting.WinForms
 
     public sealed class ReportParameter
     {
-        public ReportParameter() { }
-        public ReportParameter(string name) { Name = name; }
         public ReportParameter(string name, string value) : this(name, new[] { value }) { }
         public ReportParameter(string name, string value, bool visible) : this(name, new[] { value }, visible) { }
         public ReportParameter(string name, string[] values) : this(name, values, true) { }
@@ -212,14 +204,12 @@ namespace Microsoft.Reporting.WinForms
         }
         public string Name { get; set; }
         public System.Collections.Specialized.StringCollection Values { get; } = new System.Collections.Specialized.StringCollection();
-        public bool Visible { get; set; } = true;
+        internal bool Visible;
     }
 
     public sealed class ReportParameterInfo
     {
         public string Name { get; internal set; }
-        public string Prompt { get; internal set; }
-        public string DataType { get; internal set; }
         public IList<string> Values { get; internal set; }
     }
 

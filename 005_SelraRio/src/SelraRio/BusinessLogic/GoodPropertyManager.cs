@@ -7,6 +7,7 @@ using Common;
 using SharedLibrary;
 using Model.Table.Properties;
 using SharedLibrary.Prop;
+using Utility;
 
 namespace SelraRio.BusinessLogic
 {
@@ -18,6 +19,15 @@ namespace SelraRio.BusinessLogic
 	public class GoodPropertyManager
 	{
 		private Dictionary<string, object> parameters;
+
+		/// <summary>
+		/// Level of a list property: on the good code or on the good (SelectionMode 1 and 2).
+		/// </summary>
+		public enum PropertySelectionMode
+		{
+			GoodCode = 1,
+			Good = 2
+		}
 
         static List<GoodPropertyModel> _PropertyList;
 
@@ -225,7 +235,7 @@ namespace SelraRio.BusinessLogic
             }
         }
 
-        public DataTable GetPropByProductID(int ProductID, bool? IsTracking, bool? IsMultiValue = null)
+        public DataTable GetPropByProductID(int ProductID, bool? IsTracking = null, bool? IsMultiValue = null)
         {
             try
             {
@@ -290,7 +300,7 @@ namespace SelraRio.BusinessLogic
             return objectProperties.Where(w => w.SelectionMode == selectionMode).ToList();
         }
 
-        public DataTable GetBothPropByProductID(int ProductID, bool IsTracking, bool? IsMultiValue = null)
+        public DataTable GetBothPropByProductID(int ProductID, bool IsTracking = false, bool? IsMultiValue = null)
         {
             try
             {
