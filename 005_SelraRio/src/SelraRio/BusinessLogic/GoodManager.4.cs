@@ -1,10 +1,13 @@
-using SelraRio.SharedLibrary;
+using SharedLibrary;
 using API;
 using System;
 using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Collections.Generic;
+using Prop = SharedLibrary.Prop;
+using Good = SharedLibrary.Good;
+using InputType = SharedLibrary.Enum.InputType;
 
 namespace SelraRio.BusinessLogic
 {
