@@ -85,8 +85,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; }
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex));
-        public GridColumnReadOnlyCollection GroupedColumns => new GridColumnReadOnlyCollection(Enumerable.Empty<GridColumn>());
-        public int GroupCount => 0;
+        public GridColumnReadOnlyCollection GroupedColumns => new GridColumnReadOnlyCollection(Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex));
+        public int GroupCount => Columns.Count(c => c.GroupIndex >= 0);
         public bool ActiveFilterEnabled { get; set; } = true;
         public string ActiveFilterString { get => activeFilter; set { activeFilter = value ?? ""; if (activeFilter.Length == 0) criteria = null; DataChanged(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
         Data.Filtering.CriteriaOperator criteria;
@@ -171,7 +171,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 IEnumerable<object> items = list.Cast<object>();
                 if (findText.Length > 0) items = items.Where(r => VisibleColumns.Any(c => (GetDisplayText(r, c) ?? "").IndexOf(findText, StringComparison.OrdinalIgnoreCase) >= 0));
-                var keys = Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex).ToList();
+                var keys = SortColumns();
                 if (keys.Count > 0)
                 {
                     IOrderedEnumerable<object> o = null;
@@ -179,8 +179,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     {
                         Func<object, object> key = r => GetValue(r, k) is IComparable c ? c : null;
                         var cmp = Comparer<object>.Create((a, b) => a == null ? (b == null ? 0 : -1) : b == null ? 1 : ((IComparable)a).CompareTo(b));
-                        o = o == null ? (k.SortOrder == ColumnSortOrder.Ascending ? items.OrderBy(key, cmp) : items.OrderByDescending(key, cmp))
-                                      : (k.SortOrder == ColumnSortOrder.Ascending ? o.ThenBy(key, cmp) : o.ThenByDescending(key, cmp));
+                        o = o == null ? (k.SortOrder != ColumnSortOrder.Descending ? items.OrderBy(key, cmp) : items.OrderByDescending(key, cmp))
+                                      : (k.SortOrder != ColumnSortOrder.Descending ? o.ThenBy(key, cmp) : o.ThenByDescending(key, cmp));
                     }
                     items = o;
                 }
@@ -207,9 +207,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (updateCount == 0) Sync();
         }
 
+        List<GridColumn> SortColumns() => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex)
+            .Concat(Columns.Where(c => c.GroupIndex < 0 && c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.SortIndex)).ToList();
         string SortString()
         {
-            var keys = Columns.Where(c => c.SortOrder != ColumnSortOrder.None && !string.IsNullOrEmpty(c.FieldName)).OrderBy(c => c.SortIndex);
+            var keys = SortColumns().Where(c => !string.IsNullOrEmpty(c.FieldName));
             var table = ResolveList(Source, GridControl?.DataMember) is DataView dv ? dv.Table : null;
             return string.Join(", ", keys.Where(c => table == null || table.Columns.Contains(c.FieldName)).Select(c => "[" + c.FieldName + "]" + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")));
         }
@@ -500,7 +502,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ----- sorting, filtering -----------------------------------------------------------------------
         public void ClearSorting() { foreach (var c in Columns) c.SortOrder = ColumnSortOrder.None; DataChanged(); }
-        public void ClearGrouping() { }
+        public void ClearGrouping() { foreach (var c in Columns) c.GroupIndex = -1; }
+        public void ExpandGroupLevel(int level) { }
+        public void CollapseGroupLevel(int level) { }
         public void ClearColumnsFilter() => ActiveFilterString = "";
         public void ApplyFindFilter(string text) { findText = text ?? ""; DataChanged(); }
         public void ClearFindFilter() => ApplyFindFilter("");

@@ -67,7 +67,11 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnSortOrder SortOrder { get => sortOrder; set { if (sortOrder == value) return; sortOrder = value; if (value != ColumnSortOrder.None && SortIndex < 0) SortIndex = view?.Columns.Count(c => c.sortOrder != ColumnSortOrder.None && c != this) ?? 0; if (value == ColumnSortOrder.None) SortIndex = -1; view?.SortChanged(); } }
         public int SortIndex { get; set; } = -1;
         public ColumnSortMode SortMode { get; set; }
-        public int GroupIndex { get; set; } = -1;
+        int groupIndex = -1;
+        /// <summary>Grouped columns are shown sorted by their values, the groups one after another.</summary>
+        public int GroupIndex { get => groupIndex; set { groupIndex = value; view?.SortChanged(); } }
+        public void Group() => GroupIndex = view?.Columns.Count(c => c.groupIndex >= 0 && c != this) ?? 0;
+        public void UnGroup() => GroupIndex = -1;
         public ColumnGroupInterval GroupInterval { get; set; }
         public FixedStyle Fixed { get; set; }
         public ColumnFilterMode FilterMode { get; set; }

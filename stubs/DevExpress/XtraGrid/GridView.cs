@@ -53,6 +53,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int HorzScrollStep { get; set; }
         public string PreviewFieldName { get; set; }
         public bool IsCustomizationFormVisible => false;
+        Form customization;
+        public Form CustomizationForm => customization ?? (customization = new Form());
 
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;

@@ -80,6 +80,9 @@ namespace DevExpress.XtraPrintingLinks
         public PaperKind PaperKind { get => PrintingSystemBase.PageSettings.PaperKind; set => PrintingSystemBase.PageSettings.PaperKind = value; }
         public Margins Margins { get => PrintingSystemBase.PageSettings.Margins; set => PrintingSystemBase.PageSettings.Margins = value; }
         public void CreateDocument() { }
+        public object PageHeaderFooter { get; set; }
+        public void SavePageHeaderFooterToXml(string path) => new XElement("PageHeaderFooter").Save(path);
+        public void RestorePageHeaderFooterFromXml(string path) { }
         public void ShowPreview() => Preview(false);
         public void ShowPreviewDialog() => Preview(false);
         public void ShowRibbonPreview(object lookAndFeel) => Preview(false);
