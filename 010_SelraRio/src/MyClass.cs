@@ -15,6 +15,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
+using Utility;
 
 public class MultiColumnSearchCombo : MultiColumnCombo
 {

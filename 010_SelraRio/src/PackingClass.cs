@@ -20,6 +20,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Utility;
 
 /// <summary>
 /// Builds label, combo, text, date, weight, picture and check controls for product properties on

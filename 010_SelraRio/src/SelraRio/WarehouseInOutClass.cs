@@ -10,19 +10,18 @@ using SharedLibrary.Enum;
 using SelraRio.BusinessLogic;
 using Model.Table.FromTo;
 using Model.Table.Store;
-using Model.Table.ShiftPersonnel;
 using Model.Table.StateCountyCityAndCity;
 using SharedLibrary.FromTo;
 using SharedLibrary.Good;
 using SharedLibrary.WarehouseInOutLine;
 using SharedLibrary.WarehouseInOut;
-using SelraRio.Reports.Warehouse;
-using SharedLibrary.FiscalYear;
 using SharedLibrary.Period;
 using System.Linq;
 using SharedLibrary.Store;
 using SharedLibrary.Pallet;
 using Model.Table.WarehouseInOut;
+using WarehouseInOutLineViewModel = SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel;
+using Utility;
 
 namespace SelraRio
 {

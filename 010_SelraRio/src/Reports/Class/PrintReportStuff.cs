@@ -5,6 +5,7 @@ using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.Reflection.Emit;
 using System.Windows.Forms;
+using Utility;
 
 namespace Reports.Class
 {

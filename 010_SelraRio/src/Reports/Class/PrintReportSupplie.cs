@@ -1,10 +1,12 @@
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
+using SharedLibrary.Enum;
 using System;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.Reflection.Emit;
 using System.Windows.Forms;
+using Utility;
 
 namespace Reports.Class
 {

@@ -2,13 +2,12 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using SelraRio.BusinessLogic;
-using SelraRio.Model;
+using Model;
 using Reports.Class;
 using Rds.UI;
 using SharedLibrary;
-using SharedLibrary.AdditionalDataOfGood;
 using SharedLibrary.DashboardMenu;
-using SharedLibrary.GoodContent;
+using DashboardMenuParameter = SharedLibrary.DashboardMenu.DashboardMenuParameter;
 using SharedLibrary.Prop;
 using Stimulsoft.Base;
 using Stimulsoft.Base.Drawing;
@@ -24,6 +23,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 
 namespace Reports.DashboardViewer

@@ -5,9 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using SharedLibrary.Classes;
-using SharedLibrary.SP;
-using SharedLibrary.ViewModel;
 using Microsoft.Reporting.WinForms;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
@@ -17,7 +14,6 @@ using CrystalDecisions.Windows.Forms;
 using System.Security.Authentication.ExtendedProtection;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
-using SharedLibrary.Unit;
 using Model.Table.Store;
 using SharedLibrary.Store;
 using DevExpress.XtraGrid.Views.Grid;
@@ -25,7 +21,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using System.Security;
 using SharedLibrary.Period;
-using SelraRio.BusinessLogic.StoreXFromToAreaManager;
+using static SelraRio.BusinessLogic.StoreXFromToAreaManager;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

@@ -19,7 +19,7 @@ using SelraRio.BusinessLogic;
 using Reports.Class.Stuff;
 using Model.View;
 using SharedLibrary;
-using Reports.BusinessClass;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

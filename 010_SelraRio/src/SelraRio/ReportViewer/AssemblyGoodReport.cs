@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

@@ -18,6 +18,7 @@ using SelraRio.BusinessLogic;
 using DevExpress.LookAndFeel;
 using Color = System.Drawing.Color;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

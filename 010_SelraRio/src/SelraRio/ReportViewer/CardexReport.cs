@@ -9,6 +9,7 @@ using SharedLibrary;
 
 using SelraRio.BusinessLogic;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

@@ -14,8 +14,8 @@ using SharedLibrary;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using Stimulsoft.Report.Components;
-using SamlTasksVariables;
 using SelraRio.BusinessLogic;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

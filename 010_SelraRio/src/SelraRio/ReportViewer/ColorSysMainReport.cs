@@ -22,6 +22,7 @@ using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Report.Viewer;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

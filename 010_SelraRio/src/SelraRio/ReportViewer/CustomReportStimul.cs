@@ -4,6 +4,7 @@ using SelraRio.BusinessLogic;
 using Janus.Windows.GridEX;
 using SharedLibrary;
 using SharedLibrary.CustomReportsMenu;
+using CustomReportsMenuParameter = SharedLibrary.CustomReportsMenu.CustomReportsMenuParameter;
 using SharedLibrary.Prop;
 using Stimulsoft.Controls.Win.DotNetBar;
 using Stimulsoft.Report;
@@ -20,6 +21,7 @@ using System.Windows.Forms;
 using Utility.Classes;
 using System.Data.SqlClient;
 using Stimulsoft.Base;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

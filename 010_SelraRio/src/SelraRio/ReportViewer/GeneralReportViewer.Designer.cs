@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

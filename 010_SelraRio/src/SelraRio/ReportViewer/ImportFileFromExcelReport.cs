@@ -14,13 +14,10 @@ using Utility;
 using System.IO;
 using static System.Runtime.CompilerServices.RuntimeHelpers;
 using Logic;
-using App;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Container;
 using SelraRio.BusinessLogic;
-using SelraRio.Model;
 using Model.View;
-using Syrator;
 
 namespace SelraRio.ReportViewer
 {

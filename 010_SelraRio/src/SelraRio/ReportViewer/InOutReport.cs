@@ -7,6 +7,7 @@ using SelraRio.BusinessLogic;
 using SelraRio;
 using Microsoft.Reporting.WinForms;
 using SharedLibrary;
+using Utility;
 
 
 namespace SelraRio.ReportViewer

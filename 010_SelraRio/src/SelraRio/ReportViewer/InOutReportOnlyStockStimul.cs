@@ -17,6 +17,7 @@ using Model;
 using Rds.UI;
 using SelraRio.BusinessLogic;
 using Stimulsoft.Controls.Win.DotNetBar;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

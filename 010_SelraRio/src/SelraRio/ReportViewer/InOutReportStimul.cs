@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

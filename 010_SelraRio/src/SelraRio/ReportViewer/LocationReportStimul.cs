@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

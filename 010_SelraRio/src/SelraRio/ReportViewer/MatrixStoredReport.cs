@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 using Model.Table.Store;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

@@ -6,8 +6,8 @@ using System.Collections.Generic;
 using SharedLibrary;
 using Microsoft.Reporting.WinForms;
 using SelraRio.BusinessLogic;
-using Model.Structs;
 using DevExpress.XtraBars.Ribbon;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

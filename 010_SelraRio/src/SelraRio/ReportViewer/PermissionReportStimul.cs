@@ -1,5 +1,4 @@
 using SelraRio.BusinessLogic;
-using Model.ViewModel;
 using Rds.UI;
 using SharedLibrary;
 using System;

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
-using Model.Manager;
 using SharedLibrary;
 using Stimulsoft.Report;
 using System.IO;
 using Model.View;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

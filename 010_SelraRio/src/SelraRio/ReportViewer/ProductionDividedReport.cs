@@ -1,8 +1,7 @@
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
-using SelraRio.Model;
+using Model;
 using Microsoft.Reporting.WinForms;
-using Model.Struct;
 using Rds.UI;
 using rdsControls;
 using SharedLibrary;
@@ -13,6 +12,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Utility.Classes;
 using DevExpress.XtraBars.Navigation;
+using General = Utility.General;
 
 namespace SelraRio.ReportViewer
 {

@@ -12,6 +12,7 @@ using Microsoft.Reporting.WinForms;
 using DevExpress.XtraEditors;
 using SharedLibrary;
 using Utility.Classes;
+using Utility;
 
 
 namespace SelraRio.ReportViewer

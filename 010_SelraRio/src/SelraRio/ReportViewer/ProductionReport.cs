@@ -10,6 +10,7 @@ using DevExpress.XtraEditors;
 using Utility.Classes;
 using SharedLibrary;
 using System.IO;
+using Utility;
 namespace SelraRio.ReportViewer
 {
     public partial class ProductionReport : RibbonForm

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.DXErrorProvider;
-using SelraRio.BusinessLogic.FromToManager;
+using static SelraRio.BusinessLogic.FromToManager;
 using SharedLibrary;
 using System;
 using System.Collections.Generic;
@@ -10,6 +10,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

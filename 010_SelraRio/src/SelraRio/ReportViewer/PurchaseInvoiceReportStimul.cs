@@ -3,10 +3,10 @@ using System.Windows.Forms;
 using Reports.Properties;
 using Stimulsoft.Controls.Win.DotNetBar;
 using System.IO;
-using SharedLibrary.Comon;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
 using System.Drawing;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

@@ -13,6 +13,7 @@ using Stimulsoft.Report;
 using SelraRio.BusinessLogic;
 using Stimulsoft.Report.Dictionary;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

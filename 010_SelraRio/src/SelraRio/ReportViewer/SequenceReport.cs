@@ -9,6 +9,7 @@ using System.IO;
 using SharedLibrary;
 using SharedLibrary.Prop;
 using Rds.UI;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

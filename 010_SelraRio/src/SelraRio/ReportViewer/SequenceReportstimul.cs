@@ -5,9 +5,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout.Customization;
 using DevExpress.XtraTreeList.Columns;
 using SelraRio.BusinessLogic;
-using SelraRio.Logic.Shared.Reports;
-using Logic.Linq.LinqControls.Container;
-using Logic.Linq.LinqControls.Controls;
 using Model;
 using SharedLibrary;
 using SharedLibrary.Prop;
@@ -23,6 +20,7 @@ using System.Windows.Forms;
 using Utility.Classes;
 using Rds.UI.Prop;
 using Rds.UI.ListViewHelpOleDb;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
 using SelraRio.BusinessLogic;
-using SelraRio.ReportViewer.ReportItems.Alvaro.DataSetReports;
 using Microsoft.Reporting.WinForms;
 using Model.Table.Store;
 using Rds.UI;
@@ -14,6 +13,7 @@ using rdsControls;
 using SharedLibrary;
 using SharedLibrary.Store;
 using Utility.Classes;
+using General = Utility.General;
 
 namespace SelraRio.ReportViewer
 {

@@ -3,10 +3,8 @@ namespace SelraRio.ReportViewer
     #region using
     
     using BusinessLogic;
-    using Classes;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraEditors.Controls;
-    using General;
     using Janus.Windows.GridEX;
     using Microsoft.Reporting.WinForms;
     using Model;
@@ -18,6 +16,7 @@ namespace SelraRio.ReportViewer
     using System.Data;
     using System.Windows.Forms;
     using Utility.Classes;
+    using Utility;
 
     #endregion
 

@@ -3,7 +3,6 @@ using DevExpress.XtraBars.Docking;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
 using SharedLibrary.Enum;
-using SharedLibrary.Globalization;
 using Stimulsoft.Controls.Win.DotNetBar;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
@@ -13,6 +12,7 @@ using System.Data;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {
@@ -223,7 +223,7 @@ namespace SelraRio.ReportViewer
                     pnlPremission.Visible = true;
                     lblPeremisionNo.Text = "شماره مجوز ورود :";
                     lblPeremision.Text = "وضعیت مجوز ورود :";
-                    FixRoleType = FixRole.PurchasingExpert;
+                    FixRoleType = FixRole.PurchaseExpert;
                     break;
                 case SuppliesSysFormType.Inquiry:
                     lblSupplier.Text = "تامین کننده :";

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CrystalDecisions.CrystalReports.Engine;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

@@ -10,16 +10,15 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Microsoft.Reporting.WinForms;
 using Model.Table.FromTo;
-using Model.Table.FromTypeField;
 using Model.Table.Store;
 using SharedLibrary;
-using SharedLibrary.Company;
 using SharedLibrary.FromTo;
 using SharedLibrary.Period;
 using SharedLibrary.Store;
 using Utility.Classes;
 using SelraRio.BusinessLogic;
 using static SelraRio.BusinessLogic.StoreXFromToAreaManager;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {

@@ -9,6 +9,7 @@ using DevExpress.XtraGrid.Views.Base;
 using SelraRio.BusinessLogic;
 using Model.Table.Store;
 using SharedLibrary.Period;
+using Utility;
 
 #endregion
 

@@ -10,12 +10,12 @@ using SharedLibrary;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using Model.Table;
-using Model.Table.Web;
 using Reports.Class.Stuff;
 using Model.Table.Store;
 using Reports.Class;
 using Utility.Classes;
 using Rds.UI;
+using Utility;
 
 namespace Reports.ReportViewer.Stuff
 {

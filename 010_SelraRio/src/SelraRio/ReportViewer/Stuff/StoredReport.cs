@@ -9,6 +9,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using Utility;
 
 namespace SelraRio.ReportViewer.Stuff
 {
