@@ -50,6 +50,7 @@ namespace Janus.Windows.GridEX
         string caption;
         bool visible = true;
         internal string Key { get; }
+        public string DataMember => Key;
         public string Caption { get => caption; set { caption = value; grid.ApplyColumns(); } }
         public bool Visible { get => visible; set { visible = value; grid.ApplyColumns(); } }
     }

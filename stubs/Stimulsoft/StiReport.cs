@@ -73,6 +73,8 @@ namespace Stimulsoft.Report
 
         public void RegBusinessObject(string name, object value) => Dictionary.BusinessObjects[name] = value;
 
+        public void RegData(string name, DataTable table) => Dictionary.BusinessObjects[name] = table;
+
         public void Load(string path)
         {
             var file = path.Replace('\\', Path.DirectorySeparatorChar);

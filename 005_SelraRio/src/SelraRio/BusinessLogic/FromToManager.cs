@@ -232,7 +232,7 @@ namespace SelraRio.BusinessLogic
                 throw ex;
             }
         }
-        public List<clsFromTo> GetFromToByRoleID(SharedLibrary.Enum.FixRole RoleID)
+        public List<clsFromTo> GetFromToByRoleID(SharedLibrary.Enum.FixRole RoleID = SharedLibrary.Enum.FixRole.None)
         {
             try
             {

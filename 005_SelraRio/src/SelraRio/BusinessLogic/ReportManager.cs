@@ -181,7 +181,7 @@ SELECT @AllPaletSerial AS AllPaletSerial FOR json PATH,INCLUDE_NULL_VALUES,root(
         }
         
         [DataObjectMethod(DataObjectMethodType.Select, true)]
-        public DataTable GetStoredInfo(int ProductID, string StoreID, bool IsOverflow, string WhereCluase, bool hasSubSerial, bool NotShowPermissionSerialOnStore,bool IncludeStoreName,bool IsFinisherReport = false)
+        public DataTable GetStoredInfo(int ProductID, string StoreID, bool IsOverflow, string WhereCluase, bool hasSubSerial, bool NotShowPermissionSerialOnStore,bool IncludeStoreName = false,bool IsFinisherReport = false)
         {
             try{
                 DataTable dt = new DataTable();

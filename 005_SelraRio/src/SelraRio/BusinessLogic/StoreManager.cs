@@ -32,7 +32,7 @@ namespace SelraRio.BusinessLogic
             }
         }
         
-        public List<StoreRow> GetStoreListByUserAccess(int ID, bool? HasFullAccess, bool? HasSourceAccess, bool? HasDestinationAccess, bool? StoreType)
+        public List<StoreRow> GetStoreListByUserAccess(int ID, bool? HasFullAccess, bool? HasSourceAccess = null, bool? HasDestinationAccess = null, bool? StoreType = null)
         {
             try
             {

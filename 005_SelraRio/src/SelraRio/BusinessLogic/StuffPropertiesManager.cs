@@ -13,7 +13,7 @@ namespace SelraRio.BusinessLogic
     /// Loads material property definitions once into a process-wide static cache and answers
     /// relation and ordering questions from that cache.
     /// </summary>
-    public class StuffPropertiesManager
+    public partial class StuffPropertiesManager
     {
         private Dictionary<string, object> parameters;
         /// <summary>

@@ -65,7 +65,7 @@ namespace SelraRio.BusinessLogic
             }
         }
 
-        public List<ViewModel> GetUsers(int ProductID, bool? IsActive)
+        public List<ViewModel> GetUsers(int ProductID, bool? IsActive = null)
         {
             try
             {

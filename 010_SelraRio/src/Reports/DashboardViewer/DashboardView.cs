@@ -64,7 +64,7 @@ namespace Reports.DashboardViewer
                 if (!RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_Recent_DependencyFiltersForDashboard").IsNullOrEmpty())
                     checkBoxDependency.Checked = Convert.ToBoolean(RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_Recent_DependencyFiltersForDashboard"));
 
-                DashboardViewModel = objDashboard.GetDashboardList(dashboardID: DashboardID).FirstOrDefault();
+                DashboardViewModel = objDashboard.GetDashboardList(DashboardID, null).FirstOrDefault();
                 List<DashboardMenuParameter.ViewModel> pars = objDashboard.GetDashboardMenuParameterByDashboardMenuID(DashboardID);
                 if (DashboardViewModel != null)
                 {
@@ -161,7 +161,7 @@ namespace Reports.DashboardViewer
 
                 pnlFields.Controls.Clear();
                 PackingClass packing = new PackingClass(this, General.ProductID);
-                int x = packing.CreateControlsForReport(pnlFields, checkBoxDependency.Checked, lstGoodID: null, lstProp);
+                int x = packing.CreateControlsForReport(pnlFields, checkBoxDependency.Checked, null, lstProp);
                 // Widen by 15 when the vertical scrollbar shows, so the bar does not cover the
                 // controls.
                 if (pnlFields.VerticalScroll.Visible)
@@ -233,7 +233,7 @@ namespace Reports.DashboardViewer
         {
             try
             {
-                RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Recent_DependencyFiltersForDashboard", checkBoxDependency.Checked.ToString(), writeToFile: true);
+                RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Recent_DependencyFiltersForDashboard", checkBoxDependency.Checked.ToString(), true);
             }
             catch (Exception ex)
             {

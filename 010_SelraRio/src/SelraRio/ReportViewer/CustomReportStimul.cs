@@ -19,6 +19,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using Rds.UI;
 using System.Data.SqlClient;
 using Stimulsoft.Base;
 using Utility;

@@ -72,7 +72,7 @@ namespace SelraRio.ReportViewer
                     if (!ImportFileFromExcelManager.FixColumnName.Contains(item.ColumnName))
                     {
                         objPackingClass.CreateControls(0, 0, item.Description.Length > 0 ? item.Description : item.ColumnName,
-                            "Name", item.ColumnName, 6, 0, pnlDynamic, false);
+                            "Name", item.ColumnName, 6, 0, pnlDynamic, false, false, null);
 
                     }
                 }

@@ -277,7 +277,7 @@ namespace SelraRio.ReportViewer
                 // Every connection in the template is replaced by a single "Conn" on the
                 // application connection string.
                 stiReport1.Dictionary.Databases.Clear();
-                stiReport1.Dictionary.Databases.Add(new StiSqlDatabase("Conn", Configuration.AppConfiguration.Connectionstring));
+                stiReport1.Dictionary.Databases.Add(new StiSqlDatabase("Conn", AppConfiguration.Connectionstring));
                 // Every data source must be an StiSqlSource, or the cast throws. The placeholders
                 // are plain SQL comments, so a template without them runs unfiltered.
                 for (int ds = 0; ds < stiReport1.DataSources.Items.Count(); ds++)

@@ -442,7 +442,7 @@ namespace SelraRio.ReportViewer
 
                 r[0] = new ReportParameter("FromDate", FromDate.Text);
                 r[1] = new ReportParameter("ToDate", ToDate.Text);
-                r[2] = new ReportParameter("ReportDate", SharedLibrary.General.SolarDateNow());
+                r[2] = new ReportParameter("ReportDate", Utility.General.SolarDateNow());
                 this.reportViewer1.LocalReport.SetParameters(r);
             }
             catch (Exception exp)

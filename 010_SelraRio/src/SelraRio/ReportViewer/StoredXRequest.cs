@@ -196,7 +196,7 @@ namespace SelraRio.ReportViewer
                 Cursor.Current = AdvancedCursors.WaitCursor01;
 
                 var Filter = " WHERE (1 = 1) ";
-                Filter = Filter + SelraRio.Classes.PackingClass.GetPropControlWhereClauseForReport(this.pnlFields, true, false);
+                Filter = Filter + PackingClass.GetPropControlWhereClauseForReport(this.pnlFields, true, false);
 
                 int productid = General.ProductID;
                 string str1 = selectedStore.Length == 0 ? "-1" : selectedStore;

@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.Controls;
 using SelraRio.BusinessLogic;
 using Model.Table.StuffAndStuffBatch;
 using SharedLibrary;
+using Rds.UI;
 using Utility;
 
 namespace Reports.Class.Stuff
