@@ -241,8 +241,8 @@ namespace DevExpress.XtraEditors
     /// <summary>A number editor with up/down buttons; EditValue and Value are decimals.</summary>
     public class SpinEdit : TextEdit
     {
-        readonly Button up = new Button { Text = "+", Width = 18, Dock = DockStyle.Right, TabStop = false };
-        readonly Button down = new Button { Text = "-", Width = 18, Dock = DockStyle.Right, TabStop = false };
+        readonly GlyphButton up = new GlyphButton { Text = "+", Dock = DockStyle.Right };
+        readonly GlyphButton down = new GlyphButton { Text = "-", Dock = DockStyle.Right };
         public SpinEdit()
         {
             up.Click += (s, e) => DoSpin(true);
@@ -379,7 +379,7 @@ namespace DevExpress.XtraEditors
     {
         readonly ToolStripDropDown dropDown = new ToolStripDropDown { AutoClose = true };
         readonly CheckedListBox list = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None, IntegralHeight = false };
-        readonly Button arrow = new Button { Text = "v", Width = 20, Dock = DockStyle.Right, TabStop = false };
+        readonly GlyphButton arrow = new GlyphButton { Text = "v", Dock = DockStyle.Right };
         bool filling;
         public CheckedComboBoxEdit()
         {

@@ -427,7 +427,7 @@ namespace DevExpress.XtraEditors
     public class ColorPickEdit : PopupBaseEdit
     {
         Form popup;
-        readonly Button arrow = new Button { Text = "v", Width = 20, Dock = DockStyle.Right, TabStop = false };
+        readonly GlyphButton arrow = new GlyphButton { Text = "v", Dock = DockStyle.Right };
         public ColorPickEdit()
         {
             base.EditValue = Color.Empty;
