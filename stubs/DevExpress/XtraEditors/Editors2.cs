@@ -224,7 +224,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
-        public Keys StartKey { get; set; }
+        public KeyShortcut StartKey { get; set; } = KeyShortcut.Empty;
         public bool StartLinkOnClickingEmptySpace { get; set; } = true;
         public bool SingleClick { get; set; }
         public string Caption { get; set; }
