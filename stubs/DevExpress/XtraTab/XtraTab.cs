@@ -211,3 +211,20 @@ namespace DevExpress.XtraTab.ViewInfo
     }
     public delegate void CustomHeaderButtonEventHandler(object sender, CustomHeaderButtonEventArgs e);
 }
+
+namespace DevExpress.XtraTabbedMdi
+{
+    /// <summary>Tabbed MDI for a form: the stand-in keeps plain MDI (children open inside MdiParent),
+    /// the parent being made an MDI container.</summary>
+    public class XtraTabbedMdiManager : Component, ISupportInitialize
+    {
+        Form mdiParent;
+        public XtraTabbedMdiManager() { }
+        public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
+        public Form MdiParent { get => mdiParent; set { mdiParent = value; if (value != null && !value.IsMdiContainer) value.IsMdiContainer = true; } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
