@@ -506,6 +506,7 @@ namespace DevExpress.Utils.Extensions
             for (int i = 0; i < list.Count; i++) if (match(list[i])) { list.RemoveAt(i); return true; }
             return false;
         }
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action) { foreach (var item in items) action(item); }
     }
 }
 
