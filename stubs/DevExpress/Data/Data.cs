@@ -117,7 +117,6 @@ namespace DevExpress.Data.Filtering
     {
         /// <summary>Whether a row whose fields the function answers passes the condition.</summary>
         internal abstract bool Fit(Func<string, object> field);
-        public static bool ReferenceEqualsNull(CriteriaOperator c) => ReferenceEquals(c, null);
     }
 
     public class BinaryOperator : CriteriaOperator

@@ -50,7 +50,6 @@ namespace DevExpress.Utils
         public void Assign(AppearanceOptions o) { if (o == null) return; UseBackColor = o.UseBackColor; UseForeColor = o.UseForeColor; UseBorderColor = o.UseBorderColor; UseFont = o.UseFont; UseTextOptions = o.UseTextOptions; UseImage = o.UseImage; }
     }
 
-    public class AppearanceOptionsEx : AppearanceOptions { }
 
     /// <summary>Colours, font and text options of an element; plain values.</summary>
     public class AppearanceObject : ICloneable
@@ -85,21 +84,17 @@ namespace DevExpress.Utils
         public Font GetFont() => Font;
         public Color GetBackColor() => BackColor;
         public Color GetForeColor() => ForeColor;
-        public StringFormat GetStringFormat() => new StringFormat();
         public void DrawString(object cache, string text, Rectangle bounds) { }
-        public void DrawBackground(object cache, Rectangle bounds) { }
         public void FillRectangle(object cache, Rectangle bounds) { }
     }
 
     public class AppearanceObjectEx : AppearanceObject { }
     public class SerializableAppearanceObject : AppearanceObject { }
-    public class FrozenAppearance : AppearanceObject { }
 
     /// <summary>Several appearance states of a control (normal, hovered, pressed, disabled).</summary>
     public class StateAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
         public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
         public AppearanceObject Focused { get; } = new AppearanceObject();
@@ -151,7 +146,6 @@ namespace DevExpress.Utils
         public Size SvgImageSize { get; set; }
         public object Images { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public string ImageUri { get; set; }
         public Image LargeImage { get; set; }
         public int LargeImageIndex { get; set; } = -1;
         public object LargeImages { get; set; }
@@ -178,7 +172,6 @@ namespace DevExpress.Utils
         public void AddImage(Image image, string key) => Images.Add(image, key);
         public void InsertImage(Image image, string key, Type resourceType, string resourceName) => Images.Add(image, key);
         public void InsertImage(Image image, string key, Type resourceType, string resourceName, int index) => Images.Insert(index, image, key);
-        public void InsertGalleryImage(string name, string path, Image image, int index) => Images.Insert(index, image, name);
         public void Clear() => Images.Clear();
         public void BeginInit() { }
         public void EndInit() { }
@@ -237,7 +230,6 @@ namespace DevExpress.Utils
         public BaseToolTipItem this[int index] => (BaseToolTipItem)List[index];
         public int Add(BaseToolTipItem item) => List.Add(item);
         public ToolTipItem Add(string text) { var i = new ToolTipItem { Text = text }; List.Add(i); return i; }
-        public ToolTipSeparatorItem AddSeparator() { var s = new ToolTipSeparatorItem(); List.Add(s); return s; }
         public ToolTipTitleItem AddTitle(string text) { var t = new ToolTipTitleItem { Text = text }; List.Add(t); return t; }
     }
 
@@ -246,9 +238,7 @@ namespace DevExpress.Utils
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public bool AllowHtmlText { get; set; }
         public int MaxWidth { get; set; }
-        public int FixedTooltipWidth { get; set; }
         public bool IsEmpty => Items.Count == 0;
-        public void Setup(SuperToolTipSetupArgs args) { Items.Clear(); if (!string.IsNullOrEmpty(args.Title.Text)) Items.AddTitle(args.Title.Text); if (!string.IsNullOrEmpty(args.Contents.Text)) Items.Add(args.Contents.Text); }
         public override string ToString()
         {
             var s = new List<string>();
@@ -262,7 +252,6 @@ namespace DevExpress.Utils
         public ToolTipItem Title { get; } = new ToolTipTitleItem();
         public ToolTipItem Contents { get; } = new ToolTipItem();
         public ToolTipItem Footer { get; } = new ToolTipItem();
-        public bool ShowFooterSeparator { get; set; }
     }
 
     public class ToolTipControlInfo
@@ -278,8 +267,6 @@ namespace DevExpress.Utils
         public SuperToolTip SuperTip { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
-        public Point ToolTipPosition { get; set; }
-        public bool ImmediateToolTip { get; set; }
     }
 
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
@@ -312,36 +299,25 @@ namespace DevExpress.Utils
         readonly ToolTip tip = new ToolTip();
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
-        public static ToolTipController DefaultController => defaultController ?? (defaultController = new ToolTipController());
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
-        public event EventHandler BeforeShow;
         public bool Active { get => tip.Active; set => tip.Active = value; }
         public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
         public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
         public int ReshowDelay { get => tip.ReshowDelay; set => tip.ReshowDelay = value; }
         public bool KeepWhileHovered { get; set; }
         public bool Rounded { get; set; }
-        public int RoundRadius { get; set; }
-        public bool ShowBeak { get; set; }
-        public bool ShowShadow { get; set; }
         public bool AllowHtmlText { get; set; }
-        public bool CloseOnClick { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public ToolTipIconType IconType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
         public void SetToolTip(Control control, string text) => tip.SetToolTip(control, text);
-        public void SetTitle(Control control, string title) { }
-        public void SetToolTipIconType(Control control, ToolTipIconType type) { }
-        public void SetSuperTip(Control control, SuperToolTip superTip) => tip.SetToolTip(control, superTip?.ToString());
         public string GetToolTip(Control control) => tip.GetToolTip(control);
         public void ShowHint(string text) => ShowHint(text, Cursor.Position);
         public void ShowHint(string text, Point location) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(location), Math.Max(AutoPopDelay, 3000)); }
         public void ShowHint(string text, string title) => ShowHint(text);
         public void ShowHint(ToolTipControlInfo info) => ShowHint(info?.Text);
         public void ShowHint(ToolTipControllerShowEventArgs args) => ShowHint(args?.ToolTip);
-        public void HideHint() { var f = Form.ActiveForm; if (f != null) tip.Hide(f); }
         internal void RaiseGetActiveObjectInfo(ToolTipControllerGetActiveObjectInfoEventArgs e) => GetActiveObjectInfo?.Invoke(this, e);
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
@@ -352,7 +328,6 @@ namespace DevExpress.Utils
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta, bool handled) : base(buttons, clicks, x, y, delta) { Handled = handled; }
         public bool Handled { get; set; }
-        public bool IsHMouseWheel { get; set; }
         public static DXMouseEventArgs GetMouseArgs(EventArgs e) =>
             e as DXMouseEventArgs ?? (e is MouseEventArgs m ? new DXMouseEventArgs(m.Button, m.Clicks, m.X, m.Y, m.Delta) : new DXMouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
         public static DXMouseEventArgs GetMouseArgs(Control control, EventArgs e)
@@ -395,7 +370,6 @@ namespace DevExpress.Utils
     public class ContextButton : ContextItem
     {
         public string Caption { get; set; }
-        public Color GlyphSkinColor { get; set; }
         public bool AllowHtmlText { get; set; }
     }
     /// <summary>A track bar among the context items; moving it raises the owner's ContextButtonValueChanged.</summary>
@@ -424,8 +398,6 @@ namespace DevExpress.Utils
         public ContextItemClickEventArgs(ContextItem item, object dataItem) { Item = item; DataItem = dataItem; }
         public ContextItem Item { get; }
         public object DataItem { get; }
-        public Rectangle ItemBounds { get; set; }
-        public Point ScreenPoint { get; set; }
     }
     public delegate void ContextItemClickEventHandler(object sender, ContextItemClickEventArgs e);
     public class ContextButtonValueEventArgs : EventArgs
@@ -439,10 +411,6 @@ namespace DevExpress.Utils
     {
         public Color TopPanelColor { get; set; }
         public Color BottomPanelColor { get; set; }
-        public Color CenterPanelColor { get; set; }
-        public Padding TopPanelPadding { get; set; }
-        public Padding BottomPanelPadding { get; set; }
-        public Padding CenterPanelPadding { get; set; }
         public bool AllowGlyphSkinning { get; set; }
         public bool AllowHtmlText { get; set; }
         public int Indent { get; set; }
@@ -462,7 +430,6 @@ namespace DevExpress.Utils.Svg
         public double Height { get; set; } = 16;
         public static SvgImage FromFile(string path) => new SvgImage();
         public static SvgImage FromStream(System.IO.Stream stream) => new SvgImage(stream);
-        public static SvgImage FromResources(string name, System.Reflection.Assembly assembly) => new SvgImage();
         public Image Render(object palette, float scale = 1f) => new Bitmap(Math.Max(1, (int)(Width * scale)), Math.Max(1, (int)(Height * scale)));
         public Image Render(Size size, object palette) => new Bitmap(Math.Max(1, size.Width), Math.Max(1, size.Height));
     }
@@ -479,7 +446,6 @@ namespace DevExpress.Utils.Drawing
         public GraphicsCache(Graphics g) { Graphics = g; }
         public GraphicsCache(PaintEventArgs e) { Graphics = e.Graphics; }
         public Graphics Graphics { get; }
-        public Brush GetSolidBrush(Color c) => new SolidBrush(c);
         public Pen GetPen(Color c) => new Pen(c);
         public Pen GetPen(Color c, int width) => new Pen(c, width);
         public Font GetFont(Font f, FontStyle style) => new Font(f, style);
@@ -491,7 +457,6 @@ namespace DevExpress.Utils.Drawing
         public void DrawString(string s, Font f, Brush b, Rectangle r, StringFormat sf) => Graphics.DrawString(s, f, b, r, sf);
         public void DrawString(string s, Font f, Color c, Rectangle r) { using (var b = new SolidBrush(c)) Graphics.DrawString(s, f, b, r); }
         public void DrawString(string s, Font f, Color c, Rectangle r, StringFormat sf) { using (var b = new SolidBrush(c)) Graphics.DrawString(s, f, b, r, sf); }
-        public SizeF CalcTextSize(string s, Font f) => Graphics.MeasureString(s, f);
         public void Dispose() { }
     }
 }
@@ -518,13 +483,10 @@ namespace DevExpress.Utils.Localization
         public static XtraLocalizer<T> Active { get; set; }
         public abstract string Language { get; }
         public abstract string GetLocalizedString(T id);
-        public virtual void AddString(T id, string str) { }
         protected virtual void PopulateStringTable() { }
     }
     public static class XtraLocalizer
     {
-        public static System.Globalization.CultureInfo UserResourceCulture { get; set; }
-        public static bool QueryLocalizedStrings { get; set; }
     }
 }
 
@@ -540,7 +502,6 @@ namespace DevExpress.Utils.Behaviors
         public BehaviorManager() { }
         public BehaviorManager(IContainer container) { container?.Add(this); }
         public void Attach<T>(object target, Action<T> settings = null) { }
-        public void Detach(object target) { }
     }
 }
 

@@ -36,7 +36,6 @@ namespace DevExpress.XtraEditors.Controls
             Images.CollectionChanged += (s, e) => Show(current);
         }
         public ImageSliderImages Images { get; } = new ImageSliderImages();
-        public int CurrentImageIndex => Images.Count == 0 ? -1 : current;
         void Show(int index)
         {
             current = Images.Count == 0 ? 0 : Math.Max(0, Math.Min(index, Images.Count - 1));
@@ -85,7 +84,6 @@ namespace DevExpress.XtraEditors.Controls
         public SuperToolTip SuperTip { get; set; }
         public ToolTipAnchor ToolTipAnchor { get; set; }
         public KeyShortcut Shortcut { get; set; } = KeyShortcut.Empty;
-        public bool IsDefaultButton { get; set; }
         public EditorButtonImageOptions ImageOptions { get; private set; } = new EditorButtonImageOptions();
         public Image Image { get => ImageOptions.Image; set { ImageOptions.Image = value; Changed(); } }
         public StateAppearances Appearance { get; } = new StateAppearances();

@@ -31,7 +31,6 @@ namespace DevExpress.XtraEditors.Repository
             if (MaxValue > MinValue || (MinValue != 0 && MaxValue == MinValue)) v = Math.Max(MinValue, Math.Min(MaxValue, v));
             return v;
         }
-        protected override BaseEdit CreateEditorCore() => new SpinEdit();
     }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
@@ -41,10 +40,6 @@ namespace DevExpress.XtraEditors.Repository
         public CalendarView CalendarView { get; set; }
         public DefaultBoolean VistaDisplayMode { get; set; }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public DefaultBoolean CalendarTimeEditing { get; set; }
-        public bool ShowClear { get; set; } = true;
-        public bool ShowToday { get; set; } = true;
-        protected override BaseEdit CreateEditorCore() => new DateEdit();
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
@@ -55,10 +50,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
         public bool UseMaskAsDisplayFormat { get => Mask.UseMaskAsDisplayFormat; set => Mask.UseMaskAsDisplayFormat = value; }
-        public bool AllowEditDays { get; set; } = true;
-        public bool AllowEditHours { get; set; } = true;
-        public bool AllowEditMinutes { get; set; } = true;
-        public bool AllowEditSeconds { get; set; } = true;
     }
 
     public class ComboBoxItemCollection : Collection<object>
@@ -84,9 +75,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoComplete { get; set; } = true;
         public bool CaseSensitiveSearch { get; set; }
         public bool Sorted { get; set; }
-        public bool UseCtrlScroll { get; set; }
         internal void RaiseSelectedIndexChanged(object s) { SelectedIndexChanged?.Invoke(s, EventArgs.Empty); SelectedValueChanged?.Invoke(s, EventArgs.Empty); }
-        protected override BaseEdit CreateEditorCore() => new ComboBoxEdit();
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -107,7 +96,6 @@ namespace DevExpress.XtraEditors.Repository
             var item = Items.GetItem(editValue);
             return RaiseCustomDisplayText(editValue, item != null ? item.Description ?? "" : base.GetDisplayText(format, editValue));
         }
-        protected override BaseEdit CreateEditorCore() => new ImageComboBoxEdit();
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -125,13 +113,9 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; LoadFromDataSource(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; LoadFromDataSource(); } }
         public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
-        public string SelectAllItemCaption { get; set; } = "(Select All)";
         public int DropDownRows { get; set; } = 7;
         public bool IncrementalSearch { get; set; }
         public bool ShowButtons { get; set; } = true;
-        public bool AllowMultiSelect { get; set; }
-        public EditValueTypeCollection EditValueType { get; set; }
         /// <summary>The items of the list (built from the data source when there is one).</summary>
         public CheckedListBoxItemCollection GetItems() => Items;
         void LoadFromDataSource()
@@ -167,7 +151,6 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var item in Items) item.SetState(list.Any(v => ListSource.ValuesEqual(v, item.Value)) ? CheckState.Checked : CheckState.Unchecked);
         }
         public override string GetDisplayText(FormatInfo format, object editValue) => RaiseCustomDisplayText(editValue, CheckedDisplayText());
-        protected override BaseEdit CreateEditorCore() => new CheckedComboBoxEdit();
     }
     public enum EditValueTypeCollection { CSV, List }
 
@@ -176,7 +159,6 @@ namespace DevExpress.XtraEditors.Repository
         public string OnText { get; set; } = "On";
         public string OffText { get; set; } = "Off";
         public bool ShowText { get; set; } = true;
-        protected override BaseEdit CreateEditorCore() => new ToggleSwitch();
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -185,7 +167,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public ItemHorzAlignment ItemHorzAlignment { get; set; }
         public ItemVertAlignment ItemVertAlignment { get; set; }
         internal void RaiseSelectedIndexChanged(object s) => SelectedIndexChanged?.Invoke(s, EventArgs.Empty);
@@ -194,7 +175,6 @@ namespace DevExpress.XtraEditors.Repository
             int i = Items.GetItemIndexByValue(editValue);
             return RaiseCustomDisplayText(editValue, i < 0 ? "" : Items[i].Description);
         }
-        protected override BaseEdit CreateEditorCore() => new RadioGroup();
     }
     public enum ItemHorzAlignment { Default, Near, Center, Far }
     public enum ItemVertAlignment { Default, Top, Center, Bottom }
@@ -217,7 +197,6 @@ namespace DevExpress.XtraEditors.Repository
         public double ZoomPercent { get => zoomPercent; set { if (zoomPercent == value) return; zoomPercent = value; ZoomChanged?.Invoke(this, EventArgs.Empty); } }
         internal void RaiseContextButtonClick(ContextItem item) => ContextButtonClick?.Invoke(this, new ContextItemClickEventArgs(item, null));
         internal void RaiseContextButtonValueChanged(ContextItem item, object value) => ContextButtonValueChanged?.Invoke(this, new ContextButtonValueEventArgs(item, value));
-        protected override BaseEdit CreateEditorCore() => new PictureEdit();
     }
     public delegate void ContextButtonValueChangedEventHandler(object sender, ContextButtonValueEventArgs e);
     public enum ShowMenu { Default, Never, Always }
@@ -228,7 +207,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool StartLinkOnClickingEmptySpace { get; set; } = true;
         public bool SingleClick { get; set; }
         public string Caption { get; set; }
-        public Color LinkColor { get; set; }
     }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase

@@ -44,7 +44,6 @@ namespace DevExpress.XtraEditors
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; } }
         public bool MultiColumn { get => list.MultiColumn; set => list.MultiColumn = value; }
         public SelectionMode SelectionMode { get => list.SelectionMode; set => list.SelectionMode = value; }
-        public bool HotTrackItems { get; set; }
         public bool FormattingEnabled { get => list.FormattingEnabled; set => list.FormattingEnabled = value; }
         internal ListSource Source => source ?? (source = new ListSource(dataSource));
         protected bool Bound => dataSource != null;
@@ -104,9 +103,6 @@ namespace DevExpress.XtraEditors
         /// <summary>Checked rows of the data source, or the checked items.</summary>
         public IList CheckedItems { get { var l = new ArrayList(); for (int i = 0; i < ItemCount; i++) if (GetState(i) == CheckState.Checked) l.Add(GetItem(i)); return l; } }
         public int CheckedItemsCount => Enumerable.Range(0, ItemCount).Count(i => GetState(i) == CheckState.Checked);
-        public IList<int> CheckedIndices => Enumerable.Range(0, ItemCount).Where(i => GetState(i) == CheckState.Checked).ToList();
-        public CheckState GetItemCheckState(int index) => GetState(index);
-        public bool GetItemChecked(int index) => GetState(index) == CheckState.Checked;
         public void SetItemChecked(int index, bool value) => SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked);
         public void SetItemCheckState(int index, CheckState state)
         {
@@ -119,7 +115,6 @@ namespace DevExpress.XtraEditors
             ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(index, checking.NewValue));
         }
         public void CheckAll() { for (int i = 0; i < ItemCount; i++) SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < ItemCount; i++) SetItemChecked(i, false); }
         CheckState GetState(int index)
         {
             if (!Bound) return index >= 0 && index < Items.Count ? Items[index].CheckState : CheckState.Unchecked;
@@ -297,7 +292,6 @@ namespace DevExpress.XtraEditors
     {
         public ISearchControlClient Client { get; set; }
         public Data.Filtering.FilterCondition FilterCondition { get; set; }
-        public bool ShowSearchButton { get; set; } = true;
         public bool ShowClearButton { get; set; } = true;
         public int FindDelay { get; set; } = 1000;
     }
@@ -337,7 +331,6 @@ namespace DevExpress.XtraEditors
         internal StepProgressBar Owner;
         StepProgressBarItemState state;
         public string Name { get; set; } = "";
-        public StepProgressBarItemContentBlock ContentBlock1 { get; } = new StepProgressBarItemContentBlock();
         public StepProgressBarItemContentBlock ContentBlock2 { get; } = new StepProgressBarItemContentBlock();
         public StepProgressBarItemOptions Options { get; } = new StepProgressBarItemOptions();
         public StepProgressBarItemState State { get => state; set { state = value; Owner?.Invalidate(); } }
@@ -562,7 +555,6 @@ namespace DevExpress.XtraEditors.Events
         public PopupMenuShowingEventArgs(Utils.Menu.DXPopupMenu menu, Point point) { PopupMenu = menu; Point = point; }
         public Utils.Menu.DXPopupMenu PopupMenu { get; }
         public Point Point { get; }
-        public bool RestoreMenu { get; set; }
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 }
@@ -583,8 +575,6 @@ namespace DevExpress.XtraEditors.TableLayout
     {
         public TableColumnDefinition() { }
         public TableDefinitionLength Length { get; } = new TableDefinitionLength();
-        public int PaddingLeft { get; set; }
-        public int PaddingRight { get; set; }
     }
     public class TableRowDefinition
     {

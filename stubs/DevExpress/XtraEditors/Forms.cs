@@ -29,12 +29,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public Image BackgroundImageStore { get => BackgroundImage; set => BackgroundImage = value; }
         public ImageLayout BackgroundImageLayoutStore { get => BackgroundImageLayout; set => BackgroundImageLayout = value; }
-        public DefaultBoolean ShowMdiChildCaptionInParentTitle { get; set; }
         public FormBorderEffect FormBorderEffect { get; set; }
-        public bool AllowFormSkin { get; set; } = true;
-        public string HtmlText { get => Text; set => Text = value; }
-        public Color ActiveGlowColor { get; set; }
-        public Color InactiveGlowColor { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         protected override void OnLoad(EventArgs e)
@@ -58,7 +53,6 @@ namespace DevExpress.XtraEditors
         public XtraScrollableControl() { AutoScroll = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool FireScrollEventOnMouseWheel { get; set; }
     }
 
     // Message box -------------------------------------------------------------------------------------------
@@ -73,7 +67,6 @@ namespace DevExpress.XtraEditors
         internal XtraMessageBoxLoadArgs(XtraMessageBoxArgs args) : base(args) { }
         public bool Visible { get; set; } = true;
         public DialogResult DialogResult { get; set; } = DialogResult.None;
-        public void ShowMessage(bool doNotShowAgain) => Visible = !doNotShowAgain;
     }
     /// <summary>Closed: Visible tells whether the box should show next time (its check box is clear).</summary>
     public class XtraMessageBoxClosedArgs : XtraMessageBoxEventArgs
@@ -165,7 +158,6 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
-        public static bool SmartTextWrap { get; set; }
         public static DialogResult Show(string text) => MessageBox.Show(text ?? "");
         public static DialogResult Show(string text, string caption) => MessageBox.Show(text ?? "", caption ?? "");
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text ?? "", caption ?? "", buttons);

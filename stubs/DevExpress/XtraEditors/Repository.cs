@@ -26,8 +26,6 @@ namespace DevExpress.XtraEditors.Mask
         public bool SaveLiteral { get; set; } = true;
         public bool ShowPlaceHolders { get; set; } = true;
         public bool UseMaskAsDisplayFormat { get; set; }
-        public char PlaceHolder { get; set; } = '_';
-        public bool BeepOnError { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
         public CultureInfo Culture { get; set; }
         public void Assign(MaskProperties m) { if (m == null) return; MaskType = m.MaskType; EditMask = m.EditMask; IgnoreMaskBlank = m.IgnoreMaskBlank; SaveLiteral = m.SaveLiteral; ShowPlaceHolders = m.ShowPlaceHolders; UseMaskAsDisplayFormat = m.UseMaskAsDisplayFormat; }
@@ -40,7 +38,6 @@ namespace DevExpress.XtraEditors.Mask
         public void Set(string name, object value) => values[name] = value;
         public object Get(string name) => values.TryGetValue(name, out var v) ? v : null;
         public Type MaskManagerType { get => Get("MaskManagerType") as Type; set => Set("MaskManagerType", value); }
-        public string MaskExpression { get => Get("mask") as string; set => Set("mask", value); }
         public bool IsNumeric => MaskManagerType == typeof(Data.Mask.NumericMaskManager);
     }
 }
@@ -94,16 +91,13 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }
         public bool AutoHeight { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
-        public bool AllowMouseWheel { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public string NullText { get; set; } = "";
-        public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -114,7 +108,6 @@ namespace DevExpress.XtraEditors.Repository
         public virtual void EndInit() { if (updateCount > 0) updateCount--; OnPropertiesChanged(); }
         public void BeginUpdate() => updateCount++;
         public void EndUpdate() => EndInit();
-        public void CancelUpdate() { if (updateCount > 0) updateCount--; }
 
         /// <summary>Text shown for a value: the display format, then the CustomDisplayText handlers.</summary>
         public virtual string GetDisplayText(object editValue) => GetDisplayText(DisplayFormat, editValue);
@@ -150,8 +143,6 @@ namespace DevExpress.XtraEditors.Repository
         protected internal bool RaiseQueryPopUp(object s) { var e = new CancelEventArgs(); QueryPopUp?.Invoke(s, e); return !e.Cancel; }
 
         /// <summary>An editor that uses this item (shared settings and events), as a grid cell editor.</summary>
-        public virtual BaseEdit CreateEditor() { var e = CreateEditorCore(); e.UseProperties(this); return e; }
-        protected virtual BaseEdit CreateEditorCore() => new TextEdit();
 
         public virtual void Assign(RepositoryItem item)
         {
@@ -163,7 +154,6 @@ namespace DevExpress.XtraEditors.Repository
             Click = item.Click; DoubleClick = item.DoubleClick; KeyDown = item.KeyDown; KeyUp = item.KeyUp; KeyPress = item.KeyPress;
         }
         public virtual RepositoryItem Clone() { var r = (RepositoryItem)Activator.CreateInstance(GetType()); r.Assign(this); return r; }
-        public void CreateDefaultButton() { }
     }
 
     public enum ExportMode { Default, Value, DisplayText }
@@ -182,15 +172,10 @@ namespace DevExpress.XtraEditors.Repository
         public CharacterCasing CharacterCasing { get => casing; set { casing = value; OnPropertiesChanged(); } }
         public string NullValuePrompt { get; set; } = "";
         public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool ShowNullValuePromptWhenFocused { get; set; }
-        public bool ValidateOnEnterKey { get; set; }
         public bool HideSelection { get; set; } = true;
         public DefaultBoolean AllowNullInput { get; set; }
-        public ImageOptions ContextImageOptions { get; } = new ImageOptions();
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public bool IsNumericMask => Mask.MaskType == MaskType.Numeric || MaskSettings.IsNumeric;
-        protected override BaseEdit CreateEditorCore() => new TextEdit();
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -207,9 +192,7 @@ namespace DevExpress.XtraEditors.Repository
         public event ButtonPressedEventHandler ButtonPressed;
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnPropertiesChanged(); } }
-        public BorderStyles ButtonsStyle { get; set; }
         protected internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); e.Button?.RaiseClick(sender); }
-        protected override BaseEdit CreateEditorCore() => new ButtonEdit();
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -221,15 +204,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public event EventHandler Popup;
         public event EventHandler BeforePopup;
-        public event CancelEventHandler QueryCloseUp;
         public event ClosedEventHandler Closed;
         public Size PopupFormMinSize { get; set; }
-        public Size PopupFormSize { get; set; }
-        public bool PopupSizeable { get; set; } = true;
         public PopupBorderStyles PopupBorderStyle { get; set; }
         public ShowDropDown ShowDropDown { get; set; } = ShowDropDown.SingleClick;
         public bool ImmediatePopup { get; set; }
-        public bool ShowPopupShadow { get; set; }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         protected internal void RaiseBeforePopup(object s) => BeforePopup?.Invoke(s, EventArgs.Empty);
         protected internal void RaisePopup(object s) => Popup?.Invoke(s, EventArgs.Empty);
@@ -256,9 +235,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowFooter { get; set; } = true;
         public PopupFilterMode PopupFilterMode { get; set; }
         public PopupWidthMode PopupWidthMode { get; set; }
-        public int PopupWidth { get; set; }
         public bool CaseSensitiveSearch { get; set; }
-        public bool ThrowExceptionOnInvalidLookUpEditValueType { get; set; }
         internal ListSource Source
         {
             get
@@ -290,8 +267,6 @@ namespace DevExpress.XtraEditors.Repository
         public object GetDataSourceValue(object column, int rowIndex) => Source.GetValue(rowIndex, column is LookUpColumnInfo c ? c.FieldName : column?.ToString());
         public int GetDataSourceRowIndex(string fieldName, object value) => Source.IndexOf(fieldName, value);
         public object GetKeyValueByDisplayText(string displayText) { int i = Source.IndexOf(DisplayField, displayText); return i < 0 ? null : KeyOf(i); }
-        public object GetKeyValueByDisplayValue(object displayValue) => GetKeyValueByDisplayText(displayValue?.ToString());
-        public object GetDisplayValueByKeyValue(object keyValue) { int i = IndexOfKey(keyValue); return i < 0 ? null : Source.GetValue(i, DisplayField); }
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
             if (editValue == null || editValue is DBNull) return RaiseCustomDisplayText(editValue, NullText ?? "");
@@ -326,9 +301,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowLines { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
         public bool UseDropDownRowsAsMaxCount { get; set; }
-        public int DropDownItemHeight { get; set; }
-        public int AutoSearchColumnIndex { get; set; }
-        public int SortColumnIndex { get; set; }
         public SearchMode SearchMode { get; set; } = SearchMode.AutoComplete;
         public HeaderClickMode HeaderClickMode { get; set; }
         public AppearanceObject AppearanceDropDownHeader { get; } = new AppearanceObject();
@@ -339,7 +311,6 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var f in Source.FieldNames()) Columns.Add(new LookUpColumnInfo(f, f));
         }
         public void PopulateColumns(object dataSource) { DataSource = dataSource; PopulateColumns(); }
-        protected override BaseEdit CreateEditorCore() => new LookUpEdit();
         internal void RaiseAutoSearch(object s, LookUpEditAutoSearchEventArgs e) => AutoSearch?.Invoke(s, e);
         public override void Assign(RepositoryItem item)
         {
@@ -354,8 +325,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
         public bool AcceptsTab { get; set; }
-        public int LinesCount { get; set; }
-        protected override BaseEdit CreateEditorCore() => new MemoEdit();
     }
 
     public class RepositoryItemMemoExEdit : RepositoryItemPopupBase
@@ -363,7 +332,6 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
         public bool ShowIcon { get; set; } = true;
-        protected override BaseEdit CreateEditorCore() => new MemoEdit();
     }
 
     public class CheckBoxOptions
@@ -383,14 +351,10 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
-        public CheckStyles CheckStyle { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
         public HorzAlignment GlyphAlignment { get; set; }
         public GlyphVerticalAlignment GlyphVerticalAlignment { get; set; }
-        public StyleIndeterminate NullStyle { get; set; }
-        public bool FullFocusRect { get; set; }
         internal void RaiseCheckedChanged(object s, EventArgs e) { CheckedChanged?.Invoke(s, e); CheckStateChanged?.Invoke(s, e); }
-        protected override BaseEdit CreateEditorCore() => new CheckEdit();
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);

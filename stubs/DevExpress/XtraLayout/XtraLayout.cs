@@ -49,12 +49,9 @@ namespace DevExpress.XtraLayout
         public TextAlignModeItem TextAlignMode { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Utils.Padding Padding { get; set; }
-        public Utils.Padding Spacing { get; set; }
         public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public bool AllowHotTrack { get; set; }
-        public bool AllowHtmlStringInCaption { get; set; }
-        public string CustomizationFormText { get; set; } = "";
         public object Tag { get; set; }
         public LayoutVisibility Visibility { get => visibility; set { visibility = value; Owner?.PerformLayout(); } }
         LayoutVisibility visibility;
@@ -77,7 +74,6 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem(LayoutControl layoutControl, Control control) { Control = control; layoutControl?.Root.Items.Add(this); }
         public Control Control { get => control; set { control = value; Owner?.PerformLayout(); } }
         public VertAlignment ContentVertAlignment { get; set; }
-        public HorzAlignment ContentHorzAlignment { get; set; }
         public bool Enabled { get => enabled; set { enabled = value; if (control != null) control.Enabled = value; } }
         public bool FillControlToClientArea { get; set; } = true;
         internal override void Place(LayoutControl owner, bool visible)
@@ -138,7 +134,6 @@ namespace DevExpress.XtraLayout
         readonly LayoutControlGroup owner;
         internal LayoutItemCollection(LayoutControlGroup owner) { this.owner = owner; }
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
-        public BaseLayoutItem FindByName(string name) => this.FirstOrDefault(i => i.Name == name);
         protected override void InsertItem(int index, BaseLayoutItem item) { base.InsertItem(index, item); item.ParentGroup = owner; owner.Owner?.PerformLayout(); }
         protected override void RemoveItem(int index) { this[index].ParentGroup = null; base.RemoveItem(index); owner.Owner?.PerformLayout(); }
     }
@@ -154,10 +149,8 @@ namespace DevExpress.XtraLayout
         public GroupStyle GroupStyle { get; set; }
         public ImageOptions CaptionImageOptions { get; } = new ImageOptions();
         public bool Expanded { get; set; } = true;
-        public bool ExpandButtonVisible { get; set; }
         public new LayoutControl Owner => RootOwner ?? ParentGroup?.Owner;
         public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
-        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
         internal override void Place(LayoutControl owner, bool visible)
         {
             foreach (var i in Items) i.Place(owner, visible && !IsHidden && Expanded);
@@ -167,13 +160,10 @@ namespace DevExpress.XtraLayout
     public class OptionsCustomizationForm
     {
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowLayoutTreeView { get; set; } = true;
     }
     public class LayoutOptionsView
     {
         public bool RightToLeftMirroringApplied { get; set; }
-        public bool UseDefaultDragAndDropRendering { get; set; }
-        public bool AlwaysScrollActiveControlIntoView { get; set; }
     }
 
     /// <summary>Shows the items of Root at their bounds (mirrored for right-to-left).</summary>
@@ -197,7 +187,6 @@ namespace DevExpress.XtraLayout
             if (g == null) yield break;
             foreach (var i in g.Items) { yield return i; if (i is LayoutControlGroup sub) foreach (var s in Flatten(sub)) yield return s; }
         }
-        public LayoutControlItem GetItemByControl(Control control) => Items.OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == control);
         /// <summary>Item bounds in this control's client area: mirrored across the root width for right-to-left.</summary>
         internal Rectangle ToClient(Rectangle r)
         {

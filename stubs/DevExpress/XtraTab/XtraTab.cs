@@ -18,9 +18,6 @@ namespace DevExpress.XtraTab
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
-        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     /// <summary>A page of an XtraTabControl; PageVisible hides its tab.</summary>
@@ -30,13 +27,11 @@ namespace DevExpress.XtraTab
         internal XtraTabControl Owner;
         public XtraTabPage() { UseVisualStyleBackColor = true; }
         public bool PageVisible { get => pageVisible; set { pageVisible = value; Owner?.SyncPages(); } }
-        public bool PageEnabled { get => Enabled; set => Enabled = value; }
         public PageAppearance Appearance { get; } = new PageAppearance();
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public string Tooltip { get => ToolTipText; set => ToolTipText = value; }
         public DefaultBoolean ShowCloseButton { get; set; }
-        public int TabPageWidth { get; set; }
         public XtraTabControl TabControl => Owner;
     }
 
@@ -97,7 +92,6 @@ namespace DevExpress.XtraTab
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event ViewInfo.CustomHeaderButtonEventHandler CustomHeaderButtonClick;
-        public event EventHandler CloseButtonClick;
         public new XtraTabPageCollection TabPages { get; }
         internal TabPageCollection TabPagesBase => base.TabPages;
         public Buttons.CustomHeaderButtonCollection CustomHeaderButtons { get; }
@@ -105,12 +99,8 @@ namespace DevExpress.XtraTab
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public TabHeaderLocation HeaderLocation { get => (TabHeaderLocation)(int)Alignment; set => Alignment = (TabAlignment)(int)value; }
-        public TabOrientation HeaderOrientation { get; set; }
-        public DefaultBoolean ShowTabHeader { get; set; }
         public DefaultBoolean MultiLine { get => Multiline ? DefaultBoolean.True : DefaultBoolean.Default; set => Multiline = value == DefaultBoolean.True; }
         public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public XtraEditors.Controls.BorderStyles BorderStylePage { get; set; }
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set { if (value != null && value.PageVisible) SelectedTab = value; } }
         public int SelectedTabPageIndex { get => SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
         public void BeginInit() { }
