@@ -55,16 +55,20 @@ namespace DevExpress.Utils
     public class AppearanceObject : ICloneable
     {
         Font font;
+        Color backColor, foreColor, borderColor;
+        Image image;
         public AppearanceObject() { }
         public AppearanceObject(AppearanceObject parent) { }
+        /// <summary>Raised when a colour, the font or the image is set; setting one also turns on its Use flag.</summary>
         public event EventHandler Changed;
-        public Color BackColor { get; set; }
+        void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+        public Color BackColor { get => backColor; set { backColor = value; Options.UseBackColor = true; OnChanged(); } }
         public Color BackColor2 { get; set; }
-        public Color ForeColor { get; set; }
-        public Color BorderColor { get; set; }
+        public Color ForeColor { get => foreColor; set { foreColor = value; Options.UseForeColor = true; OnChanged(); } }
+        public Color BorderColor { get => borderColor; set { borderColor = value; Options.UseBorderColor = true; OnChanged(); } }
         public LinearGradientMode GradientMode { get; set; }
-        public Image Image { get; set; }
-        public Font Font { get => font ?? Control.DefaultFont; set { font = value; Options.UseFont = value != null; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Image Image { get => image; set { image = value; Options.UseImage = value != null; OnChanged(); } }
+        public Font Font { get => font ?? Control.DefaultFont; set { font = value; Options.UseFont = value != null; OnChanged(); } }
         public float FontSizeDelta { get; set; }
         public FontStyle FontStyleDelta { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
@@ -73,9 +77,10 @@ namespace DevExpress.Utils
         public virtual void Assign(AppearanceObject o)
         {
             if (o == null) return;
-            BackColor = o.BackColor; BackColor2 = o.BackColor2; ForeColor = o.ForeColor; BorderColor = o.BorderColor;
-            GradientMode = o.GradientMode; Image = o.Image; font = o.font; FontSizeDelta = o.FontSizeDelta; FontStyleDelta = o.FontStyleDelta;
+            backColor = o.backColor; BackColor2 = o.BackColor2; foreColor = o.foreColor; borderColor = o.borderColor;
+            GradientMode = o.GradientMode; image = o.image; font = o.font; FontSizeDelta = o.FontSizeDelta; FontStyleDelta = o.FontStyleDelta;
             Options.Assign(o.Options); TextOptions.Assign(o.TextOptions);
+            OnChanged();
         }
         public virtual void Reset() => Assign(new AppearanceObject());
         public void BeginUpdate() { }
@@ -84,8 +89,20 @@ namespace DevExpress.Utils
         public Font GetFont() => Font;
         public Color GetBackColor() => BackColor;
         public Color GetForeColor() => ForeColor;
-        public void DrawString(object cache, string text, Rectangle bounds) { }
-        public void FillRectangle(object cache, Rectangle bounds) { }
+        /// <summary>Draws text in this appearance's font, colour and alignment.</summary>
+        public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle bounds)
+        {
+            if (cache?.Graphics == null) return;
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix | TextFormatFlags.EndEllipsis;
+            if (TextOptions.HAlignment == HorzAlignment.Center) flags |= TextFormatFlags.HorizontalCenter;
+            else if (TextOptions.HAlignment == HorzAlignment.Far) flags |= TextFormatFlags.Right;
+            TextRenderer.DrawText(cache.Graphics, text ?? "", Font, bounds, foreColor.IsEmpty ? SystemColors.ControlText : foreColor, flags);
+        }
+        public void FillRectangle(Drawing.GraphicsCache cache, Rectangle bounds)
+        {
+            if (cache?.Graphics == null || backColor.IsEmpty) return;
+            using (var b = new SolidBrush(backColor)) cache.Graphics.FillRectangle(b, bounds);
+        }
     }
 
     public class AppearanceObjectEx : AppearanceObject { }
@@ -141,7 +158,10 @@ namespace DevExpress.Utils
     /// <summary>Image options of a control or item: plain values.</summary>
     public class ImageOptions
     {
-        public Image Image { get; set; }
+        Image image;
+        /// <summary>Raised when Image is set.</summary>
+        internal event EventHandler Changed;
+        public Image Image { get => image; set { image = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public object Images { get; set; }
@@ -150,7 +170,7 @@ namespace DevExpress.Utils
         public int LargeImageIndex { get; set; } = -1;
         public object LargeImages { get; set; }
         public bool AllowGlyphSkinning { get; set; }
-        public void Assign(ImageOptions o) { if (o == null) return; Image = o.Image; SvgImage = o.SvgImage; ImageIndex = o.ImageIndex; Images = o.Images; }
+        public void Assign(ImageOptions o) { if (o == null) return; SvgImage = o.SvgImage; ImageIndex = o.ImageIndex; Images = o.Images; Image = o.Image; }
     }
 
     public class ImageCollectionStreamer

@@ -23,7 +23,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A Form with the members the code sets on DevExpress forms (styling only).</summary>
     public class XtraForm : Form, ISupportInitialize
     {
-        public XtraForm() { IconOptions = new FormIconOptions(this); }
+        public XtraForm() { IconOptions = new FormIconOptions(this); Appearance.Changed += (s, e) => { if (IsHandleCreated) ApplyAppearance(); }; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormIconOptions IconOptions { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -32,12 +32,12 @@ namespace DevExpress.XtraEditors
         public FormBorderEffect FormBorderEffect { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
-        protected override void OnLoad(EventArgs e)
+        protected override void OnLoad(EventArgs e) { ApplyAppearance(); base.OnLoad(e); }
+        void ApplyAppearance()
         {
             if (Appearance.Options.UseFont) Font = Appearance.Font;
             if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && Appearance.BackColor != Color.Transparent) BackColor = Appearance.BackColor;
             if (Appearance.Options.UseForeColor && !Appearance.ForeColor.IsEmpty) ForeColor = Appearance.ForeColor;
-            base.OnLoad(e);
         }
     }
     public enum FormBorderEffect { Default, None, Shadow, Glow }
