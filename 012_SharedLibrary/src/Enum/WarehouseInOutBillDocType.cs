@@ -1,11 +1,10 @@
 namespace SharedLibrary.Enum
 {
     /// <summary>
-    /// The document group of the warehouse bills a screen lists (DocGroup of DocType): permissions
-    /// are the serial goods documents (1).
+    /// Document group of the doc types (the DocGroup value sent with GetDocType).
     /// </summary>
-    public enum WarehouseInOutBillDocType
+    public enum WarehouseInOutBillDocType : byte
     {
-        Permission = 1,
+        Permission = 1
     }
 }
