@@ -205,7 +205,13 @@ namespace DevExpress.XtraEditors
         public SplitContainerControl()
         {
             Panel1 = new SplitGroupPanel(); Panel2 = new SplitGroupPanel();
-            splitter.SplitterMoved += (s, e) => { if (layingOut) return; position = Horizontal ? Panel1.Width : Panel1.Height; SplitterMoved?.Invoke(this, EventArgs.Empty); };
+            splitter.SplitterMoved += (s, e) =>
+            {
+                if (layingOut) return;
+                var p = FixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1;
+                position = Horizontal ? p.Width : p.Height;
+                SplitterMoved?.Invoke(this, EventArgs.Empty);
+            };
             splitter.DoubleClick += (s, e) => { if (collapsePanel != SplitCollapsePanel.None) Collapsed = !Collapsed; };
             Controls.Add(Panel2); Controls.Add(splitter); Controls.Add(Panel1);
             Size = new Size(200, 100);
@@ -219,7 +225,8 @@ namespace DevExpress.XtraEditors
         public SplitGroupPanel Panel2 { get; }
         public BorderStyles BorderStyle { get; set; }
         public bool Horizontal { get => horizontal; set { horizontal = value; Arrange(); } }
-        public SplitFixedPanel FixedPanel { get; set; } = SplitFixedPanel.Panel1;
+        SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
+        public SplitFixedPanel FixedPanel { get => fixedPanel; set { fixedPanel = value; Arrange(); } }
         public SplitCollapsePanel CollapsePanel { get => collapsePanel; set => collapsePanel = value; }
         public bool IsSplitterFixed { get => !splitter.Enabled; set => splitter.Enabled = !value; }
         public DefaultBoolean ShowSplitGlyph { get; set; }
@@ -245,19 +252,28 @@ namespace DevExpress.XtraEditors
             if (Panel1 == null || Panel2 == null) return;
             layingOut = true;
             SuspendLayout();
-            Panel1.Dock = horizontal ? DockStyle.Left : DockStyle.Top;
-            splitter.Dock = Panel1.Dock;
-            if (horizontal) Panel1.Width = Math.Max(0, position); else Panel1.Height = Math.Max(0, position);
-            Panel2.Dock = DockStyle.Fill;
+            // The fixed panel is docked at its side with SplitterPosition as its size; the other fills the rest.
+            bool rtl = RightToLeft == RightToLeft.Yes, fixed2 = FixedPanel == SplitFixedPanel.Panel2;
+            var first = horizontal ? (rtl ? DockStyle.Right : DockStyle.Left) : DockStyle.Top;
+            var last = horizontal ? (rtl ? DockStyle.Left : DockStyle.Right) : DockStyle.Bottom;
+            var fixedPanel = fixed2 ? Panel2 : Panel1;
+            var freePanel = fixed2 ? Panel1 : Panel2;
+            fixedPanel.Dock = fixed2 ? last : first;
+            splitter.Dock = fixedPanel.Dock;
+            if (horizontal) fixedPanel.Width = Math.Max(0, position); else fixedPanel.Height = Math.Max(0, position);
+            freePanel.Dock = DockStyle.Fill;
+            Controls.SetChildIndex(freePanel, 0); Controls.SetChildIndex(splitter, 1); Controls.SetChildIndex(fixedPanel, 2);
             bool hide1 = collapsed && collapsePanel == SplitCollapsePanel.Panel1, hide2 = collapsed && collapsePanel == SplitCollapsePanel.Panel2;
-            Panel1.Visible = !hide1 && PanelVisibility != SplitPanelVisibility.Panel2;
-            Panel2.Visible = !hide2 && PanelVisibility != SplitPanelVisibility.Panel1;
-            if (hide2) Panel1.Dock = DockStyle.Fill;
-            splitter.Visible = Panel1.Visible && Panel2.Visible;
+            bool show1 = !hide1 && PanelVisibility != SplitPanelVisibility.Panel2, show2 = !hide2 && PanelVisibility != SplitPanelVisibility.Panel1;
+            Panel1.Visible = show1;
+            Panel2.Visible = show2;
+            if (!(fixed2 ? show1 : show2)) fixedPanel.Dock = DockStyle.Fill;
+            splitter.Visible = show1 && show2;
             ResumeLayout(true);
             layingOut = false;
         }
         public override void EndInit() { base.EndInit(); Arrange(); }
+        protected override void OnRightToLeftChanged(EventArgs e) { base.OnRightToLeftChanged(e); Arrange(); }
     }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 

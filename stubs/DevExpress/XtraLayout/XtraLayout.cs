@@ -187,16 +187,19 @@ namespace DevExpress.XtraLayout
             if (g == null) yield break;
             foreach (var i in g.Items) { yield return i; if (i is LayoutControlGroup sub) foreach (var s in Flatten(sub)) yield return s; }
         }
-        /// <summary>Item bounds in this control's client area: mirrored across the root width for right-to-left.</summary>
+        /// <summary>Item bounds in this control's client area: the root's width is stretched to the client
+        /// width (as the root group fills the control) and mirrored for right-to-left.</summary>
         internal Rectangle ToClient(Rectangle r)
         {
             var origin = root?.Location ?? Point.Empty;
             r.Offset(-origin.X, -origin.Y);
-            if (RightToLeft == RightToLeft.Yes)
+            int rootWidth = root?.Size.Width ?? 0, width = ClientSize.Width;
+            if (rootWidth > 0 && width > 0 && width != rootWidth)
             {
-                int width = Math.Max(root?.Size.Width ?? 0, ClientSize.Width);
-                r.X = width - r.Right;
+                int left = r.Left * width / rootWidth, right = r.Right * width / rootWidth;
+                r = new Rectangle(left, r.Y, right - left, r.Height);
             }
+            if (RightToLeft == RightToLeft.Yes) r.X = Math.Max(width, rootWidth) - r.Right;
             return r;
         }
         protected override void OnLayout(LayoutEventArgs e)
@@ -205,6 +208,7 @@ namespace DevExpress.XtraLayout
             if (initCount > 0 || root == null) return;
             root.Place(this, true);
         }
+        protected override void OnResize(EventArgs e) { base.OnResize(e); PerformLayout(); }
     }
 }
 
