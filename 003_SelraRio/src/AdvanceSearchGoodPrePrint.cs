@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
 using SelraRio.Properties;
+using Utility;
 
 namespace SelraRio
 {

@@ -1,10 +1,6 @@
 using SelraRio.BusinessLogic;
 using SelraRio.Classes;
 using Model.Table;
-using Model.View_Model;
-using rds;
-using rds.Helpers;
-using SharedLibrary.SDK;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -8,6 +8,7 @@ using SelraRio.BusinessLogic;
 using SharedLibrary;
 using SharedLibrary.Product;
 using SharedLibrary.Prop;
+using Utility;
 
 namespace SelraRio
 {

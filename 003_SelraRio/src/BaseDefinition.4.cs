@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using SharedLibrary.Prop;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio
 {

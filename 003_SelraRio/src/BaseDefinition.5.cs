@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using DevExpress.XtraGrid.Columns;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -17,8 +16,7 @@ using System.Collections.Generic;
 using TextBox = System.Windows.Forms.TextBox;
 using SelraRio.BusinessLogic;
 using SharedLibrary.Prop;
-using SharedLibrary.IR;
-using SelraRio.DAL;
+using Utility;
 
 namespace SelraRio
 {

@@ -1,14 +1,8 @@
 using Advantech.Adam;
 using CWinCEFarsi;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
-using SelraRio.BusinessLogic.Classes;
-using SelraRio.DataAccess.Code;
-using SelraRio.DataAccess.Permission;
-using SelraRio.DataAccess.Service;
 using SharedLibrary;
-using SharedLibrary.Model;
 using SharedLibrary.Prop;
 using SharedLibrary.Service;
 using System;
@@ -16,11 +10,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
-using Utility.Classes.Logging;
-using Utility.Models;
 using static SelraRio.BusinessLogic.ReportManager;
 using static SelraRio.BusinessLogic.Classes.Collections;
 using static SharedLibrary.Infrastructure.Constants;
+using Utility;
 
 namespace SelraRio
 {

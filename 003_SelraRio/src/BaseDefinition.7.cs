@@ -1,4 +1,3 @@
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Logic.BusinessLogic;
 using Model;
@@ -16,7 +15,7 @@ using DevExpress.XtraTab;
 using System.Text;
 using System.Windows;
 using System.Security.Cryptography.X509Certificates;
-using SharedLibrary.Models;
+using Utility;
 
 namespace SelraRio
 {

@@ -13,22 +13,14 @@ using Utility;
 using SelraRio;
 using SharedLibrary.Prop;
 using Model;
-using Model.BaseInfo;
 using System.Data.SqlClient;
 using SelraRio.Properties;
-using SelraRio.UDP;
-using SharedLibrary.Prop_Value;
 using SharedLibrary.Product;
 using DevExpress.XtraLayout.Utils;
-using SharedLibrary.Model;
-using SharedLibrary.Model.Settings.Otherb;
-using SharedLibrary.PropValueVersion2;
 using System.Net.Sockets;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraBars;
 using System.Drawing.Printing;
-using DevExpress.XtraGrid.Views.Layout;
 
 
 namespace SelraRio

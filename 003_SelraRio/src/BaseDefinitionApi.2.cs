@@ -7,6 +7,7 @@ using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
 using Model.Table;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio
 {

@@ -2505,6 +2505,7 @@ namespace SelraRio
 
         #endregion
 
+#if BaseDefinitionApi_DesignerFieldBlock // a repeat of the field block in BaseDefinitionApi.cs, built there
         private DevExpress.XtraTab.XtraTabControl tabControlApiConfugs;
         private DevExpress.XtraTab.XtraTabPage tabPageUser;
         private System.Windows.Forms.DataGridView dgvUsers;
@@ -2765,5 +2766,6 @@ namespace SelraRio
         private System.Windows.Forms.DataGridViewTextBoxColumn DocGroupAndName_SevenProCol;
         private System.Windows.Forms.DataGridViewTextBoxColumn DocGroup_SevenProCol;
         private System.Windows.Forms.Label label68;
+#endif
     }
 }

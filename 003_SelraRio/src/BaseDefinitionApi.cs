@@ -1,4 +1,3 @@
-using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
 using Janus.Windows.Common.Layouts;
 using Model.Table.Root;

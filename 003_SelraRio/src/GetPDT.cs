@@ -6,16 +6,14 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
-using SelraRio.BusinessLogic.PublicClasses;
 using SelraRio.GeneralClass;
 using SelraRio.Properties;
 using Model;
 using Model.View;
 using OpenNETCF.Desktop.Communication;
 using Utility.Classes;
-using Utility.Classes.Extensions;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars.Ribbon;
+using Utility;
 
 
 namespace SelraRio

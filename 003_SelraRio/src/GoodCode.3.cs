@@ -1,7 +1,4 @@
-using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid;
 using Model.Table.GoodCode;
 using SharedLibrary;
 using System;

@@ -1,10 +1,6 @@
-using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using SelraRio.BusinessLogic;
@@ -15,7 +11,6 @@ using SharedLibrary;
 using SharedLibrary.Enum;
 using SharedLibrary.GoodCode;
 using SharedLibrary.GoodCodeXQty;
-using SharedLibrary.Interface;
 using SharedLibrary.OrderPointGoodCodeXStore;
 using SharedLibrary.Prop;
 using System;

@@ -1,5 +1,3 @@
-using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraTreeList.Nodes;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,11 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars;
 using Model.Table.LabelCustomization;
 using SelraRio.Properties;
 using SharedLibrary;
-using DevExpress.XtraTreeList;
+using Utility;
 
 namespace SelraRio
 {

@@ -1,10 +1,5 @@
-using Logic.Class;
-using Logic.StimulsoftUtil;
-using Model.DB;
-using Model.Print;
 using Model.View;
 using SharedLibrary;
-using SharedLibrary.Model.ExceptionHandlers;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dictionary;
 using System.Collections.Generic;

@@ -2,15 +2,12 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Logic;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 using System.Data;
 using DevExpress.XtraEditors.Controls;
 using SelraRio.BusinessLogic;
 using SharedLibrary.Prop;
 using DevExpress.XtraEditors;
 using SharedLibrary.Product;
-using SelraRio.BusinessLogic.SerialEmulatorManager;
 using SelraRio.BusinessLogic.TypesHaveNotFeatureManager;
 using SharedLibrary;
 

@@ -1,13 +1,10 @@
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using SelraRio.PackingUI;
 using SharedLibrary;
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Utility.Localization;
-using Utility.LogManagement.DataControlLogger;
+using Utility;
 
 namespace SelraRio
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using DevExpress.XtraBars;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
@@ -10,9 +9,6 @@ using System.Threading;
 using Janus.Windows.GridEX;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraBars.Ribbon;
 namespace SelraRio
 {
     public partial class Packing : RibbonForm

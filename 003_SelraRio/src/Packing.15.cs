@@ -2,7 +2,6 @@ using CWinCEFarsi;
 using CWinCEFarsi.Unices;
 using Logic;
 using SharedLibrary;
-using SharedLibrary.Const;
 using SharedLibrary.Prop;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -9,6 +9,7 @@ using SelraRio.BusinessLogic;
 using SharedLibrary;
 using SharedLibrary.Prop;
 using SharedLibrary.GoodPrePrint;
+using Utility;
 
 namespace SelraRio
 {

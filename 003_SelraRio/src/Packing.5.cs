@@ -4,33 +4,25 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
 using SelraRio.PackingUI;
 using SelraRio.WarehouseUI;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
-using Model.WarehouseModels;
 using Rds.UI;
 using SharedLibrary;
 using SharedLibrary.Enum;
-using SharedLibrary.Facade;
 using SharedLibrary.Good;
-using SharedLibrary.Good.Facade;
-using SharedLibrary.Global;
 using SharedLibrary.Permission;
 using SharedLibrary.Prop;
-using SharedLibrary.Stuff.Facade;
-using SharedLibrary.v1;
 using static SelraRio.BusinessLogic.TransactionManager;
+using Utility;
 
 namespace SelraRio
 {
     public partial class Packing : RibbonForm
     {
-        private bool TypesHaveNotPermissionOrNotActive;
 
 
         #region Method

@@ -9,15 +9,14 @@
     using System.Runtime.Remoting.Contexts;
     using Stimulsoft.Report;
     using SharedLibrary;
-    using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraEditors;
     using DevExpress.Export;
     using SelraRio;
     using Janus.Windows.GridEX.Export;
     using Janus.Windows.GridEX;
     using System.Runtime.InteropServices;
-    using RAPI;
     using System.Runtime.Remoting;
+using Utility;
 
     namespace SelraRio
     {

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
 using SharedLibrary.GoodPrePrint;
@@ -11,6 +10,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 
 namespace SelraRio

@@ -1,5 +1,3 @@
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
@@ -14,6 +12,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio
 {

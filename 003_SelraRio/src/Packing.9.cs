@@ -4,19 +4,14 @@ using System.Linq;
 using Rds.PersianDate;
 using SelraRio.BusinessLogic;
 using System.Data;
-using SelraRio.Forms.GoodsForm;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
 using System.Windows.Forms;
-using SelraRio.Reports;
-using SelraRio.Forms.GoodsForm.GroupPrint;
 using SharedLibrary;
 using Logic;
 using Model.View;
 using Reports;
-using Logic.Packing;
 using Object4Print = Printing.Object4Print;
+using Utility;
 
 namespace SelraRio
 {

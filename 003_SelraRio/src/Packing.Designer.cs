@@ -1,3 +1,4 @@
+using Utility;
 namespace SelraRio
 {
     using System;

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SharedLibrary;
 using SelraRio.BusinessLogic;
+using Utility;
 
 
 namespace SelraRio
@@ -319,7 +320,7 @@ namespace SelraRio
                 SharedLibrary.Prop.GoodPropertyModel dr = GoodPropertyManager.GetParentProp(Convert.ToInt32(PropertyID.ToString()));
                 if (dr != null)
                     this.ParentID = dr.ID.ToString();
-                lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(global::General.CurrentUserID, global::General.ProductID, this.Name);
+                lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(global::Utility.General.CurrentUserID, global::Utility.General.ProductID, this.Name);
                 // Preselects the type passed to the constructor, when one was given and the grid
                 // has rows.
                 if (TypesID != null && GridProp.RowCount > 0)
@@ -367,7 +368,7 @@ namespace SelraRio
                 GridProp.Columns["NameEng"].HeaderText = "نام انگليسي ويژگی";
                 // The NameEng header is relabelled only for one customer setting, and only when
                 // the form name is "TrackingCode".
-                if (global::General.CompanyName == "Selvoro" && this.Name == "TrackingCode")
+                if (global::Utility.General.CompanyName == "Selvoro" && this.Name == "TrackingCode")
                 {
                     GridProp.Columns["NameEng"].HeaderText = "نام رنگ";
                 }
@@ -499,7 +500,7 @@ namespace SelraRio
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            global::General.ShowHelp(this);
+            global::Utility.General.ShowHelp(this);
         }
 
         private void btnDelete_Click(object sender, EventArgs e)

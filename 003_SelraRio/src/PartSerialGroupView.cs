@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
 using SelraRio.Classes;

@@ -8,6 +8,7 @@ using SelraRio.BusinessLogic;
 using SharedLibrary;
 using System.Data;
 using DevExpress.XtraEditors;
+using Utility;
 
 namespace SelraRio
 {

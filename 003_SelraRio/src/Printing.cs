@@ -22,6 +22,7 @@ using System.Text;
 using System.Windows.Forms;
 using Utility.Classes;
 using Label = System.Windows.Forms.Label;
+using Utility;
 
 public class Printing : IDisposable
 {

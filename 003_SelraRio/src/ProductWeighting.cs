@@ -10,12 +10,12 @@ using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 
 using SelraRio.BusinessLogic;
-using SelraRio.DataAccessLayer;
 using SelraRio.GeneralClass;
 using SharedLibrary;
 using SharedLibrary.Prop;
 
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio
 {	

@@ -3,16 +3,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
-using Utility.ClsFarsiLibrary.Text;
 using System.Drawing.Text;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
-using Utility.ClsFarsiLibrary.Date;
 using SharedLibrary.Prop;
 using Control = System.Windows.Forms.Control;
 using Label = System.Windows.Forms.Label;
-using Reports.SaleReports.Invoice;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio
 {

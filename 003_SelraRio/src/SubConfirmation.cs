@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
-using Utility.ClsFarsiLibrary.Text;
 using Utility.Classes;
 using SelraRio.BusinessLogic;
 using Stimulsoft.Report;
-using Reports.AdminReports.ConfigurationSetting.Confirmation;
-using Utility.ClsFarsiLibrary.Date;
-using SharedLibrary.Inventory;
-using IAEntity;
 
 namespace SelraRio
 {

@@ -5,16 +5,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
 using SelraRio.BusinessLogic;
-using SelraRio.DataAccess;
 using SelraRio.StuffUI;
 using Model.Table.Types;
 using Janus.Windows.GridEX;
 using SharedLibrary;
-using SharedLibrary.DataAccess;
 
 namespace SelraRio
 {

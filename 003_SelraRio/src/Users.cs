@@ -1,13 +1,7 @@
 using DevExpress.Utils.Internal;
 using DevExpress.Utils.VisualEffects;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid.Handler;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SelraRio.BusinessLogic;
-using SelraRio.ColorSys;
 using SelraRio.Efficiency;
 using SelraRio.PackingUI;
 using SelraRio.PerformanceOfOperatorDevices;
@@ -26,6 +20,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Net.Mail;
 using System.Windows.Forms;
+using Utility;
 
 namespace SelraRio
 {

@@ -29,11 +29,11 @@ namespace SelraRio.Classes
                 DataTable dtPropName = new DataTable();
                 if (IsBoth && IsTracking.HasValue)
                 {
-                    dtPropName = objProperty.GetBothPropByProductID(global::General.ProductID, IsTracking.Value, mustShowMultiValue);
+                    dtPropName = objProperty.GetBothPropByProductID(global::Utility.General.ProductID, IsTracking.Value, mustShowMultiValue);
                 }
                 else
                 {
-                    dtPropName = objProperty.GetPropByProductID(global::General.ProductID, IsTracking, mustShowMultiValue);
+                    dtPropName = objProperty.GetPropByProductID(global::Utility.General.ProductID, IsTracking, mustShowMultiValue);
                 }
 
                 // Loops backwards so deleting rows does not shift the indexes still to be visited.

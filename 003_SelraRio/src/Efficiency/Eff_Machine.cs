@@ -2,12 +2,9 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Janus.Windows.GridEX;
 using System.Data;
-using Model.Class;
-using Model.Classes;
 using Microsoft.Reporting.WinForms;
 using SelraRio.BusinessLogic;
 using Model.View;
-using Model.Model;
 using System;
 using rdsControls;
 

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Model;
-using Model.Entity;
 using Model.View;
+using Utility;
 
 namespace SelraRio.Efficiency
 {

@@ -1,6 +1,4 @@
-using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
-using SelraRio.ControlController;
 using Logic.BusinessLogic;
 using Microsoft.Reporting.WinForms;
 using OpenNETCF.Desktop.Communication;
@@ -11,6 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Model.View;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio.PerformanceOfOperatorDevices
 {

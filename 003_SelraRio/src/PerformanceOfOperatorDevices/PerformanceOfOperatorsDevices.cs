@@ -1,6 +1,5 @@
 using SelraRio.BusinessLogic;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Layout;
 using Logic.BusinessLogic;
 using Model;
 using Model.View;
@@ -13,6 +12,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
+using Utility;
 
 namespace SelraRio.PerformanceOfOperatorDevices
 {

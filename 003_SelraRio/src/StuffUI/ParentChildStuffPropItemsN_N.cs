@@ -12,6 +12,7 @@ using Model.Table.StuffAndStuffBatch;
 using SelraRio.Properties;
 using DevExpress.XtraLayout.Converter;
 using DevExpress.XtraEditors;
+using Utility;
 
 namespace SelraRio.StuffUI
 {
