@@ -41,7 +41,7 @@ namespace SelraRio
                     #region Pallet Nav
                     pnlTop_PalletNav.Visible = btnRecoveryPalet_nav.Visible = (drProduct.PropID4PalettingDuringPro ?? 0) != -2;//حساسیت ست نشده
                     btnClearPalletList.Visible = btnRefreshPalletTree.Visible = (drProduct.PropID4PalettingDuringPro ?? 0) == -2;//حساسیت ست نشده
-                    splitContainerControlPallet.Enabled = PackingInterfaceMode == PackingFormInterfaceMode.Pack;
+                    splitContainerControlPallet.Enabled = PackingInterfaceMode == PackingFormInterfaceMode.Normal;
                     IsActiveManualSavePrint = ProductManager.Product.PropID4PalettingDuringPro.IsNullOrDBNullOrEmpty();
                     if (IsActiveManualSavePrint) 
                     { 
@@ -114,7 +114,7 @@ namespace SelraRio
                     }
                     ActivePalettingDuringPro = RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_PaletDuringPro_Packing_OnOff_PalletNav").ToBooleanNull() ?? true;
                     btnOnOff_PalletNav.EditValue = ActivePalettingDuringPro;
-                    if ((drProduct.ActivePalettingDuringPro && !ActivePalettingDuringPro) || Utility.RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_PaletDuringPro_PinForm").ToBooleanNull() == true)
+                    if ((drProduct.ActivePalettingDuringPro && !ActivePalettingDuringPro) || Utility.Classes.RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_PaletDuringPro_PinForm").ToBooleanNull() == true)
                     {
                         navigationPanel.State = NavigationPaneState.Default;
                     }

@@ -147,7 +147,7 @@ namespace SelraRio
                 FormName = "Packing";
                 FormName = oldFormName;
                 // Pre-printing mode skips pallet navigation setup.
-                if (PackingInterfaceMode != PackingFormInterfaceMode.pre_printing)
+                if (PackingInterfaceMode != PackingFormInterfaceMode.PrePrint)
                     ConfigPalletingNav();
                 // Remembered choices are keyed by client IP and user. A property whose combo box
                 // is not on the form is skipped.
@@ -244,7 +244,7 @@ namespace SelraRio
                 cPacking.IsRefreshCombo = true;
                 ISLoad = true;
 
-                if (PackingInterfaceMode == PackingFormInterfaceMode.normal)
+                if (PackingInterfaceMode == PackingFormInterfaceMode.Normal)
                 {
                     var redsButtons = new ObjectUserManager().IsExistsInObjects(General.ProductID, this.Name);
 
@@ -509,7 +509,7 @@ namespace SelraRio
             {
                 // Outside pre-printing, products with their own label rows or a label property
                 // hide the label list, so the file-based list below is never filled.
-                if (PackingInterfaceMode != PackingFormInterfaceMode.pre_printing && (dtProductLabel.Rows.Count != 0 || drProduct.PropIDForLabel != null))
+                if (PackingInterfaceMode != PackingFormInterfaceMode.PrePrint && (dtProductLabel.Rows.Count != 0 || drProduct.PropIDForLabel != null))
                 {
                     cmbLabels.Visible = false;
                     return;
@@ -517,9 +517,9 @@ namespace SelraRio
 
                 // Pre-printing reads labels from LabelPathGoodPrePrint. Other modes read from
                 // .\Labels\<CompanyName>\Packing relative to the working directory.
-                var defaultPath = PackingInterfaceMode == PackingFormInterfaceMode.pre_printing ? LabelPathGoodPrePrint : @".\Labels\" + General.CompanyName + "\\Packing";
+                var defaultPath = PackingInterfaceMode == PackingFormInterfaceMode.PrePrint ? LabelPathGoodPrePrint : @".\Labels\" + General.CompanyName + "\\Packing";
 
-                if (PackingInterfaceMode == PackingFormInterfaceMode.pre_printing || AppConfiguration.PrinterName.Length == 0)
+                if (PackingInterfaceMode == PackingFormInterfaceMode.PrePrint || AppConfiguration.PrinterName.Length == 0)
                 {
                     cmbPrinterName.Visible = true;
                     cmbPrinterName.Items.Clear();
@@ -575,7 +575,7 @@ namespace SelraRio
                 // Otherwise it sits 5 pixels from the left.
                 btnColVisible.Left = General.LanguageIsRtl ? GridGoods.Left + GridGoods.Width - btnColVisible.Width : 5;
 
-                if (PackingInterfaceMode == PackingFormInterfaceMode.pre_printing)
+                if (PackingInterfaceMode == PackingFormInterfaceMode.PrePrint)
                 {
                     grdViewGoodPrePrint_Layout(grdViewGoodPrePrint, new EventArgs());
                 }

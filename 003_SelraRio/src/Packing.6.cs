@@ -32,10 +32,10 @@ using Utility;
 
                     int? PropIDForLabel = drProduct.PropIDForLabel;
 
-                    if (PackingInterfaceMode == PackingFormInterfaceMode.GoodPrePrint || (dtProductLabel.Rows.Count == 0 && !PropIDForLabel.HasValue))
+                    if (PackingInterfaceMode == PackingFormInterfaceMode.PrePrint || (dtProductLabel.Rows.Count == 0 && !PropIDForLabel.HasValue))
                     {
                         if (String.IsNullOrEmpty(cmbLabelsText))
-                            throw new Exception("فایل لیبل محصول مشخص نشده است\n" + (PackingInterfaceMode == PackingFormInterfaceMode.GoodPrePrint ? LabelPathGoodPrePrint : ""));
+                            throw new Exception("فایل لیبل محصول مشخص نشده است\n" + (PackingInterfaceMode == PackingFormInterfaceMode.PrePrint ? LabelPathGoodPrePrint : ""));
 
                         string strPrinterName = (this.cmbPrinterName.Visible || this.cmbPrinterName.SelectedItem != null) ? cmbPrinterName.Text : AppConfiguration.PrinterName;
                         if (strPrinterName.IsNullOrEmpty())
@@ -47,7 +47,7 @@ using Utility;
                         dtLabelPath.Columns.Add(dcLabelPath);
                         dtLabelPath.Columns.Add(dcPrinterName);
 
-                        dtLabelPath.Rows.Add(@".\Labels\" + General.CompanyName + @"\Packing\" + (PackingInterfaceMode == PackingFormInterfaceMode.GoodPrePrint ? @"GoodPrePrint\" : "") + cmbLabelsText + ".mrt", strPrinterName);
+                        dtLabelPath.Rows.Add(@".\Labels\" + General.CompanyName + @"\Packing\" + (PackingInterfaceMode == PackingFormInterfaceMode.PrePrint ? @"GoodPrePrint\" : "") + cmbLabelsText + ".mrt", strPrinterName);
                     }
                     else if (dtProductLabel.Rows.Count == 0 && PropIDForLabel.HasValue)
                     {
@@ -116,7 +116,7 @@ using Utility;
                             SubProductFilter += "And " + this.SubProductPropNameEng + "ID IN(" + strIn + ")";
                     }
 
-                    if (PackingInterfaceMode != PackingFormInterfaceMode.GoodPrePrint)
+                    if (PackingInterfaceMode != PackingFormInterfaceMode.PrePrint)
                     {
 
                         if ((txtSearchFrom.Text != "") || (txtSearchTo.Text != ""))

@@ -475,7 +475,7 @@ namespace SelraRio
 
                 // The weight-sum label stays visible only for the two named companies, and even
                 // then it is hidden in plain Packing mode.
-                if ((CompanyName != "Selvoro" && CompanyName != "Jalrevio") || this.PackingInterfaceMode == PackingFormInterfaceMode.Packing)
+                if ((CompanyName != "Selvoro" && CompanyName != "Jalrevio") || this.PackingInterfaceMode == PackingFormInterfaceMode.Normal)
                 {
                     tsSumWeight.Visible = false;
                 }
@@ -497,7 +497,7 @@ namespace SelraRio
                 // Every mode except PrintGood shows the item grid and loads valid weights and
                 // shift start times. In PrintGood mode those lists stay unloaded, with
                 // lstStartShiftTime left null.
-                if (PackingInterfaceMode != PackingFormInterfaceMode.PrintGood)
+                if (PackingInterfaceMode != PackingFormInterfaceMode.PrePrint)
                 {
                     this.GridGoods.Visible = true;
                     this.grdGoodPrePrint.Visible = false;
@@ -528,7 +528,7 @@ namespace SelraRio
                 System.Threading.Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator = ".";
                 // The caption is prefixed for PrintGood mode and gets the sub-product name
                 // appended when it is active, for example "<product> - <sub-product>".
-                this.DefFormText = ((this.PackingInterfaceMode == PackingFormInterfaceMode.PrintGood) ? "چاپ " : "") + this.drProduct.Name + ((SubProductData.IsActive) ? " - " + SubProductData.Data.Name : "");
+                this.DefFormText = ((this.PackingInterfaceMode == PackingFormInterfaceMode.PrePrint) ? "چاپ " : "") + this.drProduct.Name + ((SubProductData.IsActive) ? " - " + SubProductData.Data.Name : "");
                 this.Text = this.DefFormText;
 
                 #region AdvanceSearch

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using SelraRio.BusinessLogic;
-using SelraRio.ListSerialObject4Print;
-using SelraRio.ReportViewer;
+using static SelraRio.ListSerialObject4Print;
 using Reports;
 using SharedLibrary;
 using SharedLibrary.Enum;
@@ -259,7 +258,7 @@ public class Printing : IDisposable
             List<IDsPrinted> lstIDsPrinted = new List<IDsPrinted>();
             GoodManager objGoodManager = new GoodManager();
 
-            LogLevel LogLevel = TypeOfPrint == 0 && General.ActivePrintLogFromPacking ? LogLevel.Standard : LogLevel.NoLog;
+            LogLevel LogLevel = TypeOfPrint == 0 && General.ActivePrintLogFromPacking ? LogLevel.INFO : LogLevel.None;
             if (TypeOfPrint != 8 && TypeOfPrint != 9)
             {
                 #region MyCommnet older workerPrint
@@ -484,7 +483,7 @@ public class Printing : IDisposable
                     rdsMessageBox.Show(objLbl.Error?.Values?.FirstOrDefault() ?? null, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
             }
-            if (LogLevel != LogLevel.NoLog)
+            if (LogLevel != LogLevel.None)
             {
                 RdsLogger.Instance.Log(LogLevel, "Printed: " + String.Join("|", lstIDsPrinted.Where(w => w.printed).Select(s => s.IDs)), "", SubfolderPrintLogFromPacking);
                 RdsLogger.Instance.Log(LogLevel, "NotPrinted: " + String.Join("|", lstIDsPrinted.Where(w => !w.printed).Select(s => s.IDs)), "", SubfolderPrintLogFromPacking);

@@ -58,29 +58,29 @@ namespace SelraRio
                 // Restoring the saved property fires SelectedIndexChanged, and that loads the
                 // image straight away. A stored value that is not in the list leaves the current
                 // selection as it is.
-                if (!string.IsNullOrEmpty(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_Peroprtiesvalue_ShowPackingImage")))
-                    cmbProperties.SelectedValue = Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_Peroprtiesvalue_ShowPackingImage").ToString();
+                if (!string.IsNullOrEmpty(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_Peroprtiesvalue_ShowPackingImage")))
+                    cmbProperties.SelectedValue = Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_Peroprtiesvalue_ShowPackingImage").ToString();
 
 
 
-                if (!string.IsNullOrEmpty(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_OpacityForm_ShowPackingImage")))
+                if (!string.IsNullOrEmpty(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_OpacityForm_ShowPackingImage")))
                 {
                     // The stored value is the track bar value in percent, so "60" gives 0.6. A
                     // value outside 5..100 makes the Value assignment below throw, and the catch
                     // then skips the position and size restore that follow.
-                    Opacity = Convert.ToDouble(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_OpacityForm_ShowPackingImage")) / 100f;
-                    trOpacityForm.Value = Convert.ToInt16(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_OpacityForm_ShowPackingImage"));
+                    Opacity = Convert.ToDouble(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_OpacityForm_ShowPackingImage")) / 100f;
+                    trOpacityForm.Value = Convert.ToInt16(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_OpacityForm_ShowPackingImage"));
                 }
 
                 // Position is restored only when both X and Y are stored. Convert.ToInt16 throws
                 // on anything outside -32768..32767.
-                if (!string.IsNullOrEmpty(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_xForm_ShowPackingImage")) && !string.IsNullOrEmpty(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_yForm_ShowPackingImage")))
-                    Location = new Point(Convert.ToInt16(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_xForm_ShowPackingImage")), Convert.ToInt16(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_yForm_ShowPackingImage")));
+                if (!string.IsNullOrEmpty(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_xForm_ShowPackingImage")) && !string.IsNullOrEmpty(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_yForm_ShowPackingImage")))
+                    Location = new Point(Convert.ToInt16(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_xForm_ShowPackingImage")), Convert.ToInt16(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_yForm_ShowPackingImage")));
 
                 // Size is restored only when both width and height are stored. It is applied after
                 // Location, and any failure before this point skips it.
-                if (!string.IsNullOrEmpty(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_HeightForm_ShowPackingImage")) && !string.IsNullOrEmpty(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_WidthForm_ShowPackingImage")))
-                    Size = new Size(Convert.ToInt16(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_WidthForm_ShowPackingImage")), Convert.ToInt16(Utility.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_HeightForm_ShowPackingImage")));
+                if (!string.IsNullOrEmpty(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_HeightForm_ShowPackingImage")) && !string.IsNullOrEmpty(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_WidthForm_ShowPackingImage")))
+                    Size = new Size(Convert.ToInt16(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_WidthForm_ShowPackingImage")), Convert.ToInt16(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_HeightForm_ShowPackingImage")));
             }
             catch (Exception ex)
             {

@@ -760,7 +760,7 @@ namespace SelraRio
 
                             // A blank SubProductData is passed because only the button list is
                             // needed.
-                            kls.FindButtonInForm(new Packing(ProductID, new SubProductData(), Pre ? PackingFormInterfaceMode.InPrePrint : PackingFormInterfaceMode.Normal));
+                            kls.FindButtonInForm(new Packing(ProductID, new SubProductData(), Pre ? PackingFormInterfaceMode.PrePrint : PackingFormInterfaceMode.Normal));
                             if (!Pre)
                             {
                                 #region فرم مونتاژ آی تم پک

@@ -21,6 +21,8 @@ namespace Model.Table
         Soha_s4010,
         CalcMeters,
         AandD_EF1000,
-        AandD_EK
+        AandD_EK,
+        // The scales that BalanceInitialize (003) drives; None is NoName under its other name.
+        None = NoName, Pand6400 = 14, Pand15000, Pand6400S, Afzoodar, Faran, Faran2, Faran3, Pioneer, Parspoyandeh, Core, Smd5Cel, Mettler, Telmarco
     }
 }
