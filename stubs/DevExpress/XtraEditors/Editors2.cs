@@ -31,7 +31,6 @@ namespace DevExpress.XtraEditors.Repository
             if (MaxValue > MinValue || (MinValue != 0 && MaxValue == MinValue)) v = Math.Max(MinValue, Math.Min(MaxValue, v));
             return v;
         }
-        protected override BaseEdit CreateEditorCore() => new SpinEdit();
     }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
@@ -39,11 +38,8 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
         public CalendarView CalendarView { get; set; }
+        public DefaultBoolean VistaDisplayMode { get; set; }
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public DefaultBoolean CalendarTimeEditing { get; set; }
-        public bool ShowClear { get; set; } = true;
-        public bool ShowToday { get; set; } = true;
-        protected override BaseEdit CreateEditorCore() => new DateEdit();
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
@@ -52,10 +48,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTimeSpanEdit : RepositoryItemButtonEdit
     {
-        public bool AllowEditDays { get; set; } = true;
-        public bool AllowEditHours { get; set; } = true;
-        public bool AllowEditMinutes { get; set; } = true;
-        public bool AllowEditSeconds { get; set; } = true;
+        public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
+        public bool UseMaskAsDisplayFormat { get => Mask.UseMaskAsDisplayFormat; set => Mask.UseMaskAsDisplayFormat = value; }
     }
 
     public class ComboBoxItemCollection : Collection<object>
@@ -81,9 +75,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoComplete { get; set; } = true;
         public bool CaseSensitiveSearch { get; set; }
         public bool Sorted { get; set; }
-        public bool UseCtrlScroll { get; set; }
         internal void RaiseSelectedIndexChanged(object s) { SelectedIndexChanged?.Invoke(s, EventArgs.Empty); SelectedValueChanged?.Invoke(s, EventArgs.Empty); }
-        protected override BaseEdit CreateEditorCore() => new ComboBoxEdit();
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -98,12 +90,12 @@ namespace DevExpress.XtraEditors.Repository
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
+        public object HtmlImages { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
             var item = Items.GetItem(editValue);
             return RaiseCustomDisplayText(editValue, item != null ? item.Description ?? "" : base.GetDisplayText(format, editValue));
         }
-        protected override BaseEdit CreateEditorCore() => new ImageComboBoxEdit();
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
@@ -121,13 +113,9 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; LoadFromDataSource(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; LoadFromDataSource(); } }
         public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
-        public string SelectAllItemCaption { get; set; } = "(Select All)";
         public int DropDownRows { get; set; } = 7;
         public bool IncrementalSearch { get; set; }
         public bool ShowButtons { get; set; } = true;
-        public bool AllowMultiSelect { get; set; }
-        public EditValueTypeCollection EditValueType { get; set; }
         /// <summary>The items of the list (built from the data source when there is one).</summary>
         public CheckedListBoxItemCollection GetItems() => Items;
         void LoadFromDataSource()
@@ -163,7 +151,6 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var item in Items) item.SetState(list.Any(v => ListSource.ValuesEqual(v, item.Value)) ? CheckState.Checked : CheckState.Unchecked);
         }
         public override string GetDisplayText(FormatInfo format, object editValue) => RaiseCustomDisplayText(editValue, CheckedDisplayText());
-        protected override BaseEdit CreateEditorCore() => new CheckedComboBoxEdit();
     }
     public enum EditValueTypeCollection { CSV, List }
 
@@ -172,7 +159,6 @@ namespace DevExpress.XtraEditors.Repository
         public string OnText { get; set; } = "On";
         public string OffText { get; set; } = "Off";
         public bool ShowText { get; set; } = true;
-        protected override BaseEdit CreateEditorCore() => new ToggleSwitch();
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem
@@ -181,7 +167,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemRadioGroup() { Items.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public ItemHorzAlignment ItemHorzAlignment { get; set; }
         public ItemVertAlignment ItemVertAlignment { get; set; }
         internal void RaiseSelectedIndexChanged(object s) => SelectedIndexChanged?.Invoke(s, EventArgs.Empty);
@@ -190,34 +175,38 @@ namespace DevExpress.XtraEditors.Repository
             int i = Items.GetItemIndexByValue(editValue);
             return RaiseCustomDisplayText(editValue, i < 0 ? "" : Items[i].Description);
         }
-        protected override BaseEdit CreateEditorCore() => new RadioGroup();
     }
     public enum ItemHorzAlignment { Default, Near, Center, Far }
     public enum ItemVertAlignment { Default, Top, Center, Bottom }
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
+        double zoomPercent = 100;
+        public RepositoryItemPictureEdit() { ContextButtons.CollectionChanged += (s, e) => OnPropertiesChanged(); }
         public event ContextItemClickEventHandler ContextButtonClick;
+        public event ContextButtonValueChangedEventHandler ContextButtonValueChanged;
+        internal event EventHandler ZoomChanged;
         public PictureSizeMode SizeMode { get; set; }
         public ShowMenu ShowMenu { get; set; }
         public DefaultBoolean ShowZoomSubMenu { get; set; }
+        public bool ShowScrollBars { get; set; }
         public bool AllowScrollViaMouseDrag { get; set; }
         public bool AllowZoomOnMouseWheel { get; set; }
         public ContextButtonOptions ContextButtonOptions { get; } = new ContextButtonOptions();
         public ContextItemCollection ContextButtons { get; } = new ContextItemCollection();
-        public int ZoomPercent { get; set; } = 100;
-        internal void RaiseContextButtonClick(object s, ContextItemClickEventArgs e) => ContextButtonClick?.Invoke(s, e);
-        protected override BaseEdit CreateEditorCore() => new PictureEdit();
+        public double ZoomPercent { get => zoomPercent; set { if (zoomPercent == value) return; zoomPercent = value; ZoomChanged?.Invoke(this, EventArgs.Empty); } }
+        internal void RaiseContextButtonClick(ContextItem item) => ContextButtonClick?.Invoke(this, new ContextItemClickEventArgs(item, null));
+        internal void RaiseContextButtonValueChanged(ContextItem item, object value) => ContextButtonValueChanged?.Invoke(this, new ContextButtonValueEventArgs(item, value));
     }
+    public delegate void ContextButtonValueChangedEventHandler(object sender, ContextButtonValueEventArgs e);
     public enum ShowMenu { Default, Never, Always }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
-        public Keys StartKey { get; set; }
+        public KeyShortcut StartKey { get; set; } = KeyShortcut.Empty;
         public bool StartLinkOnClickingEmptySpace { get; set; } = true;
         public bool SingleClick { get; set; }
         public string Caption { get; set; }
-        public Color LinkColor { get; set; }
     }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
@@ -230,8 +219,8 @@ namespace DevExpress.XtraEditors
     /// <summary>A number editor with up/down buttons; EditValue and Value are decimals.</summary>
     public class SpinEdit : TextEdit
     {
-        readonly Button up = new Button { Text = "+", Width = 18, Dock = DockStyle.Right, TabStop = false };
-        readonly Button down = new Button { Text = "-", Width = 18, Dock = DockStyle.Right, TabStop = false };
+        readonly GlyphButton up = new GlyphButton { Text = "+", Dock = DockStyle.Right };
+        readonly GlyphButton down = new GlyphButton { Text = "-", Dock = DockStyle.Right };
         public SpinEdit()
         {
             up.Click += (s, e) => DoSpin(true);
@@ -368,7 +357,7 @@ namespace DevExpress.XtraEditors
     {
         readonly ToolStripDropDown dropDown = new ToolStripDropDown { AutoClose = true };
         readonly CheckedListBox list = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None, IntegralHeight = false };
-        readonly Button arrow = new Button { Text = "v", Width = 20, Dock = DockStyle.Right, TabStop = false };
+        readonly GlyphButton arrow = new GlyphButton { Text = "v", Dock = DockStyle.Right };
         bool filling;
         public CheckedComboBoxEdit()
         {
@@ -516,18 +505,81 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>An image box; EditValue is the Image (or its bytes).</summary>
+    /// <summary>An image box; EditValue is the Image (or its bytes). Context buttons sit in bars over it.</summary>
     public class PictureEdit : BaseEdit
     {
-        readonly PictureBox box = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
-        public PictureEdit() { ForwardEvents(box); Controls.Add(box); Size = new Size(100, 96); }
+        readonly Panel view = new Panel { Dock = DockStyle.Fill };
+        readonly PictureBox box = new PictureBox { SizeMode = PictureBoxSizeMode.Normal };
+        readonly FlowLayoutPanel topBar = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Visible = false };
+        readonly FlowLayoutPanel bottomBar = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, Visible = false };
+        public PictureEdit()
+        {
+            ForwardEvents(box);
+            view.Controls.Add(box);
+            Controls.Add(view); Controls.Add(topBar); Controls.Add(bottomBar);
+            Size = new Size(100, 96);
+            view.Resize += (s, e) => ArrangeImage();
+            Properties.ZoomChanged += (s, e) => { ArrangeImage(); ZoomPercentChanged?.Invoke(this, EventArgs.Empty); };
+            BuildContextButtons();
+        }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPictureEdit();
         public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
         public event Events.PopupMenuShowingEventHandler PopupMenuShowing;
         public event EventHandler ZoomPercentChanged;
         public event ContextItemClickEventHandler ContextButtonClick { add => Properties.ContextButtonClick += value; remove => Properties.ContextButtonClick -= value; }
         public Image Image { get => box.Image; set => EditValue = value; }
-        public double ZoomPercent { get => Properties.ZoomPercent; set { Properties.ZoomPercent = (int)value; ZoomPercentChanged?.Invoke(this, EventArgs.Empty); } }
+        public double ZoomPercent { get => Properties.ZoomPercent; set => Properties.ZoomPercent = value; }
+        protected override void OnPropertiesChanged() { base.OnPropertiesChanged(); BuildContextButtons(); }
+        /// <summary>One button (or track bar) per context item, in the top or bottom bar.</summary>
+        void BuildContextButtons()
+        {
+            if (topBar == null) return;
+            topBar.Controls.Clear(); bottomBar.Controls.Clear();
+            foreach (ContextItem item in Properties.ContextButtons)
+            {
+                if (!item.Visible) continue;
+                Control c;
+                if (item is TrackBarContextButton t)
+                {
+                    var bar = new TrackBar { Minimum = t.Minimum, Maximum = Math.Max(t.Minimum, t.Maximum), TickStyle = TickStyle.None, Width = 150 };
+                    bar.Value = Math.Max(bar.Minimum, Math.Min(bar.Maximum, t.AllowUseMiddleValue && t.Value == 0 ? t.MiddleValue : t.Value));
+                    bar.ValueChanged += (s, e) => { t.Value = bar.Value; Properties.RaiseContextButtonValueChanged(t, bar.Value); };
+                    c = bar;
+                }
+                else
+                {
+                    var img = item.ImageOptionsCollection.ItemNormal.Image ?? item.ImageOptions.Image;
+                    var b = new Button { Image = img, Text = img == null ? (item as ContextButton)?.Caption ?? item.Name : "", AutoSize = true, Enabled = item.Enabled, FlatStyle = FlatStyle.Flat };
+                    if (Properties.ContextButtonOptions.ItemCursor != null) b.Cursor = Properties.ContextButtonOptions.ItemCursor;
+                    b.Click += (s, e) => Properties.RaiseContextButtonClick(item);
+                    if (!string.IsNullOrEmpty(item.ToolTip)) new ToolTip().SetToolTip(b, item.ToolTip);
+                    c = b;
+                }
+                (item.AlignmentOptions.Panel == ContextItemPanel.Bottom ? bottomBar : topBar).Controls.Add(c);
+            }
+            topBar.Visible = topBar.Controls.Count > 0;
+            bottomBar.Visible = bottomBar.Controls.Count > 0;
+            if (!Properties.ContextButtonOptions.TopPanelColor.IsEmpty) topBar.BackColor = Color.FromArgb(255, Properties.ContextButtonOptions.TopPanelColor);
+            if (!Properties.ContextButtonOptions.BottomPanelColor.IsEmpty) bottomBar.BackColor = Color.FromArgb(255, Properties.ContextButtonOptions.BottomPanelColor);
+        }
+        /// <summary>Fits, stretches or zooms the image as SizeMode and ZoomPercent ask.</summary>
+        void ArrangeImage()
+        {
+            if (box == null) return;
+            var img = box.Image;
+            view.AutoScroll = Properties.ShowScrollBars || Properties.ZoomPercent != 100;
+            if (img == null) { box.Size = Size.Empty; return; }
+            if (Properties.ZoomPercent != 100 || Properties.SizeMode == PictureSizeMode.Clip)
+            {
+                box.SizeMode = PictureBoxSizeMode.StretchImage; box.Dock = DockStyle.None;
+                box.Size = new Size(Math.Max(1, (int)(img.Width * Properties.ZoomPercent / 100)), Math.Max(1, (int)(img.Height * Properties.ZoomPercent / 100)));
+            }
+            else
+            {
+                box.Dock = DockStyle.Fill;
+                box.SizeMode = Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : PictureBoxSizeMode.Zoom;
+            }
+        }
         public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) ChangeEditValue(Image.FromFile(d.FileName), true); }
         public void SaveImage() { if (box.Image == null) return; using (var d = new SaveFileDialog { Filter = "PNG|*.png|JPEG|*.jpg|BMP|*.bmp" }) if (d.ShowDialog() == DialogResult.OK) box.Image.Save(d.FileName); }
         public void CopyImage() { if (box.Image != null) Clipboard.SetImage(box.Image); }
@@ -547,7 +599,7 @@ namespace DevExpress.XtraEditors
             menu.Items.Add(new Utils.Menu.DXMenuItem(L(StringId.MemoContextMenu_Load), (s, a) => LoadImage()) { Enabled = !ReadOnly, BeginGroup = true });
             menu.Items.Add(new Utils.Menu.DXMenuItem(L(StringId.MemoContextMenu_Save), (s, a) => SaveImage()) { Enabled = box.Image != null });
             var zoom = new Utils.Menu.DXSubMenuItem(L(StringId.PreviewFormZoomItemName)) { BeginGroup = true };
-            foreach (var z in new[] { 50, 100, 200 }) { int percent = z; zoom.Items.Add(new Utils.Menu.DXMenuItem(z + "%", (s, a) => ZoomPercent = percent)); }
+            foreach (var z in new[] { 50, 100, 200 }) { double percent = z; zoom.Items.Add(new Utils.Menu.DXMenuItem(z + "%", (s, a) => ZoomPercent = percent)); }
             menu.Items.Add(zoom);
             var args = new Events.PopupMenuShowingEventArgs(menu, e.Location);
             PopupMenuShowing?.Invoke(this, args);
@@ -560,7 +612,7 @@ namespace DevExpress.XtraEditors
             if (v is Image img) box.Image = img;
             else if (v is byte[] bytes && bytes.Length > 0) { try { box.Image = Image.FromStream(new System.IO.MemoryStream(bytes)); } catch (ArgumentException) { box.Image = null; } }
             else box.Image = null;
-            box.SizeMode = Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : Properties.SizeMode == PictureSizeMode.Clip ? PictureBoxSizeMode.Normal : PictureBoxSizeMode.Zoom;
+            ArrangeImage();
         }
     }
 
