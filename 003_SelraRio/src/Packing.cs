@@ -1,25 +1,15 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout;
-using DevExpress.XtraTreeList.Win;
 using SelraRio.BusinessLogic;
 using SelraRio.WarehouseUI;
-using KLDC;
 using Logic.BusinessLogic;
-using Model.Const;
 using Model.Table;
-using Model.Table.Bom;
 using Model.Table.Good;
 using Model.Table.Palet;
 using Model.Table.Properties;
-using Model.Table.Shedule;
 using Model.Table.Shift;
-using Model.Table.Tracking;
-using Model.TableView;
 using Model.View;
-using PersianDate.Standard;
 using Reports;
-using Reports.Classes;
 using SharedLibrary;
 using SharedLibrary.BOM;
 using SharedLibrary.Enum;
@@ -36,7 +26,7 @@ using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
 using Utility.Classes;
-using static General;
+using static Utility.General;
 using static SelraRio.BusinessLogic.TypesHaveNotFeatureManager;
 using Control = System.Windows.Forms.Control;
 using DataGridViewRow = System.Windows.Forms.DataGridViewRow;
@@ -485,7 +475,7 @@ namespace SelraRio
 
                 // The weight-sum label stays visible only for the two named companies, and even
                 // then it is hidden in plain Packing mode.
-                if ((CompanyName != "Selvoro" && CompanyName != "Jalrevio") || this.PackingInterfaceMode == PackingFormInterfaceMode.Packing)
+                if ((CompanyName != "Selvoro" && CompanyName != "Jalrevio") || this.PackingInterfaceMode == PackingFormInterfaceMode.Normal)
                 {
                     tsSumWeight.Visible = false;
                 }
@@ -507,7 +497,7 @@ namespace SelraRio
                 // Every mode except PrintGood shows the item grid and loads valid weights and
                 // shift start times. In PrintGood mode those lists stay unloaded, with
                 // lstStartShiftTime left null.
-                if (PackingInterfaceMode != PackingFormInterfaceMode.PrintGood)
+                if (PackingInterfaceMode != PackingFormInterfaceMode.PrePrint)
                 {
                     this.GridGoods.Visible = true;
                     this.grdGoodPrePrint.Visible = false;
@@ -538,7 +528,7 @@ namespace SelraRio
                 System.Threading.Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator = ".";
                 // The caption is prefixed for PrintGood mode and gets the sub-product name
                 // appended when it is active, for example "<product> - <sub-product>".
-                this.DefFormText = ((this.PackingInterfaceMode == PackingFormInterfaceMode.PrintGood) ? "چاپ " : "") + this.drProduct.Name + ((SubProductData.IsActive) ? " - " + SubProductData.Data.Name : "");
+                this.DefFormText = ((this.PackingInterfaceMode == PackingFormInterfaceMode.PrePrint) ? "چاپ " : "") + this.drProduct.Name + ((SubProductData.IsActive) ? " - " + SubProductData.Data.Name : "");
                 this.Text = this.DefFormText;
 
                 #region AdvanceSearch
