@@ -44,7 +44,6 @@ namespace DevExpress.XtraEditors
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; } }
         public bool MultiColumn { get => list.MultiColumn; set => list.MultiColumn = value; }
         public SelectionMode SelectionMode { get => list.SelectionMode; set => list.SelectionMode = value; }
-        public bool HotTrackItems { get; set; }
         public bool FormattingEnabled { get => list.FormattingEnabled; set => list.FormattingEnabled = value; }
         internal ListSource Source => source ?? (source = new ListSource(dataSource));
         protected bool Bound => dataSource != null;
@@ -104,9 +103,6 @@ namespace DevExpress.XtraEditors
         /// <summary>Checked rows of the data source, or the checked items.</summary>
         public IList CheckedItems { get { var l = new ArrayList(); for (int i = 0; i < ItemCount; i++) if (GetState(i) == CheckState.Checked) l.Add(GetItem(i)); return l; } }
         public int CheckedItemsCount => Enumerable.Range(0, ItemCount).Count(i => GetState(i) == CheckState.Checked);
-        public IList<int> CheckedIndices => Enumerable.Range(0, ItemCount).Where(i => GetState(i) == CheckState.Checked).ToList();
-        public CheckState GetItemCheckState(int index) => GetState(index);
-        public bool GetItemChecked(int index) => GetState(index) == CheckState.Checked;
         public void SetItemChecked(int index, bool value) => SetItemCheckState(index, value ? CheckState.Checked : CheckState.Unchecked);
         public void SetItemCheckState(int index, CheckState state)
         {
@@ -119,7 +115,6 @@ namespace DevExpress.XtraEditors
             ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(index, checking.NewValue));
         }
         public void CheckAll() { for (int i = 0; i < ItemCount; i++) SetItemChecked(i, true); }
-        public void UnCheckAll() { for (int i = 0; i < ItemCount; i++) SetItemChecked(i, false); }
         CheckState GetState(int index)
         {
             if (!Bound) return index >= 0 && index < Items.Count ? Items[index].CheckState : CheckState.Unchecked;
@@ -210,7 +205,13 @@ namespace DevExpress.XtraEditors
         public SplitContainerControl()
         {
             Panel1 = new SplitGroupPanel(); Panel2 = new SplitGroupPanel();
-            splitter.SplitterMoved += (s, e) => { if (layingOut) return; position = Horizontal ? Panel1.Width : Panel1.Height; SplitterMoved?.Invoke(this, EventArgs.Empty); };
+            splitter.SplitterMoved += (s, e) =>
+            {
+                if (layingOut) return;
+                var p = FixedPanel == SplitFixedPanel.Panel2 ? Panel2 : Panel1;
+                position = Horizontal ? p.Width : p.Height;
+                SplitterMoved?.Invoke(this, EventArgs.Empty);
+            };
             splitter.DoubleClick += (s, e) => { if (collapsePanel != SplitCollapsePanel.None) Collapsed = !Collapsed; };
             Controls.Add(Panel2); Controls.Add(splitter); Controls.Add(Panel1);
             Size = new Size(200, 100);
@@ -224,7 +225,8 @@ namespace DevExpress.XtraEditors
         public SplitGroupPanel Panel2 { get; }
         public BorderStyles BorderStyle { get; set; }
         public bool Horizontal { get => horizontal; set { horizontal = value; Arrange(); } }
-        public SplitFixedPanel FixedPanel { get; set; } = SplitFixedPanel.Panel1;
+        SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
+        public SplitFixedPanel FixedPanel { get => fixedPanel; set { fixedPanel = value; Arrange(); } }
         public SplitCollapsePanel CollapsePanel { get => collapsePanel; set => collapsePanel = value; }
         public bool IsSplitterFixed { get => !splitter.Enabled; set => splitter.Enabled = !value; }
         public DefaultBoolean ShowSplitGlyph { get; set; }
@@ -250,19 +252,28 @@ namespace DevExpress.XtraEditors
             if (Panel1 == null || Panel2 == null) return;
             layingOut = true;
             SuspendLayout();
-            Panel1.Dock = horizontal ? DockStyle.Left : DockStyle.Top;
-            splitter.Dock = Panel1.Dock;
-            if (horizontal) Panel1.Width = Math.Max(0, position); else Panel1.Height = Math.Max(0, position);
-            Panel2.Dock = DockStyle.Fill;
+            // The fixed panel is docked at its side with SplitterPosition as its size; the other fills the rest.
+            bool rtl = RightToLeft == RightToLeft.Yes, fixed2 = FixedPanel == SplitFixedPanel.Panel2;
+            var first = horizontal ? (rtl ? DockStyle.Right : DockStyle.Left) : DockStyle.Top;
+            var last = horizontal ? (rtl ? DockStyle.Left : DockStyle.Right) : DockStyle.Bottom;
+            var fixedPanel = fixed2 ? Panel2 : Panel1;
+            var freePanel = fixed2 ? Panel1 : Panel2;
+            fixedPanel.Dock = fixed2 ? last : first;
+            splitter.Dock = fixedPanel.Dock;
+            if (horizontal) fixedPanel.Width = Math.Max(0, position); else fixedPanel.Height = Math.Max(0, position);
+            freePanel.Dock = DockStyle.Fill;
+            Controls.SetChildIndex(freePanel, 0); Controls.SetChildIndex(splitter, 1); Controls.SetChildIndex(fixedPanel, 2);
             bool hide1 = collapsed && collapsePanel == SplitCollapsePanel.Panel1, hide2 = collapsed && collapsePanel == SplitCollapsePanel.Panel2;
-            Panel1.Visible = !hide1 && PanelVisibility != SplitPanelVisibility.Panel2;
-            Panel2.Visible = !hide2 && PanelVisibility != SplitPanelVisibility.Panel1;
-            if (hide2) Panel1.Dock = DockStyle.Fill;
-            splitter.Visible = Panel1.Visible && Panel2.Visible;
+            bool show1 = !hide1 && PanelVisibility != SplitPanelVisibility.Panel2, show2 = !hide2 && PanelVisibility != SplitPanelVisibility.Panel1;
+            Panel1.Visible = show1;
+            Panel2.Visible = show2;
+            if (!(fixed2 ? show1 : show2)) fixedPanel.Dock = DockStyle.Fill;
+            splitter.Visible = show1 && show2;
             ResumeLayout(true);
             layingOut = false;
         }
         public override void EndInit() { base.EndInit(); Arrange(); }
+        protected override void OnRightToLeftChanged(EventArgs e) { base.OnRightToLeftChanged(e); Arrange(); }
     }
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
 
@@ -297,7 +308,6 @@ namespace DevExpress.XtraEditors
     {
         public ISearchControlClient Client { get; set; }
         public Data.Filtering.FilterCondition FilterCondition { get; set; }
-        public bool ShowSearchButton { get; set; } = true;
         public bool ShowClearButton { get; set; } = true;
         public int FindDelay { get; set; } = 1000;
     }
@@ -337,7 +347,6 @@ namespace DevExpress.XtraEditors
         internal StepProgressBar Owner;
         StepProgressBarItemState state;
         public string Name { get; set; } = "";
-        public StepProgressBarItemContentBlock ContentBlock1 { get; } = new StepProgressBarItemContentBlock();
         public StepProgressBarItemContentBlock ContentBlock2 { get; } = new StepProgressBarItemContentBlock();
         public StepProgressBarItemOptions Options { get; } = new StepProgressBarItemOptions();
         public StepProgressBarItemState State { get => state; set { state = value; Owner?.Invalidate(); } }
@@ -427,7 +436,7 @@ namespace DevExpress.XtraEditors
     public class ColorPickEdit : PopupBaseEdit
     {
         Form popup;
-        readonly Button arrow = new Button { Text = "v", Width = 20, Dock = DockStyle.Right, TabStop = false };
+        readonly GlyphButton arrow = new GlyphButton { Text = "v", Dock = DockStyle.Right };
         public ColorPickEdit()
         {
             base.EditValue = Color.Empty;
@@ -562,7 +571,6 @@ namespace DevExpress.XtraEditors.Events
         public PopupMenuShowingEventArgs(Utils.Menu.DXPopupMenu menu, Point point) { PopupMenu = menu; Point = point; }
         public Utils.Menu.DXPopupMenu PopupMenu { get; }
         public Point Point { get; }
-        public bool RestoreMenu { get; set; }
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 }
@@ -583,8 +591,6 @@ namespace DevExpress.XtraEditors.TableLayout
     {
         public TableColumnDefinition() { }
         public TableDefinitionLength Length { get; } = new TableDefinitionLength();
-        public int PaddingLeft { get; set; }
-        public int PaddingRight { get; set; }
     }
     public class TableRowDefinition
     {
