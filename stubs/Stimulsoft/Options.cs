@@ -49,7 +49,7 @@ namespace Stimulsoft.Report.Engine
     public enum StiEngineVersion { EngineV1, EngineV2 }
 }
 
-namespace Stimulsoft.Report.Dashboard
+namespace Stimulsoft.Report
 {
     [System.Flags]
     public enum StiDashboardViewerSettings { All = 0 }

@@ -16,7 +16,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Stimulsoft.Report.Components;
-using Stimulsoft.Report.Dashboard;
 using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Report.Engine;
 using StandIn.Reporting;
