@@ -13,7 +13,6 @@ namespace CustomControls
     {
         public Button Button;
         private bool _collapse;
-        private Control _detailContainer;
 
         public rdsExpander()
         {
@@ -30,11 +29,7 @@ namespace CustomControls
         public int MaxParentHeight { get; set; }
 
         [DefaultValue(null)]
-        public Control DetailContainer
-        {
-            get { return _detailContainer; }
-            set { _detailContainer = value; }
-        }
+        public Control DetailContainer { get; set; }
 
         [DefaultValue(false)]
         public bool Collapse
@@ -45,16 +40,16 @@ namespace CustomControls
                 if (_collapse == value) return;
                 _collapse = value;
                 Button.Text = value ? "▼" : "▲";
-                if (_detailContainer == null) return;
-                _detailContainer.Visible = !value;
+                if (DetailContainer == null) return;
+                DetailContainer.Visible = !value;
                 Form form = FindForm();
                 if (form == null) return;
                 if (value)
-                    form.Height -= _detailContainer.Height;
+                    form.Height -= DetailContainer.Height;
                 else if (MaxParentHeight > 0)
                     form.Height = MaxParentHeight;
                 else
-                    form.Height += _detailContainer.Height;
+                    form.Height += DetailContainer.Height;
             }
         }
 
