@@ -5,33 +5,15 @@ using DevExpress.Utils.Frames;
 using DevExpress.Utils.Internal;
 using DevExpress.Utils.MVVM.UI;
 using DevExpress.Utils.Registrator;
-using DevExpress.XtraBars;
-using DevExpress.XtraBars.Frame;
-using DevExpress.XtraBars.Navigation;
-using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.ApplicationMenu;
-using DevExpress.XtraBars.Ribbon.ViewInfo;
-using DevExpress.XtraBars.Styles;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.Nodes;
 using SelraRio.BusinessLogic;
 using SelraRio.Properties;
 using Model.Table.Palet;
-using Sale.SaleWS;
 using SharedLibrary;
 using SharedLibrary.Product;
-using SharedLibrary.SerialFormat;
 using SharedLibrary.SubProduct;
 using Stimulsoft.Report;
 using System;
@@ -59,7 +41,7 @@ namespace SelraRio
                     #region Pallet Nav
                     pnlTop_PalletNav.Visible = btnRecoveryPalet_nav.Visible = (drProduct.PropID4PalettingDuringPro ?? 0) != -2;//حساسیت ست نشده
                     btnClearPalletList.Visible = btnRefreshPalletTree.Visible = (drProduct.PropID4PalettingDuringPro ?? 0) == -2;//حساسیت ست نشده
-                    splitContainerControlPallet.Enabled = PackingInterfaceMode == PackingFormInterfaceMode.Pack;
+                    splitContainerControlPallet.Enabled = PackingInterfaceMode == PackingFormInterfaceMode.Normal;
                     IsActiveManualSavePrint = ProductManager.Product.PropID4PalettingDuringPro.IsNullOrDBNullOrEmpty();
                     if (IsActiveManualSavePrint) 
                     { 
@@ -132,7 +114,7 @@ namespace SelraRio
                     }
                     ActivePalettingDuringPro = RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_PaletDuringPro_Packing_OnOff_PalletNav").ToBooleanNull() ?? true;
                     btnOnOff_PalletNav.EditValue = ActivePalettingDuringPro;
-                    if ((drProduct.ActivePalettingDuringPro && !ActivePalettingDuringPro) || Utility.RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_PaletDuringPro_PinForm").ToBooleanNull() == true)
+                    if ((drProduct.ActivePalettingDuringPro && !ActivePalettingDuringPro) || Utility.Classes.RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_PaletDuringPro_PinForm").ToBooleanNull() == true)
                     {
                         navigationPanel.State = NavigationPaneState.Default;
                     }

@@ -17,6 +17,7 @@ using Model;
 using Rds.UI;
 using SelraRio.BusinessLogic;
 using Stimulsoft.Controls.Win.DotNetBar;
+using Utility;
 
 namespace SelraRio.ReportViewer
 {
@@ -276,7 +277,7 @@ namespace SelraRio.ReportViewer
                 // Every connection in the template is replaced by a single "Conn" on the
                 // application connection string.
                 stiReport1.Dictionary.Databases.Clear();
-                stiReport1.Dictionary.Databases.Add(new StiSqlDatabase("Conn", Configuration.AppConfiguration.Connectionstring));
+                stiReport1.Dictionary.Databases.Add(new StiSqlDatabase("Conn", AppConfiguration.Connectionstring));
                 // Every data source must be an StiSqlSource, or the cast throws. The placeholders
                 // are plain SQL comments, so a template without them runs unfiltered.
                 for (int ds = 0; ds < stiReport1.DataSources.Items.Count(); ds++)

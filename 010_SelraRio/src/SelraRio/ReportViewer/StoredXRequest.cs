@@ -3,10 +3,8 @@ namespace SelraRio.ReportViewer
     #region using
     
     using BusinessLogic;
-    using Classes;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraEditors.Controls;
-    using General;
     using Janus.Windows.GridEX;
     using Microsoft.Reporting.WinForms;
     using Model;
@@ -18,6 +16,7 @@ namespace SelraRio.ReportViewer
     using System.Data;
     using System.Windows.Forms;
     using Utility.Classes;
+    using Utility;
 
     #endregion
 
@@ -197,7 +196,7 @@ namespace SelraRio.ReportViewer
                 Cursor.Current = AdvancedCursors.WaitCursor01;
 
                 var Filter = " WHERE (1 = 1) ";
-                Filter = Filter + SelraRio.Classes.PackingClass.GetPropControlWhereClauseForReport(this.pnlFields, true, false);
+                Filter = Filter + PackingClass.GetPropControlWhereClauseForReport(this.pnlFields, true, false);
 
                 int productid = General.ProductID;
                 string str1 = selectedStore.Length == 0 ? "-1" : selectedStore;
