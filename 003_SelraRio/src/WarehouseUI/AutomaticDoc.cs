@@ -8,16 +8,11 @@ using DevExpress.XtraBars.Ribbon;
 using SelraRio.BusinessLogic;
 using SharedLibrary.Enum;
 using System.Linq;
-using SharedLibrary.RoleBaseSecurity;
 using Model.Table.WarehouseInOut;
-using Model.Table.ScheduleExport;
 using SharedLibrary;
-using SharedLibrary.Schedule;
-using Model.Table.ScheduleInOutput;
 using Model.Table.WarehouseInOutLine;
 using SharedLibrary.Product;
 using SharedLibrary.WarehouseInOut;
-using SharedLibrary.ScheduleInOutput;
 using Model.View;
 
 namespace SelraRio.WarehouseUI

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using SelraRio.BusinessLogic;
-using SelraRio.OtherCompaniesAPI;
 using SelraRio.Properties;
 using Logic.BusinessLogic;
 using Model;

@@ -6,8 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
-using SelraRio.DataAccess;
-using SelraRio.WarehouseUI.Forms.EntryForm;
 using Logic.BusinessLogic;
 using Model.Table.StateCountyCityAndCity;
 using SharedLibrary;

@@ -11,16 +11,12 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using SelraRio.BusinessLogic;
-using SelraRio.Members.Suppliers.Suppliers;
 using SelraRio.Properties;
 using Janus.Windows.GridEX;
 using Model.Table.Invoice;
-using Model.Table.Scales;
-using Model.Table.Services;
 using rdsControls;
 using SharedLibrary;
 using SharedLibrary.Enum;
-using SelectGoodCode = SelraRio.WarehouseUI.AutoComplete.SelectGoodCode;
 
 #endregion
 

@@ -8,11 +8,7 @@ using System.Data;
 using SharedLibrary.Invoice;
 using SharedLibrary.Enum;
 using System.Drawing;
-using Model.Table.GoodCodeType;
 using Model.Table.StuffWarehouse;
-using SharedLibrary.Helpers;
-using SelraRio.BusinessLogic.EntityFramework.CF.Warehouse;
-using SelraRio.BusinessLogic.EntityFramework.ViewModel.Warehouse.Invoice;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
@@ -21,13 +17,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
-using SelraRio.BusinessLogic.EntityFramework.ViewModel.Warehouse.WareHouseManagement;
 using Model.Table;
-using SelraRio.WarehouseUI.Printing.Device;
-using SelraRio.BusinessLogic.EntityFramework.ViewModel.Report.ReportTemplate;
 using Stimulsoft.Report;
 using DevExpress.XtraDiagram.Printing;
-using SelraRio.WarehouseUI.Printing.ReportDesigner;
 
 namespace SelraRio.WarehouseUI
 {

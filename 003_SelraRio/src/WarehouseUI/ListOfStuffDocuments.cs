@@ -4,7 +4,6 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
-using SelraRio.OtherCompaniesAPI;
 using SelraRio.Properties;
 using Janus.Windows.GridEX.EditControls;
 using Model.Table.ApiCompanyModel;

@@ -6,9 +6,7 @@ using Janus.Windows.GridEX;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using SharedLibrary;
-using Utility.Win.Message;
 using SelraRio.BusinessLogic;
-using SelraRio.BusinessLogic.BusinessModel;
 using System.Runtime.CompilerServices;
 
 namespace SelraRio.WarehouseUI

@@ -5,8 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
-using SelraRio.OtherCompaniesAPI;
-using SelraRio.PackingUI;
 using Model.Table.ApiCompanyModel;
 using Model.View;
 using SharedLibrary;

@@ -4,15 +4,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CalendarDateControl;
 using CustomControls;
 using SelraRio.BusinessLogic;
 using Model.View;
 using SharedLibrary;
-using SharedLibrary.BillOfMaterials;
-using SharedLibrary.StoreDefinition;
-using SharedLibrary.SuppliesSys;
-using WarehouseUI;
 using Enum = SharedLibrary.Enum;
 
 namespace SelraRio.WarehouseUI

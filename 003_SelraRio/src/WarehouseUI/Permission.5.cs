@@ -1,19 +1,11 @@
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
-using SelraRio.WarehouseUI.Exports;
-using SelraRio.WarehouseUI.PermissionForm;
-using SelraRio.WarehouseUI.Serial;
 using Janus.Windows.GridEX;
 using Microsoft.Reporting.WinForms;
 using Model.View;
-using M_ERP.Efficiency;
-using M_PP;
-using Reports.Reports.Request;
-using Sale;
 using SharedLibrary;
 using SharedLibrary.BOM;
 using SharedLibrary.Enum;
-using SharedLibrary.Master;
 using SharedLibrary.Prop;
 using Stimulsoft.Report;
 using System;
@@ -25,7 +17,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using static rdsControls.Enum;
-using DorriLin;
 
 namespace SelraRio.WarehouseUI
 {

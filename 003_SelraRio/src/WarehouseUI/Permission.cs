@@ -9,8 +9,6 @@ using SharedLibrary.BOM;
 using SharedLibrary.Enum;
 using SharedLibrary.GridOption;
 using SharedLibrary.Permission.DocTypeXPermission;
-using SharedLibrary.Permission.Statistic;
-using SharedLibrary.Static;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,9 +18,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Utility;
 using Utility.Classes;
-using ViewModelLayer.Config.APIConfig;
 using CustomControls;
-using ViewModelLayer.Permission.Statistic;
 
 namespace SelraRio.WarehouseUI
 {

@@ -24,7 +24,7 @@ namespace SelraRio.WarehouseUI
     public class SerialExpireDateWarning : XtraForm
     {
         #region private properties
-        private Product.ViewModel dtProduct { get; set; }
+        private SharedLibrary.Product.ViewModel dtProduct { get; set; }
         private GoodCodeManager objGC = new GoodCodeManager();
         private bool IsLoad = true;
         private IContainer components;

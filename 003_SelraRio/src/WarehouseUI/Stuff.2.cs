@@ -10,16 +10,12 @@ using System.Drawing;
 using DevExpress.XtraEditors.Controls;
 using Model.Table.Store;
 using Model;
-using SelraRio.BusinessLogic.CardType;
 using Logic;
-using SharedLibrary.DTO.CardBoard;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils.Win;
 using DevExpress.LookAndFeel;
-using SelraRio.BusinessLogic.QC_GoodState;
 using SharedLibrary.GoodCodeXQty;
-using Logic.GoodCodeXQty;
 
 namespace SelraRio.WarehouseUI
 {

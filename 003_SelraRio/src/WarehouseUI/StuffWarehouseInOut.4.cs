@@ -8,9 +8,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
-using Model.Table.Customer;
 using Model.Table.Location;
-using Model.Table.Sale;
 using Model.Table.StuffAndStuffBatch;
 using Model.Table.StuffWarehouse;
 using SharedLibrary;
@@ -21,7 +19,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Runtime.Remoting;
 using System.Windows.Forms;
-using static SharedLibrary.Enum;
+using SharedLibrary.Enum;
 
 #endregion
 

@@ -7,17 +7,14 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SelraRio.Classes;
-using SelraRio.DataSet;
 using Model.Table.StuffWarehouse;
 using SelraRio.Properties;
 using SelraRio.BusinessLogic;
-using SelraRio.DataSet.GeneralDataSetTableAdapters;
 using Utility.Classes;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Views.Layout;
-using TableAdapter.StuffTableAdapters;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraEditors.Controls;
@@ -29,7 +26,6 @@ using SharedLibrary;
 using Model.Table;
 using Reports.Class;
 using Model.Table.Location;
-using Framework;
 namespace SelraRio.WarehouseUI
 {
     public partial class StuffWarehouseInOut : XtraForm

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using AFarsiStr;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -10,13 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Layout.Helpers;
 using SelraRio.BusinessLogic;
-using SelraRio.DataBaseMapper;
-using SelraRio.Logic;
-using SelraRio.Model.Table;
-using SelraRio.Report;
-using SelraRio.Report.DataSet;
-using SelraRio.SharedLibrary;
-using KDCReader;
 using Repository = DevExpress.XtraEditors.Repository;
 
 namespace SelraRio.WarehouseUI

@@ -7,15 +7,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
-using SelraRio.ReportViewer.Stuff;
 using Model.Table.Location;
-using Model.Table.Stuff;
 using Model.Table.StuffWarehouse;
 using Model.View;
 using SharedLibrary;
 using SharedLibrary.Period;
 using SharedLibrary.Store;
-using TimesInterfaceClass;
 using Utility.Classes;
 
 namespace SelraRio.WarehouseUI

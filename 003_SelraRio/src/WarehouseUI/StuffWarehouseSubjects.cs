@@ -13,7 +13,6 @@ using SharedLibrary;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars.Ribbon;
-using Sale;
 
 namespace SelraRio.WarehouseUI
 {

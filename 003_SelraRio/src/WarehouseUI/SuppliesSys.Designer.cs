@@ -29,7 +29,6 @@ namespace SelraRio.WarehouseUI
 
     using DevExpress.XtraBars;
 
-    using Logic.Print.Supplies;
 
     using DevExpress.Utils.Menu;
 

@@ -10,15 +10,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using SelraRio.DataAccessLayer;
 using SharedLibrary.Prop;
 using SharedLibrary.User;
 using Stimulsoft.Base;
-using ReportDataSet;
 using SharedLibrary.Enum;
 using DevExpress.Utils;
 using Utility.Classes;
-using SelraRio.BusinessLogic.ERP;
 
 namespace SelraRio.WarehouseUI
 {

@@ -5,7 +5,6 @@ using Advantech.Adam;
 using SelraRio;
 using Reports;
 using Stimulsoft.Report;
-using SelraRio.ModelViewer;
 using PortableDevices;
 using SharedLibrary.Prop;
 using Model.Table.ApiCompanyModel;

@@ -11,7 +11,6 @@ using SharedLibrary.Enum;
 using SharedLibrary.Good;
 using SelraRio.Properties;
 using SelraRio.BusinessLogic;
-using SelraRio.GeneralClass;
 using Utility.Classes;
 using Model.View.JsonConfiguration;
 

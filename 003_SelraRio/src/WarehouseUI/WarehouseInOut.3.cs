@@ -4,25 +4,12 @@ namespace SelraRio.WarehouseUI
     using global::System.Windows.Forms;
     using SelraRio.BusinessLogic;
     using SharedLibrary;
-    using SharedLibrary.Appliations;
-    using SharedLibrary.GoodLocationSection;
-    using SharedLibrary.GoodsLocation;
-    using SharedLibrary.GoodSerialSection;
-    using SharedLibrary.MandatoryItem;
-    using SharedLibrary.Distributor;
-    using SharedLibrary.Weight;
-    using SharedLibrary.Year;
     using SharedLibrary.Driver;
     using SharedLibrary.WarehouseInOut;
     using DevExpress.XtraEditors;
     using Utility.Classes;
     using SharedLibrary.WarehouseInOutLine;
     using System.Data;
-    using Utility.CustomException;
-    using SharedLibrary.PermissionLine;
-    using SharedLibrary.Warehouse;
-    using SharedLibrary.WarehouseTransactionTypes;
-    using SharedLibrary.Project;
 
     /// <summary>
     /// The warehouse in out.

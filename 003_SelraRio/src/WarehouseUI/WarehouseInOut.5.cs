@@ -10,14 +10,12 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraLayout.Helpers;
 using SelraRio.BusinessLogic;
-using SelraRio.Report;
 using Microsoft.Win32;
 using Model;
 using Model.Table.Good;
 using Model.View;
 using rdsControls;
 using Reports;
-using Reports.ReportForm;
 using SharedLibrary;
 using SharedLibrary.Enum;
 using SharedLibrary.Good;
@@ -32,7 +30,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using Utility.Classes;
-using Utility.Enum;
 
 namespace SelraRio.WarehouseUI
 {

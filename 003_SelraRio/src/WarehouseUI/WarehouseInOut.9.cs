@@ -9,8 +9,6 @@ using SharedLibrary.Enum;
 using SharedLibrary.Good;
 using SharedLibrary.Permission;
 using SharedLibrary.WarehouseInOutLine;
-using SharedLibrary.WarehouseInOutPackingLine;
-using SharedLibrary.WarehouseInOutSerialBarcodeLine;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -21,7 +19,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using static SharedLibrary.Enum.Enums;
 using static System.Windows.Forms.DataFormats;
-using static Utility.Classes;
+using Utility.Classes;
 
 namespace SelraRio.WarehouseUI
 {

@@ -13,21 +13,14 @@ using SharedLibrary.Prop;
 using static SharedLibrary.Constants;
 using Logic.BusinessLogic;
 using OpenNETCF.Desktop.Communication;
-using SelraRio.BusinessLogic.ProcedureStore;
-using Sale;
-using Model.ViewModel;
 using System.ComponentModel.Design;
-using SharedLibrary.Logistic;
-using SelraRio.Report;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 using System.Drawing.Imaging;
 using DevExpress.XtraEditors.Controls;
-using SharedLibrary.Image;
 using SharedLibrary.Store;
-using SharedLibrary.Doc;
 
 namespace SelraRio.WarehouseUI
 {

@@ -18,26 +18,17 @@ using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using SelraRio.BusinessLogic;
 using Model.Table;
-using Model.Table.BuySell.SupplierModel;
-using Model.Table.Buy_Sale;
-using Model.Table.Good.Goods;
 using Model.Table.Location;
-using Model.Table.Poody;
-using Model.Table.Stores;
 using OpenNETCF.Desktop.Communication;
 using SharedLibrary;
-using SharedLibrary.CorrectingWarehouseDoc;
 using SharedLibrary.Period;
 using SharedLibrary.Permission;
 using SharedLibrary.WarehouseInOutLine;
 using Utility.Classes;
 using SelraRio.ReportViewer;
 using FastColoredTextBoxNS;
-using Model.Table.WorkFlow;
-using SelraRio.OtherCompaniesAPI;
 using Microsoft.SqlServer.Server;
 using System.Diagnostics;
-using SelraRio.Utilities;
 using Model.Table.ApiCompanyModel;
 namespace SelraRio.WarehouseUI
 {

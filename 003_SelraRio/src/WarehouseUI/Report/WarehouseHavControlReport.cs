@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Drawing;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SelraRio.BusinessLogic;
-using SelraRio.Model;
 using SelraRio.Properties;
 using SharedLibrary;
 using Utility.Classes;
