@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using Reports.Class;
+using SharedLibrary.Enum;
 using Xunit;
 
 namespace SelraRio.Tests
@@ -48,6 +49,18 @@ namespace SelraRio.Tests
             Assert.Equal("-42", call("Number", " -42 "));
             Assert.Throws<ArgumentException>(() => call("Number", "1 OR 1=1"));
             Assert.Throws<ArgumentException>(() => call("NumberList", "1,,2"));
+        }
+
+        [Fact]
+        public void PermissionPrintsTakeTheTemplateOfTheirType()
+        {
+            var print = new PrintReportPermission();
+            Assert.Equal("Permission", print.GetPermissionPrefixByType(PermissionFormType.Exit));
+            Assert.Equal("ReceiptPermission", print.GetPermissionPrefixByType(PermissionFormType.Receipt));
+            Assert.Equal("OrderPermission", print.GetPermissionPrefixByType(PermissionFormType.OnlineOrder));
+            Assert.Equal("Stuff\\Permission", print.GetPermissionPrefixByType(PermissionFormType.MoveStuff));
+            Assert.Equal("Stuff\\ReceiptPermission", print.GetPermissionPrefixByType(PermissionFormType.ReciptStuff));
+            Assert.Equal("Permission", print.GetPermissionPrefixByType(PermissionFormType.Produce));
         }
     }
 }
