@@ -8,7 +8,7 @@ using SelraRio.BusinessLogic;
 using SharedLibrary.Prop;
 using DevExpress.XtraEditors;
 using SharedLibrary.Product;
-using SelraRio.BusinessLogic.TypesHaveNotFeatureManager;
+using static SelraRio.BusinessLogic.TypesHaveNotFeatureManager;
 using SharedLibrary;
 
 namespace SelraRio

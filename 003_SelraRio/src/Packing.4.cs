@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Printing;
+using static Printing;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
 using SharedLibrary.Prop;

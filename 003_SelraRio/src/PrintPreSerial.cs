@@ -83,7 +83,7 @@ namespace SelraRio
                 grpDetail.Text = chkPaletPrinting.Checked ? chkPaletPrinting.Text : rdoPacking.Checked ? rdoPacking.Text : rdoTracking.Text;
                 lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(General.CurrentUserID, General.ProductID, this.Name);
 
-                User.ViewModel objUser = objUsers.GetUsersByID(General.CurrentUserID);
+                SharedLibrary.User.ViewModel objUser = objUsers.GetUsersByID(General.CurrentUserID);
                 lblUser.Text = objUser.FirstName + " " + objUser.LastName;
                 Timer tmr = new Timer();
                 tmr.Interval = 1000;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SelraRio;
 using SelraRio.BusinessLogic;
-using SelraRio.BusinessLogic.RoleManager;
+using static SelraRio.BusinessLogic.RoleManager;
 using SelraRio.WarehouseUI;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
 using Model.Table.Store;
@@ -59,6 +60,24 @@ namespace SelraRio
             // Hides rather than disposes, so the caller can still read LstStore and the rows'
             // IsSelect flags after the dialog returns.
             Hide();
+        }
+
+        private void FillGrid(string filter)
+        {
+            try
+            {
+                // An empty filter reloads the stores; a filter only narrows the loaded list, so
+                // the rows keep their IsSelect flags.
+                if (filter == "")
+                    LstStore = objStore.GetStoreList(IsStoreDoc);
+                grdStoreList.DataSource = LstStore.Where(w =>
+                     (w.Code ?? "").ToUpper().Contains(filter.ToUpper()) ||
+                     (w.Name ?? "").ToUpper().Contains(filter.ToUpper()) ||
+                     (w.NameEng ?? "").ToUpper().Contains(filter.ToUpper())
+                       ).ToList();
+            }
+            catch (Exception ex)
+            { HandleException.GetError(ex, "", "", false); }
         }
 
         private void txtFilter_TextChanged(object sender, EventArgs e)

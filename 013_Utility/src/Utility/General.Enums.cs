@@ -9,7 +9,7 @@ namespace Utility
         {
             Non = 0,
             Insert = 1,
-            Delete = 2
+            Delete = -1
         }
 
         /// <summary>
