@@ -63,7 +63,7 @@ namespace SelraRio
                 new PackingClass(this, General.ProductID)
                     .CreateControls(PropRow.ID, PropRow.SimilarID.HasValue ? PropRow.SimilarID : PropRow.ID,
                     PropRow.Name, "Name", PropRow.NameEng, PropRow.InputType, PropRow.SelectionMode == 8 ? (int)0 : PropRow.SelectionMode, pnlFields, false,
-                     checkBoxDependency.Checked);
+                     checkBoxDependency.Checked, null);
                 if (General.LanguageIsRtl)
                 {
                     SetControlLoc(PropRow.NameEng, p < 9 ? p : p - 9, p >= 9 ? 1 : 0);

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Utility;
+using SharedLibrary;
 
 namespace SelraRio
 {
@@ -250,7 +251,7 @@ namespace SelraRio
                     // LoadGoodInfoIntoContorols read this list; it stays null when no picture
                     // property exists.
                     lstGoodPictureInfo = objGoodPropPictureManager.GetGoodPropPicture(new SharedLibrary.GoodPropPicture.QueryModel { GoodID = dtGoodInfo.Rows[0]["ID"].ToInt32(), WithBigImage = false });
-                    packingList.CreateContorols(lstProp, tableLayoutPanelPicProp, "", EditSpecProperties.Item1, true);
+                    packingList.CreateContorols(lstProp, tableLayoutPanelPicProp, "", EditSpecProperties.Item1, true, null);
                 }
                 else tabNavPagePictureProp.Visible = false;
                 // Sizing must run after all controls exist, because the height is derived from
@@ -867,15 +868,15 @@ namespace SelraRio
                 foreach (SharedLibrary.Prop.GoodPropertyModel item in dtChild.Where(w => w.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.Picture))
                 {
                     evvevikPictureBox evvevikPictureBox = this.Controls.Find("pic" + item.NameEng, true)[0] as evvevikPictureBox;
-                    if (evvevikPictureBox.ID.ID != Guid.Empty && evvevikPictureBox.ID.RemovePic == true && evvevikPictureBox.OriginalImage == null)
+                    if (evvevikPictureBox.ID.ID != Guid.Empty && evvevikPictureBox.ID.IsChanged == true && evvevikPictureBox.OriginalImage == null)
                     {
                         evvevikPictureBox.ID = (Guid.Empty, false);
                     }
-                    else if (evvevikPictureBox.ID.RemovePic == true && evvevikPictureBox.ID.ID != Guid.Empty && evvevikPictureBox.OriginalImage != null)
+                    else if (evvevikPictureBox.ID.IsChanged == true && evvevikPictureBox.ID.ID != Guid.Empty && evvevikPictureBox.OriginalImage != null)
                     {
                         evvevikPictureBox.ID = (evvevikPictureBox.ID.ID, false);
                     }
-                    else if (evvevikPictureBox.ID.RemovePic == false && evvevikPictureBox.ID.ID == Guid.Empty && evvevikPictureBox.OriginalImage != null)
+                    else if (evvevikPictureBox.ID.IsChanged == false && evvevikPictureBox.ID.ID == Guid.Empty && evvevikPictureBox.OriginalImage != null)
                     {
                         SharedLibrary.GoodPropPicture.ViewModel tempGoodPictureInfo = objGoodPropPictureManager.GetGoodPropPicture(new SharedLibrary.GoodPropPicture.QueryModel { PropID = item.ID, GoodID = dtGoodInfo.Rows[0]["ID"].ToInt32(), WithBigImage = false }).FirstOrDefault();
                         if (tempGoodPictureInfo != null)
@@ -1035,7 +1036,7 @@ namespace SelraRio
             try
             {
                 SharedLibrary.GoodPropPicture.PictureData res = null;
-                if (evvevikPictureBox.ID.ID == Guid.Empty || evvevikPictureBox.ID.RemovePic)
+                if (evvevikPictureBox.ID.ID == Guid.Empty || evvevikPictureBox.ID.IsChanged)
                 {
                     res = new SharedLibrary.GoodPropPicture.PictureData
                     {

@@ -20,6 +20,7 @@ using SelraRio;
 using Advantech.Adam;
 using Utility.Classes;
 using ReferenceGoodsDataSet = SelraRio.Nc.ReferenceGoodsDataSet;
+using General = Utility.General;
 
 namespace SelraRio
 {

@@ -325,7 +325,7 @@ using Utility;
                     cPacking.CreateControls(-1, -1, "تاريخ لیبلینگ", "Name", "ProductDate", 6, 3, grpFields1, true, true, null, 20);
 
                     // ایجاد کنترل شیفت تولید
-                    cPacking.CreateControls(-1, -1, "شیفت تولید", "Name", "Shift", 6, 2, grpFields1, false, false);
+                    cPacking.CreateControls(-1, -1, "شیفت تولید", "Name", "Shift", 6, 2, grpFields1, false, false, null);
 
                     // مقدار دهی اطلاعات کمبو باکس
                     cmbShift = (LookUpEdit)base.Controls.Find("cmbShift", true)[0];
@@ -352,7 +352,7 @@ using Utility;
                     cmbShift.ItemIndex = 0;
 
                     // ایجاد کنترل شیفت پرسنل
-                    cPacking.CreateControls(-1, -1, "شیفت پرسنل", "ShiftPersonnelName", "ShiftPersonnel", 6, 2, grpFields1, false, false);
+                    cPacking.CreateControls(-1, -1, "شیفت پرسنل", "ShiftPersonnelName", "ShiftPersonnel", 6, 2, grpFields1, false, false, null);
 
                     // مقدار دهی اطلاعات کمبو باکس
                     cmbShiftPersonnel = (LookUpEdit)base.Controls.Find("cmbShiftPersonnel", true)[0];
@@ -362,14 +362,14 @@ using Utility;
                     cmbShiftPersonnel.EditValueChanged += new System.EventHandler(this.cmbShiftPersonnel_SelectedValueChanged);
 
                     // ایجاد کنترل سرپرست شیفت
-                    cPacking.CreateControls(-1, -1, "سرپرست شیفت", "ShiftSupervisorName", "ShiftSupervisor", 6, 2, grpFields1, false, false);
+                    cPacking.CreateControls(-1, -1, "سرپرست شیفت", "ShiftSupervisorName", "ShiftSupervisor", 6, 2, grpFields1, false, false, null);
 
                     // مقدار دهی اطلاعات کمبو باکس
                     cmbShiftSupervisor = (LookUpEdit)base.Controls.Find("cmbShiftSupervisor", true)[0];
                     cmbShiftSupervisor.Properties.ValueMember = "ID";
 
                     // ایجاد کنترل مشتری
-                    cPacking.CreateControls(-1, -1, "مشتری", "Name", "FromTo", 6, 2, grpFields1, false, false);
+                    cPacking.CreateControls(-1, -1, "مشتری", "Name", "FromTo", 6, 2, grpFields1, false, false, null);
 
                     cmbFromTo = (LookUpEdit)base.Controls.Find("cmbFromTo", true)[0];
 

@@ -16,6 +16,7 @@ namespace SelraRio
     using System.Linq;
     using rdsControls;
     using CustomControls;
+    using General = Utility.General;
 
     #endregion
 

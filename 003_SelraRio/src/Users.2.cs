@@ -17,6 +17,7 @@ using Model.Table.Store;
 using SharedLibrary.User;
 using SharedLibrary.UserXStore;
 using Stimulsoft.Report;
+using General = Utility.General;
 
 namespace SelraRio
 {

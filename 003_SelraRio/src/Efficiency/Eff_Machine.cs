@@ -7,6 +7,7 @@ using SelraRio.BusinessLogic;
 using Model.View;
 using System;
 using rdsControls;
+using General = Utility.General;
 
 namespace SelraRio.Efficiency
 {

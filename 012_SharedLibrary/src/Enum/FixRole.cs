@@ -12,6 +12,8 @@ namespace SharedLibrary.Enum
         ProductionOrder=-1,
         Supplier=-2,
         PurchaseExpert=-3,
-        HavControl=-4
+        HavControl=-4,
+        // The name the 003 callers use for no special role
+        None = Default
     }
 }

@@ -14,7 +14,9 @@ namespace SharedLibrary.Enum
         WIO_Divide = 4,
         Types = 5,
         // Other names the 005 callers use
-        Good = 6, WarehouseInOut = 7, Warehouse_DocsInOut_OtherSide = 8
+        Good = 6, WarehouseInOut = 7, Warehouse_DocsInOut_OtherSide = 8,
+        // Other names the 003 callers use
+        Type = Types, FixPacking = 9
     }
 
     /// <summary>

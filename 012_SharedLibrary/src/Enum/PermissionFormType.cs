@@ -23,6 +23,8 @@ namespace SharedLibrary.Enum
         // Other names the 005 callers use
         ReceiptForm = Receipt, ExitForm = Exit, ProductionReceiptForm = Produce, StuffPermission_Input = ReciptStuff, StuffPermission_Output = ExitStuff, StuffPermission_Transfer = MoveStuff,
         Distribution = 13, Good = 14, HavaleKharji = 15, HavaleDakheli = 16, PermanentHavaleKharji = 17, PermanentHavaleDakheli = 18, FactorFroosh = 19, FactorKharid = 20,
-        RahkaehEtebari = 21, Standby = 22, RealDocNotExists = 23, CheqDoc2 = 24, StuffReturnPermissionForm = 25
+        RahkaehEtebari = 21, Standby = 22, RealDocNotExists = 23, CheqDoc2 = 24, StuffReturnPermissionForm = 25,
+        // Other names the 003 callers use
+        OutputFromProduction = Produce, Packing = 26, Labeling = 27
     }
 }
