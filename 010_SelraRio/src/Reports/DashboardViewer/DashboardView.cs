@@ -2,13 +2,12 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using SelraRio.BusinessLogic;
-using SelraRio.Model;
+using Model;
 using Reports.Class;
 using Rds.UI;
 using SharedLibrary;
-using SharedLibrary.AdditionalDataOfGood;
 using SharedLibrary.DashboardMenu;
-using SharedLibrary.GoodContent;
+using DashboardMenuParameter = SharedLibrary.DashboardMenu.DashboardMenuParameter;
 using SharedLibrary.Prop;
 using Stimulsoft.Base;
 using Stimulsoft.Base.Drawing;
@@ -24,6 +23,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 
 namespace Reports.DashboardViewer
@@ -64,7 +64,7 @@ namespace Reports.DashboardViewer
                 if (!RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_Recent_DependencyFiltersForDashboard").IsNullOrEmpty())
                     checkBoxDependency.Checked = Convert.ToBoolean(RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_Recent_DependencyFiltersForDashboard"));
 
-                DashboardViewModel = objDashboard.GetDashboardList(dashboardID: DashboardID).FirstOrDefault();
+                DashboardViewModel = objDashboard.GetDashboardList(DashboardID, null).FirstOrDefault();
                 List<DashboardMenuParameter.ViewModel> pars = objDashboard.GetDashboardMenuParameterByDashboardMenuID(DashboardID);
                 if (DashboardViewModel != null)
                 {
@@ -161,7 +161,7 @@ namespace Reports.DashboardViewer
 
                 pnlFields.Controls.Clear();
                 PackingClass packing = new PackingClass(this, General.ProductID);
-                int x = packing.CreateControlsForReport(pnlFields, checkBoxDependency.Checked, lstGoodID: null, lstProp);
+                int x = packing.CreateControlsForReport(pnlFields, checkBoxDependency.Checked, null, lstProp);
                 // Widen by 15 when the vertical scrollbar shows, so the bar does not cover the
                 // controls.
                 if (pnlFields.VerticalScroll.Visible)
@@ -233,7 +233,7 @@ namespace Reports.DashboardViewer
         {
             try
             {
-                RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Recent_DependencyFiltersForDashboard", checkBoxDependency.Checked.ToString(), writeToFile: true);
+                RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Recent_DependencyFiltersForDashboard", checkBoxDependency.Checked.ToString(), true);
             }
             catch (Exception ex)
             {

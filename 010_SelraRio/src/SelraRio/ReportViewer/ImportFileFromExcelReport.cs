@@ -14,13 +14,10 @@ using Utility;
 using System.IO;
 using static System.Runtime.CompilerServices.RuntimeHelpers;
 using Logic;
-using App;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Container;
 using SelraRio.BusinessLogic;
-using SelraRio.Model;
 using Model.View;
-using Syrator;
 
 namespace SelraRio.ReportViewer
 {
@@ -75,7 +72,7 @@ namespace SelraRio.ReportViewer
                     if (!ImportFileFromExcelManager.FixColumnName.Contains(item.ColumnName))
                     {
                         objPackingClass.CreateControls(0, 0, item.Description.Length > 0 ? item.Description : item.ColumnName,
-                            "Name", item.ColumnName, 6, 0, pnlDynamic, false);
+                            "Name", item.ColumnName, 6, 0, pnlDynamic, false, false, null);
 
                     }
                 }
