@@ -13,11 +13,7 @@ namespace SharedLibrary.Enum
         Supplier=-2,
         PurchaseExpert=-3,
         HavControl=-4,
-<<<<<<< HEAD
-        // The name the 003 callers use for no special role
-=======
         // The name the report and warehouse screens use for "no role filter"
->>>>>>> main
         None = Default
     }
 }
