@@ -130,6 +130,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (GridControl == null || GridControl.MainView != this && GridControl.MainView != null) { dirty = true; return; }
             if (GridControl.Initializing) { dirty = true; return; }
             if (Columns.Count == 0) PopulateColumns();
+            columnsDirty = true;
             DataChanged();
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -196,7 +197,8 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             if (watched != null) watched.ListChanged += OnListChanged;
             selected.RemoveWhere(h => h >= rows.Count);
-            UpdateFocus(rows.Count == 0 ? GridControl.InvalidRowHandle : focused < 0 || focused >= rows.Count ? 0 : focused, true);
+            int keep = focusedObject == null ? -1 : IndexOfRow(focusedObject);
+            UpdateFocus(rows.Count == 0 ? GridControl.InvalidRowHandle : keep >= 0 ? keep : focused < 0 || focused >= rows.Count ? 0 : focused, true);
         }
 
         void OnListChanged(object sender, ListChangedEventArgs e)
@@ -318,7 +320,12 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return text;
         }
-        int IndexOfRow(object row) { var r = Rows; for (int i = 0; i < r.Count; i++) if (ReferenceEquals(r[i], row)) return i; return GridControl.InvalidRowHandle; }
+        int IndexOfRow(object row)
+        {
+            var r = dirty ? Rows : rows; var dr = (row as DataRowView)?.Row;
+            for (int i = 0; i < r.Count; i++) if (ReferenceEquals(r[i], row) || dr != null && (r[i] as DataRowView)?.Row == dr) return i;
+            return GridControl.InvalidRowHandle;
+        }
 
         // ----- rows by handle -----------------------------------------------------------------------------
         public override int RowCount => Rows.Count;
@@ -648,9 +655,9 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellValuePushed += (s, e) =>
             {
                 if (!Mine(g) || e.RowIndex >= rows.Count) return;
-                if (g.Columns[e.ColumnIndex].Tag as string == "select") { if (e.Value is bool b && b) SelectRow(e.RowIndex); else UnselectRow(e.RowIndex); return; }
+                if (g.Columns[e.ColumnIndex].Tag as string == "select") { if (syncing) return; if (e.Value is bool b && b) SelectRow(e.RowIndex); else UnselectRow(e.RowIndex); return; }
                 var c = ColOf(e.ColumnIndex, g);
-                if (c == null) return;
+                if (c == null || syncing || Same(GetValue(rows[e.RowIndex], c), e.Value)) return;
                 var ve = new XtraEditors.Controls.BaseContainerValidateEditorEventArgs(e.Value);
                 ValidatingEditor?.Invoke(this, ve);
                 if (!ve.Valid) { InvalidValueException?.Invoke(this, new XtraEditors.Controls.InvalidValueExceptionEventArgs(ve.ErrorText, null, ve.Value)); return; }
@@ -684,8 +691,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 var cell = g.CurrentCell;
                 var col = cell == null ? null : ColOf(cell.ColumnIndex, g);
                 if (col != null && col != focusedColumn) { var old = focusedColumn; focusedColumn = col; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(old, col)); }
-                int h = cell == null ? GridControl.InvalidRowHandle : cell.RowIndex;
-                if (h != focused) UpdateFocus(h, false);
+                if (cell == null || cell.RowIndex == focused) return;
+                // The grid moves its current cell by itself when it is shown or laid out; only a user's move (the grid has the focus) moves the focused row.
+                if (g.ContainsFocus || Control.MouseButtons != MouseButtons.None) UpdateFocus(cell.RowIndex, false);
+                else if (g.IsHandleCreated) g.BeginInvoke((Action)SyncFocus);
             };
             g.SelectionChanged += (s, e) =>
             {

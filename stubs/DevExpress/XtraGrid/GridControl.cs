@@ -31,7 +31,7 @@ namespace DevExpress.XtraGrid
             {
                 Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AutoGenerateColumns = false, RowHeadersWidth = 24, SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                MultiSelect = false, BackgroundColor = SystemColors.Window, EditMode = DataGridViewEditMode.EditOnEnter
+                MultiSelect = false, BackgroundColor = SystemColors.Window, EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2
             };
             Controls.Add(Grid);
             Controls.Add(footer);
