@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using SelraRio.BusinessLogic;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    /// <summary>The client's managers against the web API server stand-in.</summary>
+    [Collection("Api")]
+    public class ServerTests : IClassFixture<ServerFixture>
+    {
+        readonly CostCenterManager costCenters = new CostCenterManager();
+
+        public ServerTests(ServerFixture server) => server.Use();
+
+        CostCenterManager.clsCostCenter Saved(string code) =>
+            costCenters.GetCostCenterList().SingleOrDefault(c => c.CostCenterCode == code);
+
+        [Fact]
+        public void SavedCostCenterComesBackInList()
+        {
+            costCenters.SaveCostCenter("", "مرکز", "Centre", "S1");
+            var saved = Saved("S1");
+            Assert.NotNull(saved);
+            Assert.Equal("Centre", saved.CostCenterNameEng);
+            Assert.True(saved.ID > 0);
+        }
+
+        [Fact]
+        public void SavedCityComesBackByItsNewID()
+        {
+            var cities = new CityManager();
+            int id = cities.SaveCity(null, 3, "شهر", "Town");
+            Assert.Equal("Town", cities.GetCityByID(id).CityEng);
+        }
+
+        [Fact]
+        public void SaveWithAnIDUpdatesThatRow()
+        {
+            costCenters.SaveCostCenter("-1", "قبل", "Before", "U1");
+            int id = Saved("U1").ID;
+            costCenters.SaveCostCenter(id.ToString(), "بعد", "After", "U1");
+            Assert.Equal("After", Saved("U1").CostCenterNameEng);
+            Assert.Equal(id, Saved("U1").ID);
+        }
+
+        [Fact]
+        public void DeletedCostCenterLeavesTheList()
+        {
+            costCenters.SaveCostCenter("0", "حذف", "Gone", "D1");
+            costCenters.DeleteCostCenterByID(Saved("D1").ID.ToString());
+            Assert.Null(Saved("D1"));
+        }
+
+        [Fact]
+        public void RollBackUndoesWhatTheTransactionSaved()
+        {
+            TransactionManager.BeginTransaction();
+            Assert.False(string.IsNullOrEmpty(API.Api.ClientConnectionId));
+            costCenters.SaveCostCenter("", "موقت", "Temporary", "T1");
+            Assert.NotNull(Saved("T1"));
+            TransactionManager.RollBackTransaction();
+            Assert.Null(API.Api.ClientConnectionId);
+            Assert.Null(Saved("T1"));
+        }
+
+        [Fact]
+        public void WrongTokenIsRejected()
+        {
+            API.Api.Token = rdsControls.General.Encrypt("not-the-token");
+            var ex = Assert.Throws<Exception>(() => costCenters.GetCostCenterList());
+            Assert.StartsWith("Token چک شود", ex.Message);
+        }
+    }
+}
