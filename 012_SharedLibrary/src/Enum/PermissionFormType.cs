@@ -27,6 +27,8 @@ namespace SharedLibrary.Enum
         // Other names the permission reports use
         Removal = Exit, ProductionRequest = Produce, PermissionGood = Exit, RecipitPermissionGood = Receipt, PermissionGoodService = OnlineOrder,
         ConsumablePermissionGood = ExitStuff, ConsumableReceiptPermissionGood = ReciptStuff, ConsumableTransferStuff = MoveStuff,
-        PermissionDepartment = 26, FeezibilityUseableFormType = 27, ConsumableTransferWorkshopPermission = 28
+        PermissionDepartment = 26, FeezibilityUseableFormType = 27, ConsumableTransferWorkshopPermission = 28,
+        // Other names the 003 callers use
+        OutputFromProduction = Produce, Packing = 29, Labeling = 30
     }
 }
