@@ -10,6 +10,7 @@ using SelraRio.Properties;
 using Model.Table.StateCountyCityAndCity;
 using Model.View;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

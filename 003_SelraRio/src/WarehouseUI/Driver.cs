@@ -10,6 +10,7 @@ using CustomControls;
 using SharedLibrary;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Views.Base;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

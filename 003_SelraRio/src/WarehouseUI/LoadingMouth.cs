@@ -4,6 +4,7 @@ using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
 using Microsoft.Reporting.WinForms;
 using rdsControls;
+using General = Utility.General;
 
 namespace SelraRio.WarehouseUI
 {

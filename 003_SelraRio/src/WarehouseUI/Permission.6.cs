@@ -30,7 +30,7 @@ namespace SelraRio.WarehouseUI
             try
             {
                 var prefix = PrintRepPermission.GetPermissionPrefixByType(PermissionType);
-                var LabelsDir = $@".\Labels\{global::General.CompanyName}\Permission";
+                var LabelsDir = $@".\Labels\{global::Utility.General.CompanyName}\Permission";
                 // If the labels folder for the company does not exist, GetFiles throws and the
                 // catch reports that no report file was found.
                 var files = Directory.GetFiles(LabelsDir).Where(w => w.EndsWith(".mrt")).ToArray();

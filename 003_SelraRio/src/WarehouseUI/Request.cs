@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using System.Linq;
 using SelraRio.ReportViewer;
 using SelraRio.BusinessLogic;
+using Utility;
 
 
 namespace SelraRio.WarehouseUI

@@ -18,6 +18,7 @@ using DevExpress.Utils;
 using SelraRio.BusinessLogic;
 using DevExpress.XtraEditors.Controls;
 using SelraRio.WarehouseUI;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

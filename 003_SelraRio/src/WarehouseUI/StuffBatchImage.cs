@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {
@@ -406,7 +407,7 @@ namespace SelraRio.WarehouseUI
                     // disposed.
                     if (imageByte == null)
                         return;
-                    pictureEditViewer.EditValue = imageByte.ByteArrayToImage();
+                    pictureEditViewer.EditValue = General.ByteArrayToImage(imageByte);
                     pictureEditViewer.Properties.AllowScrollViaMouseDrag = true;
                     pictureEditViewer.Properties.AllowZoomOnMouseWheel = DefaultBoolean.True;
                     pictureEditViewer.Properties.ShowZoomSubMenu = DefaultBoolean.True;

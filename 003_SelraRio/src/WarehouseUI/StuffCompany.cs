@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -10,6 +10,7 @@ using SharedLibrary;
 using SelraRio.Properties;
 using Model.Table.StuffAndStuffBatch;
 using DevExpress.XtraEditors;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

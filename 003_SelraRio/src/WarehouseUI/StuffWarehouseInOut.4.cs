@@ -163,7 +163,7 @@ namespace SelraRio.WarehouseUI
 
                                 SetStoredPropOf_lstAllStuffAndStuffBatch(
                                                         objStuffWarehouseInOut.GetStuffStoreStatusByGoodCodeID((ParentID).ToString(),
-                                                            global::General.GetActiveAndStatusValidPeriodIDByStore(cmbStore.SelectedValue.ToInt32(), false).ToString(),
+                                                            global::Utility.General.GetActiveAndStatusValidPeriodIDByStore(cmbStore.SelectedValue.ToInt32(), false).ToString(),
                                                                                                  CreateDateTimeThisDoc.HasValue ? CreateDateTimeThisDoc.Value : (DateTime?)null),
                                                                                                  ParentID, null);
 

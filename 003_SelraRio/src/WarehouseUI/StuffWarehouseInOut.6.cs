@@ -156,7 +156,7 @@ namespace SelraRio.WarehouseUI
                     DataTable dt = null;
                     if (DocAction < 0)
                     {
-                        dt = objStuffWarehouseInOut.GetStuffStoreStatusByGoodCodeID(_goodCodeID.ToString(), global::General.GetActiveAndStatusValidPeriodIDByStore(cmbStore.SelectedValue.ToInt32()).ToString(), CreateDateTimeThisDoc);
+                        dt = objStuffWarehouseInOut.GetStuffStoreStatusByGoodCodeID(_goodCodeID.ToString(), global::Utility.General.GetActiveAndStatusValidPeriodIDByStore(cmbStore.SelectedValue.ToInt32()).ToString(), CreateDateTimeThisDoc);
 
                         // Only batch rows with a positive main-unit stock count. An empty status
                         // table gives null, which is treated the same as no matching batch.

@@ -72,7 +72,7 @@ namespace SelraRio.WarehouseUI
                 frm.TempLstStuffTracking = selectedLineLst;
                 frm.objSWLine = lstStuffs.FirstOrDefault(x => x.ID == gridViewStuffLine.GetFocusedRowCellValue("ID").ToInt32());
                 frm.objSWLine.StuffBatchName = lstAllStuffAndStuffBatch.FirstOrDefault(x => x.StuffBatchID == gridViewStuffLine.GetFocusedRowCellValue("StuffBatchID").ToInt32()).StuffBatchName;
-                var fiscalPeriod = global::General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32());
+                var fiscalPeriod = global::Utility.General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32());
                 frm.GoodCodeName = lstAllStuffAndStuffBatch.FirstOrDefault(x => x.StuffBatchID == gridViewStuffLine.GetFocusedRowCellValue("StuffBatchID").ToInt32()).GoodCodeName;
                 frm.PeriodID = fiscalPeriod.Key;
                 frm.DocAction = DocAction;
@@ -210,7 +210,7 @@ namespace SelraRio.WarehouseUI
             {
                 int StuffWarehouseInOutID = -1;
                 DataTable dtMain;
-                var fiscalPeriod = global::General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32());
+                var fiscalPeriod = global::Utility.General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32());
                 if (fiscalPeriod.Value == null)
                     throw new Exception("دوره فعالی برای این انبار و کاربر جاری،وجود ندارد");
 
@@ -300,7 +300,7 @@ namespace SelraRio.WarehouseUI
         {
             try
             {
-                if (!global::General.Instance.GetButtonPermission(lstButtonPermission, "btnAddPermissionToList"))
+                if (!global::Utility.General.Instance.GetButtonPermission(lstButtonPermission, "btnAddPermissionToList"))
                 {
                     rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
@@ -374,7 +374,7 @@ namespace SelraRio.WarehouseUI
                             if (DocAction < 0 && dtProduct.IsActiveAutoSystemBatch)
                             {
                                 var dtStuffStatus = objStuffWarehouseInOut.GetStuffStoreStatusByGoodCodeID(item["GoodCodeID"].ToString(),
-                                                                                           global::General.GetActiveAndStatusValidPeriodIDByStore(cmbStore.SelectedValue.ToInt32()).ToString(),
+                                                                                           global::Utility.General.GetActiveAndStatusValidPeriodIDByStore(cmbStore.SelectedValue.ToInt32()).ToString(),
                                                                                            null);
                                 foreach (DataRow rowStuffStatus in dtStuffStatus.Rows)
                                 {
@@ -389,7 +389,7 @@ namespace SelraRio.WarehouseUI
                             objLine.StatusCode = 1;
 
                             var dtStoreStatus = objStuffWarehouseInOut.GetStuffStoreStatusByGoodCodeID(item["GoodCodeID"].ToString(),
-                                                                                           global::General.GetActiveAndStatusValidPeriodIDByStore(cmbStore.SelectedValue.ToInt32()).ToString(),
+                                                                                           global::Utility.General.GetActiveAndStatusValidPeriodIDByStore(cmbStore.SelectedValue.ToInt32()).ToString(),
                                                                                            CreateDateTimeThisDoc);
                             // When the remaining quantity exceeds stock at this document's date,
                             // the line is kept with zero quantity. For example, a remainder of 10

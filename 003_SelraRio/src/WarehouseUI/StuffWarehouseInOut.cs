@@ -24,7 +24,7 @@ namespace SelraRio.WarehouseUI
             var btn = (SimpleButton)sender;
             try
             {
-                if (!global::General.Instance.GetButtonPermission(lstButtonPermission, btn.Name))
+                if (!global::Utility.General.Instance.GetButtonPermission(lstButtonPermission, btn.Name))
                 {
                     rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
@@ -41,7 +41,7 @@ namespace SelraRio.WarehouseUI
                             if (!selectedStore)
                             {
                                 var objStore = new BusinessLogic.StoreManager();
-                                List<SharedLibrary.Store.ViewModel> lstStore = objStore.GetStoreByUserAccess(new SharedLibrary.Store.QueryModel() { UserID = global::General.CurrentUserID, HasFullAccess = true });
+                                List<SharedLibrary.Store.ViewModel> lstStore = objStore.GetStoreByUserAccess(new SharedLibrary.Store.QueryModel() { UserID = global::Utility.General.CurrentUserID, HasFullAccess = true });
                                 if (lstStore.Count > 0)
                                 {
                                     var frm = new SelectStore(DocTypeID, false, true);
@@ -87,9 +87,9 @@ namespace SelraRio.WarehouseUI
                             if (str[0] == '1')
                             {
                                 var docHeader = objStuffWarehouseInOut.GetStuffWarehouseInOutByID(StuffWarehouseInOutID,
-                                    global::General.ActivePeriod.Values.FirstOrDefault(fd => fd.StoreID == cmbStore.SelectedValue.ToInt32()) == null
+                                    global::Utility.General.ActivePeriod.Values.FirstOrDefault(fd => fd.StoreID == cmbStore.SelectedValue.ToInt32()) == null
                                         ? -1
-                                        : global::General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32()).Key);
+                                        : global::Utility.General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32()).Key);
                                 if (docHeader.Rows.Count > 0)
                                     if (!docHeader.Rows[0]["PermissionID"].IsNullOrEmpty())
                                     {
@@ -155,7 +155,7 @@ namespace SelraRio.WarehouseUI
                             return;
                         }
 
-                        global::General.chkTL();
+                        global::Utility.General.chkTL();
                         // The status with the highest ID is treated as the final, locked state. A
                         // document already in it cannot be saved from this form. The stored status
                         // is checked as well when editing, so the combo box alone does not decide.
@@ -167,7 +167,7 @@ namespace SelraRio.WarehouseUI
                                 throw new Exception("سند در وضعیت «" + cmbStatusOfDoc.Text + "» قرار دارد. \nبرای ویرایش سند، لطفاً ابتدا از طریق فرم «لیست اسناد انبار» وضعیت سند را به حالت قابل ویرایش تغییر دهید.");
                         // The active period is the first one found for the selected store. A
                         // default pair with a null Value means the store has none.
-                        var objActivePeriod = global::General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32());
+                        var objActivePeriod = global::Utility.General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32());
                         if (objActivePeriod.Value == null)
                             throw new Exception("دوره فعالی برای این انبار و کاربر جاری،وجود ندارد");
                         if (objActivePeriod.Value.PeriodStatusID == 5)
@@ -707,9 +707,9 @@ namespace SelraRio.WarehouseUI
                         if (EditBool && Convert.ToInt32(AppConfiguration.ChangeStoreDocs) != -1)
                         {
                             var MyDate = objStuffWarehouseInOut.GetStuffWarehouseInOutByID(StuffWarehouseInOutID,
-                                global::General.ActivePeriod.Values.FirstOrDefault(fd => fd.StoreID == cmbStore.SelectedValue.ToInt32()) == null
+                                global::Utility.General.ActivePeriod.Values.FirstOrDefault(fd => fd.StoreID == cmbStore.SelectedValue.ToInt32()) == null
                                     ? -1
-                                    : global::General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32()).Key).Rows[0]["CreateDateTime"].ToDateTime();
+                                    : global::Utility.General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32()).Key).Rows[0]["CreateDateTime"].ToDateTime();
                             DateTime dateTime = DateTime.Now;
 
                             // ChangeStoreDocs is a number of days after CreateDateTime during
@@ -787,7 +787,7 @@ namespace SelraRio.WarehouseUI
                                     // valid period, so every line is reported as over stock
                                     // ("(all)").
                                     var lstStoreValid = objStuffWarehouseInOut.StuffWareHouseDocFinalCheckQtyByStoreAndBatchID(string.Join(",", lstChangedBatch.Select(x => x.StuffBatchID)),
-                                           global::General.GetActiveAndStatusValidPeriodIDByStore(cmbStore.SelectedValue.ToInt32(), false)
+                                           global::Utility.General.GetActiveAndStatusValidPeriodIDByStore(cmbStore.SelectedValue.ToInt32(), false)
                                         );
 
                                     if (lstStoreValid.Rows.Count > 0)
@@ -1126,7 +1126,7 @@ namespace SelraRio.WarehouseUI
                                                 // ID -3 give 503. Edited lines keep their real ID.
                                                 // The serials are attached to the line IDs computed
                                                 // this way.
-                                                objStuffWarehouseInOut.SaveUpdateStuffTrackingNo("", global::General.CurrentUserID, "", item.GoodCodeID.ToString(),
+                                                objStuffWarehouseInOut.SaveUpdateStuffTrackingNo("", global::Utility.General.CurrentUserID, "", item.GoodCodeID.ToString(),
                                                                                                  (item.ActionOfItem != SharedLibrary.RowStatus.Edit ? maxID + item.ID * -1 : item.ID).ToString(),
                                                                                                  tracking.Serial, tracking.Barcode, DocAction);
                                                 #endregion
@@ -1144,7 +1144,7 @@ namespace SelraRio.WarehouseUI
                                                     objlocation.SaveLocationXGood(s.StuffBatchID.ToString(),
                                                     null, s.LocationID.ToString(),
                                                                               (decimal.MinusOne * s.Qty.ToDecimal()).ToString(),
-                                                                              global::General.CurrentUserID.ToString(), "false");
+                                                                              global::Utility.General.CurrentUserID.ToString(), "false");
                                             }
                                         }
                                     }
@@ -1207,7 +1207,7 @@ namespace SelraRio.WarehouseUI
                                                 }
 
                                                 objStuffPermission.InsertUpdateStuffPermissionReaded("-1", item.PermissionLineID.ToString(),
-                                                                                              global::General.CurrentUserID.ToString(),
+                                                                                              global::Utility.General.CurrentUserID.ToString(),
                                                                                               item.Qty.ToString(), item.Qty2.ToString(),
                                                                                               null, "1");
                                             }
@@ -1224,7 +1224,7 @@ namespace SelraRio.WarehouseUI
                                                 {
                                                     objStuffPermission.InsertUpdateStuffPermissionReaded(StuffPermissionReaded.Rows[0]["StuffPermissionID"].ToString(),
                                                                                                   item.PermissionLineID.ToString(),
-                                                                                                  global::General.CurrentUserID.ToString(),
+                                                                                                  global::Utility.General.CurrentUserID.ToString(),
                                                                                                   item.Qty.ToString(), item.Qty2.ToString(),
                                                                                                   StuffPermissionReaded.Rows[0]["StuffBatchID"].ToString(), "1");
                                                 }
@@ -1258,9 +1258,9 @@ namespace SelraRio.WarehouseUI
                                         // update call is skipped.
                                         if (data != "")
                                             objStuffWarehouseInOut.UpdatePriceStuffWarehouseInOutByDate(this.StuffWarehouseInOutID.ToString(), cmbStore.SelectedValue.ToInt32(),
-                                                global::General.ActivePeriod.Values.FirstOrDefault(fd => fd.StoreID == cmbStore.SelectedValue.ToInt32()) == null
+                                                global::Utility.General.ActivePeriod.Values.FirstOrDefault(fd => fd.StoreID == cmbStore.SelectedValue.ToInt32()) == null
                                                     ? -1
-                                                    : global::General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32()).Key,
+                                                    : global::Utility.General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == cmbStore.SelectedValue.ToInt32()).Key,
                                                 data);
                                     }
 

@@ -177,7 +177,7 @@ namespace SelraRio.WarehouseUI
             {
                 WarehouseInOutList WIOR = new WarehouseInOutList(-1, true, null);
                 WIOR.DocTypeID = DocTypeID.ToString();
-                WIOR.StoreIDFullAccess = string.Join(",", new SelraRio.BusinessLogic.StoreManager().GetStoreListByUserAccess(global::General.CurrentUserID, true, true, null, false).Select(S => S.StoreID.ToString()).ToArray());
+                WIOR.StoreIDFullAccess = string.Join(",", new SelraRio.BusinessLogic.StoreManager().GetStoreListByUserAccess(global::Utility.General.CurrentUserID, true, true, null, false).Select(S => S.StoreID.ToString()).ToArray());
 
                 WIOR.Top = this.Top + 200;
                 WIOR.Left = this.Left + 300;
@@ -220,7 +220,7 @@ namespace SelraRio.WarehouseUI
                 if (dt.Rows.Count > 0)
                 {
                     UserIDReceipt = dt.Rows[0]["UserID"].ToInt32();
-                    if (dtProduct.IsActiveStuffRefDocMobility && UserIDReceipt != global::General.CurrentUserID)
+                    if (dtProduct.IsActiveStuffRefDocMobility && UserIDReceipt != global::Utility.General.CurrentUserID)
                     {
                         //دریافت اطلاعات سند رسید برای پر کردن سند مرجع 
                         dt = objStuffWarehouseInOut.GetStuffWareHouseInOutByIDQuery(RecieptWarehouseInOutID.ToString());

@@ -51,7 +51,7 @@ namespace SelraRio.WarehouseUI
             FillGrid(-1);
             // The permission list is loaded after the first fill. Every action button is checked
             // against it by button name in btn_Click.
-            lstButtonPermission = new SelraRio.BusinessLogic.ObjectUserManager().GetrdsButtonsPermission(global::General.CurrentUserID, global::General.ProductID, this.Name);
+            lstButtonPermission = new SelraRio.BusinessLogic.ObjectUserManager().GetrdsButtonsPermission(global::Utility.General.CurrentUserID, global::Utility.General.ProductID, this.Name);
         }
         private void btn_Click(object sender, EventArgs e)
         {
@@ -62,9 +62,9 @@ namespace SelraRio.WarehouseUI
                 // permission denial, a failed validation or an exception.
                 btnActions.Cancel = false;
                 SimpleButton TheButton = (SimpleButton)sender;
-                if (global::General.Instance.GetButtonPermission(lstButtonPermission, TheButton.Name) == false)
+                if (global::Utility.General.Instance.GetButtonPermission(lstButtonPermission, TheButton.Name) == false)
                 {
-                    rdsMessageBox.Show("عدم دسترسی", (global::General.ResManager.GetString("msgErrorTitle")), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                    rdsMessageBox.Show("عدم دسترسی", (global::Utility.General.ResManager.GetString("msgErrorTitle")), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                     btnActions.Cancel = true;
                     return;
                 }
@@ -95,9 +95,9 @@ namespace SelraRio.WarehouseUI
 
                         if (lstValidation.Any(a => a.Item1 == false))
                         {
-                            rdsMessageBox.Show(global::General.ResManager.GetString("msgRequiredField") + "\n" +
+                            rdsMessageBox.Show(global::Utility.General.ResManager.GetString("msgRequiredField") + "\n" +
                                                   String.Join(",", lstValidation.Where(w => w.Item1.IsNullOrEmpty() == false && w.Item1 == false).Select(s => s.Item2).ToArray()),
-                                               global::General.ResManager.GetString("msgErrorTitle"), System.Windows.Forms.MessageBoxButtons.OK,
+                                               global::Utility.General.ResManager.GetString("msgErrorTitle"), System.Windows.Forms.MessageBoxButtons.OK,
                                                System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
                             btnActions.Cancel = true;
@@ -204,14 +204,14 @@ namespace SelraRio.WarehouseUI
                 dt = objSubject.GetStuffWarehouseSubjectItemsByFieldNameID(this.FieldNameID.ToString());
                 // The selected index is read before DataSource is replaced, so the position
                 // survives the reload when no row matches IDInsertUpdate.
-                int currentRow = global::General.GetGridSelectedIndex(grdMain);
+                int currentRow = global::Utility.General.GetGridSelectedIndex(grdMain);
                 grdMain.DataSource = dt;
                 // A row whose ID equals IDInsertUpdate takes priority over the saved index, so an
                 // edited item stays selected after the reload.
                 DataGridViewRow dr = grdMain.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["ID"].Value.ToInt32() == IDInsertUpdate).FirstOrDefault();
                 if (dr != null)
                     currentRow = dr.Index;
-                global::General.SetGridSelectedIndex(grdMain, currentRow);
+                global::Utility.General.SetGridSelectedIndex(grdMain, currentRow);
 
                 // The counter shows "0/N" when the saved index is past the end. For example, index
                 // 4 with 3 rows gives "0/3", and index 1 of 3 gives "2/3".
@@ -224,8 +224,8 @@ namespace SelraRio.WarehouseUI
                     grdMain.Columns["ID"].Visible = false;
                     grdMain.Columns["FieldNameID"].Visible = false;
 
-                    grdMain.Columns["Name"].HeaderText = global::General.ResManager.GetString("PropName");
-                    grdMain.Columns["Visible"].HeaderText = global::General.ResManager.GetString("Visible");
+                    grdMain.Columns["Name"].HeaderText = global::Utility.General.ResManager.GetString("PropName");
+                    grdMain.Columns["Visible"].HeaderText = global::Utility.General.ResManager.GetString("Visible");
 
                     // Sixty pixels are reserved and the rest is split 90/10. At a grid width of
                     // 532, Name gets 472*90/100 = 424 and Visible gets 47, with integer
@@ -338,7 +338,7 @@ namespace SelraRio.WarehouseUI
         private void btnHelp_Click(object sender, EventArgs e)
         {
             #region MyRegion
-            global::General.ShowHelp(this);
+            global::Utility.General.ShowHelp(this);
             #endregion
         }
 

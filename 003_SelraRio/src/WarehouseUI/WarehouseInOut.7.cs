@@ -166,7 +166,7 @@ namespace SelraRio.WarehouseUI
                 DataTable dt = null;
                 // Finds the active period for the store. Throws when none exists, before NewDoc
                 // clears the form, so the current document stays on screen.
-                var FinPeriod = global::General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == (this.StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : this.StoreID));
+                var FinPeriod = global::Utility.General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == (this.StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : this.StoreID));
 
                 if (FinPeriod.Value == null)
                     throw new Exception("دوره فعالی برای این انبار و کاربر جاری،وجود ندارد");
@@ -249,7 +249,7 @@ namespace SelraRio.WarehouseUI
                             _goodByBarcodeAndPalletModel.ToBarcode = _serial.Substring(0, serialLen);
                             // Reads the period for the form's store, or for the combo's store when
                             // StoreID is 0.
-                            _goodByBarcodeAndPalletModel.PeriodID = global::General.GetActiveAndStatusValidPeriodIDByStore(this.StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : this.StoreID, IsFinisher);
+                            _goodByBarcodeAndPalletModel.PeriodID = global::Utility.General.GetActiveAndStatusValidPeriodIDByStore(this.StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : this.StoreID, IsFinisher);
                             _goodByBarcodeAndPalletModel.IsHav = DocAction < 0;
                             _goodByBarcodeAndPalletModel.BarcodeType = SharedLibrary.Enum.BarcodeType_Sql.BarcodeData;
                             _goodByBarcodeAndPalletModel.IsReturnDoc = IsReturn;
@@ -316,7 +316,7 @@ namespace SelraRio.WarehouseUI
                         _goodByBarcodeAndPalletModel.BarcodeData = txtSerialFrom.Text.Substring(0, txtSerialFrom.Text.Length < serialLen ? txtSerialFrom.Text.Length : serialLen);
                         _goodByBarcodeAndPalletModel.ToBarcode = txtSerialTo.Substring(0, txtSerialTo.Length < serialLen ? txtSerialTo.Length : serialLen);
 
-                        _goodByBarcodeAndPalletModel.PeriodID = global::General.GetActiveAndStatusValidPeriodIDByStore(this.StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : this.StoreID, IsFinisher);
+                        _goodByBarcodeAndPalletModel.PeriodID = global::Utility.General.GetActiveAndStatusValidPeriodIDByStore(this.StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : this.StoreID, IsFinisher);
                         _goodByBarcodeAndPalletModel.IsHav = DocAction < 0;
                         _goodByBarcodeAndPalletModel.BarcodeType = SharedLibrary.Enum.BarcodeType_Sql.BarcodeData;
                         _goodByBarcodeAndPalletModel.IsReturnDoc = IsReturn;
@@ -367,7 +367,7 @@ namespace SelraRio.WarehouseUI
                 _goodByBarcodeAndPalletModel.BarcodeData = Palet;
                 _goodByBarcodeAndPalletModel.ToBarcode = Palet;
 
-                _goodByBarcodeAndPalletModel.PeriodID = global::General.GetActiveAndStatusValidPeriodIDByStore(StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : StoreID, IsFinisher);
+                _goodByBarcodeAndPalletModel.PeriodID = global::Utility.General.GetActiveAndStatusValidPeriodIDByStore(StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : StoreID, IsFinisher);
                 _goodByBarcodeAndPalletModel.IsHav = DocAction < 0;
                 _goodByBarcodeAndPalletModel.BarcodeType = SharedLibrary.Enum.BarcodeType_Sql.PalletData;
                 _goodByBarcodeAndPalletModel.IsReturnDoc = IsReturn;
@@ -430,7 +430,7 @@ namespace SelraRio.WarehouseUI
             {
                 // The button is checked against the user's button permissions by its Name, so a
                 // renamed control changes which permission entry it maps to.
-                if (!global::General.Instance.GetButtonPermission(lstButtonPermission, button.Name))
+                if (!global::Utility.General.Instance.GetButtonPermission(lstButtonPermission, button.Name))
                 {
                     global::rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return;
@@ -729,7 +729,7 @@ namespace SelraRio.WarehouseUI
                 {
                     // اگر انتخاب انبار از فرم های بیرونی صورت گیرد اینجا باز نمیشود
                     lstStoreByUserAccess = new StoreManager().GetStoreByUserAccess(new SharedLibrary.Store.QueryModel()
-                    {UserID = global::General.CurrentUserID,
+                    {UserID = global::Utility.General.CurrentUserID,
                         HasSourceAccess = null,
 
                         HasDestinationAccess = null,

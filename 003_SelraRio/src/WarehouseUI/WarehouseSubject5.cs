@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

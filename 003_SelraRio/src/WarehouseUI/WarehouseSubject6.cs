@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Utility;
 
 namespace SelraRio.WarehouseUI {
     public class WarehouseSubject6 : DevExpress.XtraBars.Ribbon.RibbonForm

@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using SelraRio.BusinessLogic;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {
