@@ -1,5 +1,4 @@
 using SelraRio.BusinessLogic;
-using SelraRio.GeneralClass;
 using SelraRio.Properties;
 using SelraRio.WarehouseUI;
 using Model.Table.WarehouseInOut;

@@ -1,6 +1,4 @@
 using SelraRio.BusinessLogic;
-using SelraRio.Core;
-using Model.Table.Config;
 using Model.Table.Properties;
 using SharedLibrary;
 using SharedLibrary.Prop;

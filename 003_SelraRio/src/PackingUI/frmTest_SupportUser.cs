@@ -6,8 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
-using SelraRio.Logic;
-using SelraRio.Model.Persistent;
 using Microsoft.Win32;
 using rdsControls;
 using System;
@@ -16,7 +14,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using static Utility.Classes.RdsSecurity;
 
 namespace SelraRio.PackingUI
 {

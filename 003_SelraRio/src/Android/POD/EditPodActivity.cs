@@ -1,5 +1,3 @@
-using SelraRio.Business.POD;
-using SelraRio.Model.POD;
 using Model;
 using System.Windows.Forms;
 

@@ -1,5 +1,3 @@
-using SelraRio.Business.POD;
-using SelraRio.Model.POD;
 using System.Windows.Forms;
 
 namespace SelraRio.Android.POD
