@@ -124,8 +124,9 @@ namespace DevExpress.XtraBars
             }
             Apply();
             t.Tag = link;
-            Updated += (s, e) => Apply();
-            link.Updated += (s, e) => Apply();
+            EventHandler h = (s, e) => Apply();
+            Updated += h; link.Updated += h;
+            t.Disposed += (s, e) => { Updated -= h; link.Updated -= h; };
         }
     }
 
@@ -147,7 +148,7 @@ namespace DevExpress.XtraBars
             if (!(DropDownControl is PopupMenuBase pm)) return base.CreateToolStripItem(link, inMenu);
             ToolStripDropDownItem t = inMenu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
             Bind(t, link);
-            t.DropDownOpening += (s, e) => { t.DropDownItems.Clear(); pm.Fill(t.DropDownItems); };
+            t.DropDownOpening += (s, e) => { BarItemLinkCollection.Clear(t.DropDownItems); pm.Fill(t.DropDownItems); };
             t.DropDownItems.Add(new ToolStripMenuItem());
             if (!ActAsDropDown) t.Click += (s, e) => PerformClick(link);
             return t;
@@ -247,7 +248,7 @@ namespace DevExpress.XtraBars
         {
             ToolStripDropDownItem t = inMenu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
             Bind(t, link);
-            t.DropDownOpening += (s, e) => { Popup?.Invoke(this, EventArgs.Empty); t.DropDownItems.Clear(); BarItemLinkCollection.Fill(ItemLinks, t.DropDownItems, true); };
+            t.DropDownOpening += (s, e) => { Popup?.Invoke(this, EventArgs.Empty); BarItemLinkCollection.Clear(t.DropDownItems); BarItemLinkCollection.Fill(ItemLinks, t.DropDownItems, true); };
             t.DropDownItems.Add(new ToolStripMenuItem());
             return t;
         }
@@ -316,6 +317,7 @@ namespace DevExpress.XtraBars
         public IEnumerator<BarItemLink> GetEnumerator() => links.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => links.GetEnumerator();
 
+        internal static void Clear(ToolStripItemCollection target) { var old = target.Cast<ToolStripItem>().ToList(); target.Clear(); foreach (var i in old) i.Dispose(); }
         internal static void Fill(IEnumerable<BarItemLink> links, ToolStripItemCollection target, bool inMenu)
         {
             foreach (var l in links)
@@ -346,11 +348,10 @@ namespace DevExpress.XtraBars
         public void Add(LinkPersistInfo info) => links.Add(info.Item, info.BeginGroup);
     }
 
-    public abstract class PopupControl : Component { }
+    public abstract class PopupControl : Component { public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(); }
     public class PopupMenuBase : PopupControl
     {
         ContextMenuStrip menu;
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public BarManager Manager { get; set; }
         public Ribbon.RibbonControl Ribbon { get; set; }
         public string Name { get; set; }
@@ -493,13 +494,13 @@ namespace DevExpress.XtraBars
         {
             foreach (var bar in Bars)
             {
-                if (bar.Strip != null) { bar.Strip.Parent?.Controls.Remove(bar.Strip); bar.Strip.Dispose(); }
+                if (bar.Strip != null) { bar.Strip.Parent?.Controls.Remove(bar.Strip); BarItemLinkCollection.Clear(bar.Strip.Items); bar.Strip.Dispose(); }
                 ToolStrip strip = bar == StatusBar ? new StatusStrip() : bar == MainMenu ? new MenuStrip() : new ToolStrip();
                 strip.Text = bar.Text; strip.Visible = bar.Visible;
                 var dock = bar.DockStyle == BarDockStyle.Bottom ? DockStyle.Bottom : bar.DockStyle == BarDockStyle.Left ? DockStyle.Left : bar.DockStyle == BarDockStyle.Right ? DockStyle.Right : DockStyle.Top;
                 strip.Dock = dock;
                 BarItemLinkCollection.Fill(bar.ItemLinks, strip.Items, false);
-                bar.ItemLinks.Changed += (s, e) => { strip.Items.Clear(); BarItemLinkCollection.Fill(bar.ItemLinks, strip.Items, false); };
+                bar.ItemLinks.Changed += (s, e) => { BarItemLinkCollection.Clear(strip.Items); BarItemLinkCollection.Fill(bar.ItemLinks, strip.Items, false); };
                 bar.Strip = strip;
                 var host = DockControls.FirstOrDefault(d => d.Dock == dock);
                 if (host != null) { host.Controls.Add(strip); host.Height = dock == DockStyle.Top || dock == DockStyle.Bottom ? Math.Max(host.Height, strip.PreferredSize.Height) : host.Height; host.Width = dock == DockStyle.Left || dock == DockStyle.Right ? strip.PreferredSize.Width : host.Width; }

@@ -159,7 +159,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void Rebuild()
         {
             if (init > 0) return;
-            strip.Items.Clear();
+            BarItemLinkCollection.Clear(strip.Items);
             if (ApplicationButtonDropDownControl is BackstageViewControl bv && ShowApplicationButton)
             {
                 var app = new ToolStripMenuItem(string.IsNullOrEmpty(ApplicationButtonText) ? "\u2630" : ApplicationButtonText);
@@ -185,7 +185,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
         internal void FillPage(RibbonPage page, ToolStripItemCollection target)
         {
-            target.Clear();
+            BarItemLinkCollection.Clear(target);
             foreach (var g in page.Groups.Where(g => g.Visible))
             {
                 if (target.Count > 0) target.Add(new ToolStripSeparator());
@@ -213,7 +213,7 @@ namespace DevExpress.XtraBars.Ribbon
         }
         public RibbonControl Ribbon { get; set; }
         public new BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        void Rebuild() { Items.Clear(); BarItemLinkCollection.Fill(ItemLinks, Items, false); }
+        void Rebuild() { BarItemLinkCollection.Clear(Items); BarItemLinkCollection.Fill(ItemLinks, Items, false); }
     }
 
     public class RibbonGallery

@@ -82,6 +82,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView(GridControl grid) : this() { GridControl = grid; }
 
         public GridColumnCollection Columns { get; }
+        public object DataSource => GridControl?.DataSource;
         public GridColumnSortInfoCollection SortInfo { get; }
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex));
@@ -571,6 +572,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.MultiSelect = MultiSelect && !CheckBoxSelect;
                 g.ReadOnly = this is Views.Grid.GridView gv && (!gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly);
                 if (g.RowCount != rows.Count) { g.RowCount = 0; g.RowCount = rows.Count; }
+                var find = (this as Views.Grid.GridView)?.OptionsFind;
+                grid.ShowFindBox(find != null && find.AllowFindPanel && find.AlwaysVisible, find?.FindNullPrompt, this);
                 g.Invalidate();
             }
             finally { syncing = false; }
@@ -714,11 +717,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 c.SortOrder = order; columnsDirty = true; DataChanged();
             };
             g.ColumnWidthChanged += (s, e) => { var c = Mine(g) ? ColOf(e.Column.Index, g) : null; if (c != null && !syncing) { c.SetWidth(e.Column.Width); ColumnWidthChanged?.Invoke(this, EventArgs.Empty); RaiseLayout(); } };
-            g.CellMouseClick += (s, e) => { if (Mine(g) && e.RowIndex >= 0) OnCellClick(e.RowIndex, ColOf(e.ColumnIndex, g), e); };
-            g.MouseDown += (s, e) => { if (Mine(g)) RaiseMouse(0, e); };
-            g.MouseUp += (s, e) => { if (Mine(g)) RaiseMouse(1, e); };
-            g.MouseClick += (s, e) => { if (Mine(g)) RaiseMouse(2, e); };
-            g.MouseDoubleClick += (s, e) => { if (Mine(g)) RaiseMouse(3, e); };
+            // Mouse positions go out in the grid control's coordinates, as CalcHitInfo takes them.
+            MouseEventArgs At(MouseButtons b, int clicks) { var p = g.PointToClient(Control.MousePosition); return new MouseEventArgs(b, clicks, p.X + g.Left, p.Y + g.Top, 0); }
+            MouseEventArgs Moved(MouseEventArgs e) => new MouseEventArgs(e.Button, e.Clicks, e.X + g.Left, e.Y + g.Top, e.Delta);
+            g.CellMouseClick += (s, e) => { if (Mine(g) && e.RowIndex >= 0) OnCellClick(e.RowIndex, ColOf(e.ColumnIndex, g), At(e.Button, 1)); };
+            g.CellMouseDoubleClick += (s, e) => { if (Mine(g) && e.RowIndex >= 0) OnCellClick(e.RowIndex, ColOf(e.ColumnIndex, g), At(e.Button, 2)); };
+            g.MouseDown += (s, e) => { if (Mine(g)) RaiseMouse(0, Moved(e)); };
+            g.MouseUp += (s, e) => { if (Mine(g)) RaiseMouse(1, Moved(e)); };
+            g.MouseClick += (s, e) => { if (Mine(g)) RaiseMouse(2, Moved(e)); };
+            g.MouseDoubleClick += (s, e) => { if (Mine(g)) RaiseMouse(3, Moved(e)); };
             g.KeyPress += (s, e) => { if (Mine(g)) RaiseKeyPress(e); };
         }
         internal virtual void OnCellClick(int rowHandle, GridColumn column, MouseEventArgs e) { }

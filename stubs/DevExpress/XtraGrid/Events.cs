@@ -113,6 +113,8 @@ namespace DevExpress.XtraGrid.Views.Base
     public class RowGroupRowCellEventArgs : RowCellCustomDrawEventArgs
     {
         public RowGroupRowCellEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object value, string displayText) : base(g, bounds, appearance, rowHandle, column, value, displayText) { }
+        public Grid.ViewInfo.GridGroupRowInfo GroupRow { get; set; } = new Grid.ViewInfo.GridGroupRowInfo();
+        public GridSummaryItem SummaryItem { get; set; }
     }
     public delegate void RowGroupRowCellEventHandler(object sender, RowGroupRowCellEventArgs e);
 }

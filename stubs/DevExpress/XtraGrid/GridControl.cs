@@ -49,6 +49,21 @@ namespace DevExpress.XtraGrid
             Grid.Leave += (s, e) => OnLeave(e);
         }
 
+        TextBox findBox;
+        /// <summary>The find panel: a text box over the rows; its text filters them (ApplyFindFilter).</summary>
+        internal void ShowFindBox(bool show, string prompt, ColumnView view)
+        {
+            if (!show) { if (findBox != null) findBox.Visible = false; return; }
+            if (findBox == null)
+            {
+                findBox = new TextBox { Dock = DockStyle.Top };
+                findBox.TextChanged += (s, e) => View?.ApplyFindFilter(findBox.Text);
+                Controls.Add(findBox);
+                Grid.BringToFront();
+            }
+            findBox.Visible = true;
+            if (!string.IsNullOrEmpty(prompt)) new ToolTip().SetToolTip(findBox, prompt);
+        }
         internal ColumnView View => mainView as ColumnView;
         internal Label Footer => footer;
         internal bool Initializing => initCount > 0;

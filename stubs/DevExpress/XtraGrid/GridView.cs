@@ -222,6 +222,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowSwitchViewModes { get; set; } = true;
         public bool AutoFocusCardOnScrolling { get; set; }
         public bool AutoFocusNewCard { get; set; }
+        public bool FieldAutoHeight { get; set; }
         public bool AllowPanCards { get; set; }
     }
     public class GridOptionsCustomization
@@ -414,6 +415,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public string GroupValueText { get; set; }
         public object EditValue { get; set; }
         public int Level { get; set; }
+        public bool HasColumnSummaryItems { get; set; }
     }
     public class GridRowInfoCollection : List<GridRowInfo>
     {
