@@ -589,7 +589,9 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 var t = FieldType(c);
                 bool check = t == typeof(bool) || c.ColumnEdit is XtraEditors.Repository.RepositoryItemCheckEdit;
-                DataGridViewColumn dc = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                var button = CellButton(c);
+                DataGridViewColumn dc = button != null ? new DataGridViewButtonColumn { Text = string.IsNullOrEmpty(button.Caption) ? button.Kind == XtraEditors.Controls.ButtonPredefines.Delete ? "X" : "..." : button.Caption, UseColumnTextForButtonValue = t == typeof(object) }
+                    : check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 dc.HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
                 dc.Name = c.Name ?? c.FieldName; dc.Tag = c;
                 dc.Width = c.Width > 0 ? c.Width : 75;
@@ -600,6 +602,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (c.SortOrder != ColumnSortOrder.None) dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                 g.Columns.Add(dc);
             }
+        }
+        /// <summary>A column whose editor is a button edit without its text box shows the editor's first button; a click raises its ButtonClick.</summary>
+        static XtraEditors.Controls.EditorButton CellButton(GridColumn c)
+        {
+            var be = c.ColumnEdit as XtraEditors.Repository.RepositoryItemButtonEdit;
+            if (be == null || !(be.GetType() == typeof(XtraEditors.Repository.RepositoryItemButtonEdit) || be is XtraEditors.Repository.RepositoryItemHyperLinkEdit)) return null;
+            if (be.TextEditStyle == XtraEditors.Controls.TextEditStyles.Standard && !(be is XtraEditors.Repository.RepositoryItemHyperLinkEdit)) return null;
+            return be.Buttons.FirstOrDefault(b => b.Visible) ?? new XtraEditors.Controls.EditorButton();
         }
         void SyncFocus()
         {
@@ -652,6 +662,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var c = ColOf(e.ColumnIndex, g);
                 if (c == null || e.Value is bool) return;
                 string text = GetDisplayText(rows[e.RowIndex], c);
+                if (g.Columns[e.ColumnIndex] is DataGridViewButtonColumn bc && string.IsNullOrEmpty(text)) text = bc.Text;
                 if (text != null && !(g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) { e.Value = text; e.FormattingApplied = true; }
                 (this as Views.Grid.GridView)?.StyleRow(e.RowIndex, e.CellStyle);
             };
@@ -671,6 +682,14 @@ namespace DevExpress.XtraGrid.Views.Base
                     InvalidRowException?.Invoke(this, ie);
                     if (InvalidRowException == null) MessageBox.Show(ex.Message);
                 }
+            };
+            g.CellContentClick += (s, e) =>
+            {
+                var c = Mine(g) && e.RowIndex >= 0 ? ColOf(e.ColumnIndex, g) : null;
+                if (c == null || !(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
+                FocusedRowHandle = e.RowIndex; FocusedColumn = c;
+                var be = (XtraEditors.Repository.RepositoryItemButtonEdit)c.ColumnEdit;
+                be.RaiseButtonClick(be, new XtraEditors.Controls.ButtonPressedEventArgs(CellButton(c)));
             };
             g.CellBeginEdit += (s, e) =>
             {
