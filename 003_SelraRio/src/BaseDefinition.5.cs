@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using DevExpress.XtraGrid.Columns;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;

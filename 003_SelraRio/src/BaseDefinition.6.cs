@@ -1,5 +1,6 @@
 using Advantech.Adam;
 using CWinCEFarsi;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
 using SharedLibrary;

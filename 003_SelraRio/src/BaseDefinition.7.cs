@@ -1,3 +1,4 @@
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Logic.BusinessLogic;
 using Model;

@@ -20,7 +20,9 @@ using DevExpress.XtraLayout.Utils;
 using System.Net.Sockets;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraBars;
 using System.Drawing.Printing;
+using DevExpress.XtraGrid.Views.Layout;
 
 
 namespace SelraRio

@@ -1,3 +1,4 @@
+using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
 using Janus.Windows.Common.Layouts;
 using Model.Table.Root;

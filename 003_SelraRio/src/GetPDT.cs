@@ -13,6 +13,7 @@ using Model.View;
 using OpenNETCF.Desktop.Communication;
 using Utility.Classes;
 using DevExpress.XtraEditors;
+using DevExpress.XtraBars.Ribbon;
 using Utility;
 
 

@@ -1,4 +1,7 @@
+using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
 using Model.Table.GoodCode;
 using SharedLibrary;
 using System;

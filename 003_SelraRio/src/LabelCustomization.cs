@@ -1,3 +1,5 @@
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraTreeList.Nodes;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,9 +8,11 @@ using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
 using DevExpress.XtraEditors;
+using DevExpress.XtraBars;
 using Model.Table.LabelCustomization;
 using SelraRio.Properties;
 using SharedLibrary;
+using DevExpress.XtraTreeList;
 using Utility;
 
 namespace SelraRio

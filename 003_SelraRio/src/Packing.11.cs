@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Logic;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using System.Data;
 using DevExpress.XtraEditors.Controls;
 using SelraRio.BusinessLogic;

@@ -1,3 +1,5 @@
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
 using SelraRio.PackingUI;
 using SharedLibrary;
 using System;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using DevExpress.XtraBars;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
@@ -9,6 +10,9 @@ using System.Threading;
 using Janus.Windows.GridEX;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraBars.Ribbon;
 namespace SelraRio
 {
     public partial class Packing : RibbonForm

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
 using Utility;

@@ -9,6 +9,7 @@
     using System.Runtime.Remoting.Contexts;
     using Stimulsoft.Report;
     using SharedLibrary;
+    using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraEditors;
     using DevExpress.Export;
     using SelraRio;

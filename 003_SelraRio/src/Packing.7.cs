@@ -1,4 +1,5 @@
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
 using SharedLibrary.GoodPrePrint;

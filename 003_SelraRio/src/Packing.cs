@@ -1,5 +1,7 @@
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout;
+using DevExpress.XtraTreeList.Win;
 using SelraRio.BusinessLogic;
 using SelraRio.WarehouseUI;
 using Logic.BusinessLogic;

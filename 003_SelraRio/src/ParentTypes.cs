@@ -8,6 +8,7 @@ namespace SelraRio
     using System;
     using System.Windows.Forms;
     using System.Data;
+    using DevExpress.XtraGrid.Columns;
     using System.IO;
     using System.Drawing.Printing;
     using System.Drawing;

@@ -1,3 +1,4 @@
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
 using SelraRio.Classes;

@@ -6,6 +6,7 @@ using SelraRio;
 using SelraRio.BusinessLogic;
 using static SelraRio.BusinessLogic.RoleManager;
 using SelraRio.WarehouseUI;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;

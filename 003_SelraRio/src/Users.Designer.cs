@@ -1,8 +1,13 @@
 using CustomControls;
 using DevExpress.Utils;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
+using DevExpress.XtraTreeList;
 using Logic;
 using SharedLibrary;
 using System.Collections.Generic;

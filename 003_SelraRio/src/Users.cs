@@ -1,6 +1,11 @@
 using DevExpress.Utils.Internal;
 using DevExpress.Utils.VisualEffects;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid.Handler;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SelraRio.BusinessLogic;
 using SelraRio.Efficiency;
 using SelraRio.PackingUI;

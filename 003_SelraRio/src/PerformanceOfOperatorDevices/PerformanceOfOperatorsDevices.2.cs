@@ -1,3 +1,4 @@
+using DevExpress.XtraGrid.Views.Grid;
 using SelraRio.BusinessLogic;
 using Logic.BusinessLogic;
 using Microsoft.Reporting.WinForms;

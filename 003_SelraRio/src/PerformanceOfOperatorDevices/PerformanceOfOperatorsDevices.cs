@@ -1,5 +1,6 @@
 using SelraRio.BusinessLogic;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Layout;
 using Logic.BusinessLogic;
 using Model;
 using Model.View;

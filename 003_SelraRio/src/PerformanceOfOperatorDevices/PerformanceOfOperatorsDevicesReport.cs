@@ -10,7 +10,10 @@ using System.Linq;
 using DevExpress.Data;
 using DevExpress.Utils;
 using System.Windows.Forms;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
 using Utility.Classes;
+using DevExpress.XtraGrid.Views.Grid;
 using Utility;
 
 #endregion Using Directives
