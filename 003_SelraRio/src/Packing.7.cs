@@ -201,18 +201,18 @@ namespace SelraRio
                         if (dt.Rows.Count == 0)
                         {
                             var SubProductProp = lstGoodProperties.FirstOrDefault(p => p.SelectionMode == 1 && p.NameEng == SubProductPropNameEng);
-                            if (SubProductProp != null && !SubProductData.data.TypesID.Contains(((rdsComboBox)Controls.Find("cmb" + SubProductProp.NameEng, true)[0]).EditValue.ToInt32()))
+                            if (SubProductProp != null && !SubProductData.Data.TypesID.Contains(((rdsComboBox)Controls.Find("cmb" + SubProductProp.NameEng, true)[0]).EditValue.ToInt32()))
                             {
                                 _LastChkGoodCode.GoodCodeID = -1;
-                                throw new Exception("کد کالای انتخابی برای لیبلینگ «" + SubProductData.data.Name + "» نمی باشد");
+                                throw new Exception("کد کالای انتخابی برای لیبلینگ «" + SubProductData.Data.Name + "» نمی باشد");
                             }
 
 
                         }
-                        else if (dt.Columns.Contains(SubProductPropNameEng + "ID") && !SubProductData.data.TypesID.Contains(dt.Rows[0][SubProductPropNameEng + "ID"].ToInt32()))
+                        else if (dt.Columns.Contains(SubProductPropNameEng + "ID") && !SubProductData.Data.TypesID.Contains(dt.Rows[0][SubProductPropNameEng + "ID"].ToInt32()))
                         {
                             _LastChkGoodCode.GoodCodeID = -1;
-                            throw new Exception("کد کالای انتخابی برای لیبلینگ «" + SubProductData.data.Name + "» نمی باشد");
+                            throw new Exception("کد کالای انتخابی برای لیبلینگ «" + SubProductData.Data.Name + "» نمی باشد");
 
                         }
                     }
@@ -279,10 +279,10 @@ namespace SelraRio
                     if (dt.Rows.Count == 0 ||
                         dt.Rows[0]["IsStuff"].ToBoolean() == false)
                         return -2;
-                    if (SubProductData.IsActive && dt.Columns.Contains("StuffGroupID") && !SubProductData.data.StuffGroupID.Contains(dt.Rows[0]["StuffGroupID"].ToInt32()))
+                    if (SubProductData.IsActive && dt.Columns.Contains("StuffGroupID") && !SubProductData.Data.StuffGroupID.Contains(dt.Rows[0]["StuffGroupID"].ToInt32()))
                     {
                         _LastChkGoodCode.GoodCodeID = -1;
-                        throw new Exception("کد کالای انتخابی برای لیبلینگ «" + SubProductData.data.Name + "» نمی باشد");
+                        throw new Exception("کد کالای انتخابی برای لیبلینگ «" + SubProductData.Data.Name + "» نمی باشد");
                     }
 
                 }

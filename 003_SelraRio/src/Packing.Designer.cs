@@ -92,7 +92,7 @@ namespace SelraRio
 
                     var row = DT_ConLoc.AsEnumerable().Where(w => w["ControlName"].ToString() == FormName
                            && w["CultureID"].ToInt32() == CultureManager.CultureList.First(f => f.culture == General.LanguageCulture).ID
-                          && (!SubProductData.isExist || w["SubProductID"].ToIntNull() == SubProductData.Data.ID)).ToList();
+                          && (!SubProductData.IsActive || w["SubProductID"].ToIntNull() == SubProductData.Data.ID)).ToList();
                     var ID = row.Count > 0 ? row[0]["ID"].ToInt32() : MaxID_ControlLoc + 1;
                     DR["ID"] = row.Count > 0 || TControlLoc.AsEnumerable().Where(w => w["ID"].ToInt32() == ID).Any() == false ? ID : TControlLoc.AsEnumerable().Max(M => M["ID"]).ToInt32() + 1;
 
@@ -138,7 +138,7 @@ namespace SelraRio
                             row.Clear();
                             row = DT_ConLoc.AsEnumerable().Where(w => w["ControlName"].ToString() == col.Name
                              && w["CultureID"].ToInt32() == CultureManager.CultureList.First(f => f.culture == General.LanguageCulture).ID
-                              && (!SubProductData.isExist || w["SubProductID"].ToIntNull() == SubProductData.Data.ID)).ToList();
+                              && (!SubProductData.IsActive || w["SubProductID"].ToIntNull() == SubProductData.Data.ID)).ToList();
                             ID = row.Count > 0 ? row[0]["ID"].ToInt32() : MaxID_ControlLoc + 1;
                             DR1["ID"] = row.Count > 0 || TControlLoc.AsEnumerable().Where(w => w["ID"].ToInt32() == ID).Any() == false ? ID : TControlLoc.AsEnumerable().Max(M => M["ID"]).ToInt32() + 1;
 
@@ -164,9 +164,9 @@ namespace SelraRio
 
                     objControlLoc.SaveControlsLoc(TControlLoc,
                         CultureManager.CultureList.First(f => f.culture == General.LanguageCulture).ID.ToString(),
-                        SubProductData.isExist ? SubProductData.Data.ID.ToString() : "");
+                        SubProductData.IsActive ? SubProductData.Data.ID.ToString() : "");
 					#region SubProduct
-					if (SubProductData.isExist)
+					if (SubProductData.IsActive)
                         MaxID_ControlLoc = objControlLoc.GetMaxIDControlLoc();
                     #endregion
 
@@ -196,7 +196,7 @@ namespace SelraRio
                 ControlName = Ctrl.Name;
                 var row = DT_ConLoc.AsEnumerable().Where(w => w["ControlName"].ToString() == ControlName
                                                             && w["CultureID"].ToInt32() == CultureManager.CultureList.First(f => f.culture == General.LanguageCulture).ID
-                                                            && (!SubProductData.isExist || w["SubProductID"].ToIntNull() == SubProductData.Data.ID)).ToList();
+                                                            && (!SubProductData.IsActive || w["SubProductID"].ToIntNull() == SubProductData.Data.ID)).ToList();
                 var ID = row.Count > 0 ? row[0]["ID"].ToInt32() : MaxID_ControlLoc + 1;
 
                 X = this.Controls.Find(Control, true)[0].Left;

@@ -168,7 +168,7 @@ namespace SelraRio
 
         string DefFormText = "";
 
-        private readonly string LabelPathGoodPrePrint = @".\Labels\" + CompanyName + @"\Packing\GoodPrePrint";
+        private readonly string LabelPathGoodPrePrint = @".\Labels\" + General.CompanyName + @"\Packing\GoodPrePrint";
 
         public int CultureID { private get; set; }
 
@@ -477,7 +477,7 @@ namespace SelraRio
 
                 // The weight-sum label stays visible only for the two named companies, and even
                 // then it is hidden in plain Packing mode.
-                if ((CompanyName != "Selvoro" && CompanyName != "Jalrevio") || this.PackingInterfaceMode == PackingFormInterfaceMode.Normal)
+                if ((General.CompanyName != "Selvoro" && General.CompanyName != "Jalrevio") || this.PackingInterfaceMode == PackingFormInterfaceMode.Normal)
                 {
                     tsSumWeight.Visible = false;
                 }

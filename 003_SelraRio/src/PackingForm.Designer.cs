@@ -21,7 +21,7 @@ namespace SelraRio
 		/// <returns>The default control location data table for the sub-product.</returns>
 		private DataTable LoadDefaultControlLocForSubProduct()
 		{
-			if (SubProductData.Status)
+			if (SubProductData.IsActive)
 			{
 				var dt = objControlLoc.GetControlLocByProductID(ProductID, CultureID.ToString(), "");
 

@@ -537,7 +537,7 @@ namespace SelraRio
 
                                 var result = objTypesLogic.SaveTypes(id, txtCodeProp.Text, txtNameProp.Text, txtNameEngProp.Text, PropertyID.ToString(), (grdViewProp.SelectedRowsCount > 0 && grdViewProp.GetFocusedRowCellValue("ID") != null) ?
                                     Convert.ToBoolean(grdViewProp.GetFocusedRowCellValue("ID")) : false, true,
-                                    EditBool, imgBytes, null, true, superEdit: SuperEditBool);
+                                    EditBool, imgBytes, null, true, SuperEditBool: SuperEditBool);
                                 foreach (var item in rdsGroupControlDetailProp.Controls)
                                 {
                                     if (item.GetType() == typeof(ComboBox))
@@ -894,7 +894,7 @@ namespace SelraRio
                     objTypesLogic.SaveTypes(grdViewProp.GetRowCellValue(e.RowHandle, "ID").ToString(),
                         txtCodeProp.Text, txtNameProp.Text, txtNameEngProp.Text, PropertyID.ToString()
                         , (bool)grdViewProp.GetRowCellValue(e.RowHandle, "Visible")
-                        , ShowIsExist1 && (bool)grdViewProp.GetRowCellValue(e.RowHandle, "IsExist1"), true, imgBytes, null, false, superEdit: SuperEditBool);
+                        , ShowIsExist1 && (bool)grdViewProp.GetRowCellValue(e.RowHandle, "IsExist1"), true, imgBytes, null, false, SuperEditBool: SuperEditBool);
                     TypesManager.TypesAllList = null;
                     TypesManager.TypesList = null;
                     ClientChangeDataManager client = new ClientChangeDataManager();

@@ -18,7 +18,7 @@ namespace SelraRio.Classes
         /// Fills a combo with the current product's properties whose SelectionMode is 1 or 2.
         /// IsBoth only applies when IsTracking has a value; otherwise the single-kind lookup runs.
         /// </summary>
-        public void FillCmbProps(ComboBox cmbProps, bool? IsTracking, bool IsBoth = false, bool includeMultiValueAndOther = true)
+        public void FillCmbProps(ComboBox cmbProps, bool? IsTracking = null, bool IsBoth = false, bool includeMultiValueAndOther = true)
         {
             try
             {

@@ -1,0 +1,31 @@
+using Model.Table;
+using SelraRio.Classes;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    public class Screens003Tests
+    {
+        static string Weight(string raw, byte decimals, bool? roundUp)
+        {
+            // "Pand" drives no port of this control, so nothing is opened.
+            var balance = new BalanceSettingProRow("Pand") { NumberOfDecimal = decimals, RoundUp = roundUp };
+            using (var control = new BalanceInitialize(balance))
+            {
+                control.WeightText = raw;
+                return control.WeightText;
+            }
+        }
+
+        // A scale reading is shown to the decimals the scale is set to; a set rounding drops them up or down;
+        // a scale with no decimals rounds to the nearest whole number.
+        [Fact]
+        public void ScaleWeightFollowsDecimalsAndRounding()
+        {
+            Assert.Equal("12.35", Weight("12.3456", 2, null));
+            Assert.Equal("13", Weight("12.3456", 2, true));
+            Assert.Equal("12", Weight("12.3456", 2, false));
+            Assert.Equal("13", Weight("12.6", 0, null));
+        }
+    }
+}
