@@ -82,6 +82,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnView(GridControl grid) : this() { GridControl = grid; }
 
         public GridColumnCollection Columns { get; }
+        public object DataSource => GridControl?.DataSource;
         public GridColumnSortInfoCollection SortInfo { get; }
         public GridFormatRuleCollection FormatRules { get; } = new GridFormatRuleCollection();
         public GridColumnReadOnlyCollection VisibleColumns => new GridColumnReadOnlyCollection(Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex));
@@ -571,6 +572,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.MultiSelect = MultiSelect && !CheckBoxSelect;
                 g.ReadOnly = this is Views.Grid.GridView gv && (!gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly);
                 if (g.RowCount != rows.Count) { g.RowCount = 0; g.RowCount = rows.Count; }
+                var find = (this as Views.Grid.GridView)?.OptionsFind;
+                grid.ShowFindBox(find != null && find.AllowFindPanel && find.AlwaysVisible, find?.FindNullPrompt, this);
                 g.Invalidate();
             }
             finally { syncing = false; }
@@ -586,7 +589,9 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 var t = FieldType(c);
                 bool check = t == typeof(bool) || c.ColumnEdit is XtraEditors.Repository.RepositoryItemCheckEdit;
-                DataGridViewColumn dc = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                var button = CellButton(c);
+                DataGridViewColumn dc = button != null ? new DataGridViewButtonColumn { Text = string.IsNullOrEmpty(button.Caption) ? button.Kind == XtraEditors.Controls.ButtonPredefines.Delete ? "X" : "..." : button.Caption, UseColumnTextForButtonValue = t == typeof(object) }
+                    : check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 dc.HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
                 dc.Name = c.Name ?? c.FieldName; dc.Tag = c;
                 dc.Width = c.Width > 0 ? c.Width : 75;
@@ -597,6 +602,14 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (c.SortOrder != ColumnSortOrder.None) dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                 g.Columns.Add(dc);
             }
+        }
+        /// <summary>A column whose editor is a button edit without its text box shows the editor's first button; a click raises its ButtonClick.</summary>
+        static XtraEditors.Controls.EditorButton CellButton(GridColumn c)
+        {
+            var be = c.ColumnEdit as XtraEditors.Repository.RepositoryItemButtonEdit;
+            if (be == null || !(be.GetType() == typeof(XtraEditors.Repository.RepositoryItemButtonEdit) || be is XtraEditors.Repository.RepositoryItemHyperLinkEdit)) return null;
+            if (be.TextEditStyle == XtraEditors.Controls.TextEditStyles.Standard && !(be is XtraEditors.Repository.RepositoryItemHyperLinkEdit)) return null;
+            return be.Buttons.FirstOrDefault(b => b.Visible) ?? new XtraEditors.Controls.EditorButton();
         }
         void SyncFocus()
         {
@@ -649,6 +662,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var c = ColOf(e.ColumnIndex, g);
                 if (c == null || e.Value is bool) return;
                 string text = GetDisplayText(rows[e.RowIndex], c);
+                if (g.Columns[e.ColumnIndex] is DataGridViewButtonColumn bc && string.IsNullOrEmpty(text)) text = bc.Text;
                 if (text != null && !(g.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)) { e.Value = text; e.FormattingApplied = true; }
                 (this as Views.Grid.GridView)?.StyleRow(e.RowIndex, e.CellStyle);
             };
@@ -668,6 +682,14 @@ namespace DevExpress.XtraGrid.Views.Base
                     InvalidRowException?.Invoke(this, ie);
                     if (InvalidRowException == null) MessageBox.Show(ex.Message);
                 }
+            };
+            g.CellContentClick += (s, e) =>
+            {
+                var c = Mine(g) && e.RowIndex >= 0 ? ColOf(e.ColumnIndex, g) : null;
+                if (c == null || !(g.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
+                FocusedRowHandle = e.RowIndex; FocusedColumn = c;
+                var be = (XtraEditors.Repository.RepositoryItemButtonEdit)c.ColumnEdit;
+                be.RaiseButtonClick(be, new XtraEditors.Controls.ButtonPressedEventArgs(CellButton(c)));
             };
             g.CellBeginEdit += (s, e) =>
             {
@@ -714,11 +736,15 @@ namespace DevExpress.XtraGrid.Views.Base
                 c.SortOrder = order; columnsDirty = true; DataChanged();
             };
             g.ColumnWidthChanged += (s, e) => { var c = Mine(g) ? ColOf(e.Column.Index, g) : null; if (c != null && !syncing) { c.SetWidth(e.Column.Width); ColumnWidthChanged?.Invoke(this, EventArgs.Empty); RaiseLayout(); } };
-            g.CellMouseClick += (s, e) => { if (Mine(g) && e.RowIndex >= 0) OnCellClick(e.RowIndex, ColOf(e.ColumnIndex, g), e); };
-            g.MouseDown += (s, e) => { if (Mine(g)) RaiseMouse(0, e); };
-            g.MouseUp += (s, e) => { if (Mine(g)) RaiseMouse(1, e); };
-            g.MouseClick += (s, e) => { if (Mine(g)) RaiseMouse(2, e); };
-            g.MouseDoubleClick += (s, e) => { if (Mine(g)) RaiseMouse(3, e); };
+            // Mouse positions go out in the grid control's coordinates, as CalcHitInfo takes them.
+            MouseEventArgs At(MouseButtons b, int clicks) { var p = g.PointToClient(Control.MousePosition); return new MouseEventArgs(b, clicks, p.X + g.Left, p.Y + g.Top, 0); }
+            MouseEventArgs Moved(MouseEventArgs e) => new MouseEventArgs(e.Button, e.Clicks, e.X + g.Left, e.Y + g.Top, e.Delta);
+            g.CellMouseClick += (s, e) => { if (Mine(g) && e.RowIndex >= 0) OnCellClick(e.RowIndex, ColOf(e.ColumnIndex, g), At(e.Button, 1)); };
+            g.CellMouseDoubleClick += (s, e) => { if (Mine(g) && e.RowIndex >= 0) OnCellClick(e.RowIndex, ColOf(e.ColumnIndex, g), At(e.Button, 2)); };
+            g.MouseDown += (s, e) => { if (Mine(g)) RaiseMouse(0, Moved(e)); };
+            g.MouseUp += (s, e) => { if (Mine(g)) RaiseMouse(1, Moved(e)); };
+            g.MouseClick += (s, e) => { if (Mine(g)) RaiseMouse(2, Moved(e)); };
+            g.MouseDoubleClick += (s, e) => { if (Mine(g)) RaiseMouse(3, Moved(e)); };
             g.KeyPress += (s, e) => { if (Mine(g)) RaiseKeyPress(e); };
         }
         internal virtual void OnCellClick(int rowHandle, GridColumn column, MouseEventArgs e) { }
