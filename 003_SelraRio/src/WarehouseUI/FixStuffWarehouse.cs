@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using UserSelect = SelraRio.Asset.UserSelect;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;

@@ -9,7 +9,7 @@ using SharedLibrary;
 using SharedLibrary.Enum;
 using SharedLibrary.Store;
 using Utility.Classes;
-using static General;
+using static Utility.General;
 using static SelraRio.BusinessLogic.DocTypeXRoleManager;
 using static SelraRio.BusinessLogic.FromToXRoleManager;
 

@@ -16,7 +16,7 @@ namespace SelraRio.WarehouseUI
 
     using Model.View.Supplies;
 
-    using General = global::General;
+    using General = global::Utility.General;
 
 
     using SharedLibrary;

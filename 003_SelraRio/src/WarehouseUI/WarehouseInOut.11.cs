@@ -32,16 +32,16 @@ namespace SelraRio.WarehouseUI
             return fd.Value.StoreID == (StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : StoreID);
         }
 
-        private bool IsOperatingPeriodOfStore(Period.ViewModelForGetAllPeriodCache w)
+        private bool IsOperatingPeriodOfStore(SharedLibrary.Period.ViewModelForGetAllPeriodCache w)
         {
             return w.StoreID == (StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : StoreID) && w.PeriodStatusID == 3;
         }
         #endregion
 
         #region Linq Permission
-        private Permission.PermissionLineForWarehouseViewModel ToGroupedPermissionLine(IGrouping<(int GoodCodeID, int? TypesID), Permission.PermissionLineForWarehouseModel> s)
+        private SharedLibrary.Permission.PermissionLineForWarehouseViewModel ToGroupedPermissionLine(IGrouping<(int GoodCodeID, int? TypesID), SharedLibrary.Permission.PermissionLineForWarehouseModel> s)
         {
-            return new Permission.PermissionLineForWarehouseViewModel()
+            return new SharedLibrary.Permission.PermissionLineForWarehouseViewModel()
             {
                 GoodCodeID = s.Key.GoodCodeID,
                 TypesID = s.Key.TypesID,
@@ -52,7 +52,7 @@ namespace SelraRio.WarehouseUI
         #endregion
 
         #region Linq WarehouseInOutLine LinqWIOL
-        private bool IsChangedLineOfCurrentDoc(WarehouseInOutLine.WarehouseInOutLineViewModel p)
+        private bool IsChangedLineOfCurrentDoc(SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel p)
         {
             if (p.Action == 1)
             {
@@ -67,7 +67,7 @@ namespace SelraRio.WarehouseUI
             }
             return false;
         }
-        private bool IsChangedNonZeroLineOfCurrentDoc(WarehouseInOutLine.WarehouseInOutLineViewModel p)
+        private bool IsChangedNonZeroLineOfCurrentDoc(SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel p)
         {
             if (p.Action == 1 && p.Qty != 0 && p.Qty != p.SavedQty)
             {
@@ -75,7 +75,7 @@ namespace SelraRio.WarehouseUI
             }
             return false;
         }
-        private bool IsValidLineOfCurrentDoc(WarehouseInOutLine.WarehouseInOutLineViewModel p)
+        private bool IsValidLineOfCurrentDoc(SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel p)
         {
             if (p.Action != 0 && p.StatusValid)
             {
@@ -105,7 +105,7 @@ namespace SelraRio.WarehouseUI
             return fd.Value.StoreID == cmbStore.SelectedValue.ToInt32();
         }
 
-        private bool IsFocusedSerialLine(WarehouseInOutLine.WarehouseInOutLineViewModel p)
+        private bool IsFocusedSerialLine(SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel p)
         {
             // Compares against the serial grid's focused row; GetFocusedRowCellValue is read again
             // for every line tested.

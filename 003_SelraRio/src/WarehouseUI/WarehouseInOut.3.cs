@@ -56,7 +56,7 @@ namespace SelraRio.WarehouseUI
             }
         }
 
-        private void AddWarehouseInOutLine(DataTable DTWarehouseInOutLine, WarehouseInOutLineViewModel item)
+        private void AddWarehouseInOutLine(DataTable DTWarehouseInOutLine, SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel item)
         {
             // Lines with a zero quantity never reach the table, so a zero Qty is skipped even when
             // Qty2 is set.

@@ -17,7 +17,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using static SharedLibrary.Enum.Enums;
 using static System.Windows.Forms.DataFormats;
 using Utility.Classes;
 

@@ -10,7 +10,6 @@ using SharedLibrary.WarehouseInOutLine;
 using Model.View;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SharedLibrary.Prop;
-using static SharedLibrary.Constants;
 using Logic.BusinessLogic;
 using OpenNETCF.Desktop.Communication;
 using System.ComponentModel.Design;
@@ -262,7 +261,7 @@ namespace SelraRio.WarehouseUI
         /// </summary>
         private List<string> ListSerials = new List<string>();
 
-        private Product.ViewModel dtProduct = new Product.ViewModel();
+        private SharedLibrary.Product.ViewModel dtProduct = new SharedLibrary.Product.ViewModel();
 
         /// <summary>
         /// One search form is created with each WarehouseInOut instance, even if it is never

@@ -23,11 +23,11 @@ namespace SelraRio.WarehouseUI
 {
     public partial class WarehouseMobility : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        private (string, bool) CheckPermissionQty(bool isCheckPermissionsBySecondUnit, List<WarehouseInOutLineViewModel> inPermission, List<PermissionLineForWarehouseViewModel> permissionLineGrouped)
+        private (string, bool) CheckPermissionQty(bool isCheckPermissionsBySecondUnit, List<SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel> inPermission, List<PermissionLineForWarehouseViewModel> permissionLineGrouped)
         {
             List<PermissionLineForWarehouseViewModel> PermissionQtyInInput = new List<PermissionLineForWarehouseViewModel>();
 
-            Func<WarehouseInOutLineViewModel, decimal> sumDelegate = x => SharedLibrary.WarehouseInOutLine.WarehouseInOutLineHelper.GetQty(x, isCheckPermissionsBySecondUnit);
+            Func<SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel, decimal> sumDelegate = x => SharedLibrary.WarehouseInOutLine.WarehouseInOutLineHelper.GetQty(x, isCheckPermissionsBySecondUnit);
 
             // Without PropForPermissionLine the input is grouped by good only. With it, the input
             // is grouped by good and type, so the quantities line up with the permit's
@@ -104,7 +104,7 @@ namespace SelraRio.WarehouseUI
 
             return ("", false);
         }
-        private void UpsertPermissionSerials(bool isFullCheck, WarehouseInOutLineViewModel itmWIOLine,
+        private void UpsertPermissionSerials(bool isFullCheck, SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel itmWIOLine,
             bool isCheckPermissionsBySecondUnit, List<PermissionLineForWarehouseModel> lstPermissionLine)
         {
             if (isFullCheck && !SharedLibrary.Extension.IsNullOrEmpty(((Control)txtPermissionNo).Tag))
