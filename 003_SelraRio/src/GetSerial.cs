@@ -32,6 +32,13 @@ namespace SelraRio.PackingUI
             Load += GetSerial_Load;
         }
 
+        /// <param name="barcodeSerialTypesID">The type whose barcode serial format the serial follows, if any.</param>
+        public GetSerial(int? barcodeSerialTypesID) : this()
+        {
+            BarcodeSerialTypesID = barcodeSerialTypesID;
+        }
+
+        public int? BarcodeSerialTypesID { get; }
         /// <summary>True when the serial is a pallet's.</summary>
         public bool ForPallet { get; set; }
         public string GoodCode { get; set; }

@@ -95,12 +95,12 @@ namespace SelraRio
                         string Serial = selectedRow.Cells["سريال"].Value.ToString();
                         // A serial currently entered as the tracking barcode or the same-parts
                         // barcode cannot be deleted while it is in use on the form.
-                        if (TrackingPropCheckInPacking.Serial == Serial)
+                        if (TrackingPropCheckInPacking.CheckPrePserial == Serial)
                         {
                             throw new Exception($"سریال {Serial}، به عنوان «بارکد ردیابی محصول» وارد شده است و قابل حذف نمی باشد");
                         }
 
-                        if (SamePartsSerialCheckInPacking.Serial != "" && SamePartsSerialCheckInPacking.Serial == selectedRow.Cells["بارکد"].Value.ToString())
+                        if (SamePartsSerialCheckInPacking.CheckPrePserial != "" && SamePartsSerialCheckInPacking.CheckPrePserial == selectedRow.Cells["بارکد"].Value.ToString())
                         {
                             throw new Exception($"سریال {Serial}، به عنوان «بارکد همپارتی» وارد شده است و قابل حذف نمی باشد");
                         }

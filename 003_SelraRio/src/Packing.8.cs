@@ -491,9 +491,9 @@ namespace SelraRio
                 var ConfigItem = jsonConfigurationManager.GetJsonConfigurationByCustomFilter<int>(this.Name + ConfigLastIsStuffGoodCodeID.Item1,
                     General.ClientIPAddress.ToString(), General.CurrentUserID);
 
-                ConfigLastIsStuffGoodCodeID.Item2 = ConfigItem.ConfigValue2;
+                ConfigLastIsStuffGoodCodeID.Item2 = ConfigItem.ID;
 
-                ConfigLastIsStuffGoodCodeID.Item3 = (ConfigLastIsStuffGoodCodeID.Item2 == -1) ? -1 : ConfigItem.ConfigValue;
+                ConfigLastIsStuffGoodCodeID.Item3 = (ConfigLastIsStuffGoodCodeID.Item2 == -1) ? -1 : ConfigItem.Config;
 
                 if (ConfigLastIsStuffGoodCodeID.Item3 > 0)
                 {

@@ -35,6 +35,7 @@ using DataGridViewRow = System.Windows.Forms.DataGridViewRow;
 using DateTimePicker = System.Windows.Forms.DateTimePicker;
 using Point = System.Drawing.Point;
 using TextBox = System.Windows.Forms.TextBox;
+using Utility;
 
 namespace SelraRio
 {
@@ -126,7 +127,7 @@ namespace SelraRio
         /// <summary>
         /// The -1 IDs and empty code mean no good code has been checked yet.
         /// </summary>
-        ValueTuple<string, int, int> _LastChkGoodCode = (GoodCode: "", GoodID: -1, PropID: -1);
+        (string txtGoodCode, int GoodCodeID, int GoodCodeUnitID) _LastChkGoodCode = ("", -1, -1);
 
         int RelatedPropID_ProductPartSerials = -1;
 
@@ -159,8 +160,8 @@ namespace SelraRio
         /// </summary>
         int LastPalletID = -1;
 
-        ValueTuple<string, string, float?, float?> TrackingPropCheckInPacking = (FieldName: "", NameEng: "", ControlValueFrom: null, ControlValueTo: null);
-        ValueTuple<string, string, decimal?, decimal?> SamePartsSerialCheckInPacking = (FieldName: "", NameEng: "", ControlValueFrom: null, ControlValueTo: null);
+        (string CheckPrePserial, string Title, float? Current, float? Remaining) TrackingPropCheckInPacking = ("", "", null, null);
+        (string CheckPrePserial, string Title, decimal? Current, decimal? Remaining) SamePartsSerialCheckInPacking = ("", "", null, null);
 
         (bool IsActive, SubProductData Data) SubProductData = (IsActive: false, Data: null);
 
