@@ -10,6 +10,7 @@ using TextBox = System.Windows.Forms.TextBox;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using SharedLibrary;
+using Utility;
 
 
 namespace SelraRio.InvoiceUI

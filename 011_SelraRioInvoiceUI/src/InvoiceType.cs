@@ -6,6 +6,7 @@ using Model.View;
 using DevExpress.XtraEditors;
 using System.Data;
 using DevExpress.XtraBars.Ribbon;
+using Utility;
 
 
 namespace SelraRio.InvoiceUI

@@ -14,6 +14,7 @@ using Model.Table.WarehouseInOutLine;
 using SharedLibrary.Product;
 using SharedLibrary.WarehouseInOut;
 using Model.View;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -13,6 +13,7 @@ using SharedLibrary.Period;
 using SharedLibrary.Store;
 using SharedLibrary.User;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -19,6 +19,7 @@ using System.Windows.Forms;
 using Utility.Classes;
 using static SelraRio.BusinessLogic.FromToXRoleManager;
 using static SelraRio.BusinessLogic.RoleManager;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

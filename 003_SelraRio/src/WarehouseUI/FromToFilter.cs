@@ -12,6 +12,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -531,6 +531,16 @@ namespace SelraRio.WarehouseUI
                 else grdViewCompeleteDetail.SetRowCellValue(e.RowHandle, colRowStatus, RowStatus.New);
             }
             catch (Exception _error) { HandleException.GetError(_error); }
+        }
+
+        private void grdViewCompeleteDetail_InitNewRow(object sender, InitNewRowEventArgs e)
+        {
+            try
+            {
+                // A row added in the grid has never been saved, so it starts as New.
+                grdViewCompeleteDetail.SetRowCellValue(e.RowHandle, colRowStatus, RowStatus.New);
+            }
+            catch (Exception _error) { HandleException.GetError(_error); }
         } 
         #endregion
     }

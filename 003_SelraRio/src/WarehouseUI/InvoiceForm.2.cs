@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using SharedLibrary;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -25,6 +25,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 
 namespace SelraRio.WarehouseUI

@@ -17,6 +17,7 @@ using Model.Table.Invoice;
 using rdsControls;
 using SharedLibrary;
 using SharedLibrary.Enum;
+using General = Utility.General;
 
 #endregion
 

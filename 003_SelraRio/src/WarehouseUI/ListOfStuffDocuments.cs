@@ -21,6 +21,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -10,6 +10,7 @@ using Model.View;
 using SharedLibrary;
 using SharedLibrary.Enum;
 using SharedLibrary.Permission;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -17,6 +17,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using static rdsControls.Enum;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

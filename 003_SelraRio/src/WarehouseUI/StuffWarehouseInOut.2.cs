@@ -12,6 +12,7 @@ using Utility.Classes;
 using static Utility.General;
 using static SelraRio.BusinessLogic.DocTypeXRoleManager;
 using static SelraRio.BusinessLogic.FromToXRoleManager;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -20,6 +20,7 @@ using System.Linq;
 using System.Media;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

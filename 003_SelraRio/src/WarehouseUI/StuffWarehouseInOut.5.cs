@@ -26,6 +26,7 @@ using SharedLibrary;
 using Model.Table;
 using Reports.Class;
 using Model.Table.Location;
+using Utility;
 namespace SelraRio.WarehouseUI
 {
     public partial class StuffWarehouseInOut : XtraForm

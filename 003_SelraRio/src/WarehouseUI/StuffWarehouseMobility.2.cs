@@ -15,6 +15,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
+using Utility;
 namespace SelraRio.WarehouseUI
 {
     public partial class StuffWarehouseMobility : DevExpress.XtraEditors.XtraForm

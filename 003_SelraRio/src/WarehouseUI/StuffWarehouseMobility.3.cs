@@ -13,6 +13,7 @@ namespace SelraRio.WarehouseUI
     using Model.View;
     using SelraRio.BusinessLogic;
     using Utility.Classes;
+    using Utility;
 
     public partial class StuffWarehouseMobility : DevExpress.XtraEditors.XtraForm
     {

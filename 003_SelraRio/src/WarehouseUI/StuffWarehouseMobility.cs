@@ -14,6 +14,7 @@ using SharedLibrary;
 using SharedLibrary.Period;
 using SharedLibrary.Store;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -24,6 +24,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

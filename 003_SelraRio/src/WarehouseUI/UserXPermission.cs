@@ -16,6 +16,7 @@ using Stimulsoft.Base;
 using SharedLibrary.Enum;
 using DevExpress.Utils;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -15,6 +15,7 @@ using DevExpress.XtraEditors.Mask;
 using Microsoft.CSharp.RuntimeBinder;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

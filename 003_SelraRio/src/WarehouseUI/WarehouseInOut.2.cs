@@ -13,6 +13,7 @@ using SelraRio.Properties;
 using SelraRio.BusinessLogic;
 using Utility.Classes;
 using Model.View.JsonConfiguration;
+using Utility;
 
 #endregion
 

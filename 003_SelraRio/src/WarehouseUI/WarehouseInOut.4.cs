@@ -23,6 +23,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using General = Utility.General;
 
 namespace SelraRio.WarehouseUI
 {

@@ -30,6 +30,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using Utility.Classes;
+using General = Utility.General;
 
 namespace SelraRio.WarehouseUI
 {

@@ -18,6 +18,7 @@ using System.Windows.Forms.VisualStyles;
 using SharedLibrary;
 using SharedLibrary.Prop;
 using System.IO.Ports;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

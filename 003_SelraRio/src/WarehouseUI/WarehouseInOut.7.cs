@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SharedLibrary;
 using SelraRio.BusinessLogic;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

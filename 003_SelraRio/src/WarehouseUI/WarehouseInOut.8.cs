@@ -32,6 +32,7 @@ using Extension = SharedLibrary.Extension;
 using Task = System.Threading.Tasks.Task;
 using Action = System.Action;
 using WIOImage = SelraRio.BusinessLogic.WarehouseInOutImageClass;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

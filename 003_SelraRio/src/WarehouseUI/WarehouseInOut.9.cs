@@ -19,6 +19,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using static System.Windows.Forms.DataFormats;
 using Utility.Classes;
+using General = Utility.General;
 
 namespace SelraRio.WarehouseUI
 {

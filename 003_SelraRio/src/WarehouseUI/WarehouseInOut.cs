@@ -20,6 +20,7 @@ using DevExpress.XtraEditors;
 using System.Drawing.Imaging;
 using DevExpress.XtraEditors.Controls;
 using SharedLibrary.Store;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -12,6 +12,7 @@ using Utility.Classes;
 using StoreRow = Model.Table.Store.StoreRow;
 using WarehouseInOutLineRow = Model.Table.WarehouseInOutLine.WarehouseInOutLineRow;
 using WarehouseInOutLineViewModel = SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

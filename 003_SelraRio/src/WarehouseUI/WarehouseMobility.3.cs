@@ -30,6 +30,7 @@ using FastColoredTextBoxNS;
 using Microsoft.SqlServer.Server;
 using System.Diagnostics;
 using Model.Table.ApiCompanyModel;
+using Utility;
 namespace SelraRio.WarehouseUI
 {
     public partial class WarehouseMobility : DevExpress.XtraBars.Ribbon.RibbonForm 

@@ -18,6 +18,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

@@ -26,6 +26,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars.Navigation;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {

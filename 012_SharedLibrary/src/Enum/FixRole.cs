@@ -14,6 +14,8 @@ namespace SharedLibrary.Enum
         PurchaseExpert=-3,
         HavControl=-4,
         // The name the report and warehouse screens use for "no role filter"
-        None = Default
+        None = Default,
+        // The name the request screen uses for it
+        Empty = Default
     }
 }

@@ -11,6 +11,9 @@ namespace SharedLibrary.Enum
         KasriSerial = -10,
         EzafiSerial = -11,
         KasriTedadi = -12,
-        EzafiTedadi = -13
+        EzafiTedadi = -13,
+        // Names the fix-warehouse form uses
+        DefiDoc = KasriTedadi,
+        AddidoDoc = EzafiTedadi
     }
 }

@@ -12,6 +12,11 @@ namespace SharedLibrary.Enum
         PhoneNumber = 3,
         Mobile = 4,
         // Other names the 005 callers use
-        Person = 5
+        Person = 5,
+        // Names the FromToItemDefinition form uses
+        آدرس = Address,
+        ایمیل = Email,
+        شماره_تلفن = PhoneNumber,
+        شماره_موبایل = Mobile
     }
 }

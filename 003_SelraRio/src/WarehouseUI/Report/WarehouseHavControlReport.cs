@@ -16,6 +16,7 @@ using SharedLibrary;
 using Utility.Classes;
 using DataRow = System.Data.DataRow;
 using DataRowView = System.Data.DataRowView;
+using Utility;
 
 namespace SelraRio.WarehouseUI.Report
 {

@@ -185,7 +185,7 @@ namespace SelraRio.BusinessLogic
             }
         }
         public DataTable InsertUpdateStuffWarehouseInOutLine(int ID, int IOHeaderID, Nullable<int> StuffBatchID,
-            string Qty, string Qty2, string Price, string PermissionLineID, string Comment, string Barcode)
+            string Qty, string Qty2, string Price, string PermissionLineID, string Comment, string Barcode = null)
         {
             try
             {
