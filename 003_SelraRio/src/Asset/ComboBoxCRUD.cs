@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
 using rdsControls;
 using SharedLibrary;
+using General = Utility.General;
 
 namespace SelraRio.Asset
 {
@@ -139,7 +140,7 @@ namespace SelraRio.Asset
 
                         // The selected index is read before FillGrid rebinds the grid, because
                         // rebinding resets the selection.
-                        var i = grdComboBoxCRUD.GetGridSelectedIndex();
+                        var i = General.GetGridSelectedIndex(grdComboBoxCRUD);
 
                         if (cmbName == "GroupLocation")
                         {
@@ -164,7 +165,7 @@ namespace SelraRio.Asset
                         // After an edit, the same row position is reselected. After an add, the
                         // last row is chosen, on the assumption that the new record comes back
                         // last.
-                        grdComboBoxCRUD.SetGridSelectedIndex(EditBool ? i : grdComboBoxCRUD.Rows.Count - 1);
+                        General.SetGridSelectedIndex(grdComboBoxCRUD, EditBool ? i : grdComboBoxCRUD.Rows.Count - 1);
                         // The handler is called by hand so the text boxes and the position counter
                         // show the reselected row.
                         grdBaseData_SelectionChanged(grdComboBoxCRUD, e);

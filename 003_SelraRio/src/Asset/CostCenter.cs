@@ -7,6 +7,7 @@ using Model.View;
 using rdsControls;
 using SharedLibrary;
 using SelraRio.BusinessLogic;
+using General = Utility.General;
 
 namespace SelraRio.Asset
 {

@@ -13,6 +13,7 @@ using SelraRio.Properties;
 using Model.View;
 using rdsControls;
 using SharedLibrary;
+using General = Utility.General;
 
 namespace SelraRio.Asset
 {

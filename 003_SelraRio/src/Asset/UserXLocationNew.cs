@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using General = Utility.General;
+using SharedLibrary;
 
 namespace SelraRio.Asset
 {

@@ -4,26 +4,21 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using SharedLibrary;
-using SharedLibrary.Model;
-using SharedLibrary.Model.Configuration;
-using SharedLibrary.Model.Configuration.Query;
-using SharedLibrary.Model.Constant;
 using SharedLibrary.WarehouseInOut;
 using SelraRio.BusinessLogic;
 using Model;
 using Model.Table.Good;
 using Model.Table.GoodCode;
 using Model.Table.Store;
-using Model.Table.StuffPurchaseRequestHeader;
 using Model.Table.WarehouseInOutLine;
 using rdsControls;
-using SharedLibrary.Model.Configuration.Validation;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using General = Utility.General;
 
 #endregion
 

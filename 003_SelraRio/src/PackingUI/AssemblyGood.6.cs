@@ -1,11 +1,6 @@
 using System.Data;
 using DevExpress.XtraEditors;
-using InfoMassageNameSpace;
 using SelraRio.BusinessLogic;
-using SelraRio.ClassCodeGeneration;
-using SelraRio.Framework.ConfigurationEntity;
-using Logic.HandleReadRfidData;
-using Model.Getter.Packing;
 using Model.Table.GoodCode;
 using Reports;
 using SharedLibrary;
@@ -14,11 +9,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using static General;
+using static Utility.General;
 using System.Collections.Concurrent;
-using SerialPortLib;
-using SelraRio.Enums;
-using SelraRio.Model.Serial;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {

@@ -13,10 +13,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SharedLibrary;
 using Janus.Windows.GridEX.EditControls;
-using Model.Class.Sale;
-using Model.Table.Sale;
 using SelraRio.PackingUI;
 using Model.View.JsonConfiguration;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {

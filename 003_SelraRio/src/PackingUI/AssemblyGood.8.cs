@@ -1,23 +1,14 @@
-using SelraRio.MasterInterface;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SelraRio.BusinessLogic;
-using SelraRio.Statics;
 using Model;
 using Model.Table;
-using Model.Table.Basic;
-using Model.Table.Common;
 using Model.Table.GoodCode;
-using Model.Table.GoodSale;
-using Model.Table.Packaging;
 using Model.View;
-using Model.View.Basic;
 using Model.View.JsonConfiguration;
-using Model.View.Packaging;
-using Model.View.Sale;
 using SharedLibrary;
 using System;
 using System.Data;
@@ -28,8 +19,6 @@ namespace SelraRio.PackingUI
 {
     public partial class AssemblyGood : DevExpress.XtraEditors.XtraForm
     {
-        public string GoodCode { get; set; }
-        public bool AdminMode { get; set; }
         /// <summary>
         /// Propagates a main-row tolerance to the other rows and marks a row edited after its read
         /// quantity changes. Errors are shown in a message box, not rethrown.

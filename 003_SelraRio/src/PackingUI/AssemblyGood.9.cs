@@ -2,60 +2,13 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using FastColoredTextBoxNS;
-using General;
-using General.Extensions;
 using SelraRio.BusinessLogic;
-using SelraRio.BusinessLogic.Sale;
-using SelraRio.BusinessLogic.Settings;
-using SelraRio.BusinessLogic.Sharing;
-using SelraRio.BusinessLogic.Stock_Control;
-using SelraRio.BusinessLogic.System;
-using SelraRio.BusinessLogic.TechnologyAffairs;
-using SelraRio.BusinessLogic.FailureManagement;
-using SelraRio.BusinessLogic.System.Licence;
-using SelraRio.Communication;
-using SelraRio.Communication.USBCommunication;
-using SelraRio.Device;
-using SelraRio.Device.KHP;
-using SelraRio.Device.USB;
-using SelraRio.PackingUI.Misc;
-using SelraRio.PackingUI.Sale;
-using SelraRio.PackingUI.Settings;
-using SelraRio.PackingUI.Sharing;
-using SelraRio.PackingUI.Stock_Control;
-using SelraRio.PackingUI.System;
-using SelraRio.PackingUI.TechnologyAffairs;
-using SelraRio.PackingUI.FailureManagement;
-using SelraRio.PackingUI.System.Licence;
-using KDCReader;
 using Microsoft.Reporting.WinForms;
 using Model;
 using Model.Table;
-using Model.Table.Device;
 using Model.Table.GoodCode;
-using Model.Table.GoodManagement;
-using Model.Table.Package;
-using Model.Table.Sale;
-using Model.Table.Sale.Sales_Requests;
-using Model.Table.Stock_Control;
-using Model.Table.Stock_Control.QuickDoc;
-using Model.Table.Stock_Control.Sole_Identity;
-using Model.Table.System;
-using Model.Table.System.Interface;
-using Model.Table.System.Menu;
-using Model.Table.System.Warehouse;
-using Model.Table.Technology_Affairs;
-using Model.Table.Technology_Affairs.Sampling;
 using Model.View;
-using Model.View.FailureManagement;
-using Model.View.Sales.Invoice;
-using Model.View.Sales.Order;
-using Model.View.Sharing;
-using Model.View.System;
-using Model.View.Syndicate;
-using Model.View.TechnologyAffairs;
 using OpenNETCF.IO.Serial;
-using Sale;
 using SharedLibrary;
 using System;
 using System.Collections.Generic;
@@ -65,35 +18,13 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Advantech.Adam;
-using static SharedLibrary.HelpClass;
 using Timer = System.Windows.Forms.Timer;
 using Stimulsoft.Report;
-using Sharing.Stimul;
-using System.Data.Entity;
+using General = Utility.General;
 namespace SelraRio.PackingUI
 {
     public partial class AssemblyGood : XtraForm
     {
-        private IContainer components;
-
-        private rdsTextBox txtBarcode;
-        private ToggleSwitch chkGetQty;
-        private rdsButton btnQuickNote;
-        public string GoodCode { get; set; }
-        public string Barcode { get; set; }
-
-        private List<ButtonPermission> lstButtonPermission;
-
-        private QuickNoteManager objQuickNote;
-
-        bool Action { get; set; }
-
-        private List<GoodCodeBOM> BOM = new List<GoodCodeBOM>();
-        private List<BOMForSerial> lstBomEx = new List<BOMForSerial>();
-        private bool AdminModeClose = false;
-        private bool ForceCloseForm = false;
-        private int AutoDocForBOM;
-
         #region Events
 
         /// <summary>
@@ -246,7 +177,7 @@ namespace SelraRio.PackingUI
                 // Validation is skipped so the delete is not blocked. A stuff row passes its full
                 // read quantity so the whole amount is removed in one pass, and a serial row
                 // passes 0.
-                KeyDownEvent(skipValidation: true, OneReadedValue:item.IsStuff == true? item.ReadedQty: 0);
+                KeyDownEvent(FormClosing: true, DeleteQty: item.IsStuff == true? item.ReadedQty: 0);
             }
         }
 

@@ -4,14 +4,11 @@ using FastColoredTextBoxNS;
 using SelraRio.BusinessLogic;
 using SelraRio.Properties;
 using Janus.Windows.GridEX;
-using KDCReader;
 using Logic;
 using Microsoft.Reporting.WinForms;
 using Model;
 using Model.Table.GoodCode;
 using Model.View.JsonConfiguration;
-using Reports.AssemblyGood;
-using Reports.AssemblyGoodGroup;
 using SharedLibrary;
 using SharedLibrary.GoodCodeUnit;
 using SharedLibrary.Prop;
@@ -25,6 +22,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Font = System.Drawing.Font;
 using Label = System.Windows.Forms.Label;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {

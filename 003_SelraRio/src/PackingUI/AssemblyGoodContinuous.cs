@@ -17,6 +17,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {

@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {

@@ -12,6 +12,7 @@ using System.Data;
 using DevExpress.XtraBars.Ribbon;
 using rdsControls;
 using DevExpress.XtraEditors;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {
@@ -224,7 +225,7 @@ namespace SelraRio.PackingUI
                         errRequieredValue.SetError(txtNameEng, "");
                         break;
                     case "btnExcel":
-                        grdError.Export2Excel(false);
+                        rdsControls.General.Export2Excel(grdError, false);
                         break;
                 }
             }

@@ -18,6 +18,7 @@ using SelraRio.Properties;
 using Model.Table.Root;
 using SharedLibrary;
 using Utility.Classes;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI;
 

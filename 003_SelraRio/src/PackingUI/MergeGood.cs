@@ -18,6 +18,7 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using Utility.Classes;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using SelraRio.BusinessLogic;
 using SharedLibrary.Pallet;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {

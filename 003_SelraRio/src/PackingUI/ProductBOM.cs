@@ -15,6 +15,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {

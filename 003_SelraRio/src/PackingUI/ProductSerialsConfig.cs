@@ -9,6 +9,7 @@ using System.Drawing;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {

@@ -5,6 +5,7 @@ using DevExpress.XtraEditors.Controls;
 using SelraRio.BusinessLogic;
 using SelraRio.Properties;
 using SharedLibrary;
+using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {
