@@ -213,7 +213,7 @@ public class Login : FormProvider
 		try
 		{
 			DataTable dataTable = new DataTable();
-			dataTable = new CompanyManager().GetCompanyByIsActive(isActive: true);
+			dataTable = new CompanyManager().GetCompanyByIsActive(IsActive: true);
 			if (dataTable.Rows.Count <= 1)
 			{
 				lblCompany.Visible = false;
@@ -307,7 +307,7 @@ public class Login : FormProvider
 				}
 				sqlConnection.Dispose();
 			}
-			RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Recent_UserName", txtUserName.Text.Trim(), IsCoDevelopSystem: true);
+			RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Recent_UserName", txtUserName.Text.Trim(), true);
 			FormProvider.LoginM.Hide();
 			General.CompanyName = dtProduct.CompanyName;
 			if (dtProduct.PropIDForValidWeight.HasValue)
@@ -447,7 +447,7 @@ public class Login : FormProvider
 		cmbCompany = new System.Windows.Forms.ComboBox();
 		defaultLookAndFeel1 = new DevExpress.LookAndFeel.DefaultLookAndFeel(components);
 		txtUserName.Properties.BeginInit();
-		pictureBox1.BeginInit();
+		((ISupportInitialize)pictureBox1).BeginInit();
 		groupPanel2.BeginInit();
 		groupPanel2.SuspendLayout();
 		txtPassword.Properties.BeginInit();
@@ -558,7 +558,7 @@ public class Login : FormProvider
 		base.Name = "Login";
 		base.Load += new System.EventHandler(Login_Load);
 		txtUserName.Properties.EndInit();
-		pictureBox1.EndInit();
+		((ISupportInitialize)pictureBox1).EndInit();
 		groupPanel2.EndInit();
 		groupPanel2.ResumeLayout(false);
 		groupPanel2.PerformLayout();
