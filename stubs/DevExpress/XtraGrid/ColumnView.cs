@@ -603,6 +603,22 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Columns.Add(dc);
             }
         }
+        /// <summary>A look-up cell being edited lists its editor's rows under the cell; the chosen row's value member is stored.</summary>
+        bool ShowLookUp(DataGridView g, int row, int column)
+        {
+            var c = ColOf(column, g);
+            if (!(c?.ColumnEdit is XtraEditors.Repository.RepositoryItemLookUpEditBase lk) || g.Columns[column].ReadOnly || g.ReadOnly || row >= rows.Count) return false;
+            lk.ResetSource();
+            var menu = new ContextMenuStrip { RightToLeft = g.RightToLeft };
+            for (int i = 0; i < lk.Source.Count; i++)
+            {
+                var key = lk.KeyOf(i);
+                menu.Items.Add(lk.DisplayTextOf(i), null, (s, a) => SetRowCellValue(row, c, key));
+            }
+            var r = g.GetCellDisplayRectangle(column, row, false);
+            menu.Show(g, new Point(r.Left, r.Bottom));
+            return true;
+        }
         /// <summary>A column whose editor is a button edit without its text box shows the editor's first button; a click raises its ButtonClick.</summary>
         static XtraEditors.Controls.EditorButton CellButton(GridColumn c)
         {
@@ -683,6 +699,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (InvalidRowException == null) MessageBox.Show(ex.Message);
                 }
             };
+            g.CellClick += (s, e) => { if (Mine(g) && e.RowIndex >= 0 && g.CurrentCell != null && g.CurrentCell.RowIndex == e.RowIndex && g.CurrentCell.ColumnIndex == e.ColumnIndex) ShowLookUp(g, e.RowIndex, e.ColumnIndex); };
             g.CellContentClick += (s, e) =>
             {
                 var c = Mine(g) && e.RowIndex >= 0 ? ColOf(e.ColumnIndex, g) : null;
@@ -691,9 +708,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 var be = (XtraEditors.Repository.RepositoryItemButtonEdit)c.ColumnEdit;
                 be.RaiseButtonClick(be, new XtraEditors.Controls.ButtonPressedEventArgs(CellButton(c)));
             };
+            g.DataError += (s, e) => e.ThrowException = false;
             g.CellBeginEdit += (s, e) =>
             {
                 if (!Mine(g)) return;
+                if (ShowLookUp(g, e.RowIndex, e.ColumnIndex)) { e.Cancel = true; return; }
                 var ce = new CancelEventArgs();
                 ShowingEditor?.Invoke(this, ce);
                 e.Cancel = ce.Cancel;
