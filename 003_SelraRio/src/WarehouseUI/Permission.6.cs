@@ -4,13 +4,11 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using SelraRio.BusinessLogic;
 using SelraRio.WarehouseUI;
-using Model.DTO;
 using Model.Table;
 using Reports.Class;
 using SharedLibrary;
 using SharedLibrary.Enum;
 using SharedLibrary.GridOption;
-using SharedLibrary.View;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -32,7 +30,7 @@ namespace SelraRio.WarehouseUI
             try
             {
                 var prefix = PrintRepPermission.GetPermissionPrefixByType(PermissionType);
-                var LabelsDir = $@".\Labels\{global::General.CompanyName}\Permission";
+                var LabelsDir = $@".\Labels\{global::Utility.General.CompanyName}\Permission";
                 // If the labels folder for the company does not exist, GetFiles throws and the
                 // catch reports that no report file was found.
                 var files = Directory.GetFiles(LabelsDir).Where(w => w.EndsWith(".mrt")).ToArray();
