@@ -422,7 +422,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = focused; object prevObj = focusedObject;
             focused = handle;
             focusedObject = IsValidRowHandle(handle) ? rows[handle] : null;
-            if (prev != handle || !ReferenceEquals(prevObj, focusedObject))
+            if (prev != handle || !ReferenceEquals(prevObj, focusedObject) && !(prevObj is DataRowView pv && focusedObject is DataRowView nv && pv.Row == nv.Row))
             {
                 if (GridControl != null && GridControl.Initializing) return;
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
@@ -463,25 +463,35 @@ namespace DevExpress.XtraGrid.Views.Base
         object pendingNew;
         public void AddNewRow()
         {
+            var row = CreateRow();
+            if (row == null) return;
+            dirty = true; Sync();
+            int h = IndexOfRow(row is DataRow dr ? (object)Rows.Cast<object>().FirstOrDefault(o => o is DataRowView v && v.Row == dr) : row);
+            if (h >= 0) FocusedRowHandle = h;
+        }
+        /// <summary>A new row in the source, first handed to InitNewRow (as the new item row).</summary>
+        object CreateRow()
+        {
             var list = ResolveList(Source, GridControl?.DataMember);
-            if (list == null) return;
+            if (list == null) return null;
             object row;
             if (list is DataView dv) row = dv.Table.NewRow();
             else if (list is IBindingList bl && bl.AllowNew) { row = bl.AddNew(); (row as IEditableObject)?.EndEdit(); }
             else
             {
                 var t = ListBindingHelper.GetListItemType(list);
-                try { row = Activator.CreateInstance(t); } catch (Exception) { return; }
+                try { row = Activator.CreateInstance(t); } catch (Exception) { return null; }
                 list.Add(row);
             }
-            pendingNew = row is DataRow r ? r : row;
-            InitNewRow?.Invoke(this, new Views.Grid.InitNewRowEventArgs(GridControl.NewItemRowHandle));
+            pendingNew = row;
+            try { InitNewRow?.Invoke(this, new Views.Grid.InitNewRowEventArgs(GridControl.NewItemRowHandle)); }
+            finally { pendingNew = null; }
             if (row is DataRow nr) nr.Table.Rows.Add(nr);
-            pendingNew = null;
-            dirty = true; Sync();
-            int h = IndexOfRow(row is DataRow dr2 ? (object)Rows.Cast<object>().FirstOrDefault(o => o is DataRowView v && v.Row == dr2) : row);
-            if (h >= 0) FocusedRowHandle = h;
+            return row;
         }
+        /// <summary>Whether the user may add rows in the grid's new item row.</summary>
+        internal bool AllowNewItemRow => this is Views.Grid.GridView g && g.OptionsView.NewItemRowPosition != Views.Grid.NewItemRowPosition.None
+            && g.OptionsBehavior.AllowAddRows != DefaultBoolean.False && g.OptionsBehavior.Editable && !g.OptionsBehavior.ReadOnly;
         public void DeleteRow(int rowHandle)
         {
             var row = GetRow(rowHandle);
@@ -571,7 +581,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (columnsDirty) BuildColumns(g);
                 g.MultiSelect = MultiSelect && !CheckBoxSelect;
                 g.ReadOnly = this is Views.Grid.GridView gv && (!gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly);
-                if (g.RowCount != rows.Count) { g.RowCount = 0; g.RowCount = rows.Count; }
+                g.AllowUserToAddRows = AllowNewItemRow;
+                int want = rows.Count + (g.AllowUserToAddRows ? 1 : 0);
+                if (g.RowCount != want) g.RowCount = want;
                 var find = (this as Views.Grid.GridView)?.OptionsFind;
                 grid.ShowFindBox(find != null && find.AllowFindPanel && find.AlwaysVisible, find?.FindNullPrompt, this);
                 g.Invalidate();
@@ -640,7 +652,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (ci < 0) ci = g.CurrentCell?.ColumnIndex ?? g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible)?.Index ?? 0;
                     if (g.CurrentCell == null || g.CurrentCell.RowIndex != focused || g.CurrentCell.ColumnIndex != ci) g.CurrentCell = g[ci, focused];
                 }
-                else if (g.CurrentCell != null) g.CurrentCell = null;
+                else if (g.CurrentCell != null && !(focused == GridControl.NewItemRowHandle && g.AllowUserToAddRows)) g.CurrentCell = null;
             }
             catch (Exception) { }
             finally { syncing = false; }
@@ -684,7 +696,21 @@ namespace DevExpress.XtraGrid.Views.Base
             };
             g.CellValuePushed += (s, e) =>
             {
-                if (!Mine(g) || e.RowIndex >= rows.Count) return;
+                if (!Mine(g)) return;
+                if (e.RowIndex >= rows.Count)
+                {
+                    // The user types into the new item row: the row is added to the source, then takes the value.
+                    if (!AllowNewItemRow || syncing || ColOf(e.ColumnIndex, g) == null) return;
+                    object added;
+                    syncing = true;
+                    try { added = CreateRow(); } finally { syncing = false; }
+                    if (added == null) return;
+                    if (!ReferenceEquals(rows, watched)) { dirty = true; Ensure(); }
+                    int h = IndexOfRow(added is DataRow ar ? (object)rows.Cast<object>().FirstOrDefault(o => o is DataRowView v && v.Row == ar) : added);
+                    if (h >= 0) SetRowCellValue(h, ColOf(e.ColumnIndex, g), e.Value);
+                    if (g.IsHandleCreated) g.BeginInvoke((Action)(() => { Sync(); int at = IndexOfRow(added is DataRow a2 ? (object)rows.Cast<object>().FirstOrDefault(o => o is DataRowView v && v.Row == a2) : added); if (at >= 0) FocusedRowHandle = at; }));
+                    return;
+                }
                 if (g.Columns[e.ColumnIndex].Tag as string == "select") { if (syncing) return; if (e.Value is bool b && b) SelectRow(e.RowIndex); else UnselectRow(e.RowIndex); return; }
                 var c = ColOf(e.ColumnIndex, g);
                 if (c == null || syncing || Same(GetValue(rows[e.RowIndex], c), e.Value)) return;
@@ -733,6 +759,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var col = cell == null ? null : ColOf(cell.ColumnIndex, g);
                 if (col != null && col != focusedColumn) { var old = focusedColumn; focusedColumn = col; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(old, col)); }
                 if (cell == null || cell.RowIndex == focused) return;
+                if (cell.RowIndex >= rows.Count) { if (g.ContainsFocus) UpdateFocus(GridControl.NewItemRowHandle, false); return; }
                 // The grid moves its current cell by itself when it is shown or laid out; only a user's move (the grid has the focus) moves the focused row.
                 if (g.ContainsFocus || Control.MouseButtons != MouseButtons.None) UpdateFocus(cell.RowIndex, false);
                 else if (g.IsHandleCreated) g.BeginInvoke((Action)SyncFocus);
