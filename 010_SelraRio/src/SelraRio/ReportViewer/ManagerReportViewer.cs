@@ -105,7 +105,8 @@ namespace SelraRio.ReportViewer
                     stiReport1.Load(strReportFile);
                 stiReport1.ReportName = ReportName;
                 stiReport1.RegData(ReportName, GetReportRows());
-                PackingClass.SetReportVariable(stiReport1, "ReportDate", General.SolarDateNow());
+                if (stiReport1.IsVariableExist("ReportDate"))
+                    stiReport1["ReportDate"] = General.SolarDateNow();
                 stiReport1.Render(false);
                 stiViewerControl1.Refresh();
             }

@@ -40,7 +40,8 @@ namespace SelraRio.ReportViewer.Stuff
                 stiReport1.Dictionary.Synchronize();
                 stiReport1.Dictionary.Disconnect();
                 stiReport1.Compile();
-                PackingClass.SetReportVariable(stiReport1, "ReportDate", General.SolarDateNow());
+                if (stiReport1.IsVariableExist("ReportDate"))
+                    stiReport1["ReportDate"] = General.SolarDateNow();
                 stiReport1.Render(false);
                 stiViewerControl1.Refresh();
             }
