@@ -18,13 +18,14 @@ using DevExpress.Utils;
 using SelraRio.BusinessLogic;
 using DevExpress.XtraEditors.Controls;
 using SelraRio.WarehouseUI;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {
     public class SerialExpireDateWarning : XtraForm
     {
         #region private properties
-        private Product.ViewModel dtProduct { get; set; }
+        private SharedLibrary.Product.ViewModel dtProduct { get; set; }
         private GoodCodeManager objGC = new GoodCodeManager();
         private bool IsLoad = true;
         private IContainer components;
