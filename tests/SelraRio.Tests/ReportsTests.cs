@@ -4,6 +4,10 @@ using Reports.Class;
 using SharedLibrary.Enum;
 using Xunit;
 
+// The test classes that make WinForms controls (these, RdsControlsTests, Screens003Tests) crashed
+// libgdiplus when run side by side; the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SelraRio.Tests
 {
     public class ReportsTests
