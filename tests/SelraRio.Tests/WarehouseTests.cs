@@ -1,0 +1,88 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SelraRio.WarehouseUI;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The rules the warehouse screens compute before or beside the server calls, through the
+    /// screens' own handlers against the web API server stand-in.
+    /// </summary>
+    [Collection("Api")]
+    public class WarehouseTests : IClassFixture<ServerFixture>
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        public WarehouseTests(ServerFixture server) { server.Use(); }
+
+        static object Line(string docNo, string goodCode, int qty = 0)
+        {
+            var type = typeof(HavControl).Assembly.GetType("SelraRio.WarehouseUI.ControlHaveClass");
+            var line = Activator.CreateInstance(type, true);
+            type.GetProperty("DocNo").SetValue(line, docNo);
+            type.GetProperty("GoodCode").SetValue(line, goodCode);
+            type.GetProperty("Qty").SetValue(line, qty);
+            type.GetProperty("Map").SetValue(line, "");
+            type.GetProperty("Size").SetValue(line, "");
+            type.GetProperty("BackColor").SetValue(line, "");
+            return line;
+        }
+
+        static void SetList(HavControl form, string field, IEnumerable<object> lines)
+        {
+            var list = (IList)Activator.CreateInstance(typeof(HavControl).GetField(field, Own).FieldType);
+            foreach (var l in lines) list.Add(l);
+            typeof(HavControl).GetField(field, Own).SetValue(form, list);
+        }
+
+        /// <summary>Runs the draft check of HavControl: order lines from the spreadsheet against serials read by the handheld.</summary>
+        static List<string> CheckDraft(object[] ordered, object[] scanned, string havNo, string excelNo)
+        {
+            var dialogs = new List<string>();
+            using (var form = new HavControl())
+            using (var closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) { dialogs.Add(f.Text); f.Close(); } };
+                closer.Start();
+                form.Show();
+                Application.DoEvents();
+                SetList(form, "lstControlHavClass", ordered);
+                SetList(form, "lstSerialsInfo", scanned);
+                foreach (var (name, text) in new[] { ("cmbDocNo", havNo), ("cmbExcelDocNo", excelNo) })
+                {
+                    var combo = (ComboBox)typeof(HavControl).GetField(name, Own).GetValue(form);
+                    combo.Items.Add(text);
+                    combo.SelectedIndex = 0;
+                }
+                typeof(HavControl).GetMethod("btnResult_Click", Own).Invoke(form, new object[] { form, EventArgs.Empty });
+                Application.DoEvents();
+                var grid = (DataGridView)typeof(HavControl).GetField("grdResult", Own).GetValue(form);
+                Assert.Empty(dialogs);
+                return grid.Rows.Cast<DataGridViewRow>()
+                    .Select(r => $"{r.Cells["GoodCode"].Value} {r.Cells["AllQty"].Value} {r.Cells["Count"].Value} {r.Cells["Difference"].Value}" + (r.DefaultCellStyle.BackColor == System.Drawing.Color.FromArgb(255, 192, 192) ? " shaded" : ""))
+                    .OrderBy(x => x).ToList();
+            }
+        }
+
+        // Per good code: the ordered quantity, the serials read for this draft, and what remains;
+        // serials read for another draft do not count, a good read but not ordered remains negative,
+        // and every row whose read count differs from the order is shaded.
+        [Fact]
+        public void DraftCheckCountsSerialsOfTheDraftAndTheRemains()
+        {
+            var ordered = new[] { Line("X1", "A", 10), Line("X1", "C", 2) };
+            var scanned = Enumerable.Repeat(0, 7).Select(_ => Line("H1", "A"))
+                .Concat(new[] { Line("H2", "A"), Line("H1", "C"), Line("H1", "C") })
+                .Concat(Enumerable.Repeat(0, 4).Select(_ => Line("H1", "B"))).ToArray();
+
+            var rows = CheckDraft(ordered, scanned, "H1", "X1");
+
+            Assert.Equal(new[] { "A 10 7 3 shaded", "B 0 4 -4 shaded", "C 2 2 0" }, rows);
+        }
+    }
+}
