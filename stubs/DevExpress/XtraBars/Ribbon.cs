@@ -186,7 +186,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal void FillPage(RibbonPage page, ToolStripItemCollection target)
         {
             BarItemLinkCollection.Clear(target);
-            foreach (var g in page.Groups.Where(g => g.Visible))
+            foreach (var g in page.Groups.Where(g => g.Visible && g.ItemLinks.Any(l => l.Visible && l.Item.IsVisible)))
             {
                 if (target.Count > 0) target.Add(new ToolStripSeparator());
                 var head = new ToolStripMenuItem(g.Text) { Enabled = false };

@@ -130,12 +130,15 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (GridControl == null || GridControl.MainView != this && GridControl.MainView != null) { dirty = true; return; }
             if (GridControl.Initializing) { dirty = true; return; }
-            if (Columns.Count == 0) PopulateColumns();
+            // Columns the grid made itself follow the data source; the ones the code made stay.
+            if (Columns.Count == 0 || autoColumns) { PopulateColumns(); autoColumns = true; }
             columnsDirty = true;
             DataChanged();
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
         protected override void OnGridChanged() { dirty = true; columnsDirty = true; }
+        bool autoColumns, populating;
+        internal void ColumnsAdded() { if (!populating) autoColumns = false; }
         internal void ColumnsChanged() { columnsDirty = true; if (updateCount == 0) Sync(); }
         void DataChanged() { dirty = true; if (updateCount == 0) Sync(); }
 
@@ -198,6 +201,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             if (watched != null) watched.ListChanged += OnListChanged;
             selected.RemoveWhere(h => h >= rows.Count);
+            if (SelField != null) { selected.Clear(); for (int i = 0; i < rows.Count; i++) ReadSelField(i); }
             int keep = focusedObject == null ? -1 : IndexOfRow(focusedObject);
             UpdateFocus(rows.Count == 0 ? GridControl.InvalidRowHandle : keep >= 0 ? keep : focused < 0 || focused >= rows.Count ? 0 : focused, true);
         }
@@ -206,6 +210,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (syncing) return;
             if (ReferenceEquals(rows, watched)) { if (e.ListChangedType == ListChangedType.Reset) unbound.Clear(); } else dirty = true;
+            if (e.ListChangedType == ListChangedType.ItemChanged && ReferenceEquals(rows, watched)) ReadSelField(e.NewIndex);
             if (e.ListChangedType == ListChangedType.ItemChanged && GridControl?.Grid != null && e.NewIndex >= 0 && e.NewIndex < GridControl.Grid.RowCount) { GridControl.Grid.InvalidateRow(e.NewIndex); return; }
             if (updateCount == 0) Sync();
         }
@@ -453,8 +458,23 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SelectRange(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) if (IsValidRowHandle(i)) selected.Add(i); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
         public void SelectAll() { for (int i = 0; i < RowCount; i++) selected.Add(i); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
         public void ClearSelection() { selected.Clear(); SelectionDone(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle); }
+        /// <summary>CheckBoxSelectorField: the bool field of the rows that holds their selection.</summary>
+        string SelField => this is Views.Grid.GridView g && g.OptionsSelection.MultiSelect && !string.IsNullOrEmpty(g.OptionsSelection.CheckBoxSelectorField) ? g.OptionsSelection.CheckBoxSelectorField : null;
+        void ReadSelField(int index)
+        {
+            var f = SelField;
+            if (f == null || index < 0 || index >= rows.Count) return;
+            if (GetValue(rows[index], Col(f)) is bool b && b) selected.Add(index); else selected.Remove(index);
+        }
         void SelectionDone(CollectionChangeAction action, int handle)
         {
+            var f = SelField;
+            if (f != null)
+            {
+                syncing = true;
+                try { for (int i = 0; i < rows.Count; i++) { bool want = selected.Contains(i); if (!(GetValue(rows[i], Col(f)) is bool b && b == want)) SetValue(rows[i], Col(f), want); } }
+                finally { syncing = false; }
+            }
             SyncSelection();
             SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(action, handle));
         }
@@ -543,12 +563,17 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var list = ResolveList(Source, GridControl?.DataMember);
             if (list == null) return;
-            Columns.Clear();
-            PropertyDescriptorCollection props = list is ITypedList tl ? tl.GetItemProperties(null) : ListBindingHelper.GetListItemProperties(list);
-            int i = 0;
-            foreach (PropertyDescriptor p in props)
-                if (p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType))
-                    Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, Name = "col" + p.Name, Visible = true, VisibleIndex = i++ });
+            populating = true;
+            try
+            {
+                Columns.Clear();
+                PropertyDescriptorCollection props = list is ITypedList tl ? tl.GetItemProperties(null) : ListBindingHelper.GetListItemProperties(list);
+                int i = 0;
+                foreach (PropertyDescriptor p in props)
+                    if (p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType))
+                        Columns.Add(new GridColumn { FieldName = p.Name, Caption = p.DisplayName, Name = "col" + p.Name, Visible = true, VisibleIndex = i++ });
+            }
+            finally { populating = false; }
         }
         public void PopulateColumns(object dataSource) => PopulateColumns();
         public void BestFitColumns() => GridControl?.Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);

@@ -152,7 +152,7 @@ namespace DevExpress.XtraGrid.Columns
         public void Remove(GridColumn column) => List.Remove(column);
         public int IndexOf(GridColumn column) => List.IndexOf(column);
         public bool Contains(GridColumn column) => List.Contains(column);
-        protected override void OnInsertComplete(int index, object value) { ((GridColumn)value).view = view; view?.ColumnsChanged(); }
+        protected override void OnInsertComplete(int index, object value) { ((GridColumn)value).view = view; view?.ColumnsAdded(); view?.ColumnsChanged(); }
         protected override void OnRemoveComplete(int index, object value) { ((GridColumn)value).view = null; view?.ColumnsChanged(); }
         protected override void OnClearComplete() => view?.ColumnsChanged();
         public new IEnumerator<GridColumn> GetEnumerator() { foreach (GridColumn c in List) yield return c; }
