@@ -17,9 +17,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using static SharedLibrary.Enum.Enums;
 using static System.Windows.Forms.DataFormats;
 using Utility.Classes;
+using General = Utility.General;
 
 namespace SelraRio.WarehouseUI
 {
