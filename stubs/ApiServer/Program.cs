@@ -107,7 +107,7 @@ namespace ApiServer
             string entity = m.Success ? Entity(m.Groups[2].Value, controller, verb) : null;
             if (verb == "Get")
             {
-                var all = Filter(entity, keys, out _).ToList();
+                var all = Filter(entity, keys, out _, true).ToList();
                 total = all.Count;
                 rows = Page(all, keys);
             }
@@ -175,8 +175,9 @@ namespace ApiServer
         }
 
         // Rows whose columns equal every posted key that names a column (nulls and empty strings do
-        // not filter; an array or a comma list on …IDs matches any of its values).
-        static IEnumerable<JObject> Filter(string entity, JObject keys, out bool filtered)
+        // not filter; an array or a comma list on …IDs matches any of its values). In a tree (rows
+        // with ParentID) a Get by a row's name gives its subtree: the row's descendants match too.
+        static IEnumerable<JObject> Filter(string entity, JObject keys, out bool filtered, bool subtree = false)
         {
             var tests = new List<Func<JObject, bool>>();
             foreach (var p in keys.Properties())
@@ -187,10 +188,28 @@ namespace ApiServer
                     values = values[0]?.Split(',').Select(s => s.Trim()).ToList() ?? values;
                 values.RemoveAll(string.IsNullOrEmpty);
                 if (col == null || values.Count == 0) continue;
-                tests.Add(r => values.Contains(Text(Find(r, col)?.Value), StringComparer.OrdinalIgnoreCase));
+                Func<JObject, bool> test = r => values.Contains(Text(Find(r, col)?.Value), StringComparer.OrdinalIgnoreCase);
+                if (subtree && col != "ID" && !col.Equals("ParentID", StringComparison.OrdinalIgnoreCase) && store[entity].Any(r => r["ParentID"] != null))
+                {
+                    Func<JObject, bool> named = r => Find(r, col)?.Value.Type == JTokenType.String && test(r);
+                    tests.Add(r => test(r) || Ancestors(entity, r).Any(named));
+                }
+                else tests.Add(test);
             }
             filtered = tests.Count > 0;
             return store[entity].Where(r => tests.All(t => t(r)));
+        }
+
+        static IEnumerable<JObject> Ancestors(string entity, JObject row)
+        {
+            var seen = new HashSet<JObject> { row };
+            for (string id = Text(row["ParentID"]); !string.IsNullOrEmpty(id);)
+            {
+                row = store[entity].FirstOrDefault(r => Text(r["ID"]) == id);
+                if (row == null || !seen.Add(row)) yield break;
+                yield return row;
+                id = Text(row["ParentID"]);
+            }
         }
 
         static List<JObject> Page(List<JObject> rows, JObject keys)

@@ -65,6 +65,13 @@ namespace SelraRio.Tests
         }
 
         [Fact]
+        public void SeededAdminMayUseTheButtonsOfADefinitionScreen()
+        {
+            var buttons = new ObjectUserManager().GetrdsButtonsPermission(1, 1, "City");
+            Assert.True(Utility.General.Instance.GetButtonPermission(buttons, "btnSave"));
+        }
+
+        [Fact]
         public void WrongTokenIsRejected()
         {
             API.Api.Token = rdsControls.General.Encrypt("not-the-token");
