@@ -3,21 +3,13 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using rdsControls;
 using SelraRio.Properties;
-using SelraRio.Model.Packing;
-using SelraRio.Model.Station;
-using SelraRio.Utility;
 using Advantech.Adam;
 using DevExpress.XtraGrid.Columns;
-using SelraRio.ServiceCode;
-using SelraRio.Model;
-using SelraRio.Model.Efficiency;
 using SelraRio.PackingUI;
 using SelraRio.ReportViewer;
-using SelraRio.PackingUI.Xml;
 using System.Net.NetworkInformation;
 using Utility;
 using OpenNETCF.Desktop.Communication;
-using SelraRio.Efficiency;
 using SelraRio.WarehouseUI;
 
 namespace SelraRio

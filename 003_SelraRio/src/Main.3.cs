@@ -9,11 +9,9 @@ using DevExpress.XtraBars.Ribbon;
 using SelraRio.WarehouseUI;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
-using SharedLibrary.DTO.WHRS;
 using SelraRio.Asset;
 using SharedLibrary.Enum;
 using System.Diagnostics.Eventing.Reader;
-using SharedLibrary.Model.Dto;
 
 namespace SelraRio
 {

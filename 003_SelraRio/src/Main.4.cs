@@ -6,74 +6,37 @@ using System.Diagnostics;
 using System.Xml.XPath;
 
 using Model;
-using Model.Entity;
-using Model.Entity.SalesModel;
-using Model.Entity.WarehouseModel;
 
-using BusinessLogic;
-using BusinessLogic.Warehouse;
-using BusinessLogic.Warehouse.Invoice;
-using BusinessLogic.PackingCenter;
-using BusinessLogic.iChart;
-using BusinessLogic.RaySensingSystem;
-using BusinessLogic.Warehouse.goodColor;
-using BusinessLogic.Production;
-using BusinessLogic.WeighBridge;
 
-using CompanyLogin;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraPrinting;
 
 using Logic;
-using Logic.Insurance;
-using Logic.WarehouseSoftware.Counting;
-using Logic.ProductionSoftware;
-using Logic.SaleSoftware;
 
 using Reports;
-using Reports.Stimul;
 
-using RDS;
 
 using rdsControls;
 
 using SharedLibrary;
 using SharedLibrary.Enum;
-using SharedLibrary.Extensions;
 
 using Stimulsoft.Report;
 using Stimulsoft.Report.Dialogs;
 
-using Utility.PDF;
 using Utility.Classes;
-using Utility.Json;
 
 using SelraRio.BusinessLogic;
-using SelraRio.ProductionUI;
-using SelraRio.Common;
-using SelraRio.AccountingUI.ChequeSinasUI;
 using SelraRio.PackingUI;
-using SelraRio.SaleSoftware;
 using SelraRio.WarehouseUI;
 using SelraRio.WarehouseUI.Invoice;
-using SelraRio.WarehouseUI.Invoice.SaleInvoiceUI;
-using SelraRio.WarehouseUI.Invoice.Purchase;
-using SelraRio.WarehouseUI.Invoice.Temporary;
 using SelraRio.ReportViewer;
-using SelraRio.ReportViewer.Purchase;
-using SelraRio.ReportViewer.Payment.Reports;
-using SelraRio.ReportViewer.Payment.Forms;
-using SelraRio.PackingUI.SalesUI;
 
-using SelraRio.iChart;
-using System.Data.Entity.Core.Objects;
 using System.Drawing.Printing;
 using Utility;
 using Janus.Windows.GridEX;
-using SelraRio.Accounting;
-using SelraRio.PackingUI.RequestForBuyGoodsUI;
 
 namespace SelraRio
 {

@@ -42,12 +42,12 @@ namespace SelraRio
 			CMDBillOfMaterial.ImageOptions.LargeImage = Resources.BOM_32;
 			CMDBillOfMaterial.Name = "CMDBillOfMaterial";
 			CMDBillOfMaterial.ItemClick += CMDBillOfMaterial_ItemClick;
-			resources.ApplyResources(CMDVelvalinPacking, "CMDVelvalinPacking");
-			CMDVelvalinPacking.Id = 96;
-			CMDVelvalinPacking.ImageOptions.Image = Resources.VelvalinLogo;
-			CMDVelvalinPacking.ImageOptions.LargeImage = Resources.VelvalinLogo;
-			CMDVelvalinPacking.Name = "CMDVelvalinPacking";
-			CMDVelvalinPacking.ItemClick += CMDVelvalinPacking_ItemClick;
+			resources.ApplyResources(CMDMofidPacking, "CMDMofidPacking");
+			CMDMofidPacking.Id = 96;
+			CMDMofidPacking.ImageOptions.Image = Resources.VelvalinLogo;
+			CMDMofidPacking.ImageOptions.LargeImage = Resources.VelvalinLogo;
+			CMDMofidPacking.Name = "CMDMofidPacking";
+			CMDMofidPacking.ItemClick += CMDMofidPacking_ItemClick;
 			resources.ApplyResources(CMDLogForms, "CMDLogForms");
 			CMDLogForms.Id = 97;
 			CMDLogForms.ImageOptions.Image = (Image)resources.GetObject("CMDLogForms.ImageOptions.Image");

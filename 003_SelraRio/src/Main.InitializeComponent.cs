@@ -16,7 +16,6 @@ namespace SelraRio
     using DevExpress.XtraBars.Alerter;
     using Logic;
     using System.Data.SqlClient;
-    using Model.Model;
     
     public partial class Main : DevExpress.XtraBars.Ribbon.RibbonForm
     {
