@@ -5,6 +5,7 @@ namespace SelraRio
 {
     public partial class Main
     {
+        internal global::TextBoxHint txtBarcodeControl;
         internal DevExpress.XtraBars.BarButtonItem AdvancePackingFragment;
         internal DevExpress.XtraBars.BarButtonItem Assembly;
         internal System.Windows.Forms.ToolStripPanel BottomToolStripPanel;

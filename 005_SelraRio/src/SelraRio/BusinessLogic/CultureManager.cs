@@ -100,9 +100,8 @@ namespace SelraRio.BusinessLogic
             try
             {
                 General.LanguageCulture = Cul.IsNullOrEmpty() ? CultureList.Single(s => s.IsDefault).culture : Cul;
-                // Resources load from Utility.dll when it is already in the AppDomain; if it is
-                // not, the assembly argument is null.
-                General.ResManager = new CustomResourceManager("Utility.Resource." + General.LanguageCulture, AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(x => x.ManifestModule.Name == "Utility.dll"));
+                // Resources load from the program assembly, which holds the Utility part.
+                General.ResManager = new CustomResourceManager("Utility.Resource." + General.LanguageCulture, typeof(CultureManager).Assembly);
                 Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo(General.LanguageCulture);
                 // Forces "." as the decimal separator whatever the culture, so number parsing and
                 // display stay consistent; this only affects the current thread.
