@@ -16,7 +16,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Stimulsoft.Report.Components;
-using Stimulsoft.Report.Dashboard;
 using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Report.Engine;
 using StandIn.Reporting;
@@ -72,6 +71,8 @@ namespace Stimulsoft.Report
         public bool IsVariableExist(string name) => Dictionary.Variables.Contains(name);
 
         public void RegBusinessObject(string name, object value) => Dictionary.BusinessObjects[name] = value;
+
+        public void RegData(string name, DataTable table) => Dictionary.BusinessObjects[name] = table;
 
         public void Load(string path)
         {
