@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using UserSelect = SelraRio.Asset.UserSelect;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SelraRio.BusinessLogic;
@@ -12,6 +13,7 @@ using SharedLibrary.Period;
 using SharedLibrary.Store;
 using SharedLibrary.User;
 using Utility.Classes;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {
