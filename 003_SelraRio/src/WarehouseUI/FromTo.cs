@@ -20,6 +20,7 @@ using Utility.Classes;
 using static SelraRio.BusinessLogic.FromToXRoleManager;
 using static SelraRio.BusinessLogic.RoleManager;
 using Utility;
+using SelraRio.OtherCompaniesAPI;
 
 namespace SelraRio.WarehouseUI
 {

@@ -22,6 +22,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
 using Utility;
+using SelraRio.OtherCompaniesAPI;
 
 namespace SelraRio.WarehouseUI
 {

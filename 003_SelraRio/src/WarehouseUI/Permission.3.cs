@@ -11,6 +11,8 @@ using SharedLibrary;
 using SharedLibrary.Enum;
 using SharedLibrary.Permission;
 using Utility;
+using SelraRio.PackingUI;
+using SelraRio.OtherCompaniesAPI;
 
 namespace SelraRio.WarehouseUI
 {

@@ -15,6 +15,7 @@ using SharedLibrary.Period;
 using SharedLibrary.Store;
 using Utility.Classes;
 using Utility;
+using SelraRio.ReportViewer.Stuff;
 
 namespace SelraRio.WarehouseUI
 {

@@ -25,6 +25,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Utility.Classes;
 using Utility;
+using SelraRio.ReportViewer.Stuff;
 
 namespace SelraRio.WarehouseUI
 {

@@ -14,6 +14,7 @@ using SelraRio.BusinessLogic;
 using Utility.Classes;
 using Model.View.JsonConfiguration;
 using Utility;
+using SelraRio.GeneralClass;
 
 #endregion
 

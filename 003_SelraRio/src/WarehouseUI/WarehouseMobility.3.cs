@@ -31,6 +31,7 @@ using Microsoft.SqlServer.Server;
 using System.Diagnostics;
 using Model.Table.ApiCompanyModel;
 using Utility;
+using SelraRio.OtherCompaniesAPI;
 namespace SelraRio.WarehouseUI
 {
     public partial class WarehouseMobility : DevExpress.XtraBars.Ribbon.RibbonForm 

@@ -27,6 +27,7 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraBars.Navigation;
 using Utility.Classes;
 using Utility;
+using SelraRio.GeneralClass;
 
 namespace SelraRio.WarehouseUI
 {

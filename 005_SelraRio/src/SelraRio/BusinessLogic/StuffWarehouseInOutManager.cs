@@ -1269,7 +1269,7 @@ namespace SelraRio.BusinessLogic
         }
 
         public DataTable SaveUpdateStuffTrackingNo(string ID, int UserID, string CreationDateTime, string
-            GoodCodeID, string StuffWarehouseInOutLineID, string Serial, string Barcode, int DocAction)
+            GoodCodeID, string StuffWarehouseInOutLineID, string Serial, string Barcode = "", int DocAction = 1)
         {
             try
             {
