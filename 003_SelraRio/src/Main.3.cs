@@ -11,6 +11,7 @@ using SelraRio.BusinessLogic;
 using SharedLibrary;
 using SelraRio.Asset;
 using SharedLibrary.Enum;
+using Utility;
 using System.Diagnostics.Eventing.Reader;
 
 namespace SelraRio

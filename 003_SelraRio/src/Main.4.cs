@@ -36,6 +36,7 @@ using SelraRio.ReportViewer;
 
 using System.Drawing.Printing;
 using Utility;
+using General = Utility.General;
 using Janus.Windows.GridEX;
 
 namespace SelraRio

@@ -56,6 +56,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void CMDColorSysWeighing_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.ColorSysWeighing()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void CMDColorSystemAdd_ItemClick(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -81,6 +97,22 @@ namespace SelraRio
                 return;
             }
             var ofrm = new SelraRio.WarehouseUI.ConfigSLAccountCode()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void CMDDevice_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.PerformanceOfOperatorDevices.Device()
             {
                 Name = formName,
                 MdiParent = this
@@ -152,6 +184,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void CMDGameTetris_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.GameTetris()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void CMDInvoiceTaxComplications_ItemClick(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -200,6 +248,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void CMDManageSubmittedErrorEx_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.ManageSubmittedErrorEx()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void CMDMovpermission_ItemClick(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -209,6 +273,22 @@ namespace SelraRio
                 return;
             }
             var ofrm = new SelraRio.WarehouseUI.Permission(PermissionFormType.Move)
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void CMDOnlineOrders_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.WarehouseUI.Permission(PermissionFormType.OnlineOrder)
             {
                 Name = formName,
                 MdiParent = this
@@ -280,6 +360,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void CMDPerson_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.PerformanceOfOperatorDevices.Person()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void CMDProcess_ItemClick(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -289,6 +385,22 @@ namespace SelraRio
                 return;
             }
             var ofrm = new SelraRio.PerformanceOfOperatorDevices.Process()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void CMDProducePermissionSetting_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.WarehouseUI.ProducePermissionSetting()
             {
                 Name = formName,
                 MdiParent = this
@@ -344,6 +456,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void CMDReasonStopping_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.PerformanceOfOperatorDevices.ReasonStopping()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void CMDReceiptpermission_ItemClick(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -369,6 +497,22 @@ namespace SelraRio
                 return;
             }
             var ofrm = new SelraRio.WarehouseUI.LocationShow()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void CMDStation_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.PerformanceOfOperatorDevices.Station()
             {
                 Name = formName,
                 MdiParent = this
@@ -632,6 +776,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void CMDUserXPermissionLine_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.WarehouseUI.UserXPermissionLine()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void CMDUsersXPermission_ItemClick(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -657,6 +817,22 @@ namespace SelraRio
                 return;
             }
             var ofrm = new SelraRio.ReportViewer.WarehouseHavControlReport()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void CMDZone_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.PerformanceOfOperatorDevices.Zone()
             {
                 Name = formName,
                 MdiParent = this
@@ -824,6 +1000,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void btnStatusOfOrderNo_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.ReportViewer.OrderPointReport()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void mnuAssemblyTracking_Click(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -833,6 +1025,22 @@ namespace SelraRio
                 return;
             }
             var ofrm = new SelraRio.ReportViewer.AssemblySequenceReport()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void mnuBackupDatabase_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.BackupDatabase()
             {
                 Name = formName,
                 MdiParent = this
@@ -929,6 +1137,38 @@ namespace SelraRio
                 return;
             }
             var ofrm = new SelraRio.WarehouseUI.CostCenter()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void mnuDividePermission_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.WarehouseUI.DividePermission()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void mnuDocDifference_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.ReportViewer.DocDifference()
             {
                 Name = formName,
                 MdiParent = this
@@ -1160,6 +1400,38 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void mnuInOutByFromToReportStimul_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.ReportViewer.InOutByFromToReportStimul()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void mnuInOutByFromToReport_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.ReportViewer.InOutByFromToReport()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void mnuInOutReportOnlyStockStimul_Click(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -1272,6 +1544,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void mnuMachinePlan_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.MachinePlan()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void mnuMakeFiFoSerial_Click(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -1352,6 +1640,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void mnuPDASetting_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.PDASetting()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void mnuPalletting_Click(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -1400,6 +1704,38 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void mnuPrintSerialParts_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.PackingUI.PartsLabling()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void mnuProductionNoReceipt_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.ReportViewer.ProductionNoReceipt()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void mnuProductionReportStimul_Click(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -1432,6 +1768,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void mnuRequestReport_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.ReportViewer.RequestReport()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void mnuRequest_Click(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -1457,6 +1809,22 @@ namespace SelraRio
                 return;
             }
             var ofrm = new SelraRio.WarehouseUI.Permission(PermissionFormType.Receipt)
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void mnuRestoreDatabase_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.RestoreDatabase()
             {
                 Name = formName,
                 MdiParent = this
@@ -1592,6 +1960,22 @@ namespace SelraRio
             ofrm.Show();
         }
 
+        private void mnuSyncPDA_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.SyncPDA()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
         private void mnuTestReport_Click(object sender, ItemClickEventArgs e)
         {
             var formName = e.Item.Name;
@@ -1600,7 +1984,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.GeneralReportViewer()
+            var ofrm = new SelraRio.ReportViewer.TestReport()
             {
                 Name = formName,
                 MdiParent = this
@@ -1616,7 +2000,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.ManagerReportViewer()
+            var ofrm = new SelraRio.ReportViewer.TotalReport()
             {
                 Name = formName,
                 MdiParent = this
@@ -1681,6 +2065,22 @@ namespace SelraRio
                 return;
             }
             var ofrm = new SelraRio.WarehouseUI.VerifiedGoods()
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void mnuWarehouseDocReportStimul_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.ReportViewer.WarehouseDocReportStimul()
             {
                 Name = formName,
                 MdiParent = this
@@ -1782,6 +2182,69 @@ namespace SelraRio
                 MdiParent = this
             };
             ofrm.Show();
+        }
+
+        private void btnPrintNoReportSQLQuery_Click(object sender, System.EventArgs e)
+        {
+            txtSqlQuery.Text = new BusinessLogic.ReportManager(General.ProductID).GetPrintNoReportSqlQuery("");
+        }
+
+        private void btnProductionNoReceiptSQLQuery_Click(object sender, System.EventArgs e)
+        {
+            txtSqlQuery.Text = new BusinessLogic.ReportManager(General.ProductID).GetProductNoreceiptSqlQuery("");
+        }
+
+        private void btnGoodInfoSQLQuery_Click(object sender, System.EventArgs e)
+        {
+            txtSqlQuery.Text = new BusinessLogic.GoodManager().MakeGoodInfoSQLQuery(General.ProductID);
+        }
+
+        private void btnMakeGoodInfoSQLQuery_EngFields_Click(object sender, System.EventArgs e)
+        {
+            txtSqlQuery.Text = new BusinessLogic.GoodManager().MakeGoodInfoSQLQuery_EngFields(System.Windows.Forms.rdsTextBox.Languages.English.ToString());
+        }
+
+        private void btnStoredInfo_Click(object sender, System.EventArgs e)
+        {
+            OpenReport(new SelraRio.ReportViewer.StoredReport(), ((System.Windows.Forms.Control)sender).Name);
+        }
+
+        private void btnVerifiedReport_Click(object sender, System.EventArgs e)
+        {
+            OpenReport(new SelraRio.ReportViewer.VerifiedReport(), ((System.Windows.Forms.Control)sender).Name);
+        }
+
+        private void btnTrackingReport_Click(object sender, System.EventArgs e)
+        {
+            OpenReport(new SelraRio.ReportViewer.TrackingReport(), ((System.Windows.Forms.Control)sender).Name);
+        }
+
+        private void btnAcceptedDraftReport_Click(object sender, System.EventArgs e)
+        {
+            OpenReport(new SelraRio.ReportViewer.AcceptedDraftReport(), ((System.Windows.Forms.Control)sender).Name);
+        }
+
+        private void OpenReport(System.Windows.Forms.Form ofrm, string formName)
+        {
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                ofrm.Dispose();
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            ofrm.Name = formName;
+            ofrm.MdiParent = this;
+            ofrm.Show();
+        }
+
+        private void btnUpdateApp_Click(object sender, System.EventArgs e)
+        {
+            System.Diagnostics.Process.Start("http://portal.example");
+        }
+
+        private void lblSiteLink_ItemPress(object sender, ItemClickEventArgs e)
+        {
+            System.Diagnostics.Process.Start("http://portal.example");
         }
 
         private void CMDBaseColorDef_ItemClick(object sender, ItemClickEventArgs e)

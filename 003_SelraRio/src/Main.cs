@@ -20,6 +20,7 @@ using SelraRio.BusinessLogic;
 using SelraRio.Properties;
 using SharedLibrary;
 using SharedLibrary.DashboardMenu;
+using Utility;
 using Utility.Classes;
 
 

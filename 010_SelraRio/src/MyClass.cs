@@ -2,6 +2,7 @@ using System;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.ColorPick.Picker;
 using Janus.Data;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;

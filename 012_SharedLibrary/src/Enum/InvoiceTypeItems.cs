@@ -12,6 +12,7 @@ namespace SharedLibrary.Enum
         ReturnInvoice,
         PurchaseInvoice,
         // Other names the 005 callers use
-        BackOffice = 5
+        BackOffice = 5,
+        وضعیت_پیش_فاکتور = PreInvoice, وضعیت_فاکتور = Invoice
     }
 }

@@ -20,6 +20,7 @@ namespace SharedLibrary.Enum
         OnlineOrder = 10,
         StuffMidLevel = 11,
         StuffTopLevel = 12,
+        ReceptPermission = ReciptStuff, MovePermission = MoveStuff, ExitPermissionTopLevel = TopLevel,
         // Other names the 005 callers use
         ReceiptForm = Receipt, ExitForm = Exit, ProductionReceiptForm = Produce, StuffPermission_Input = ReciptStuff, StuffPermission_Output = ExitStuff, StuffPermission_Transfer = MoveStuff,
         Distribution = 13, Good = 14, HavaleKharji = 15, HavaleDakheli = 16, PermanentHavaleKharji = 17, PermanentHavaleDakheli = 18, FactorFroosh = 19, FactorKharid = 20,

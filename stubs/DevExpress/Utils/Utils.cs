@@ -170,6 +170,7 @@ namespace DevExpress.Utils
         public int LargeImageIndex { get; set; } = -1;
         public object LargeImages { get; set; }
         public bool AllowGlyphSkinning { get; set; }
+        public ContentAlignment Alignment { get; set; }
         public void Assign(ImageOptions o) { if (o == null) return; SvgImage = o.SvgImage; ImageIndex = o.ImageIndex; Images = o.Images; Image = o.Image; }
     }
 

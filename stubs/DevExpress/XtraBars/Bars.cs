@@ -308,6 +308,7 @@ namespace DevExpress.XtraBars
             return l;
         }
         public BarItemLink Add(BarItem item, string keyTip) => Add(item);
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip) => Add(item, beginGroup);
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item, false); item.Links.Add(l); links.Insert(Math.Min(index, links.Count), l); Changed?.Invoke(this, EventArgs.Empty); return l; }
         public void Remove(BarItemLink link) { links.Remove(link); link.Item.Links.Remove(link); Changed?.Invoke(this, EventArgs.Empty); }

@@ -88,7 +88,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroupItemLinkCollection ItemLinks { get; }
         public bool AllowTextClipping { get; set; } = true;
         public bool ShowCaptionButton { get; set; } = true;
-        public bool CaptionButtonVisible { get => ShowCaptionButton; set => ShowCaptionButton = value; }
+        public DefaultBoolean CaptionButtonVisible { get => ShowCaptionButton ? DefaultBoolean.True : DefaultBoolean.False; set => ShowCaptionButton = value != DefaultBoolean.False; }
         public RibbonPageGroupState State { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public string KeyTip { get; set; }
@@ -221,14 +221,14 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowHtmlText { get; set; }
         public bool AllowGlyphSkinning { get; set; }
         public bool AllowHoverImages { get; set; }
-        public bool ScaleImages { get; set; }
+        public Utils.DefaultBoolean ScaleImages { get; set; }
         public int ColumnCount { get; set; }
         public int MinimumColumnCount { get; set; }
         public int RowCount { get; set; }
         public Size ImageSize { get; set; }
         public Size HoverImageSize { get; set; }
-        public Size FixedHoverImageSize { get; set; }
-        public Padding ItemImagePadding { get; set; }
+        public bool FixedHoverImageSize { get; set; }
+        public Skins.SkinPaddingEdges ItemImagePadding { get; set; }
         public Locations ItemImageLocation { get; set; }
         public Utils.Drawing.ImageLayoutMode ItemImageLayout { get; set; }
         public Gallery.ItemCheckMode ItemCheckMode { get; set; }
@@ -281,14 +281,14 @@ namespace DevExpress.XtraBars.Ribbon
         public string Caption { get; set; }
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
-        public bool AllowGlyphSkinning { get; set; }
+        public Utils.DefaultBoolean AllowGlyphSkinning { get; set; }
         public object Tag { get; set; }
         public BackstageViewItemImageOptions ImageOptions { get; } = new BackstageViewItemImageOptions();
         public BackstageViewItemAppearances Appearance { get; } = new BackstageViewItemAppearances();
     }
     public class BackstageViewItemImageOptions : ImageOptions
     {
-        public Image ItemNormal { get => Image; set => Image = value; }
+        public ImageOptions ItemNormal { get; } = new ImageOptions();
         public Image ItemHot { get; set; }
         public Image ItemPressed { get; set; }
         public Image ItemDisabled { get; set; }

@@ -187,11 +187,11 @@ namespace DevExpress.XtraEditors.Repository
         public event ContextButtonValueChangedEventHandler ContextButtonValueChanged;
         internal event EventHandler ZoomChanged;
         public PictureSizeMode SizeMode { get; set; }
-        public ShowMenu ShowMenu { get; set; }
+        public bool ShowMenu { get; set; } = true;
         public DefaultBoolean ShowZoomSubMenu { get; set; }
         public bool ShowScrollBars { get; set; }
         public bool AllowScrollViaMouseDrag { get; set; }
-        public bool AllowZoomOnMouseWheel { get; set; }
+        public DefaultBoolean AllowZoomOnMouseWheel { get; set; }
         public ContextButtonOptions ContextButtonOptions { get; } = new ContextButtonOptions();
         public ContextItemCollection ContextButtons { get; } = new ContextItemCollection();
         public double ZoomPercent { get => zoomPercent; set { if (zoomPercent == value) return; zoomPercent = value; ZoomChanged?.Invoke(this, EventArgs.Empty); } }
@@ -589,7 +589,7 @@ namespace DevExpress.XtraEditors
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            if (e.Button != MouseButtons.Right || Properties.ShowMenu == ShowMenu.Never) return;
+            if (e.Button != MouseButtons.Right || !Properties.ShowMenu) return;
             string L(StringId id) => Localizer.Active.GetLocalizedString(id);
             var menu = new Utils.Menu.DXPopupMenu();
             menu.Items.Add(new Utils.Menu.DXMenuItem(L(StringId.MemoContextMenu_Cut), (s, a) => CutImage()) { Enabled = !ReadOnly && box.Image != null });
