@@ -9,9 +9,10 @@ using SharedLibrary;
 using SharedLibrary.Enum;
 using SharedLibrary.Store;
 using Utility.Classes;
-using static General;
+using static Utility.General;
 using static SelraRio.BusinessLogic.DocTypeXRoleManager;
 using static SelraRio.BusinessLogic.FromToXRoleManager;
+using Utility;
 
 namespace SelraRio.WarehouseUI
 {
