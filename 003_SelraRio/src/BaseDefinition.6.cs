@@ -12,8 +12,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
 using static SelraRio.BusinessLogic.ReportManager;
-using static SelraRio.BusinessLogic.Classes.Collections;
-using static SharedLibrary.Infrastructure.Constants;
 using Utility;
 
 namespace SelraRio

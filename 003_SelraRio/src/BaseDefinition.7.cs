@@ -11,7 +11,6 @@ using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
 using SelraRio.Classes;
-using CustomVerificationCode = SelraRio.Classes.CustomVerificationCode;
 using DevExpress.XtraTab;
 using System.Text;
 using System.Windows;

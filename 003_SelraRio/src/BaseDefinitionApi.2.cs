@@ -8,6 +8,7 @@ using SelraRio.BusinessLogic;
 using Model.Table;
 using SharedLibrary;
 using Utility;
+using ApiCompanyModel = Model.Table.ApiCompanyModel;
 
 namespace SelraRio
 {

@@ -23,7 +23,6 @@ using Advantech.Adam;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars.Ribbon;
 using Utility.Classes;
-using ReferenceGoodsDataSet = SelraRio.Nc.ReferenceGoodsDataSet;
 using General = Utility.General;
 
 namespace SelraRio
