@@ -10,6 +10,7 @@ namespace SharedLibrary
         Saved = 0,
         NewInsert = 1,
         Updated = 2,
+        Loaded = 3, TempAdded = 4, DeleteByAdmin = -3, DeletedDb = -4,
         // Other names the callers use for the same states
         NotSet = Unknown, NOTSET = Unknown,
         Delete = Deleted, Remove = Deleted, REMOVE = Deleted, Removed = Deleted,

@@ -19,7 +19,7 @@ namespace SelraRio.BusinessLogic
 		/// Plays a sound, logs the error, then shows either a short alert or a modal detail window.
 		/// An empty SoundRoot falls back to the default sound file.
 		/// </summary>
-		public static void GetError(Exception ex, string msg = "", string SoundRoot = "", bool ShowPopUp = false)
+		public static void GetError(this Exception ex, string msg = "", string SoundRoot = "", bool ShowPopUp = false)
 		{
 			try
 			{

@@ -16,6 +16,7 @@ namespace Model.Table.GoodCode
         public int GoodCodeID { get; set; }
         [Browsable(false)]
         public RowStatus? State { get; set; }
+        public bool IsMain { get; set; }
         [Browsable(false)]
         public string GoodCode { get; set; }
         [Browsable(false)]
