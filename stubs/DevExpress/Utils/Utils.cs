@@ -443,6 +443,7 @@ namespace DevExpress.Utils
 namespace DevExpress.Utils.Svg
 {
     /// <summary>A vector image; the stand-in renders it as a blank bitmap of the asked size.</summary>
+    [System.ComponentModel.TypeConverter(typeof(SvgImageConverter))]
     public class SvgImage
     {
         public SvgImage() { }
@@ -453,6 +454,12 @@ namespace DevExpress.Utils.Svg
         public static SvgImage FromStream(System.IO.Stream stream) => new SvgImage(stream);
         public Image Render(object palette, float scale = 1f) => new Bitmap(Math.Max(1, (int)(Width * scale)), Math.Max(1, (int)(Height * scale)));
         public Image Render(Size size, object palette) => new Bitmap(Math.Max(1, size.Width), Math.Max(1, size.Height));
+    }
+    /// <summary>Reads an SvgImage from the bytes a .resx holds.</summary>
+    public class SvgImageConverter : System.ComponentModel.TypeConverter
+    {
+        public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, Type sourceType) => sourceType == typeof(byte[]) || base.CanConvertFrom(context, sourceType);
+        public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) => value is byte[] b ? new SvgImage(new System.IO.MemoryStream(b)) : base.ConvertFrom(context, culture, value);
     }
 }
 
