@@ -30,6 +30,8 @@ namespace SharedLibrary.Enum
         ConsumablePermissionGood = ExitStuff, ConsumableReceiptPermissionGood = ReciptStuff, ConsumableTransferStuff = MoveStuff,
         PermissionDepartment = 26, FeezibilityUseableFormType = 27, ConsumableTransferWorkshopPermission = 28,
         // Other names the 003 callers use
-        OutputFromProduction = Produce, Packing = 29, Labeling = 30
+        OutputFromProduction = Produce, Packing = 29, Labeling = 30,
+        // The goods request screen
+        Request = 31
     }
 }

@@ -129,7 +129,7 @@ namespace SelraRio.BusinessLogic
                 throw exp;
             }
         }
-        public List<ViewModelForGetAllPeriodCache> GetPeriodByProductID(int ProductID, int UserID,int StoreIDFilter)
+        public List<ViewModelForGetAllPeriodCache> GetPeriodByProductID(int ProductID, int UserID,int StoreIDFilter = 0)
         {
             try
             {
