@@ -349,8 +349,10 @@ namespace DevExpress.XtraBars
     }
 
     public abstract class PopupControl : Component { public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection(); }
-    public class PopupMenuBase : PopupControl
+    public class PopupMenuBase : PopupControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         ContextMenuStrip menu;
         public BarManager Manager { get; set; }
         public Ribbon.RibbonControl Ribbon { get; set; }

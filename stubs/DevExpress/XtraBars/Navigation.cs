@@ -97,8 +97,10 @@ namespace DevExpress.XtraBars.Navigation
     }
 
     /// <summary>Hosts pages: one is shown; the header strip lists the visible pages.</summary>
-    public abstract class NavigationPageHost : Control
+    public abstract class NavigationPageHost : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() => Rebuild();
         readonly ToolStrip header = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
         NavigationPageBase selected;
         protected NavigationPageHost(bool headers, bool vertical)
