@@ -1,0 +1,126 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using SelraRio.BusinessLogic;
+using SharedLibrary;
+
+namespace SelraRio.StuffUI
+{
+    /// <summary>
+    /// Edits the items of one stuff property: name, Latin name and whether it is shown.
+    /// </summary>
+    public class BaseStuffPropItems : DevExpress.XtraEditors.XtraForm
+    {
+        private readonly int PropertyID;
+        private readonly StuffPropItemsManager objItems = new StuffPropItemsManager();
+        private readonly DataGridView grdTypes = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
+        private readonly TextBox txtName = new TextBox { Dock = DockStyle.Top };
+        private readonly TextBox txtNameEng = new TextBox { Dock = DockStyle.Top };
+        private readonly CheckBox chkVisible = new CheckBox { Dock = DockStyle.Top, Text = "نمایش", Checked = true };
+        private readonly Button btnNew = new Button { Name = "btnNew", Text = "جدید", Dock = DockStyle.Left };
+        private readonly Button btnSave = new Button { Name = "btnSave", Text = "ذخیره", Dock = DockStyle.Left };
+        private readonly Button btnDelete = new Button { Name = "btnDelete", Text = "حذف", Dock = DockStyle.Left };
+        private string editID;
+
+        public BaseStuffPropItems(int PropertyID)
+        {
+            this.PropertyID = PropertyID;
+            var pnlDetail = new Panel { Dock = DockStyle.Top, Height = 140 };
+            var pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 30 };
+            pnlDetail.Controls.Add(chkVisible);
+            pnlDetail.Controls.Add(txtNameEng);
+            pnlDetail.Controls.Add(new Label { Text = "نام لاتین", Dock = DockStyle.Top });
+            pnlDetail.Controls.Add(txtName);
+            pnlDetail.Controls.Add(new Label { Text = "نام", Dock = DockStyle.Top });
+            pnlButtons.Controls.Add(btnDelete);
+            pnlButtons.Controls.Add(btnSave);
+            pnlButtons.Controls.Add(btnNew);
+            Controls.Add(grdTypes);
+            Controls.Add(pnlDetail);
+            Controls.Add(pnlButtons);
+            Name = "BaseStuffPropItems";
+            RightToLeft = RightToLeft.Yes;
+            StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new System.Drawing.Size(480, 460);
+            btnNew.Click += (s, e) => ClearTexts();
+            btnSave.Click += btnSave_Click;
+            btnDelete.Click += btnDelete_Click;
+            grdTypes.SelectionChanged += grdTypes_SelectionChanged;
+            Load += BaseStuffPropItems_Load;
+        }
+
+        private void BaseStuffPropItems_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                Text = StuffPropertiesManager.GetStuffPropertiesByID(PropertyID).Name;
+                FillGrid();
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex, "", "", false);
+            }
+        }
+
+        private void FillGrid()
+        {
+            grdTypes.DataSource = objItems.GetStuffPropItemsByPropID_Filter(PropertyID, "");
+            ClearTexts();
+        }
+
+        private void ClearTexts()
+        {
+            editID = null;
+            txtName.Text = txtNameEng.Text = "";
+            chkVisible.Checked = true;
+        }
+
+        private void grdTypes_SelectionChanged(object sender, EventArgs e)
+        {
+            if (grdTypes.CurrentRow?.DataBoundItem is DataRowView row)
+            {
+                editID = row["ID"].ToString();
+                txtName.Text = row["Name"].ToString();
+                txtNameEng.Text = row["NameEng"].ToString();
+                chkVisible.Checked = row["Visible"].ToBoolean();
+            }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (txtName.Text.Trim() == "")
+                {
+                    rdsMessageBox.Show("نام وارد نشده است", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                    return;
+                }
+                var result = objItems.SaveStuffPropItems(editID ?? "-1", txtName.Text.Trim(), txtNameEng.Text.Trim(), PropertyID.ToString(),
+                    chkVisible.Checked, "", editID != null, true);
+                if (result.Length > 1 && result[1] != "")
+                    rdsMessageBox.Show("این آیتم در کالاها استفاده شده است و ویرایش نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                StuffPropItemsManager.StuffPropItemsAllList = null;
+                FillGrid();
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex, "", "", false);
+            }
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (editID == null) return;
+                objItems.DeleteStuffPropItemByID(editID);
+                StuffPropItemsManager.StuffPropItemsAllList = null;
+                FillGrid();
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex, "", "", false);
+            }
+        }
+    }
+}
