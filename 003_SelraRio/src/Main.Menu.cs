@@ -768,7 +768,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.TrackingProcess()
+            var ofrm = new SelraRio.TrackingProcessList()
             {
                 Name = formName,
                 MdiParent = this
@@ -1888,7 +1888,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.SubSerialsSettings()
+            var ofrm = new SelraRio.SubSerialsSettings(BusinessLogic.SerialFormatManager.SerialFormatList)
             {
                 Name = formName,
                 MdiParent = this

@@ -1,0 +1,11 @@
+namespace SelraRio.Asset
+{
+    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
+    public class AssetPrint : DevExpress.XtraEditors.XtraForm
+    {
+        public AssetPrint()
+        {
+            Text = "چاپ برچسب اموال";
+        }
+    }
+}

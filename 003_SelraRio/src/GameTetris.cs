@@ -1,0 +1,11 @@
+namespace SelraRio
+{
+    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
+    public class GameTetris : DevExpress.XtraEditors.XtraForm
+    {
+        public GameTetris()
+        {
+            Text = "تتریس";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SelraRio.WarehouseUI.Invoice
+{
+    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
+    public class InvoiceSetting : DevExpress.XtraEditors.XtraForm
+    {
+        public InvoiceSetting()
+        {
+            Text = "تنظیمات فاکتور";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SelraRio.WarehouseUI
+{
+    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
+    public class LocationByRec : DevExpress.XtraEditors.XtraForm
+    {
+        public LocationByRec()
+        {
+            Text = "مکان بر اساس رسید";
+        }
+    }
+}

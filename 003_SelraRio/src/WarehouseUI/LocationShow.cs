@@ -1,0 +1,11 @@
+namespace SelraRio.WarehouseUI
+{
+    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
+    public class LocationShow : DevExpress.XtraEditors.XtraForm
+    {
+        public LocationShow()
+        {
+            Text = "نمایش مکان";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SelraRio.ReportViewer
+{
+    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
+    public class DocDifference : DevExpress.XtraEditors.XtraForm
+    {
+        public DocDifference()
+        {
+            Text = "مغایرت اسناد";
+        }
+    }
+}

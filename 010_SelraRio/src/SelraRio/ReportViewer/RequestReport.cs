@@ -1,0 +1,11 @@
+namespace SelraRio.ReportViewer
+{
+    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
+    public class RequestReport : DevExpress.XtraEditors.XtraForm
+    {
+        public RequestReport()
+        {
+            Text = "گزارش درخواست";
+        }
+    }
+}
