@@ -433,7 +433,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            SelraRio.WarehouseUI.WarehouseHavControl activeForm = new WarehouseUI.WarehouseHavControl();
+            SelraRio.Android.Serial.WarehouseHavControl activeForm = new Android.Serial.WarehouseHavControl();
             activeForm.Name = formName;
             activeForm.MdiParent = this;
             activeForm.Show();

@@ -1136,7 +1136,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.WarehouseUI.CostCenter()
+            var ofrm = new SelraRio.Asset.CostCenter()
             {
                 Name = formName,
                 MdiParent = this
@@ -1520,7 +1520,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.WarehouseUI.Location(false, -1)
+            var ofrm = new SelraRio.Asset.Location()
             {
                 Name = formName,
                 MdiParent = this
@@ -1936,7 +1936,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.WarehouseUI.Store()
+            var ofrm = new SelraRio.StoreList(false)
             {
                 Name = formName,
                 MdiParent = this
