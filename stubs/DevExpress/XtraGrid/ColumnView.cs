@@ -606,8 +606,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (columnsDirty) BuildColumns(g);
                 g.MultiSelect = MultiSelect && !CheckBoxSelect;
                 g.ReadOnly = this is Views.Grid.GridView gv && (!gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly);
-                g.AllowUserToAddRows = AllowNewItemRow;
-                int want = rows.Count + (g.AllowUserToAddRows ? 1 : 0);
+                g.AllowUserToAddRows = AllowNewItemRow && g.ColumnCount > 0;
+                int want = g.ColumnCount == 0 ? 0 : rows.Count + (g.AllowUserToAddRows ? 1 : 0);
                 if (g.RowCount != want) g.RowCount = want;
                 var find = (this as Views.Grid.GridView)?.OptionsFind;
                 grid.ShowFindBox(find != null && find.AllowFindPanel && find.AlwaysVisible, find?.FindNullPrompt, this);
@@ -620,6 +620,7 @@ namespace DevExpress.XtraGrid.Views.Base
         void BuildColumns(DataGridView g)
         {
             columnsDirty = false;
+            if (g.RowCount > 0 && !g.AllowUserToAddRows) g.RowCount = 0;
             g.Columns.Clear();
             if (CheckBoxSelect) g.Columns.Add(new DataGridViewCheckBoxColumn { Width = 30, HeaderText = "", Tag = "select", SortMode = DataGridViewColumnSortMode.NotSortable });
             foreach (var c in VisibleColumns)
@@ -631,7 +632,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     : check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 dc.HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
                 dc.Name = c.Name ?? c.FieldName; dc.Tag = c;
-                dc.Width = c.Width > 0 ? c.Width : 75;
+                dc.Width = Math.Max(dc.MinimumWidth, c.Width > 0 ? c.Width : 75);
                 dc.ValueType = check ? typeof(bool) : t == typeof(object) ? null : t;
                 dc.ReadOnly = !Editable(c);
                 dc.SortMode = DataGridViewColumnSortMode.Programmatic;
