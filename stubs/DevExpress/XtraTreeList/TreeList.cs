@@ -212,6 +212,7 @@ namespace DevExpress.XtraTreeList
         int init, unbound;
         TreeListNode focused;
         bool syncing;
+        internal int NextId;
 
         public TreeList()
         {
@@ -338,7 +339,7 @@ namespace DevExpress.XtraTreeList
         {
             if (init > 0) return;
             var oldFocus = focused;
-            Nodes.ClearSilently();
+            Nodes.ClearSilently(); NextId = 0;
             var list = Rows();
             if (list != null)
             {
@@ -563,7 +564,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode LastNode => list.LastOrDefault();
         public TreeListNode Add(object nodeData) => TreeList.AppendNode(nodeData, ParentNode);
         public TreeListNode Add(params object[] values) => TreeList.AppendNode(values, ParentNode);
-        internal TreeListNode AddNode(TreeListNode n) { n.ParentNode = ParentNode; n.Id = TreeListNode.NextId++; list.Add(n); return n; }
+        internal TreeListNode AddNode(TreeListNode n) { n.ParentNode = ParentNode; n.Id = TreeList.NextId++; list.Add(n); return n; }
         internal void ClearSilently() => list.Clear();
         public void Clear() { list.Clear(); TreeList.Render(); }
         public void Remove(TreeListNode node) { if (list.Remove(node)) TreeList.Render(); }
@@ -576,7 +577,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
     public class TreeListNode
     {
-        internal static int NextId;
         bool check, expanded, visible = true;
         CheckState state;
         internal TreeListNode(TreeList tree) { TreeList = tree; Nodes = new TreeListNodes(tree, this); }
