@@ -17,6 +17,10 @@ namespace SharedLibrary.Enum
         آدرس = Address,
         ایمیل = Email,
         شماره_تلفن = PhoneNumber,
-        شماره_موبایل = Mobile
+        شماره_موبایل = Mobile,
+        // Names the FromTo form gives the second to fourth item kinds
+        PostalCode = Email,
+        URL = PhoneNumber,
+        MobileNumber = Mobile
     }
 }

@@ -8,7 +8,9 @@ namespace Model.Table.ApiCompanyModel
     public enum ApiMethodGroup
     {
         Doc=1,
-        Other=2
+        Other=2,
+        // The name the warehouse screens use for the document group
+        Warehouse = Doc
     }
     public enum HamkaranMethod
     {
