@@ -59,6 +59,9 @@ namespace DevExpress.XtraEditors.Controls
         ButtonPredefines kind = ButtonPredefines.Ellipsis;
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { this.kind = kind; }
+        public EditorButton(ButtonPredefines kind, string caption) { this.kind = kind; this.caption = caption ?? ""; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions)
+            : this(kind, caption, width, enabled, visible, isLeft, imageOptions, null, null, null, null, null, null, null, null, ToolTipAnchor.Default) { }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions,
             KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed,
             SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, ToolTipAnchor toolTipAnchor)

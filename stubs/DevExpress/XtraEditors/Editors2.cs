@@ -187,7 +187,7 @@ namespace DevExpress.XtraEditors.Repository
         public event ContextButtonValueChangedEventHandler ContextButtonValueChanged;
         internal event EventHandler ZoomChanged;
         public PictureSizeMode SizeMode { get; set; }
-        public ShowMenu ShowMenu { get; set; }
+        public bool ShowMenu { get; set; } = true;
         public DefaultBoolean ShowZoomSubMenu { get; set; }
         public bool ShowScrollBars { get; set; }
         public bool AllowScrollViaMouseDrag { get; set; }
@@ -199,7 +199,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseContextButtonValueChanged(ContextItem item, object value) => ContextButtonValueChanged?.Invoke(this, new ContextButtonValueEventArgs(item, value));
     }
     public delegate void ContextButtonValueChangedEventHandler(object sender, ContextButtonValueEventArgs e);
-    public enum ShowMenu { Default, Never, Always }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
@@ -589,7 +588,7 @@ namespace DevExpress.XtraEditors
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            if (e.Button != MouseButtons.Right || Properties.ShowMenu == ShowMenu.Never) return;
+            if (e.Button != MouseButtons.Right || !Properties.ShowMenu) return;
             string L(StringId id) => Localizer.Active.GetLocalizedString(id);
             var menu = new Utils.Menu.DXPopupMenu();
             menu.Items.Add(new Utils.Menu.DXMenuItem(L(StringId.MemoContextMenu_Cut), (s, a) => CutImage()) { Enabled = !ReadOnly && box.Image != null });

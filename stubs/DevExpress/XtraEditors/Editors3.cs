@@ -20,9 +20,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list over DataSource (DisplayMember/ValueMember) or over its own Items.</summary>
-    public class BaseListBoxControl : BaseStyleControl
+    public class BaseListBoxControl : BaseStyleControl, ISearchControlClient
     {
         protected readonly ListBox list;
+        /// <summary>Indices (rows or items) shown in the list, in order; a search filter hides the others.</summary>
+        protected readonly List<int> shown = new List<int>();
+        string findText = "";
         object dataSource;
         string displayMember = "", valueMember = "";
         ListSource source;
@@ -31,7 +34,7 @@ namespace DevExpress.XtraEditors
             list = CreateList();
             list.Dock = DockStyle.Fill;
             list.IntegralHeight = false;
-            list.SelectedIndexChanged += (s, e) => { SelectedIndexChanged?.Invoke(this, EventArgs.Empty); SelectedValueChanged?.Invoke(this, EventArgs.Empty); };
+            list.SelectedIndexChanged += (s, e) => { if (!refreshing) SelectedIndexChanged?.Invoke(this, EventArgs.Empty); SelectedValueChanged?.Invoke(this, EventArgs.Empty); };
             ForwardEvents(list);
             Controls.Add(list);
             Size = new Size(120, 95);
@@ -39,7 +42,8 @@ namespace DevExpress.XtraEditors
         protected virtual ListBox CreateList() => new ListBox();
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
-        public object DataSource { get => dataSource; set { dataSource = value; source = null; RefreshItems(); } }
+        public object DataSource { get => dataSource; set { dataSource = value; source = null; OnDataSourceReset(); RefreshItems(); } }
+        protected virtual void OnDataSourceReset() { }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; RefreshItems(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; } }
         public bool MultiColumn { get => list.MultiColumn; set => list.MultiColumn = value; }
@@ -52,10 +56,12 @@ namespace DevExpress.XtraEditors
         protected virtual int UnboundCount => 0;
         protected virtual object UnboundItem(int index) => null;
         protected virtual object UnboundValue(int index) => UnboundItem(index);
-        public int SelectedIndex { get => list.SelectedIndex; set => list.SelectedIndex = value < ItemCount ? value : -1; }
+        public int SelectedIndex { get => list.SelectedIndex < 0 || list.SelectedIndex >= shown.Count ? -1 : shown[list.SelectedIndex]; set => list.SelectedIndex = shown.IndexOf(value); }
         public object SelectedItem { get => SelectedIndex < 0 ? null : GetItem(SelectedIndex); set { for (int i = 0; i < ItemCount; i++) if (Equals(GetItem(i), value)) { SelectedIndex = i; return; } } }
         public object SelectedValue { get => SelectedIndex < 0 ? null : GetItemValue(SelectedIndex); set { for (int i = 0; i < ItemCount; i++) if (ListSource.ValuesEqual(GetItemValue(i), value)) { SelectedIndex = i; return; } SelectedIndex = -1; } }
-        public int[] SelectedIndices => list.SelectedIndices.Cast<int>().ToArray();
+        public int[] SelectedIndices => list.SelectedIndices.Cast<int>().Where(k => k < shown.Count).Select(k => shown[k]).ToArray();
+        /// <summary>Shows only the rows or items whose text contains the search text.</summary>
+        public void ApplyFindFilter(string text) { findText = text ?? ""; RefreshItems(); }
         public object GetItem(int index) => index < 0 || index >= ItemCount ? null : Bound ? Source[index] : UnboundItem(index);
         public object GetItemValue(int index) => index < 0 || index >= ItemCount ? null : Bound ? (valueMember.Length > 0 ? Source.GetValue(index, valueMember) : Source[index]) : UnboundValue(index);
         public string GetItemText(int index)
@@ -68,13 +74,25 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows the rows or items again.</summary>
         protected internal virtual void RefreshItems()
         {
-            if (list == null) return;
+            if (list == null || shown == null) return;
             source = null;
+            refreshing = true;
+            int selected = SelectedIndex;
             list.BeginUpdate();
             list.Items.Clear();
-            for (int i = 0; i < ItemCount; i++) list.Items.Add(GetItemText(i));
+            shown.Clear();
+            for (int i = 0; i < ItemCount; i++)
+            {
+                var text = GetItemText(i);
+                if (findText.Length > 0 && text.IndexOf(findText, StringComparison.CurrentCultureIgnoreCase) < 0) continue;
+                shown.Add(i);
+                list.Items.Add(text);
+            }
+            list.SelectedIndex = shown.IndexOf(selected);
             list.EndUpdate();
+            refreshing = false;
         }
+        bool refreshing;
         public override void Refresh() { RefreshItems(); base.Refresh(); }
         public void BeginUpdate() => list.BeginUpdate();
         public void EndUpdate() => list.EndUpdate();
@@ -91,6 +109,7 @@ namespace DevExpress.XtraEditors
             CheckedList.ItemCheck += OnInnerItemCheck;
         }
         protected override ListBox CreateList() => new CheckedListBox { CheckOnClick = false };
+        protected override void OnDataSourceReset() => states?.Clear();
         CheckedListBox CheckedList => (CheckedListBox)list;
         public event Controls.ItemCheckEventHandler ItemCheck;
         public event ItemCheckingEventHandler ItemChecking;
@@ -128,24 +147,24 @@ namespace DevExpress.XtraEditors
             while (states.Count <= index) states.Add(CheckState.Unchecked);
             states[index] = state;
         }
-        void Show(int index) { if (index < CheckedList.Items.Count) { syncing = true; CheckedList.SetItemCheckState(index, GetState(index)); syncing = false; } }
+        void Show(int index) { int k = shown.IndexOf(index); if (k >= 0 && k < CheckedList.Items.Count) { syncing = true; CheckedList.SetItemCheckState(k, GetState(index)); syncing = false; } }
         void OnInnerItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)
         {
-            if (syncing) return;
-            var checking = new ItemCheckingEventArgs(e.Index, e.NewValue, GetState(e.Index));
+            if (syncing || e.Index < 0 || e.Index >= shown.Count) return;
+            int index = shown[e.Index];
+            var checking = new ItemCheckingEventArgs(index, e.NewValue, GetState(index));
             ItemChecking?.Invoke(this, checking);
             if (checking.Cancel) { e.NewValue = e.CurrentValue; return; }
             e.NewValue = checking.NewValue;
-            SetState(e.Index, checking.NewValue);
-            ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(e.Index, checking.NewValue));
+            SetState(index, checking.NewValue);
+            ItemCheck?.Invoke(this, new Controls.ItemCheckEventArgs(index, checking.NewValue));
         }
         protected internal override void RefreshItems()
         {
             if (list == null || states == null) return;
-            if (Bound) { states.Clear(); }
             base.RefreshItems();
             syncing = true;
-            for (int i = 0; i < CheckedList.Items.Count; i++) CheckedList.SetItemCheckState(i, GetState(i));
+            for (int k = 0; k < CheckedList.Items.Count && k < shown.Count; k++) CheckedList.SetItemCheckState(k, GetState(shown[k]));
             syncing = false;
         }
     }
@@ -426,10 +445,26 @@ namespace DevExpress.XtraEditors
         public DialogResult Result { get; }
     }
 
+    public class ColorDialogOptions
+    {
+        public bool AllowTransparency { get; set; } = true;
+        public ShowTabs ShowTabs { get; set; }
+    }
+
     public class RepositoryItemColorPickEdit : RepositoryItemColorEdit
     {
         public List<Color> RecentColors { get; } = new List<Color>();
         public ColorTooltipFormat ColorTooltipFormat { get; set; }
+        public ColorTooltipFormat TooltipFormat { get; set; }
+        public ColorDialogOptions ColorDialogOptions { get; } = new ColorDialogOptions();
+        /// <summary>The colour the Automatic button gives.</summary>
+        public Color AutomaticColor { get; set; } = Color.Black;
+        public bool ShowAutomaticButton { get; set; } = true;
+        public bool ShowSystemColors { get; set; } = true;
+        public bool ShowWebColors { get; set; } = true;
+        /// <summary>EditValue holds the colour's ARGB number instead of the Color.</summary>
+        public bool StoreColorAsInteger { get; set; }
+        public KeyShortcut CloseUpKey { get; set; } = KeyShortcut.Empty;
     }
 
     /// <summary>A colour editor: a drop-down of colours and a "more colours" dialog; EditValue is a Color.</summary>
@@ -449,7 +484,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemColorPickEdit Properties => (RepositoryItemColorPickEdit)base.Properties;
         public event EventHandler<ColorPickDialogShowingEventArgs> ColorPickDialogShowing;
         public event EventHandler<ColorPickDialogClosedEventArgs> ColorPickDialogClosed;
-        public Color Color { get => EditValue is Color c ? c : Color.Empty; set => EditValue = value; }
+        public Color Color { get => EditValue is Color c ? c : EditValue is int i ? Color.FromArgb(i) : Color.Empty; set => EditValue = ValueOf(value); }
+        object ValueOf(Color c) => Properties.StoreColorAsInteger ? (object)c.ToArgb() : c;
         /// <summary>The drop-down form; its first control holds the colour grid (InnerColorPickControl).</summary>
         protected Form GetPopupEditForm()
         {
@@ -458,7 +494,7 @@ namespace DevExpress.XtraEditors
             var outer = new Panel { Dock = DockStyle.Fill };
             var inner = new Panel { Dock = DockStyle.Fill };
             var pick = new ColorPick.Picker.InnerColorPickControl { Dock = DockStyle.Fill };
-            pick.ColorChosen += (s, c) => { popup.Hide(); ChangeEditValue(c, true); };
+            pick.ColorChosen += (s, c) => { popup.Hide(); ChangeEditValue(ValueOf(c.IsEmpty ? Properties.AutomaticColor : c), true); };
             pick.MoreClicked += (s, e) => { popup.Hide(); ShowColorDialog(); };
             inner.Controls.Add(pick); outer.Controls.Add(inner); popup.Controls.Add(outer);
             popup.Deactivate += (s, e) => { popup.Hide(); Properties.RaiseClosed(this, PopupCloseMode.Normal); };
@@ -470,6 +506,7 @@ namespace DevExpress.XtraEditors
             var f = GetPopupEditForm();
             var pick = (ColorPick.Picker.InnerColorPickControl)f.Controls[0].Controls[0].Controls[0];
             pick.SelectedColor = Color;
+            pick.ShowAutomaticButton = Properties.ShowAutomaticButton;
             Properties.RaiseBeforePopup(this);
             f.Location = PointToScreen(new Point(0, Height));
             f.Show(FindForm());
@@ -482,7 +519,7 @@ namespace DevExpress.XtraEditors
             {
                 ColorPickDialogShowing?.Invoke(this, new ColorPickDialogShowingEventArgs(dlg));
                 var r = dlg.ShowDialog(FindForm());
-                if (r == DialogResult.OK) { ChangeEditValue(dlg.SelectedColor, true); if (!Properties.RecentColors.Contains(dlg.SelectedColor)) Properties.RecentColors.Insert(0, dlg.SelectedColor); }
+                if (r == DialogResult.OK) { ChangeEditValue(ValueOf(dlg.SelectedColor), true); if (!Properties.RecentColors.Contains(dlg.SelectedColor)) Properties.RecentColors.Insert(0, dlg.SelectedColor); }
                 ColorPickDialogClosed?.Invoke(this, new ColorPickDialogClosedEventArgs(dlg, r));
             }
         }
@@ -561,6 +598,7 @@ namespace DevExpress.XtraEditors.ColorPick.Picker
         public string MoreButtonCaption { get => more.Text; set => more.Text = value; }
         public string StandardGroupCaption { get; set; } = "Standard Colors";
         public string ThemeGroupCaption { get; set; } = "Theme Colors";
+        internal bool ShowAutomaticButton { get => automatic.Visible; set => automatic.Visible = value; }
     }
 }
 

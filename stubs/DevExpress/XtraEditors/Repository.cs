@@ -44,8 +44,10 @@ namespace DevExpress.XtraEditors.Mask
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public enum ClearButton { Default, True, False }
-    public enum SearchButton { Default, True, False }
+    /// <summary>The clear (x) button of a search box.</summary>
+    public class ClearButton : EditorButton { public ClearButton() : base(ButtonPredefines.Clear) { } }
+    /// <summary>The search button of a search box.</summary>
+    public class SearchButton : EditorButton { public SearchButton() : base(ButtonPredefines.Search) { } }
     public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
     public enum GridLookUpSearchMode { AutoComplete, AutoFilter, AutoSearch, OnlyInPopup }
 
@@ -227,7 +229,20 @@ namespace DevExpress.XtraEditors.Repository
         string displayMember = "", valueMember = "";
         ListSource source;
         public event ProcessNewValueEventHandler ProcessNewValue;
-        public object DataSource { get => dataSource; set { dataSource = value; source = null; OnDataChanged(); } }
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (source?.List is IBindingList old) old.ListChanged -= OnSourceListChanged;
+                dataSource = value; source = null;
+                if (Source.List is IBindingList bl) bl.ListChanged += OnSourceListChanged;
+                OnDataChanged();
+            }
+        }
+        /// <summary>Raised when the rows of DataSource change (added, removed, edited).</summary>
+        public event ListChangedEventHandler ListChanged;
+        void OnSourceListChanged(object s, ListChangedEventArgs e) { ListChanged?.Invoke(this, e); OnPropertiesChanged(); }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
         public string KeyMember { get; set; } = "";

@@ -167,7 +167,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>Shows the items of Root at their bounds (mirrored for right-to-left).</summary>
-    public class LayoutControl : ContainerControl, ISupportInitialize
+    public class LayoutControl : ContainerControl, ISupportInitialize, XtraEditors.IStyleController
     {
         LayoutControlGroup root;
         int initCount;
