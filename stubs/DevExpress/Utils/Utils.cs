@@ -169,7 +169,7 @@ namespace DevExpress.Utils
         public Image LargeImage { get; set; }
         public int LargeImageIndex { get; set; } = -1;
         public object LargeImages { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public void Assign(ImageOptions o) { if (o == null) return; SvgImage = o.SvgImage; ImageIndex = o.ImageIndex; Images = o.Images; Image = o.Image; }
     }
 
@@ -240,7 +240,7 @@ namespace DevExpress.Utils
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int LeftIndent { get; set; }
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
     }
     public class ToolTipTitleItem : ToolTipItem { }
     public class ToolTipSeparatorItem : BaseToolTipItem { }

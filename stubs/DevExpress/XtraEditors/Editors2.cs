@@ -191,7 +191,7 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean ShowZoomSubMenu { get; set; }
         public bool ShowScrollBars { get; set; }
         public bool AllowScrollViaMouseDrag { get; set; }
-        public bool AllowZoomOnMouseWheel { get; set; }
+        public DefaultBoolean AllowZoomOnMouseWheel { get; set; }
         public ContextButtonOptions ContextButtonOptions { get; } = new ContextButtonOptions();
         public ContextItemCollection ContextButtons { get; } = new ContextItemCollection();
         public double ZoomPercent { get => zoomPercent; set { if (zoomPercent == value) return; zoomPercent = value; ZoomChanged?.Invoke(this, EventArgs.Empty); } }

@@ -145,7 +145,7 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup() { Items = new LayoutItemCollection(this); }
         public LayoutItemCollection Items { get; }
         public bool GroupBordersVisible { get; set; } = true;
-        public bool EnableIndentsWithoutBorders { get; set; }
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public GroupStyle GroupStyle { get; set; }
         public ImageOptions CaptionImageOptions { get; } = new ImageOptions();
         public bool Expanded { get; set; } = true;
