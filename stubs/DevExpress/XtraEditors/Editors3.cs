@@ -34,7 +34,7 @@ namespace DevExpress.XtraEditors
             list = CreateList();
             list.Dock = DockStyle.Fill;
             list.IntegralHeight = false;
-            list.SelectedIndexChanged += (s, e) => { if (!refreshing) SelectedIndexChanged?.Invoke(this, EventArgs.Empty); SelectedValueChanged?.Invoke(this, EventArgs.Empty); };
+            list.SelectedIndexChanged += (s, e) => { if (refreshing) return; SelectedIndexChanged?.Invoke(this, EventArgs.Empty); SelectedValueChanged?.Invoke(this, EventArgs.Empty); };
             ForwardEvents(list);
             Controls.Add(list);
             Size = new Size(120, 95);
