@@ -175,9 +175,10 @@ namespace DevExpress.XtraEditors
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
 
-    public class SplitGroupPanel : Panel
+    public class SplitGroupPanel : Panel, ISupportInitialize
     {
         public int MinSize { get; set; }
+        public void BeginInit() { } public void EndInit() { }
         public bool ShowCaption { get; set; }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
     }

@@ -44,7 +44,7 @@ namespace Logic.BusinessLogic
         /// Builds a BindingList so a bound grid sees added and removed rows. Only ID, IsActive,
         /// Name, NameEng, Code and RowStatus are copied; other fields keep their defaults.
         /// </summary>
-        public IList<SubProduct.ViewModel> GetBindingListSubProduct(int ProductID, bool? IsActive)
+        public IList<SubProduct.ViewModel> GetBindingListSubProduct(int ProductID, bool? IsActive = null)
         {
 
             try

@@ -191,7 +191,7 @@ AS
         /// When IsDuplicated is set, every line gets LineID -1 and state ADD, so saving inserts
         /// copies rather than updating the source revision's lines.
         /// </summary>
-        public List<GoodCodeBOM> FillGCxBOM(int RevisionID, bool IsDuplicated)
+        public List<GoodCodeBOM> FillGCxBOM(int RevisionID, bool IsDuplicated = false)
         {
             try
             {
