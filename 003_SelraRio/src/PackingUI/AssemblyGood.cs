@@ -10,6 +10,7 @@ using Model;
 using Model.Table.GoodCode;
 using Model.View.JsonConfiguration;
 using SharedLibrary;
+using SharedLibrary.Enum;
 using SharedLibrary.GoodCodeUnit;
 using SharedLibrary.Prop;
 using System;

@@ -435,7 +435,7 @@ WHERE  (ID = " + ID.ToString() + ")";
             }
         }
 
-        public (T Config, int ID) GetJsonConfigurationByCustomFilter<T>(string FormName, string ClientIP, int? UserID)
+        public (T Config, int ID) GetJsonConfigurationByCustomFilter<T>(string FormName, string ClientIP, int? UserID = null)
         {
             try
             {
