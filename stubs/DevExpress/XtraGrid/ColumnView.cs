@@ -259,6 +259,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 else if (row is DataRow dr) { if (dr.Table.Columns.Contains(f)) return dr[f]; }
                 else { var p = TypeDescriptor.GetProperties(row).Find(f, true); if (p != null) return p.GetValue(row); }
             }
+            if (!string.IsNullOrEmpty(col.UnboundExpression)) return Evaluate(row, col);
             if (unbound.TryGetValue((row, col), out var v)) return v;
             if (CustomUnboundColumnData != null)
             {
@@ -267,6 +268,28 @@ namespace DevExpress.XtraGrid.Views.Base
                 return e.Value;
             }
             return null;
+        }
+        int evalDepth;
+        /// <summary>An unbound column's expression over the row's fields (the DataColumn expression language).</summary>
+        object Evaluate(object row, GridColumn col)
+        {
+            if (evalDepth > 8) return null;
+            evalDepth++;
+            try
+            {
+                var t = new DataTable();
+                var names = Regex.Matches(col.UnboundExpression, @"\[([^\]]+)\]").Cast<Match>().Select(m => m.Groups[1].Value).Distinct().ToList();
+                var values = names.Select(n => GetValue(row, Col(n))).ToList();
+                for (int i = 0; i < names.Count; i++) t.Columns.Add(names[i], values[i] == null || values[i] is DBNull ? typeof(string) : values[i].GetType());
+                var type = col.UnboundDataType ?? UnboundTypeOf(col.UnboundType);
+                t.Columns.Add("\u0001value", type, col.UnboundExpression);
+                var r = t.NewRow();
+                for (int i = 0; i < names.Count; i++) r[i] = values[i] ?? DBNull.Value;
+                t.Rows.Add(r);
+                return r["\u0001value"];
+            }
+            catch (Exception) { return null; }
+            finally { evalDepth--; }
         }
         void SetValue(object row, GridColumn col, object value)
         {
