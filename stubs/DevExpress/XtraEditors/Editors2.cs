@@ -199,7 +199,6 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseContextButtonValueChanged(ContextItem item, object value) => ContextButtonValueChanged?.Invoke(this, new ContextButtonValueEventArgs(item, value));
     }
     public delegate void ContextButtonValueChangedEventHandler(object sender, ContextButtonValueEventArgs e);
-    public enum ShowMenu { Default, Never, Always }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
     {
