@@ -5,5 +5,6 @@ namespace System.Windows.Forms
     /// <summary>The program's group box.</summary>
     public class rdsGroupControl : GroupControl
     {
+        public AutoSizeMode AutoSizeMode { get; set; }
     }
 }
