@@ -450,6 +450,13 @@ namespace DevExpress.XtraGrid.Views.Base
             int prev = focused; object prevObj = focusedObject;
             focused = handle;
             focusedObject = IsValidRowHandle(handle) ? rows[handle] : null;
+            // A BindingSource given as the data source follows the focused row (its Current).
+            if (Source is BindingSource bs && focusedObject != null)
+            {
+                int at = bs.IndexOf(focusedObject);
+                if (at < 0 && focusedObject is DataRowView fv) for (int i = 0; i < bs.Count; i++) if ((bs[i] as DataRowView)?.Row == fv.Row) { at = i; break; }
+                if (at >= 0 && bs.Position != at) { try { bs.Position = at; } catch (Exception) { } }
+            }
             if (prev != handle || !ReferenceEquals(prevObj, focusedObject) && !(prevObj is DataRowView pv && focusedObject is DataRowView nv && pv.Row == nv.Row))
             {
                 if (GridControl != null && GridControl.Initializing) return;
