@@ -193,6 +193,7 @@ namespace DevExpress.Utils
         public void AddImage(Image image, string key) => Images.Add(image, key);
         public void InsertImage(Image image, string key, Type resourceType, string resourceName) => Images.Add(image, key);
         public void InsertImage(Image image, string key, Type resourceType, string resourceName, int index) => Images.Insert(index, image, key);
+        public void InsertImage(Image image, string key, Type resourceType, int index) => Images.Insert(index, image, key);
         public void Clear() => Images.Clear();
         public void BeginInit() { }
         public void EndInit() { }

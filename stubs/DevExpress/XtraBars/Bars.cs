@@ -40,7 +40,7 @@ namespace DevExpress.XtraBars
         public Utils.Svg.SvgImage SvgImage2 { get; set; }
         public Image DisabledImage { get; set; }
         public Image DisabledLargeImage { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public Utils.DefaultBoolean AllowGlyphSkinning { get; set; }
         public bool AllowStubGlyph { get; set; }
         public Size SvgImageSize { get; set; }
         public ImageCollection Images { get; set; }

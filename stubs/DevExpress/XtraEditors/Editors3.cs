@@ -408,7 +408,7 @@ namespace DevExpress.XtraEditors
     {
         public int Maximum { get; set; } = 100;
         public int Minimum { get; set; }
-        public bool SnapToMiddle { get; set; }
+        public int SnapToMiddle { get; set; }
         public int Middle { get; set; }
         public int SmallChange { get; set; } = 1;
     }

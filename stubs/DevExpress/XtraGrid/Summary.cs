@@ -67,6 +67,7 @@ namespace DevExpress.XtraGrid
         readonly GridColumn owner;
         public GridColumnSummaryItemCollection(GridColumn owner) { this.owner = owner; }
         public GridSummaryItem this[int index] => (GridSummaryItem)List[index];
+        public int ActiveCount => List.Cast<GridSummaryItem>().Count(i => i.SummaryType != SummaryItemType.None);
         public GridColumnSummaryItem Add() => Add(new GridColumnSummaryItem());
         public GridColumnSummaryItem Add(GridColumnSummaryItem item) { item.Owner = owner; List.Add(item); return item; }
         public GridColumnSummaryItem Add(SummaryItemType type) => Add(new GridColumnSummaryItem(type, owner.FieldName, null));
