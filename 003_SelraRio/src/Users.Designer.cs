@@ -1172,7 +1172,7 @@ namespace SelraRio
 
         private SizeF AutoScaleDimensions;
         private Size ClientSize;
-        private SequenceManager DTSequence;
+        private System.Data.DataTable DTSequence;
         private Size MinimumSize;
         private TreeList ObjectsTree;
         private TreeList ObjectsTreeAndroid;
