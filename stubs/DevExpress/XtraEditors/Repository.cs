@@ -366,6 +366,7 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
+        public bool AutoWidth { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
         public HorzAlignment GlyphAlignment { get; set; }
         public GlyphVerticalAlignment GlyphVerticalAlignment { get; set; }
