@@ -20,6 +20,8 @@ namespace SelraRio.Tests
     {
         // What the start shows on any machine without the program's fonts or its SQL Server.
         static readonly string[] StartNotices = { "خطا در نصب فونت های برنامه", "خطای اتصال به دیتابیس" };
+        // Items whose handler in the tree opens no window: CMDGetExcelProject's is empty, CMDSendReceivePDA only shows its notice.
+        static readonly string[] NoWindow = { "CMDGetExcelProject", "CMDSendReceivePDA" };
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly ServerFixture server;
 
@@ -67,7 +69,7 @@ namespace SelraRio.Tests
                 var items = pages.SelectMany(p => p.Groups.Cast<RibbonPageGroup>()).SelectMany(g => g.ItemLinks.Cast<BarItemLink>())
                     .Select(l => l.Item).Where(i => typeof(BarItem).GetField("ItemClick", Private).GetValue(i) != null).Distinct().ToList();
                 var failures = new List<string>();
-                foreach (var item in items)
+                foreach (var item in items.Where(i => !NoWindow.Contains(i.Name)))
                 {
                     var before = Application.OpenForms.Cast<Form>().ToList();
                     int shown = dialogs.Count;
