@@ -624,7 +624,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.PackingUI.BaseDefinitionSubProduct()
+            var ofrm = new SelraRio.PackingUI.BaseDefinitionSubProduct(General.ProductID)
             {
                 Name = formName,
                 MdiParent = this
