@@ -231,10 +231,10 @@ namespace SelraRio
                 {
                     case "CMDLocation":
                         // The screen is constructed only to read its controls; it is not shown.
-                        listOfLabel = GetAllLabel(new WarehouseUI.Location(false));
+                        listOfLabel = GetAllLabel(new Asset.Location());
                         break;
                     case "CMDLocationReport":
-                        listOfLabel = GetAllLabel(new ReportViewer.LocationReportStimul());
+                        listOfLabel = GetAllLabel(new ReportViewer.LocationReportStimul(-1));
                         break;
                     case "CMDImportFileFromExcel":
                         using (SelraRio.PackingUI.ImportFileFromExcel fm1 = new SelraRio.PackingUI.ImportFileFromExcel())
