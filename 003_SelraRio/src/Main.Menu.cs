@@ -352,7 +352,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.PermissionReportStimul()
+            var ofrm = new SelraRio.ReportViewer.PermissionReportStimul(formName == "CMDReceiptPermissionReport" ? PermissionFormType.Receipt : formName == "CMDProducePermissionReport" ? PermissionFormType.Produce : PermissionFormType.Exit)
             {
                 Name = formName,
                 MdiParent = this
@@ -640,7 +640,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul()
+            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul(SuppliesSysFormType.ReqBuyAccept)
             {
                 Name = formName,
                 MdiParent = this
@@ -656,7 +656,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul()
+            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul(SuppliesSysFormType.ReqGoodAccept)
             {
                 Name = formName,
                 MdiParent = this
@@ -672,7 +672,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul()
+            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul(SuppliesSysFormType.ReqSupply)
             {
                 Name = formName,
                 MdiParent = this
@@ -688,7 +688,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul()
+            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul(SuppliesSysFormType.OrderBuy)
             {
                 Name = formName,
                 MdiParent = this
@@ -704,7 +704,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul()
+            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul(SuppliesSysFormType.ReqSupply)
             {
                 Name = formName,
                 MdiParent = this
@@ -720,7 +720,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul()
+            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul(SuppliesSysFormType.ReqBuy)
             {
                 Name = formName,
                 MdiParent = this
@@ -736,7 +736,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul()
+            var ofrm = new SelraRio.ReportViewer.SupplieStepReportStimul(SuppliesSysFormType.Inquiry)
             {
                 Name = formName,
                 MdiParent = this
@@ -1024,7 +1024,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.AssemblySequenceReport()
+            var ofrm = new SelraRio.ReportViewer.AssemblySequenceReport(-1)
             {
                 Name = formName,
                 MdiParent = this
@@ -2016,7 +2016,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.SequenceReport()
+            var ofrm = new SelraRio.ReportViewer.SequenceReport(-1)
             {
                 Name = formName,
                 MdiParent = this
@@ -2096,7 +2096,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.AcceptedDraftReport()
+            var ofrm = new SelraRio.ReportViewer.AcceptedDraftReport(-1, "AcceptedDraft", false)
             {
                 Name = formName,
                 MdiParent = this
@@ -2221,7 +2221,7 @@ namespace SelraRio
 
         private void btnAcceptedDraftReport_Click(object sender, System.EventArgs e)
         {
-            OpenReport(new SelraRio.ReportViewer.AcceptedDraftReport(), ((System.Windows.Forms.Control)sender).Name);
+            OpenReport(new SelraRio.ReportViewer.AcceptedDraftReport(-1, "AcceptedDraft", false), ((System.Windows.Forms.Control)sender).Name);
         }
 
         private void OpenReport(System.Windows.Forms.Form ofrm, string formName)
