@@ -175,7 +175,7 @@ namespace DevExpress.XtraBars.Navigation
         protected int HeaderWidth => header.PreferredSize.Width;
     }
 
-    public class NavigationPane : NavigationPageHost
+    public class NavigationPane : NavigationFrame
     {
         NavigationPaneState state;
         public NavigationPane() : base(true, true) { }
@@ -215,6 +215,7 @@ namespace DevExpress.XtraBars.Navigation
     public class NavigationFrame : NavigationPageHost
     {
         public NavigationFrame() : base(false, false) { }
+        protected NavigationFrame(bool header, bool vertical) : base(header, vertical) { }
     }
 
 }
