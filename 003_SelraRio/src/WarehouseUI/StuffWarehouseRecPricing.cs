@@ -10,6 +10,7 @@ using Model.Table.Store;
 using Model.Table.WarehouseInOutLine;
 using Model.View;
 using SharedLibrary;
+using SharedLibrary.Enum;
 using SharedLibrary.StuffProperty;
 using SharedLibrary.WarehouseInOut;
 using SharedLibrary.WarehouseInOutLine;
@@ -83,7 +84,7 @@ namespace SelraRio.WarehouseUI
                 // document is loaded.
                 cmbDocDate.Text = pc.GetYear(DateTime.Now).ToString("0###") + "/" + pc.GetMonth(DateTime.Now).ToString("0#") + "/" + pc.GetDayOfMonth(DateTime.Now).ToString("0#");
                
-                objWarehouseInOutClass.FillcmbStoreByUserAccess(cmbStore, General.CurrentUserID, null, null, true);
+                objWarehouseInOutClass.FillcmbStoreByUserAccess(cmbStore, General.CurrentUserID, null, null, true, null, null);
                 FillPopupMenu4btnPrint();
                 lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(General.CurrentUserID, General.ProductID, Name);
                 // Every column except Price is read-only, so Price is the only value the user can
@@ -188,7 +189,7 @@ namespace SelraRio.WarehouseUI
                                     rdsMessageBox.Show(string.Format("اجازه ثبت سند را ندارید\nدوره جاری ({0}) قفل می باشد", activePeriod.Name), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     return;
                                 }
-                                if (activePeriod.PeriodStatusID == (double)PeriodStatusValue.openingperiod)
+                                if (activePeriod.PeriodStatusID == SharedLibrary.Enum.PeriodStatusConst.Created)
                                 {
                                     rdsMessageBox.Show("ابتدا یک سند افتتاحیه ثبت کنید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     return;
