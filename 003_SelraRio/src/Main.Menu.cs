@@ -816,7 +816,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.ReportViewer.WarehouseHavControlReport()
+            var ofrm = new SelraRio.WarehouseUI.Report.WarehouseHavControlReport()
             {
                 Name = formName,
                 MdiParent = this

@@ -77,7 +77,7 @@ namespace SelraRio.WarehouseUI
                 if (!RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_SerialExpireDateWarning_CheckExist").IsNullOrEmpty())
                     chkCheckExist.Checked = Convert.ToBoolean(RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_SerialExpireDateWarning_CheckExist"));
                 List<Model.Table.Store.StoreRow> dtStoreForMainForm = new List<Model.Table.Store.StoreRow>();
-                dtStoreForMainForm = (new StoreManager()).GetStoreListByUserAccess(General.CurrentUserID, Active: true, IsForReport: true);
+                dtStoreForMainForm = (new StoreManager()).GetStoreListByUserAccess(General.CurrentUserID, HasFullAccess: true);
                 cmbStoreForMainForm.Properties.DataSource = dtStoreForMainForm;
                 cmbStoreForMainForm.Properties.DisplayMember = "Name";
                 cmbStoreForMainForm.Properties.ValueMember = "StoreID";
@@ -101,7 +101,7 @@ namespace SelraRio.WarehouseUI
         private void FillcmbStore()
         {
             List<Model.Table.Store.StoreRow> dt = new List<Model.Table.Store.StoreRow>();
-            dt = (new StoreManager()).GetStoreListByUserAccess(General.CurrentUserID, Active: true, IsForReport: true);
+            dt = (new StoreManager()).GetStoreListByUserAccess(General.CurrentUserID, HasFullAccess: true);
             cmbStore.Properties.DataSource = dt;
             cmbStore.Properties.DisplayMember = "Name";
             cmbStore.Properties.ValueMember = "StoreID";

@@ -88,7 +88,7 @@ namespace DevExpress.XtraEditors
                 shown.Add(i);
                 list.Items.Add(text);
             }
-            list.SelectedIndex = shown.IndexOf(selected);
+            if (list.SelectionMode != SelectionMode.None) list.SelectedIndex = shown.IndexOf(selected);
             list.EndUpdate();
             refreshing = false;
         }

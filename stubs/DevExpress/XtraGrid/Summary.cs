@@ -80,6 +80,7 @@ namespace DevExpress.XtraGrid
         public GridGroupSummaryItem Add(GridGroupSummaryItem item) { List.Add(item); return item; }
         public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat) => Add(new GridGroupSummaryItem(type, fieldName, showInColumn, displayFormat));
         public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, GridColumn showInColumn) => Add(new GridGroupSummaryItem(type, fieldName, showInColumn, null));
+        public GridGroupSummaryItem Add(SummaryItemType type, string fieldName) => Add(new GridGroupSummaryItem(type, fieldName, null, null));
         public void AddRange(GridSummaryItem[] items) { foreach (var i in items) List.Add(i); }
     }
 
