@@ -1,4 +1,5 @@
 using SelraRio.BusinessLogic;
+using SelraRio.GeneralClass;
 using SelraRio.Properties;
 using SelraRio.WarehouseUI;
 using Model.Table.WarehouseInOut;
@@ -471,8 +472,8 @@ namespace SelraRio.PackingUI
                         AutoHavDocConfigs.FromToID.ToString(), AutoHavDocConfigs.StoreID.ToString());
 
                 // The last list entry's row is passed as the template row for the new serial. The
-                // return value is the new good's ID. The document IDs come back by ref.
-                int last = objGood.SaveMergeGood(lstPropXValue.Last().drGood, lstPropXValue, GeneralMethod.ServerDateTime, TempListForDividedSerials, objT1, objT2, ref AutoRecDocWearHouseInOutID, ref AutoHavDocWearHouseInOutID);
+                // return value is the new good's ID. The document IDs come back as out arguments.
+                int last = objGood.SaveMergeGood(lstPropXValue.Last().drGood, lstPropXValue, GeneralMethod.ServerDateTime, TempListForDividedSerials, objT1, objT2, out AutoRecDocWearHouseInOutID, out AutoHavDocWearHouseInOutID);
 
                 // The returned document IDs are saved only when they are not -1, so the next merge
                 // adds to the same documents.
@@ -631,7 +632,7 @@ namespace SelraRio.PackingUI
                     // A preview renders only the first ID.
                     if (IsPreview) break;
                 }
-                var res = new Printing().RunStimul(Object4Prints, PrintNo, Comments, IsPreview);
+                var res = new Printing().RunStimul(Object4Prints, PrintNo, Comments, IsPreview, 0);
                 // The IDs of the jobs that printed are joined and split on commas, and each
                 // printed ID is logged once. Empty pieces from the trailing commas are skipped.
                 foreach (var item in res.Where(w => w.printed).Select(s => s.IDs).Aggregate("", (current, next) => current + next).Split(','))
@@ -908,12 +909,12 @@ namespace SelraRio.PackingUI
                             pc.CreateControls(
                                 dr["ID"].ToInt32(),
                                 dr["SimilarID"] != DBNull.Value ? dr["SimilarID"].ToInt32() : new int?(),
-                                dr["Name"].ToString(), "Name", dr["NameEng"].ToString(), Convert.ToInt32(dr["InputType"]), 0, pnlPropForSplitSerial, false, true, null, 20, LeftLocationToAdd: -1);
+                                dr["Name"].ToString(), "Name", dr["NameEng"].ToString(), Convert.ToInt32(dr["InputType"]), 0, pnlPropForSplitSerial, false, true, null, 20, LeftControl: -1);
 
                             pc.CreateControls(
                                 dr["ID"].ToInt32(),
                                 dr["SimilarID"] != DBNull.Value ? dr["SimilarID"].ToInt32() : new int?(),
-                                "تفکیک " + dr["Name"].ToString(), "Name", dr["NameEng"].ToString() + "Devide", Convert.ToInt32(dr["InputType"]), 0, pnlPropForSplitSerial, false, true, null, 20, LeftLocationToAdd: -1);
+                                "تفکیک " + dr["Name"].ToString(), "Name", dr["NameEng"].ToString() + "Devide", Convert.ToInt32(dr["InputType"]), 0, pnlPropForSplitSerial, false, true, null, 20, LeftControl: -1);
                         }
 
                         rdsTextBox txt = pnlPropForSplitSerial.Controls.Find("txt" + dr["NameEng"].ToString(), true)[0] as rdsTextBox;

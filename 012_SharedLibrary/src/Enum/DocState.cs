@@ -13,6 +13,8 @@ namespace SharedLibrary.Enum
         Delete = 3,
        RePrint=4,
         // Other names the 005 callers use
-        Update = Edit
+        Update = Edit,
+        // Other names the 003 callers use
+        Insert = New, LabelPrinted = 5
     }
 }
