@@ -5,6 +5,8 @@ namespace SelraRio
 {
     public partial class Main
     {
+        // The menu rows Login hands over; the warehouse document screens read them through the class.
+        internal static List<MenuClass> lstMenuFromDB;
         internal global::TextBoxHint txtBarcodeControl;
         internal DevExpress.XtraBars.BarButtonItem AdvancePackingFragment;
         internal DevExpress.XtraBars.BarButtonItem Assembly;

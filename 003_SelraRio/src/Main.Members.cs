@@ -16,7 +16,6 @@ namespace SelraRio
     {
         // What Login hands over: the user's button permissions and the menu rows of the product.
         internal List<ButtonPermission> lstButtonPermission;
-        internal List<MenuClass> lstMenuFromDB;
         internal SharedLibrary.Product.ViewModel dtProduct;
         internal DashboardManager objDashboard = new DashboardManager();
 

@@ -83,7 +83,7 @@ namespace SelraRio.WarehouseUI
                         // should be shown.
                         if (AppConfiguration.IsCrystalReport)
                         {
-                            var frm = new AcceptedDraftReport(HavWarehouseInOutID, "MovReport");
+                            var frm = new AcceptedDraftReport(HavWarehouseInOutID, "MovReport", false);
                             if (AppConfiguration.IsCrystalReport)
                             {
                                 if (rdsMessageBox.Show("آیا گزارش با جزئیات نمایش داده شود؟", "نمایش سریالها", MessageBoxButtons.YesNo,
@@ -307,7 +307,7 @@ namespace SelraRio.WarehouseUI
                                         // IsCheckPermissionsBySecondUnit decides whether Qty2 or
                                         // Qty is compared. For example, two lines of 10 and 5 for
                                         // the same good and type give one group with Qty 15.
-                                        List<PermissionLineForWarehouseViewModel> lstPermissionLineGrouped = lstPermissionLine.GroupBy(x => new { x.GoodCodeID, x.TypesID }, (s) => new PermissionLineForWarehouseViewModel
+                                        List<PermissionLineForWarehouseViewModel> lstPermissionLineGrouped = lstPermissionLine.GroupBy(x => new { x.GoodCodeID, x.TypesID }).Select((s) => new PermissionLineForWarehouseViewModel
                                         {
                                             GoodCodeID = s.Key.GoodCodeID,
                                             TypesID = s.Key.TypesID,
@@ -706,7 +706,7 @@ namespace SelraRio.WarehouseUI
                                                             {
                                                                 //ثبت سند انبارد مبدا صدور رسید کالا
                                                                 ResultRegisterVoucher = SendVocherToHamkaran.RegisterVoucher(HavWarehouseInOutID.ToString(), ((Model.Table.Store.StoreRow)cmbStore.GetSelectedDataRow()).Code, ((DataRowView)cmbDocType.SelectedItem).Row["Code"].ToString(), null, "", null,
-                                                                    ((Model.Table.Store.StoreRow)cmbDestinationStore.GetSelectedDataRow()).Code, api_RegisterVoucher.OptionalParameter);
+                                                                    ((Model.Table.Store.StoreRow)cmbDestinationStore.GetSelectedDataRow()).Code, api_RegisterVoucher.OptionalParameter, null);
 
                                                                 if (ResultRegisterVoucher.Item2 != "OK")
                                                                 {
@@ -721,7 +721,7 @@ namespace SelraRio.WarehouseUI
 
                                                                 //ثبت سند مقصد کالا
                                                                 ResultRegisterVoucher = SendVocherToHamkaran.RegisterVoucher(HavWarehouseInOutID.ToString(), ((Model.Table.Store.StoreRow)cmbDestinationStore.GetSelectedDataRow()).Code, ((Model.Table.Store.StoreRow)cmbDestinationDocType.SelectedItem).Code, null, "", inventoryVoucherItemIDs,
-                                                                ((Model.Table.Store.StoreRow)cmbStore.GetSelectedDataRow()).Code, api_RegisterVoucher.OptionalParameter);
+                                                                ((Model.Table.Store.StoreRow)cmbStore.GetSelectedDataRow()).Code, api_RegisterVoucher.OptionalParameter, null);
 
                                                                 if (ResultRegisterVoucher.Item2 != "OK")
                                                                 {

@@ -235,7 +235,7 @@ namespace SelraRio.WarehouseUI
             objWarehouseInOutClass.FillcmbDocTypeByDocAction(cmbDocType, -1, 1);
             objWarehouseInOutClass.FillcmbDocTypeByDocAction(cmbDestinationDocType, 1, 1);
             objWarehouseInOutClass.FillcmbUser(cmbUser);
-            objWarehouseInOutClass.FillcmbStatusOfDoc(cmbStatusOfDoc);
+            objWarehouseInOutClass.FillcmbStatusOfDoc(cmbStatusOfDoc, false);
             // These default document types are applied after the combos are filled, so the values
             // must exist among the loaded items.
             cmbDocType.SelectedValue = -2;
@@ -382,7 +382,7 @@ namespace SelraRio.WarehouseUI
 
                         string msg = ".انبار انتخاب شده شامل  محصول انتخابی نمی باشد \n لطفا از منوی ویژگی های محصول و قسمت تعریف انبار، انبار را به محصول اختصاص دهید";
                         var Alert = MyAlertControl.GetAlertControl();
-                        Alert.ShowAlertControl("پیام", msg);
+                        Alert.ShowAlertControl("پیام", msg, "");
 
                         //اگر شرایط اعتبار نداشت باید نشان داده شود
                         InsertSerialToList(Serial, goodInfo.Barcode, goodInfo.GoodCodeName, goodInfo.ID, StatusName, false, 0, DocNo, goodInfo.GoodCodeID, PermissionLineID, goodTypeID,

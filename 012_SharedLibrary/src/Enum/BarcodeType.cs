@@ -26,6 +26,8 @@ namespace SharedLibrary.Enum
         Serial         = 2,
         Barcodes       = 3,
         Serials        = 4,
-        GoodIDs        = 5      
+        GoodIDs        = 5,
+        // Other names the warehouse document screens use
+        BarcodeData = Barcode, String = Serial, Tracking = Serial, StringList = Serials, IAWarehouseService = Barcodes, PalletData = Goodpallet, PalletFromTo = ProPallet
     }
 }

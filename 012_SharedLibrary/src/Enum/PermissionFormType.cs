@@ -32,6 +32,8 @@ namespace SharedLibrary.Enum
         // Other names the 003 callers use
         OutputFromProduction = Produce, Packing = 29, Labeling = 30,
         // The goods request screen
-        Request = 31
+        Request = 31,
+        // Other names the warehouse document screens use
+        All = Null, WarehouseReceipt = Receipt, WarehouseSending = Exit, Inventory = Move
     }
 }

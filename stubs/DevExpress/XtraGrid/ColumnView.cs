@@ -855,6 +855,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal List<GridColumn> ExportColumns => VisibleColumns.ToList();
         internal List<string[]> ExportRows() => Rows.Cast<object>().Select(r => ExportColumns.Select(c => GetDisplayText(r, c) ?? "").ToArray()).ToList();
         public void ExportToXlsx(string path) => GridExport.Xlsx(this, path);
+        public void ExportToXlsx(System.IO.Stream stream) { var t = System.IO.Path.GetTempFileName(); ExportToXlsx(t); using (var f = System.IO.File.OpenRead(t)) f.CopyTo(stream); System.IO.File.Delete(t); }
         public void ExportToXlsx(string path, object options) => GridExport.Xlsx(this, path);
         public void ExportToXls(string path) => GridExport.Html(this, path);
         public void ExportToXls(string path, object options) => GridExport.Html(this, path);

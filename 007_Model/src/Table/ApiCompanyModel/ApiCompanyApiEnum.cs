@@ -10,7 +10,9 @@ namespace Model.Table.ApiCompanyModel
         Doc=1,
         Other=2,
         // The name the warehouse screens use for the document group
-        Warehouse = Doc
+        Warehouse = Doc,
+        // The names the warehouse document screens use for a single document and a voucher
+        Single = Doc, Voucher = Doc
     }
     public enum HamkaranMethod
     {
