@@ -132,7 +132,7 @@ namespace SelraRio.PerformanceOfOperatorDevices
 
                 #endregion ReferenceNo
 
-                DataTable dtDate = objReport.ExecuteReportView(sqlWhere, "rpt.VW_ReportPerformanceofDevice");
+                DataTable dtDate = objReport.ExecuteReportView(sqlWhere, "rpt.VW_ReportPerformanceofDevice", "*");
 
                 if (dtDate.Rows.Count > 0)
                 {

@@ -171,9 +171,9 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
     public class FooterCellCustomDrawEventArgs : CustomDrawEventArgs
     {
-        public FooterCellCustomDrawEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, GridColumn column, object info) : base(g, bounds, appearance) { Column = column; Info = info; }
+        public FooterCellCustomDrawEventArgs(Graphics g, Rectangle bounds, AppearanceObject appearance, GridColumn column, DevExpress.XtraGrid.Drawing.FooterCellInfoArgs info) : base(g, bounds, appearance) { Column = column; Info = info; }
         public GridColumn Column { get; }
-        public object Info { get; }
+        public DevExpress.XtraGrid.Drawing.FooterCellInfoArgs Info { get; }
         public int RowHandle => GridControl.InvalidRowHandle;
         public object Painter => null;
     }

@@ -478,4 +478,10 @@ namespace DevExpress.XtraGrid.Drawing
         public Views.Grid.ViewInfo.GridColumnInfoType Type { get; set; }
         public string Caption => Column?.GetCaption();
     }
+    public class FooterCellInfoArgs
+    {
+        public Columns.GridColumn Column { get; set; }
+        public GridSummaryItem SummaryItem { get; set; }
+        public string DisplayText { get; set; }
+    }
 }
