@@ -10,6 +10,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Utility.Classes;
+using GoodCodeXQty = SharedLibrary.GoodCodeXQty;
+using OrderPointGoodCodeXStore = SharedLibrary.OrderPointGoodCodeXStore;
 
 
 
@@ -49,7 +51,7 @@ namespace SelraRio
                     {
                         // The row is matched by the focused grid row's ID. GTIN is not touched
                         // here because the GTIN combo is disabled in edit mode.
-                        var GoodCodeXQty = LstGoodCodeXQty.FirstOrDefault(x => x.ID == ((GoodCodeXQty.ViewModel)grdViewGoodCodeXQty.FocusedRowObject).ID);
+                        var GoodCodeXQty = LstGoodCodeXQty.FirstOrDefault(x => x.ID == ((SharedLibrary.GoodCodeXQty.ViewModel)grdViewGoodCodeXQty.FocusedRowObject).ID);
 
                         if (GoodCodeXQty != null)
                         {

@@ -372,7 +372,6 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			cmbSecGoodCodeUnit.Properties.NullText = resources.GetString("cmbSecGoodCodeUnit.Properties.NullText");
 			cmbSecGoodCodeUnit.Properties.PopupFormMinSize = new System.Drawing.Size(56, 10);
 			cmbSecGoodCodeUnit.Properties.ShowFooter = false;
-			cmbSecGoodCodeUnit.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(cmbSecGoodCodeUnit_Properties_ButtonClick);
 			cmbSecGoodCodeUnit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(cmbSecGoodCodeUnit_ButtonClick);
 			// 
 			// cmbGoodCodeUnit
@@ -386,7 +385,6 @@ public partial class GoodCode : DevExpress.XtraEditors.XtraForm
 			cmbGoodCodeUnit.Properties.NullText = resources.GetString("cmbGoodCodeUnit.Properties.NullText");
 			cmbGoodCodeUnit.Properties.PopupFormMinSize = new System.Drawing.Size(56, 10);
 			cmbGoodCodeUnit.Properties.ShowFooter = false;
-			cmbGoodCodeUnit.Properties.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(cmbGoodCodeUnit_Properties_ButtonClick);
 			cmbGoodCodeUnit.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(cmbGoodCodeUnit_ButtonClick);
 			// 
 			// lblcmdSecGoodCodeUnit

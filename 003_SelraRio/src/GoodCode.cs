@@ -28,6 +28,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Utility;
 using Utility.Classes;
+using ApiCompanyNames = SharedLibrary.Enum.CompanyOfApi;
 // ReSharper disable ArrangeRedundantParentheses
 // ReSharper disable ArgumentsStyleNamedExpression
 // ReSharper disable LoopCanBePartlyConvertedToQuery
@@ -317,7 +318,7 @@ namespace SelraRio
                                 {
                                     GoodCodeID = SelectedID.Value,
                                     CrudList = LstGoodCodeXQty.Select(m =>
-                                        new SaveModel
+                                        new SharedLibrary.GoodCodeXQty.SaveModel
                                         {
                                             GoodCodeID = m.GoodCodeID,
                                             GTIN = m.GTIN,

@@ -10,7 +10,16 @@ namespace Model.Table.ApiCompanyModel
         Doc=1,
         Other=2,
         // The name the warehouse screens use for the document group
-        Warehouse = Doc
+        Warehouse = Doc,
+        // The name the good code screen uses for the lookup group (RegisterPart, GetAllProductInfo, GetAllParts ...)
+        GoodCode = Other
+    }
+    /// <summary>
+    /// What an "other" method is used for (the keys of ApiCompanyMethod.UseFor).
+    /// </summary>
+    public enum ApiUseFor
+    {
+        AddGoodCode = 1
     }
     public enum HamkaranMethod
     {
