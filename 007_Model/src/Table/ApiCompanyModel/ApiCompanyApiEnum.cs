@@ -12,7 +12,16 @@ namespace Model.Table.ApiCompanyModel
         // The name the warehouse screens use for the document group
         Warehouse = Doc,
         // The names the warehouse document screens use for a single document and a voucher
-        Single = Doc, Voucher = Doc
+        Single = Doc, Voucher = Doc,
+        // The name the good code screen uses for the lookup group (RegisterPart, GetAllProductInfo, GetAllParts ...)
+        GoodCode = Other
+    }
+    /// <summary>
+    /// What an "other" method is used for (the keys of ApiCompanyMethod.UseFor).
+    /// </summary>
+    public enum ApiUseFor
+    {
+        AddGoodCode = 1
     }
     public enum HamkaranMethod
     {
