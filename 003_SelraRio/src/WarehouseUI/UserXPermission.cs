@@ -17,6 +17,7 @@ using SharedLibrary.Enum;
 using DevExpress.Utils;
 using Utility.Classes;
 using Utility;
+using SelraRio.Asset;
 
 namespace SelraRio.WarehouseUI
 {

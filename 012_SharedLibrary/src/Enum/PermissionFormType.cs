@@ -31,6 +31,8 @@ namespace SharedLibrary.Enum
         PermissionDepartment = 26, FeezibilityUseableFormType = 27, ConsumableTransferWorkshopPermission = 28,
         // Other names the 003 callers use
         OutputFromProduction = Produce, Packing = 29, Labeling = 30,
+        // Other names the users and user-permission screens use
+        Received = Receipt, ExitPermissionToplevel = TopLevel, Product = Produce, StuffExit = ExitStuff, StuffRecipt = ReciptStuff, PG_Production = Produce, RSL_PardazeshBack = 32,
         // The goods request screen
         Request = 31
     }
