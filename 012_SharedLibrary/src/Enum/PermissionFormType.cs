@@ -34,6 +34,8 @@ namespace SharedLibrary.Enum
         // Other names the users and user-permission screens use
         Received = Receipt, ExitPermissionToplevel = TopLevel, Product = Produce, StuffExit = ExitStuff, StuffRecipt = ReciptStuff, PG_Production = Produce, RSL_PardazeshBack = 32,
         // The goods request screen
-        Request = 31
+        Request = 31,
+        // Other names the warehouse document screens use
+        All = Null, WarehouseReceipt = Receipt, WarehouseSending = Exit, Inventory = Move
     }
 }

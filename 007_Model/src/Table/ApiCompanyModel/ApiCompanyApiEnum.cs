@@ -11,6 +11,8 @@ namespace Model.Table.ApiCompanyModel
         Other=2,
         // The name the warehouse screens use for the document group
         Warehouse = Doc,
+        // The names the warehouse document screens use for a single document and a voucher
+        Single = Doc, Voucher = Doc,
         // The name the good code screen uses for the lookup group (RegisterPart, GetAllProductInfo, GetAllParts ...)
         GoodCode = Other
     }
