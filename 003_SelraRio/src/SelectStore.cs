@@ -48,6 +48,7 @@ namespace SelraRio
         }
 
         public StoreRow SelectedStore => lstStore.FirstOrDefault(s => s.StoreID == StoreId);
+        public StoreRow SelectedDestinationStore => lstStore.FirstOrDefault(s => s.StoreID == DestinationStoreId);
 
         private void InitializeComponent()
         {

@@ -596,9 +596,9 @@ namespace SelraRio.WarehouseUI
                                 FromToName = this.txtFromToName.Text,
                                 FromToID = DestinationStoreID == -1 ? txtFromToName.Tag.ToInt32() : -1,
                                 SourceStore = new Model.Table.Permission.PermissionInfo.Store()
-                                { ID = this.StoreID, Code = this.StoreCode, Name = SelectedStore.Item1.Name, IsCheckGoodCode = SelectedStore.Item1.IsCheckGoodCode, CheckQC = SelectedStore.Item1.CheckQC },
+                                { ID = this.StoreID, Code = this.StoreCode, Name = SelectedStore.Item1.StoreName, IsCheckGoodCode = SelectedStore.Item1.IsCheckGoodCode, CheckQC = SelectedStore.Item1.CheckQC },
                                 DestinationStore = new Model.Table.Permission.PermissionInfo.Store()
-                                { ID = DestinationStoreID, Code = DestinationStoreCode, Name = SelectedStore.Item2.Name, IsCheckGoodCode = SelectedStore.Item2.IsCheckGoodCode, CheckQC = SelectedStore.Item2.CheckQC }
+                                { ID = DestinationStoreID, Code = DestinationStoreCode, Name = SelectedStore.Item2.StoreName, IsCheckGoodCode = SelectedStore.Item2.IsCheckGoodCode, CheckQC = SelectedStore.Item2.CheckQC }
                             };
                             PermissionSerial permissionSerial = new PermissionSerial(p, this.PermissionType);
                             permissionSerial.BasePermissionID = BasePermissionID;

@@ -9,6 +9,7 @@ using SelraRio.BusinessLogic;
 using Model.View;
 using SharedLibrary;
 using Enum = SharedLibrary.Enum;
+using SharedLibrary.Enum;
 
 namespace SelraRio.WarehouseUI
 {

@@ -30,7 +30,7 @@ namespace SelraRio.WarehouseUI
             try
             {
                 var prefix = PrintRepPermission.GetPermissionPrefixByType(PermissionType);
-                var LabelsDir = $@".\Labels\{global::Utility.General.CompanyName}\Permission";
+                var LabelsDir = $@".\Labels\{(global::Utility.General.CompanyName)}\Permission";
                 // If the labels folder for the company does not exist, GetFiles throws and the
                 // catch reports that no report file was found.
                 var files = Directory.GetFiles(LabelsDir).Where(w => w.EndsWith(".mrt")).ToArray();
@@ -365,7 +365,7 @@ namespace SelraRio.WarehouseUI
             {
                 // For the Permission type every role is offered and the title asks for a customer.
                 // Other types offer no fixed role.
-                FromToFilter frm = new FromToFilter(true, storeID: StoreID, showFixRole: PermissionType == PermissionFormType.Permission ? FixRole.All : FixRole.None);
+                FromToFilter frm = new FromToFilter(true, storeID: StoreID, _fixRoleType: PermissionType == PermissionFormType.Permission ? FixRole.All : FixRole.None);
                 frm.Name = "mnuFromTo";
                 frm.Text = PermissionType == PermissionFormType.Permission ? "انتخاب مشتری" : "رسید از / حواله به";
                 frm.txtFilter.Text = txtFromToName.Text;

@@ -47,15 +47,15 @@ namespace SelraRio.WarehouseUI
         private int ValidPeriodIDThisStore = -1, ActivePeriodIDThisStore = -1;
         (
             (
-                bool Find,
-                string StoreCode,
-                bool NotAllowedLoading
-            ) Source,
+                bool IsCheckGoodCode,
+                string StoreName,
+                bool CheckQC
+            ) storeModel,
             (
-                bool Find,
-                string StoreCode,
-                bool NotAllowedLoading
-            ) Destination
+                bool IsCheckGoodCode,
+                string StoreName,
+                bool CheckQC
+            ) destinationStoreModel
         ) SelectedStore = (
                         (
                      false,

@@ -16,6 +16,8 @@ namespace SharedLibrary.Enum
         Produce = 6,
         ImportAsset = 7,
         // Other names the 005 callers use
-        WarehouseReceipt = 8, WarehouseDraft = 9, Draft = 10
+        WarehouseReceipt = 8, WarehouseDraft = 9, Draft = 10,
+        // Other names the permission form uses
+        Exit = NormalHav, PermissionLineExcel = NormalHav, Enter = MovHav, WarehouseInOut = MovHav, Production = Produce, Sale = Receipt, BuildProduct = Receipt
     }
 }

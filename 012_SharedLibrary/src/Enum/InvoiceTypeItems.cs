@@ -13,6 +13,8 @@ namespace SharedLibrary.Enum
         PurchaseInvoice,
         // Other names the 005 callers use
         BackOffice = 5,
-        وضعیت_پیش_فاکتور = PreInvoice, وضعیت_فاکتور = Invoice
+        وضعیت_پیش_فاکتور = PreInvoice, وضعیت_فاکتور = Invoice,
+        // The names the permission form uses for the sale and purchase invoice lists
+        SinicFactor = Invoice, NoSinicFactor = PurchaseInvoice
     }
 }

@@ -32,6 +32,12 @@ namespace SharedLibrary.Enum
         // Other names the 003 callers use
         OutputFromProduction = Produce, Packing = 29, Labeling = 30,
         // The goods request screen
-        Request = 31
+        Request = 31,
+        // Other names the permission form's pieces use
+        Export = Exit, Import = Receipt, TransferInCommand = Move, PermissionEntryFPermissionExit = 32,
+        GiveGood = Exit, Buy = Receipt, Production = Produce, Additional = 33, BuildProduct = 34,
+        ExitWithDOC = Exit, EntrWithDoc = Receipt, Displacement = Move, OnlineCart = OnlineOrder, ExitWithoutDoc = 35, EntrWithoutDoc = 36,
+        DisplacementFromSupplies = 37, DoorLOAD = 38, DoorUNLOAD = 39, Consolidation = 40, Decomposition = 41,
+        PermissionOut = Exit, PermissionIn = Receipt, PermissionGeneral = Move, SaleDocument = Consolidation, Permission = Exit, Sale = Exit
     }
 }

@@ -119,7 +119,7 @@ namespace SelraRio.BusinessLogic
 
         public int SavePermission(string PermissionID, string PermissionNo, string FromToID, string UserID,
             string PermissionDate, string Comment, string PeriodID, string DraftedPermission, string ProductID,
-            string StoreDestinationID, string PermissionTypeID, string IsCheckPermissionsBySecondUnit, string BasePermissionID)
+            string StoreDestinationID, string PermissionTypeID, string IsCheckPermissionsBySecondUnit, string BasePermissionID = null)
         {
             try
             {
@@ -1193,7 +1193,7 @@ namespace SelraRio.BusinessLogic
         /// ذخیره خطوط سند
         /// </summary>
         public int SavePermissionLine(string PermissionLineID, string PermissionID, string GoodCodeID, string Qty, string UserID,
-                            string Comment, string NotAllowedLoading, string TypesID, string Qty2, string StuffBatchID, int? BOMRevisionID = null)
+                            string Comment, string NotAllowedLoading, string TypesID, string Qty2 = null, string StuffBatchID = null, int? BOMRevisionID = null)
         {
             try
             {

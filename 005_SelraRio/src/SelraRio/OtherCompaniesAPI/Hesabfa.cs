@@ -311,7 +311,9 @@ namespace SelraRio.OtherCompaniesAPI
             draft,
             waiting,
             isConfirmed,
-            hasBeenPaid
+            hasBeenPaid,
+            // The names the permission form uses (0 to 3)
+            StatusTemporary = 0, StatusDraft = 1, StatusApproved = 2, StatusFinal = 3
         }
         public enum InvType
         {

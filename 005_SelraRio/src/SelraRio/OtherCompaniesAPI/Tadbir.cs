@@ -399,7 +399,9 @@ namespace SelraRio.OtherCompaniesAPI
         {
             Normal = 1,
             Move = 2,
-            Return = 3
+            Return = 3,
+            // The names the stuff document list uses
+            In = Normal, InTransfer = Move, Out = Return
         }
 
 

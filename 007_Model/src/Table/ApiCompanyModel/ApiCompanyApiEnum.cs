@@ -10,7 +10,18 @@ namespace Model.Table.ApiCompanyModel
         Doc=1,
         Other=2,
         // The name the warehouse screens use for the document group
-        Warehouse = Doc
+        Warehouse = Doc,
+        // The name the stuff document list uses for it
+        StuffDoc = Doc,
+        // The names the permission form uses for its sync methods
+        Permission = Other, Stock = Other
+    }
+    /// <summary>
+    /// The UseFor key the permission form looks for in a permission sync method.
+    /// </summary>
+    public enum ApiMethodPermission
+    {
+        PermissionRegister = 1
     }
     public enum HamkaranMethod
     {
@@ -88,7 +99,9 @@ namespace Model.Table.ApiCompanyModel
         // Other names the 005 callers use
         InitializeWarehouseInOutForTadbir = 12, ApproveWarehouseInOutForTadbir, InitializeWarehouseInOutForTadbir_Out, ApproveWarehouseInOutForTadbir_Out,
         InitializeWarehouseInOutForTadbir_Return, ApproveWarehouseInOutForTadbir_Return, InitializeWarehouseInOutForTadbir_Move, ApproveWarehouseInOutForTadbir_Move,
-        GetAllCustomer, GetAllGoodCodeWithLevel, GetAllPermissionStuffWarehouseInOut
+        GetAllCustomer, GetAllGoodCodeWithLevel, GetAllPermissionStuffWarehouseInOut,
+        // The names the stuff document list uses for the approve step of each mode it sends
+        WarehouseReceipt = ApproveResid, WarehouseReceiptRollback = ApproveHavale, WarehouseTransfer = ApproveMovement, WarehouseTransport = ApproveBargasht
     }
     public enum Vasta_PridaTixMethod
     {
