@@ -14,7 +14,16 @@ namespace Model.Table.ApiCompanyModel
         // The name the stuff document list uses for it
         StuffDoc = Doc,
         // The names the permission form uses for its sync methods
-        Permission = Other, Stock = Other
+        Permission = Other, Stock = Other,
+        // The name the good code screen uses for the lookup group (RegisterPart, GetAllProductInfo, GetAllParts ...)
+        GoodCode = Other
+    }
+    /// <summary>
+    /// What an "other" method is used for (the keys of ApiCompanyMethod.UseFor).
+    /// </summary>
+    public enum ApiUseFor
+    {
+        AddGoodCode = 1
     }
     /// <summary>
     /// The UseFor key the permission form looks for in a permission sync method.
