@@ -15,6 +15,8 @@ namespace Model.Table.ApiCompanyModel
         StuffDoc = Doc,
         // The names the permission form uses for its sync methods
         Permission = Other, Stock = Other,
+        // The names the warehouse document screens use for a single document and a voucher
+        Single = Doc, Voucher = Doc,
         // The name the good code screen uses for the lookup group (RegisterPart, GetAllProductInfo, GetAllParts ...)
         GoodCode = Other
     }
