@@ -272,8 +272,9 @@ namespace ApiServer
                 foreach (var p in r.Properties()) if (!cols.Contains(p.Name)) cols.Add(p.Name);
             if (!rows.Any(r => r["ID"] != null)) cols.Remove("ID");
             // A column holding text in some rows and numbers in others goes out as text, since the
-            // client types each column by its first value.
-            var text = cols.Where(c => rows.Select(r => r[c]?.Type).Where(t => t != null && t != JTokenType.Null).Distinct().Count() > 1).ToList();
+            // client types each column by its first value; so does one holding objects (a typed
+            // model's nested settings), which a DataTable cannot hold.
+            var text = cols.Where(c => rows.Select(r => r[c]?.Type).Where(t => t != null && t != JTokenType.Null).Distinct().Count() > 1 || rows.Any(r => r[c] is JContainer)).ToList();
             return new JArray(rows.Select(r => new JObject(cols.Select(c => new JProperty(c,
                 r[c] == null ? JValue.CreateNull() : text.Contains(c) && r[c].Type != JTokenType.Null ? (JToken)Text(r[c]) : r[c])))));
         }
