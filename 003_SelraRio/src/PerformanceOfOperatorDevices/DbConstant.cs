@@ -1,0 +1,23 @@
+namespace SelraRio.PerformanceOfOperatorDevices
+{
+    /// <summary>The stored codes of the operator and device performance screens.</summary>
+    public static class DbConstant
+    {
+        /// <summary>The property of a POD type (its PropID).</summary>
+        public enum Type
+        {
+            Zone = 1,
+            Station = 2,
+            ReasonStopping = 5
+        }
+
+        /// <summary>The state of a time-sheet entry: not started, started, ended, paused.</summary>
+        public enum PODTimeSheetStatus
+        {
+            Inactive = 0,
+            Start = 1,
+            End = 2,
+            Stop = 3
+        }
+    }
+}
