@@ -84,5 +84,32 @@ namespace SelraRio.Tests
 
             Assert.Equal(new[] { "A 10 7 3 shaded", "B 0 4 -4 shaded", "C 2 2 0" }, rows);
         }
+
+        // Before a save the permission form refuses a good code entered twice with the same line
+        // property (the same good with another property is another line) and a count that is not a
+        // positive number; the total of the lines counts a blank count as 0.
+        [Fact]
+        public void PermissionLinesRefuseARepeatedGoodAndTypeAndANonPositiveCount()
+        {
+            using (var form = new Permission(SharedLibrary.Enum.PermissionFormType.Exit))
+            {
+                var t = typeof(Permission);
+                var grid = (DataGridView)t.GetField("grdPermission", Own).GetValue(form);
+                foreach (var (code, type, count) in new[] { ("A", "1", "5"), ("A", "1", "3"), ("A", "2", "4"), ("B", "", "0"), ("C", "", "") })
+                {
+                    t.GetMethod("CreateNewRow", Own).Invoke(form, new object[] { true });
+                    var cells = grid.Rows[grid.Rows.Count - 1].Cells;
+                    cells["GoodCode"].Value = code;
+                    cells["TypesID"].Value = type;
+                    cells["Count"].Value = count;
+                }
+
+                Assert.True((bool)t.GetMethod("chkGRD_RepeatCode", Own).Invoke(form, null));
+                Assert.Equal(new[] { true, true, false, false, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["GoodCode"].ErrorText != ""));
+                Assert.Equal(new[] { true, true, true, false, false }, Enumerable.Range(0, 5).Select(i => (bool)t.GetMethod("ValidateGridViewCell", Own).Invoke(form, new object[] { i, "Count" })));
+                t.GetMethod("SetTotalOfPermissionLine", Own).Invoke(form, null);
+                Assert.Equal("12", ((Label)t.GetField("lblTotalOfPermissionLine", Own).GetValue(form)).Text);
+            }
+        }
     }
 }
