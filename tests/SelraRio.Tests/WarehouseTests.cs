@@ -91,6 +91,7 @@ namespace SelraRio.Tests
         [Fact]
         public void PermissionLinesRefuseARepeatedGoodAndTypeAndANonPositiveCount()
         {
+            SelraRio.BusinessLogic.ProductManager.Product = null;
             using (var form = new Permission(SharedLibrary.Enum.PermissionFormType.Exit))
             {
                 var t = typeof(Permission);
