@@ -295,7 +295,7 @@ namespace SelraRio.WarehouseUI
                 // insert mode and gets the first reference line with the same good.
                 if (FillRefRec == true)
                 {
-                    TS.DocAction = (int)SharedLibrary.DocAction.Insert;
+                    TS.DocAction = (int)SharedLibrary.Enum.DocAction.Insert;
                     TS.objRefSWLine = lstRefStuffs.FirstOrDefault(x => x.GoodCodeID == gridViewStuffLine.GetFocusedRowCellValue("GoodCodeID").ToInt32());
                 }
                 else

@@ -114,7 +114,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event SelectionChangedEventHandler SelectionChanged;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event EventHandler ColumnFilterChanged, DataSourceChanged, ShownEditor, HiddenEditor, ColumnWidthChanged;
+        public event EventHandler ColumnFilterChanged, DataSourceChanged, ShownEditor, HiddenEditor, ColumnWidthChanged, RowCountChanged;
         public event CancelEventHandler ShowingEditor;
         public event XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
@@ -638,7 +638,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.ReadOnly = this is Views.Grid.GridView gv && (!gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly);
                 g.AllowUserToAddRows = AllowNewItemRow && g.ColumnCount > 0;
                 int want = g.ColumnCount == 0 ? 0 : rows.Count + (g.AllowUserToAddRows ? 1 : 0);
-                if (g.RowCount != want) g.RowCount = want;
+                if (g.RowCount != want) { g.RowCount = want; RowCountChanged?.Invoke(this, EventArgs.Empty); }
                 var find = (this as Views.Grid.GridView)?.OptionsFind;
                 grid.ShowFindBox(find != null && find.AllowFindPanel && find.AlwaysVisible, find?.FindNullPrompt, this);
                 g.Invalidate();
