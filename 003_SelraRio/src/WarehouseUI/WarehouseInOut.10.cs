@@ -16,6 +16,7 @@ using Microsoft.CSharp.RuntimeBinder;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using Utility;
+using WarehouseInOutLineViewModel = SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel;
 
 namespace SelraRio.WarehouseUI
 {
@@ -27,7 +28,7 @@ namespace SelraRio.WarehouseUI
         {
             try
             {
-                this.grdPermissionLine.DataSource = objPermission.GetSimplePermissionLineByPermissionID(permissionID.ToString());
+                this.grdPermissionLine.DataSource = objPermission.GetSimplePermissionLineByPermissionID(permissionID.ToString(), false);
                 // Captions are set only once the data source has produced columns; an empty column
                 // set skips all of this.
                 if (this.grdViewPermissionLine.Columns.Count > 0)

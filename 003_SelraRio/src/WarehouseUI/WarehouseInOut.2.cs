@@ -65,7 +65,7 @@ namespace SelraRio.WarehouseUI
                 // PreparingForm sets DocAction and objPermission, which the later steps and serial
                 // lookups depend on, so it must run before them.
                 PreparingForm();
-                objWarehouseInOutClass.FillcmbDocType(cmbDocType, 1);
+                objWarehouseInOutClass.FillcmbDocType(cmbDocType, 1, false);
                 objWarehouseInOutClass.FillcmbUser(cmbUser);
                 objWarehouseInOutClass.FillcmbCostCenter(cmbCostCenter);
                 objWarehouseInOutClass.FillcmbStore(cmbStore, false);

@@ -24,6 +24,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using General = Utility.General;
+using ApiMethodTypes = Model.Table.ApiCompanyModel.HamkaranMethod;
 
 namespace SelraRio.WarehouseUI
 {

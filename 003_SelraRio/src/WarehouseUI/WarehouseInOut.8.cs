@@ -8,6 +8,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using SelraRio.BusinessLogic;
 using Model.Table.Good;
 using Model.Table.Invoice;
@@ -217,18 +218,18 @@ namespace SelraRio.WarehouseUI
                 // line.
                 if (dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["WarehouseInOutLineID"].IsNullOrDBNullOrEmpty())
                 {
-                    objInvoice.InsertUpdateInvoiceXPermissionXWarehouseXStuffWareHouse(dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["ID"].ToInt32(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["InvoiceLineID"].ToIntNull(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["PermissionLineID"].ToIntNull(), WLineID);
+                    objInvoice.InsertUpdateInvoiceXPermissionXWarehouseXStuffWareHouse(dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["ID"].ToInt32(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["InvoiceLineID"].ToIntNull(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["PermissionLineID"].ToIntNull(), WLineID, null);
                 }
                 else
                 {
-                    objInvoice.InsertUpdateInvoiceXPermissionXWarehouseXStuffWareHouse(-1, dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["InvoiceLineID"].ToIntNull(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["PermissionLineID"].ToIntNull(), WLineID);
+                    objInvoice.InsertUpdateInvoiceXPermissionXWarehouseXStuffWareHouse(-1, dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["InvoiceLineID"].ToIntNull(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["PermissionLineID"].ToIntNull(), WLineID, null);
                 }
             }
             else if (dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows.Count > 1)
             {
                 // When several rows exist, a new link is always inserted using the first row's
                 // invoice and permission lines.
-                objInvoice.InsertUpdateInvoiceXPermissionXWarehouseXStuffWareHouse(-1, dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["InvoiceLineID"].ToIntNull(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["PermissionLineID"].ToIntNull(), WLineID);
+                objInvoice.InsertUpdateInvoiceXPermissionXWarehouseXStuffWareHouse(-1, dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["InvoiceLineID"].ToIntNull(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["PermissionLineID"].ToIntNull(), WLineID, null);
             }
 
             #endregion
@@ -248,7 +249,7 @@ namespace SelraRio.WarehouseUI
             // detaches it. With several links, the first one is deleted outright.
             if (dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows.Count == 1)
             {
-                objInvoice.InsertUpdateInvoiceXPermissionXWarehouseXStuffWareHouse(dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["ID"].ToInt32(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["InvoiceLineID"].ToIntNull(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["PermissionLineID"].ToIntNull());
+                objInvoice.InsertUpdateInvoiceXPermissionXWarehouseXStuffWareHouse(dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["ID"].ToInt32(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["InvoiceLineID"].ToIntNull(), dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows[0]["PermissionLineID"].ToIntNull(), null, null);
             }
             else if (dtInvoiceXPermissionXWarehouseXStuffWareHouse.Rows.Count > 1)
             {
@@ -295,7 +296,7 @@ namespace SelraRio.WarehouseUI
                 if (WInOutView.WarehouseInOutID > 0)
                 {
                     RefWarehouseInOutID = WInOutView.WarehouseInOutID;
-                    DataTable dt_WInOut = objWarehouseInOut.GetWarehouseInOutByID(RefWarehouseInOutID, General.CurrentUserID);
+                    DataTable dt_WInOut = objWarehouseInOut.GetWarehouseInOutByID(RefWarehouseInOutID, General.CurrentUserID, -1);
                     // If the chosen document cannot be read back for the current user, the
                     // reference is reset to -1 rather than left half set.
                     if (dt_WInOut.Rows.Count < 1)
@@ -470,7 +471,7 @@ namespace SelraRio.WarehouseUI
                         // When the stock on hand is not known, the period balance for the serial
                         // is fetched and cached on the line. IsExistQty itself stays null here, so
                         // the check on line 438 comes out false.
-                        var balanceqty = objWarehouseInOut.GetSerialStoredByPeriod(periodID, Serial).balance;
+                        var balanceqty = objWarehouseInOut.GetSerialStoredByPeriod(periodID, Serial).IsExist;
                         goodLine.IsExistQty = balanceqty;
                         grdViewSerial.RefreshRow(grdViewSerial.FocusedRowHandle);
                     }

@@ -54,7 +54,7 @@ namespace SelraRio.WarehouseUI
                             decimal? isExistReturnQty = cur.IsExistReturnQty;
                             if (!isExistReturnQty.HasValue || isExistReturnQty <= 0)
                             {
-                                isExistReturnQty = objWarehouseInOut.GetIsExistReturnByGoodID(grdViewSerial.GetFocusedRowCellValue("GoodID").ToInt());
+                                isExistReturnQty = objWarehouseInOut.GetIsExistReturnByGoodID(grdViewSerial.GetFocusedRowCellValue("GoodID").ToInt32());
                                 grdViewSerial.SetFocusedRowCellValue("IsExistReturnQty", isExistReturnQty);
                             }
                             // If the lookup returns null the comparison is false and the value
@@ -80,7 +80,7 @@ namespace SelraRio.WarehouseUI
                             // Stock on hand is fetched only once per row, from the active
                             // status-valid period of the form's store, falling back to the
                             // selected store when StoreID is 0.
-                            cur.IsExistQty = objWarehouseInOut.GetSerialStoredByPeriod(General.GetActiveAndStatusValidPeriodIDByStore(StoreID == 0 ? cmbStore.SelectedValue.ToInt() : StoreID, IsFinisher), cur.Serial).Item1;
+                            cur.IsExistQty = objWarehouseInOut.GetSerialStoredByPeriod(General.GetActiveAndStatusValidPeriodIDByStore(StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : StoreID, IsFinisher), cur.Serial).Item1;
                             grdViewSerial.RefreshRow(grdViewSerial.FocusedRowHandle);
                         }
 
@@ -170,7 +170,7 @@ namespace SelraRio.WarehouseUI
             {
                 // RefDocTypeID is a comma-separated list; any positive entry means the document is
                 // based on another document and cannot take a permit.
-                if (RefDocTypeID.Split(',').Any(x => x.ToInt() > 0))
+                if (RefDocTypeID.Split(',').Any(x => x.ToInt32() > 0))
                     throw new Exception("این سند مبنا دار میباشد و امکان انتخاب مجوز وجود ندارد");
                 // A document holds serials from only one permit, so live serials from an earlier
                 // permit must be removed first.
@@ -182,8 +182,8 @@ namespace SelraRio.WarehouseUI
 
                 // The period key is that of the first active period for the effective store, or -1
                 // when there is none.
-                int PeriodIDForRequest = General.ActivePeriod.Values.FirstOrDefault(fd => fd.StoreID == (StoreID == 0 ? cmbStore.SelectedValue.ToInt() : StoreID)) != null
-                    ? General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == (StoreID == 0 ? cmbStore.SelectedValue.ToInt() : StoreID)).Key
+                int PeriodIDForRequest = General.ActivePeriod.Values.FirstOrDefault(fd => fd.StoreID == (StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : StoreID)) != null
+                    ? General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == (StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : StoreID)).Key
                     : -1;
                 PermissionBrowser ffrm = new PermissionBrowser(PeriodIDForRequest, null, "PermissionBrowser" + this.Name, false, PermissionType, -1, DocTypeID:DocTypeID);
                 ffrm.Top = this.Top + 100;
@@ -231,7 +231,7 @@ namespace SelraRio.WarehouseUI
                     var dynamicParam = new GetPermissionSerialsAndInfoByPermissionIDQueryModel
                     {
                         ID = PermissionID,
-                        StoreID = cmbStore.SelectedValue.ToInt(),
+                        StoreID = cmbStore.SelectedValue.ToInt32(),
                         DynamicCol = objPermission.PropForPermissionLine != null ? $" ,Good.{objPermission.PropForPermissionLine.NameEng}ID AS GoodTypesIDForPermissionLine" : "",
                         IsReturn = IsReturn && IsCheckReturnDoc
                     };
@@ -241,7 +241,7 @@ namespace SelraRio.WarehouseUI
                         foreach (var item in PermissionSerials)
                         {
                             // A new document is passed as "-1" when no document number is shown.
-                            InsertSerialToGrid(item, item.Serial, string.IsNullOrEmpty(cmbDocNo.Text) ? "-1" : cmbDocNo.Text, cmbStore.SelectedValue.ToInt(), myFromToID.ToString(), item.PermissionLineID);
+                            InsertSerialToGrid(item, item.Serial, string.IsNullOrEmpty(cmbDocNo.Text) ? "-1" : cmbDocNo.Text, cmbStore.SelectedValue.ToInt32(), myFromToID.ToString(), item.PermissionLineID);
                         }
                     }
                     FinalActions();
@@ -319,7 +319,7 @@ namespace SelraRio.WarehouseUI
                     {
                         // Permit numbers are looked up within the form's permit type and effective
                         // store.
-                        txtPermissionNo_ShowDocAfterDocNoChange(Convert.ToInt32(txtPermissionNo.Text.Trim().ToInt()));
+                        txtPermissionNo_ShowDocAfterDocNoChange(Convert.ToInt32(txtPermissionNo.Text.Trim().ToInt32()));
                     }
                 }
             }
@@ -334,7 +334,7 @@ namespace SelraRio.WarehouseUI
         {
             try
             {
-                if (RefDocTypeID.Split(',').Any(x => x.ToInt() > 0))
+                if (RefDocTypeID.Split(',').Any(x => x.ToInt32() > 0))
                     throw new Exception("این سند مبنا دار میباشد و امکان انتخاب مجوز وجود ندارد");
                 if (lstSerials.Where(r => r.Action != -1 && r.PermissionLineID != null).Any())
                     throw new Exception("ابتدا سریال های مجوز قبلی را حذف کنید");
@@ -344,7 +344,7 @@ namespace SelraRio.WarehouseUI
                 // this.PermissionID after a match is found.
                 int PermissionID = -1;
                 DataTable dt = null;
-                dt = objPermission.GetPermissionByPermissionNoAndPermissionTypeID(permissionNo, PermissionType.ToInt(), StoreID == 0 ? cmbStore.SelectedValue.ToInt() : StoreID);
+                dt = objPermission.GetPermissionByPermissionNoAndPermissionTypeID(permissionNo, PermissionType.ToInt32(), StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : StoreID);
                 if (dt.Rows.Count > 0)
                     PermissionID = Convert.ToInt32(dt.Rows[0]["PermissionID"].ToString());
 
@@ -373,7 +373,7 @@ namespace SelraRio.WarehouseUI
                     var dynamicParam = new GetPermissionSerialsAndInfoByPermissionIDQueryModel
                     {
                         ID = this.PermissionID,
-                        StoreID = cmbStore.SelectedValue.ToInt(),
+                        StoreID = cmbStore.SelectedValue.ToInt32(),
                         DynamicCol = objPermission.PropForPermissionLine != null ? $" ,Good.{objPermission.PropForPermissionLine.NameEng}ID AS GoodTypesIDForPermissionLine " : "",
                         IsReturn = this.IsReturn && IsCheckReturnDoc
                     };
@@ -382,7 +382,7 @@ namespace SelraRio.WarehouseUI
                     {
                         foreach (var item in PermissionSerials)
                         {
-                            InsertSerialToGrid(item, item.Serial, string.IsNullOrEmpty(cmbDocNo.Text) ? "-1" : cmbDocNo.Text, cmbStore.SelectedValue.ToInt(), myFromToID.ToString(), item.PermissionLineID);
+                            InsertSerialToGrid(item, item.Serial, string.IsNullOrEmpty(cmbDocNo.Text) ? "-1" : cmbDocNo.Text, cmbStore.SelectedValue.ToInt32(), myFromToID.ToString(), item.PermissionLineID);
                         }
                     }
                     FinalActions();

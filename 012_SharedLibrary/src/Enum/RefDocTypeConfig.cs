@@ -6,6 +6,8 @@ namespace SharedLibrary.Enum {
         /// </summary>
         NoCheck = 1, 
         FullCheck = 2, 
-        CheckSerialAndQty = 3
+        CheckSerialAndQty = 3,
+        // The names the warehouse document screen uses
+        All = FullCheck, OnlyLessRefDoc = CheckSerialAndQty
     }
 }

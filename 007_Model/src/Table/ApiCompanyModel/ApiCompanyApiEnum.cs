@@ -32,7 +32,9 @@ namespace Model.Table.ApiCompanyModel
         InsertInventoryVoucher_V2=5,
         InsertInventoryVoucher_Hamkaran = 6,
         // Other names the 005 callers use
-        GenerateParyDl = 7, InsertInventoryVoucher = 8
+        GenerateParyDl = 7, InsertInventoryVoucher = 8,
+        // The name the warehouse document screen uses
+        RegisterInventoryVoucher_V2 = InsertInventoryVoucher_V2
     }
     public enum NornevelMethod
     {
