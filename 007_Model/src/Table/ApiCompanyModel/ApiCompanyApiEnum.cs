@@ -11,6 +11,10 @@ namespace Model.Table.ApiCompanyModel
         Other=2,
         // The name the warehouse screens use for the document group
         Warehouse = Doc,
+        // The name the stuff document list uses for it
+        StuffDoc = Doc,
+        // The names the permission form uses for its sync methods
+        Permission = Other, Stock = Other,
         // The names the warehouse document screens use for a single document and a voucher
         Single = Doc, Voucher = Doc,
         // The name the good code screen uses for the lookup group (RegisterPart, GetAllProductInfo, GetAllParts ...)
@@ -22,6 +26,13 @@ namespace Model.Table.ApiCompanyModel
     public enum ApiUseFor
     {
         AddGoodCode = 1
+    }
+    /// <summary>
+    /// The UseFor key the permission form looks for in a permission sync method.
+    /// </summary>
+    public enum ApiMethodPermission
+    {
+        PermissionRegister = 1
     }
     public enum HamkaranMethod
     {
@@ -101,7 +112,9 @@ namespace Model.Table.ApiCompanyModel
         // Other names the 005 callers use
         InitializeWarehouseInOutForTadbir = 12, ApproveWarehouseInOutForTadbir, InitializeWarehouseInOutForTadbir_Out, ApproveWarehouseInOutForTadbir_Out,
         InitializeWarehouseInOutForTadbir_Return, ApproveWarehouseInOutForTadbir_Return, InitializeWarehouseInOutForTadbir_Move, ApproveWarehouseInOutForTadbir_Move,
-        GetAllCustomer, GetAllGoodCodeWithLevel, GetAllPermissionStuffWarehouseInOut
+        GetAllCustomer, GetAllGoodCodeWithLevel, GetAllPermissionStuffWarehouseInOut,
+        // The names the stuff document list uses for the approve step of each mode it sends
+        WarehouseReceipt = ApproveResid, WarehouseReceiptRollback = ApproveHavale, WarehouseTransfer = ApproveMovement, WarehouseTransport = ApproveBargasht
     }
     public enum Vasta_PridaTixMethod
     {
