@@ -404,7 +404,7 @@ namespace SelraRio
                         chkCheckValue.Enabled ? chkCheckValue.Checked ? 1 : 0 : 1, similarPropID,
                         rdoTracking.Checked ? true : rdoPacking.Checked ? false : (bool?)null,
                         chkClearValue.Checked ? 1 : 0,
-                        EditBool, chkIsMultiValue.Checked, isWeight: txtNameEngProp.Tag.ToString());
+                        EditBool, chkIsMultiValue.Checked, OldPropName: txtNameEngProp.Tag.ToString());
                     // Clearing the cached property list forces it to be read again. Connected
                     // clients are then told that properties have changed.
                     GoodPropertyManager.PropertyList = null;

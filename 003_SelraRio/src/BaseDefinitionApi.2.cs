@@ -279,7 +279,7 @@ namespace SelraRio
                                 GetValueOfDictionary<string>(apiCompanyMethod.UseForConfig[row["ID"].ToInt32()], "SLAccountCode", null),
                                 GetValueOfDictionary<string>(apiCompanyMethod.UseForConfig[row["ID"].ToInt32()], "Tax", null),
                                 GetValueOfDictionary<string>(apiCompanyMethod.UseForConfig[row["ID"].ToInt32()], "Duty", null),
-                                GetValueOfDictionary<int>(apiCompanyMethod.UseForConfig[row["ID"].ToInt32()], "DocType", DocTypeConfigWindow.DocType_NornevelEnum.عادی.ToInt()),
+                                GetValueOfDictionary<int>(apiCompanyMethod.UseForConfig[row["ID"].ToInt32()], "DocType", DocTypeConfigWindow.DocType_NornevelEnum.عادی.ToInt32()),
                                 GetValueOfDictionary<string>(
                                     apiCompanyMethod.UseForConfig[row["ID"].ToInt32()],
                                     "UserID",

@@ -15,10 +15,10 @@ namespace SelraRio.Classes
 
         #region Methods
         /// <summary>
-        /// Fills a combo with the current product's properties whose SelectionMode is 1 or 2.
+        /// Fills a combo with the current product's properties whose SelectionMode is 1 or 2 (4 and 5 too with isFill5and4).
         /// IsBoth only applies when IsTracking has a value; otherwise the single-kind lookup runs.
         /// </summary>
-        public void FillCmbProps(ComboBox cmbProps, bool? IsTracking = null, bool IsBoth = false, bool includeMultiValueAndOther = true)
+        public void FillCmbProps(ComboBox cmbProps, bool? IsTracking = null, bool IsBoth = false, bool includeMultiValueAndOther = true, bool isFill5and4 = false)
         {
             try
             {
@@ -40,7 +40,7 @@ namespace SelraRio.Classes
                 // Delete only marks rows, which the bound view then hides.
                 for (int i = dtPropName.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (!(dtPropName.Rows[i]["SelectionMode"].ToString() == "1"))
+                    if (!(dtPropName.Rows[i]["SelectionMode"].ToString() == "1") && !(isFill5and4 && (dtPropName.Rows[i]["SelectionMode"].ToString() == "5" || dtPropName.Rows[i]["SelectionMode"].ToString() == "4")))
                     {
                         if (!(dtPropName.Rows[i]["SelectionMode"].ToString() == "2"))
                         {

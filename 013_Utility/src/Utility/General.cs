@@ -947,7 +947,7 @@ namespace Utility
         /// <param name="separator"></param>
         /// <param name="checkCountFormat"></param>
         /// <returns></returns>
-        public static string ReturnColInCastFormat(string column, string castTo, string totalLen, string scaleLen, char separator, bool checkCountFormat)
+        public static string ReturnColInCastFormat(string column, string castTo, string totalLen, string scaleLen, char separator, bool checkCountFormat = false)
         {
             try
             {

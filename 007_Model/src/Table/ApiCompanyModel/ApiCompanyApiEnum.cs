@@ -10,7 +10,8 @@ namespace Model.Table.ApiCompanyModel
         Doc=1,
         Other=2,
         // The name the warehouse screens use for the document group
-        Warehouse = Doc
+        Warehouse = Doc,
+        Document = Doc
     }
     public enum HamkaranMethod
     {

@@ -1,0 +1,11 @@
+namespace SelraRio
+{
+    /// <summary>The screen its button on BaseDefinition opens; the tree holds no form of this name, so it is the plainest one.</summary>
+    public class BaseDefinitionStuffWareHouseSetting : DevExpress.XtraEditors.XtraForm
+    {
+        public BaseDefinitionStuffWareHouseSetting()
+        {
+            Text = "تنظیمات انبار کالا";
+        }
+    }
+}
