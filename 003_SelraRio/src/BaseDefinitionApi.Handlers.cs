@@ -143,12 +143,13 @@ namespace SelraRio
         }
 
         /// <summary>
-        /// Lists every form for an "other" method with the forms its UseFor holds ticked.
+        /// Lists every use (ApiUseFor) of an "other" method, with the ones its UseFor holds ticked.
         /// </summary>
         private void FilldgvOtherFunctionsUseFor(DataGridView dgv, Dictionary<int, bool> useFor)
         {
-            dgv.DataSource = (useFor ?? new Dictionary<int, bool>())
-                .Select(s => new clsForm() { FormID = s.Key, FormName = s.Key.ToString(), IsActive = true, IsBeforeSave = s.Value }).ToList();
+            useFor = useFor ?? new Dictionary<int, bool>();
+            dgv.DataSource = System.Enum.GetValues(typeof(ApiUseFor)).Cast<int>().Union(useFor.Keys)
+                .Select(id => new clsForm() { FormID = id, FormName = System.Enum.IsDefined(typeof(ApiUseFor), id) ? ((ApiUseFor)id).ToString() : id.ToString(), IsActive = useFor.ContainsKey(id), IsBeforeSave = useFor.ContainsKey(id) && useFor[id] }).ToList();
             if (dgv.Columns.Contains("FormID"))
                 dgv.Columns["FormID"].Visible = false;
         }
