@@ -1,7 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using Model.Table.GoodCode;
+using Model.View;
 using SelraRio.PackingUI;
 using SharedLibrary;
 using Xunit;
@@ -9,7 +12,7 @@ using Xunit;
 namespace SelraRio.Tests
 {
     /// <summary>
-    /// The rules the assembly screen computes on its BOM lines, through the form's own code against the
+    /// The rules the assembly and merge screens compute before they call the server, through the forms' own code against the
     /// web API server stand-in.
     /// </summary>
     [Collection("Api")]
@@ -44,6 +47,42 @@ namespace SelraRio.Tests
                 Assert.Equal(-1, last.OldChildID);
                 Assert.Null(last.DeletetReadedQty);
                 Assert.Equal(RowStatus.Deleted, reset.State);
+            }
+        }
+
+        // A merge lists one quantity per merge property for each child serial (text that is no number counts 0).
+        // With a fixed barcode a serial is refused only once the children already listed reach the limit (primary
+        // quantity), so the serial that crosses it is still taken.
+        [Fact]
+        public void MergeListsEachChildsQuantitiesUntilTheLimitIsReached()
+        {
+            using (var form = new MergeGood("B1", 10))
+            {
+                var props = new DataTable();
+                props.Columns.Add("ID", typeof(int));
+                foreach (var c in new[] { "NameEng", "Name", "SelectionMode", "ParentID" }) props.Columns.Add(c);
+                props.Rows.Add(7, "Weight", "وزن", "0", DBNull.Value);
+                props.Rows.Add(8, "Qty", "تعداد", "0", DBNull.Value);
+                typeof(MergeGood).GetField("PropsForMergeSerial", Own).SetValue(form, props);
+                typeof(MergeGood).GetField("dtPropsForEditSerialAfterMerge", Own).SetValue(form, props.Clone());
+                var goods = new DataTable();
+                foreach (var c in new[] { "ID", "Eng_Serial", "Eng_GoodIDReferMerge", "Eng_sumWeight", "Eng_Weight", "Eng_Qty" }) goods.Columns.Add(c);
+                bool Add(int id, string weight, string qty) => (bool)typeof(MergeGood).GetMethod("AddToList", Own)
+                    .Invoke(form, new object[] { goods.Rows.Add(id, "S" + id, DBNull.Value, DBNull.Value, weight, qty), true });
+
+                // The refusal's message box is closed as it opens.
+                var closer = new System.Windows.Forms.Timer { Interval = 50, Enabled = true };
+                closer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                Assert.True(Add(1, "6.5", "2"));
+                Assert.True(Add(2, "3", "x"));
+                Assert.True(Add(3, "4", "1"));
+                Assert.False(Add(4, "1", "1"));
+                closer.Dispose();
+
+                var list = (List<PropXValue_Merge>)typeof(MergeGood).GetField("lstPropXValue", Own).GetValue(form);
+                Assert.Equal(new[] { 1, 1, 2, 2, 3, 3 }, list.Select(v => v.GoodID));
+                Assert.Equal(new[] { 7, 8, 7, 8, 7, 8 }, list.Select(v => v.propID));
+                Assert.Equal(new[] { 6.5m, 2, 3, 0, 4, 1 }, list.Select(v => v.Value));
             }
         }
     }
