@@ -56,6 +56,7 @@ namespace SelraRio.Tests
         [Fact]
         public void MergeListsEachChildsQuantitiesUntilTheLimitIsReached()
         {
+            SelraRio.BusinessLogic.ProductManager.Product = null;
             using (var form = new MergeGood("B1", 10))
             {
                 var props = new DataTable();
