@@ -11,6 +11,7 @@ namespace Model.Table.ApiCompanyModel
         Other=2,
         // The name the warehouse screens use for the document group
         Warehouse = Doc,
+        Document = Doc,
         // The name the stuff document list uses for it
         StuffDoc = Doc,
         // The names the permission form uses for its sync methods
