@@ -112,5 +112,41 @@ namespace SelraRio.Tests
                 Assert.Equal("12", ((Label)t.GetField("lblTotalOfPermissionLine", Own).GetValue(form)).Text);
             }
         }
+
+        // Before an issue on a permission is saved, the lines read here plus those read in other
+        // documents are set against each good's permitted quantity: going over stops the save with
+        // the excess, falling short is only noted, and exactly the permitted quantity passes.
+        [Fact]
+        public void IssueOnAPermissionStopsOnlyAnExcessOverTheRemains()
+        {
+            SelraRio.BusinessLogic.ProductManager.Product = null;
+            using (var form = new WarehouseInOut(new Model.View.DocTypeView { ID = 1, ActionCode = -1 }, null))
+            {
+                var t = typeof(WarehouseInOut);
+                t.GetMethod("PreparingForm", Own).Invoke(form, null);
+                var goods = new System.Data.DataTable();
+                goods.Columns.Add("ID", typeof(int));
+                goods.Columns.Add("GoodCode");
+                goods.Columns.Add("GoodCodeName");
+                goods.Rows.Add(5, "G5", "Five");
+                goods.Rows.Add(6, "G6", "Six");
+                ((DevExpress.XtraGrid.GridControl)t.GetField("grdPermissionLine", Own).GetValue(form)).DataSource = goods;
+                var permitted = new List<SharedLibrary.Permission.PermissionLineForWarehouseViewModel>
+                {
+                    new SharedLibrary.Permission.PermissionLineForWarehouseViewModel { GoodCodeID = 5, Qty = 10, ReadedQtyInOtherDoc = 3 },
+                    new SharedLibrary.Permission.PermissionLineForWarehouseViewModel { GoodCodeID = 6, Qty = 4 },
+                };
+                (string, bool) Check(decimal five, decimal six) => ((string, bool))t.GetMethod("CheckPermissionQty", Own).Invoke(form, new object[] { false,
+                    new[] { (5, five / 2), (5, five / 2), (6, six) }.Select(l => new SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel { GoodCodeID = l.Item1, Qty = l.Item2 }).ToList(), permitted });
+
+                Assert.Equal(("", false), Check(7, 4));
+                var over = Check(8, 4);
+                Assert.True(over.Item2);
+                Assert.Contains("Five(G5): \u202B\u200F\u200F1 تا بیش", over.Item1);
+                var under = Check(7, 1);
+                Assert.False(under.Item2);
+                Assert.Contains("Six(G6): \u202B\u200F\u200F3 تا کمتر", under.Item1);
+            }
+        }
     }
 }

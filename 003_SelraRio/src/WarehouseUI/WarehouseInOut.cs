@@ -34,7 +34,7 @@ namespace SelraRio.WarehouseUI
         /// so it stays null rather than "-1000". HavChildDoc, IsCheckRefDoc and WithPermissionOnly
         /// keep their defaults.
         /// </summary>
-        public WarehouseInOut(int _DocTypeID, bool _IsBeginer, bool _IsFinisher, bool _IsReturn, List<AutomaticDocSerial> _lstAutoSerial)
+        public WarehouseInOut(int _DocTypeID, bool _IsBeginer, bool _IsFinisher = false, bool _IsReturn = false, List<AutomaticDocSerial> _lstAutoSerial = null)
         {
             try
             {
