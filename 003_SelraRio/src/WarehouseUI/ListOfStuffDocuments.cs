@@ -984,8 +984,8 @@ namespace SelraRio.WarehouseUI
 			pnlWarehouseFilters.SuspendLayout();
 			((ISupportInitialize)cmbStore.Properties).BeginInit();
 			((ISupportInitialize)cmbFromTo).BeginInit();
-			((ISupportInitialize)((DevExpress.XtraEditors.LookUpEdit)(object)FromDate).Properties).BeginInit();
-			((ISupportInitialize)((DevExpress.XtraEditors.LookUpEdit)(object)ToDate).Properties).BeginInit();
+			((ISupportInitialize)((DevExpress.XtraEditors.ButtonEdit)FromDate).Properties).BeginInit();
+			((ISupportInitialize)((DevExpress.XtraEditors.ButtonEdit)ToDate).Properties).BeginInit();
 			((ISupportInitialize)((DevExpress.XtraEditors.TextEdit)txtDocNoFrom).Properties).BeginInit();
 			((Control)navigationPSetting).SuspendLayout();
 			((ISupportInitialize)chkExportExcelWithLine.Properties).BeginInit();
@@ -1136,7 +1136,7 @@ namespace SelraRio.WarehouseUI
 			((Control)FromDate).Location = new Point(122, 5);
 			((Control)FromDate).Name = "FromDate";
 			FromDate.OutputCustomFormat = "yyyy/MM/dd";
-			((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)((DevExpress.XtraEditors.LookUpEdit)(object)FromDate).Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
+			((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)((DevExpress.XtraEditors.ButtonEdit)FromDate).Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
 			{
 				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
 			});
@@ -1165,7 +1165,7 @@ namespace SelraRio.WarehouseUI
 			((Control)ToDate).Location = new Point(5, 5);
 			((Control)ToDate).Name = "ToDate";
 			ToDate.OutputCustomFormat = "yyyy/MM/dd";
-			((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)((DevExpress.XtraEditors.LookUpEdit)(object)ToDate).Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
+			((DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)((DevExpress.XtraEditors.ButtonEdit)ToDate).Properties).Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1]
 			{
 				new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)
 			});
@@ -1396,8 +1396,8 @@ namespace SelraRio.WarehouseUI
 			pnlWarehouseFilters.PerformLayout();
 			((ISupportInitialize)cmbStore.Properties).EndInit();
 			((ISupportInitialize)cmbFromTo).EndInit();
-			((ISupportInitialize)((DevExpress.XtraEditors.LookUpEdit)(object)FromDate).Properties).EndInit();
-			((ISupportInitialize)((DevExpress.XtraEditors.LookUpEdit)(object)ToDate).Properties).EndInit();
+			((ISupportInitialize)((DevExpress.XtraEditors.ButtonEdit)FromDate).Properties).EndInit();
+			((ISupportInitialize)((DevExpress.XtraEditors.ButtonEdit)ToDate).Properties).EndInit();
 			((ISupportInitialize)((DevExpress.XtraEditors.TextEdit)txtDocNoFrom).Properties).EndInit();
 			((Control)navigationPSetting).ResumeLayout(false);
 			((ISupportInitialize)chkExportExcelWithLine.Properties).EndInit();
