@@ -42,6 +42,8 @@ namespace SharedLibrary.Enum
         DisplacementFromSupplies = 37, DoorLOAD = 38, DoorUNLOAD = 39, Consolidation = 40, Decomposition = 41,
         PermissionOut = Exit, PermissionIn = Receipt, PermissionGeneral = Move, SaleDocument = Consolidation, Permission = Exit, Sale = Exit,
         // Other names the warehouse document screens use
-        All = Null, WarehouseReceipt = Receipt, WarehouseSending = Exit, Inventory = Move
+        All = Null, WarehouseReceipt = Receipt, WarehouseSending = Exit, Inventory = Move,
+        // The stuff browser
+        FrmOrderList = 32, PartialOrderWrite = 33
     }
 }

@@ -11,6 +11,7 @@ namespace Model.Table.ApiCompanyModel
         Other=2,
         // The name the warehouse screens use for the document group
         Warehouse = Doc,
+        Document = Doc,
         // The name the stuff document list uses for it
         StuffDoc = Doc,
         // The names the permission form uses for its sync methods
@@ -43,7 +44,9 @@ namespace Model.Table.ApiCompanyModel
         InsertInventoryVoucher_V2=5,
         InsertInventoryVoucher_Hamkaran = 6,
         // Other names the 005 callers use
-        GenerateParyDl = 7, InsertInventoryVoucher = 8
+        GenerateParyDl = 7, InsertInventoryVoucher = 8,
+        // The name the warehouse document screen uses
+        RegisterInventoryVoucher_V2 = InsertInventoryVoucher_V2
     }
     public enum NornevelMethod
     {
