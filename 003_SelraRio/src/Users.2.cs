@@ -20,6 +20,7 @@ using SharedLibrary.User;
 using SharedLibrary.UserXStore;
 using Stimulsoft.Report;
 using General = Utility.General;
+using ViewModel = SharedLibrary.User.ViewModel;
 
 namespace SelraRio
 {

@@ -1170,10 +1170,7 @@ namespace SelraRio
             ResumeLayout(false);
         }
 
-        private SizeF AutoScaleDimensions;
-        private Size ClientSize;
         private System.Data.DataTable DTSequence;
-        private Size MinimumSize;
         private TreeList ObjectsTree;
         private TreeList ObjectsTreeAndroid;
         private TreeList ObjectsTreeGroups;

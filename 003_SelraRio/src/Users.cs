@@ -71,7 +71,7 @@ namespace SelraRio
                         kls.FindButtonInForm(new WarehouseUI.Driver());
                         break;
                     case "CMDCostCenter":
-                        kls.FindButtonInForm(new WarehouseUI.CostCenter());
+                        kls.FindButtonInForm(new Asset.CostCenter());
                         break;
                     case "CMDFromTo":
                         kls.FindButtonInForm(new WarehouseUI.FromTo());
@@ -125,7 +125,7 @@ namespace SelraRio
                         kls.FindButtonInForm(new WarehouseUI.MakeFiFoSerial(dtProduct.PropIDForFIFO ?? -1));
                         break;
                     case "CMDLocation":
-                        kls.FindButtonInForm(new WarehouseUI.Location(false, -1));
+                        kls.FindButtonInForm(new Asset.Location());
                         break;
                     case "CMDShowLocation":
                         kls.FindButtonInForm(new WarehouseUI.LocationShow());
@@ -433,14 +433,14 @@ namespace SelraRio
                             // The form needs the FieldNameID of the "FollowProcessCode" subject
                             // field. When no such field is defined, no form is built and the node
                             // gets no button children.
-                            var itemSessionProcess = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(p => p.FieldName == "FollowProcessCode");
+                            var itemSessionProcess = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(p => p.SubjectName == "FollowProcessCode");
                             if (!itemSessionProcess.IsNullOrEmpty())
                                 kls.FindButtonInForm(new ColorSysSubject(itemSessionProcess.FieldNameID));
                         }
                         break;
                     case "CMDSubjectColor":
                         {
-                            var itemSessionProcess = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(p => p.FieldName == "FollowProcessColorCode");
+                            var itemSessionProcess = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(p => p.SubjectName == "FollowProcessColorCode");
                             if (!itemSessionProcess.IsNullOrEmpty())
                                 kls.FindButtonInForm(new ColorSysSubject(itemSessionProcess.FieldNameID));
                         }
@@ -449,7 +449,7 @@ namespace SelraRio
                         kls.FindButtonInForm(new ColorSystem());
                         break;
                     case "CMDBalanceSetting":
-                        kls.FindButtonInForm(new BalanceSettingPro());
+                        kls.FindButtonInForm(new rdsControls.Forms.BalanceSetting(new List<BalanceSetting.RelatedPropertyClass>()));
                         break;
 
                     case "CMDDivideSerial":
@@ -474,14 +474,14 @@ namespace SelraRio
                         break;
                     case "CMDStuffWarehouseSubject5":
                         {
-                            var itemSessionProcess = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(p => p.FieldName == "StuffSubject5");
+                            var itemSessionProcess = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(p => p.SubjectName == "StuffSubject5");
                             if (!itemSessionProcess.IsNullOrEmpty())
                                 kls.FindButtonInForm(new StuffWarehouseSubjects(itemSessionProcess.FieldNameID));
                         }
                         break;
                     case "CMDStuffWarehouseSubject6":
                         {
-                            var itemSessionProcess = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(p => p.FieldName == "StuffSubject6");
+                            var itemSessionProcess = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(p => p.SubjectName == "StuffSubject6");
                             if (!itemSessionProcess.IsNullOrEmpty())
                                 kls.FindButtonInForm(new StuffWarehouseSubjects(itemSessionProcess.FieldNameID));
                         }
@@ -490,7 +490,7 @@ namespace SelraRio
                         kls.FindButtonInForm(new StuffWarehouseMobility());
                         break;
                     case "CMDTrackingProcess":
-                        kls.FindButtonInForm(new TrackingProcess());
+                        kls.FindButtonInForm(new TrackingProcessList());
                         break;
                     case "CMDListOfDocuments":
                         kls.FindButtonInForm(new WarehouseUI.ListOfDocuments());
@@ -566,7 +566,7 @@ namespace SelraRio
                         kls.FormrdsButtons.Add(tlsProductbtnSaveAsDefault);
                         break;
                     case "CMDAssetPeriod":
-                        kls.FindButtonInForm(new Asset.Period());
+                        kls.FindButtonInForm(new Period());
                         break;
                     case "CMDAssetType":
                         kls.FindButtonInForm(new Asset.Asset());

@@ -7,6 +7,7 @@ public class ObjectClass
     public int ID { get; set; }
     public string ObjectNameEng { get; set; }
     public string ObjectName { get; set; }
+    public string ObjectNameFa { get => ObjectName; set => ObjectName = value; }
     /// <summary>
     /// ParentID is nullable, so readers must handle an entry with no parent.
     /// </summary>
