@@ -97,7 +97,7 @@ namespace SelraRio.WarehouseUI
             // 
             // btnActions
             // 
-            this.btnActions.Location = new System.Drawing.Point(455, 22);
+            this.btnActions.Dock = System.Windows.Forms.DockStyle.Top;
             this.btnActions.Name = "btnActions";
             this.btnActions.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.btnActions.Size = new System.Drawing.Size(537, 24);
@@ -111,31 +111,31 @@ namespace SelraRio.WarehouseUI
             // 
             // header fields, right to left: number, date, period, party or store, document type, comment
             // 
-            this.txtPermissionNo.Location = new System.Drawing.Point(850, 55);
+            this.txtPermissionNo.Location = new System.Drawing.Point(730, 55);
             this.txtPermissionNo.Name = "txtPermissionNo";
             this.txtPermissionNo.Size = new System.Drawing.Size(110, 20);
             this.txtPermissionNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPermissionNo_KeyDown);
-            this.btnFindRequest.Location = new System.Drawing.Point(820, 54);
+            this.btnFindRequest.Location = new System.Drawing.Point(700, 54);
             this.btnFindRequest.Name = "btnFindRequest";
             this.btnFindRequest.Size = new System.Drawing.Size(26, 22);
             this.btnFindRequest.Text = "...";
             this.btnFindRequest.Click += new System.EventHandler(this.btnFindRequest_Click);
-            this.DateTimeSelectorRequest.Location = new System.Drawing.Point(690, 55);
+            this.DateTimeSelectorRequest.Location = new System.Drawing.Point(575, 55);
             this.DateTimeSelectorRequest.Name = "DateTimeSelectorRequest";
             this.DateTimeSelectorRequest.Size = new System.Drawing.Size(120, 20);
             this.txtYear.Enabled = false;
-            this.txtYear.Location = new System.Drawing.Point(560, 55);
+            this.txtYear.Location = new System.Drawing.Point(445, 55);
             this.txtYear.Name = "txtYear";
             this.txtYear.Size = new System.Drawing.Size(100, 20);
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(662, 58);
+            this.label2.Location = new System.Drawing.Point(542, 58);
             this.label2.Name = "label2";
             this.label2.Text = "دوره :";
             this.lblStoreTo.AutoSize = true;
-            this.lblStoreTo.Location = new System.Drawing.Point(480, 58);
+            this.lblStoreTo.Location = new System.Drawing.Point(340, 58);
             this.lblStoreTo.Name = "lblStoreTo";
             this.lblStoreTo.Text = "رسید از / حواله به :";
-            this.txtFromToName.Location = new System.Drawing.Point(250, 55);
+            this.txtFromToName.Location = new System.Drawing.Point(110, 55);
             this.txtFromToName.Name = "txtFromToName";
             this.txtFromToName.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
@@ -145,68 +145,68 @@ namespace SelraRio.WarehouseUI
             this.txtFromToName.Leave += new System.EventHandler(this.txtFromToName_Leave);
             this.txtFromToName.TextChanged += new System.EventHandler(this.txtFromToName_TextChanged);
             this.cmbStoreTo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbStoreTo.Location = new System.Drawing.Point(250, 55);
+            this.cmbStoreTo.Location = new System.Drawing.Point(110, 55);
             this.cmbStoreTo.Name = "cmbStoreTo";
             this.cmbStoreTo.Size = new System.Drawing.Size(225, 21);
             this.cmbStoreTo.Visible = false;
             this.cmbStoreTo.SelectionChangeCommitted += new System.EventHandler(this.cmbStoreTo_SelectionChangeCommitted);
             this.lblDocType.AutoSize = true;
-            this.lblDocType.Location = new System.Drawing.Point(930, 88);
+            this.lblDocType.Location = new System.Drawing.Point(790, 88);
             this.lblDocType.Name = "lblDocType";
             this.lblDocType.Text = "نوع سند :";
-            this.cmbDocType.Location = new System.Drawing.Point(720, 85);
+            this.cmbDocType.Location = new System.Drawing.Point(585, 85);
             this.cmbDocType.Name = "cmbDocType";
             this.cmbDocType.Size = new System.Drawing.Size(200, 20);
             this.lblComment.AutoSize = true;
-            this.lblComment.Location = new System.Drawing.Point(660, 88);
+            this.lblComment.Location = new System.Drawing.Point(525, 88);
             this.lblComment.Name = "lblComment";
             this.lblComment.Text = "توضیحات :";
-            this.txtComment.Location = new System.Drawing.Point(250, 85);
+            this.txtComment.Location = new System.Drawing.Point(110, 85);
             this.txtComment.Name = "txtComment";
-            this.txtComment.Size = new System.Drawing.Size(400, 20);
+            this.txtComment.Size = new System.Drawing.Size(410, 20);
             this.chkIsCheckPermissionsBySecondUnit.AutoSize = true;
-            this.chkIsCheckPermissionsBySecondUnit.Location = new System.Drawing.Point(790, 118);
+            this.chkIsCheckPermissionsBySecondUnit.Location = new System.Drawing.Point(700, 118);
             this.chkIsCheckPermissionsBySecondUnit.Name = "chkIsCheckPermissionsBySecondUnit";
             this.chkIsCheckPermissionsBySecondUnit.Text = "کنترل با واحد دوم";
-            this.chkDrafted.Location = new System.Drawing.Point(640, 116);
+            this.chkDrafted.Location = new System.Drawing.Point(580, 116);
             this.chkDrafted.Name = "chkDrafted";
             this.chkDrafted.Properties.OffText = "بسته";
             this.chkDrafted.Properties.OnText = "باز";
-            this.chkDrafted.Size = new System.Drawing.Size(120, 22);
+            this.chkDrafted.Size = new System.Drawing.Size(110, 22);
             // 
             // buttons that btnActions_OnClick dispatches by name, and the form's own buttons
             // 
             this.btnPrint.DropDownControl = this.popupMenu4btnPrint;
-            this.btnPrint.Location = new System.Drawing.Point(540, 116);
+            this.btnPrint.Location = new System.Drawing.Point(490, 116);
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(80, 22);
             this.btnPrint.Text = "چاپ";
-            this.btnConfig.Location = new System.Drawing.Point(455, 116);
+            this.btnConfig.Location = new System.Drawing.Point(405, 116);
             this.btnConfig.Name = "btnConfig";
             this.btnConfig.Size = new System.Drawing.Size(80, 22);
             this.btnConfig.Text = "تنظیمات اکسل";
             this.btnConfig.Click += new System.EventHandler(this.btnActions_OnClick);
-            this.btnOpen.Location = new System.Drawing.Point(370, 116);
+            this.btnOpen.Location = new System.Drawing.Point(320, 116);
             this.btnOpen.Name = "btnOpen";
             this.btnOpen.Size = new System.Drawing.Size(80, 22);
             this.btnOpen.Text = "ورود از اکسل";
             this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
-            this.btnSyncData.Location = new System.Drawing.Point(285, 116);
+            this.btnSyncData.Location = new System.Drawing.Point(235, 116);
             this.btnSyncData.Name = "btnSyncData";
             this.btnSyncData.Size = new System.Drawing.Size(80, 22);
             this.btnSyncData.Text = "همگام سازی";
             this.btnSyncData.Click += new System.EventHandler(this.btnActions_OnClick);
-            this.btnSyncDataFromAPI.Location = new System.Drawing.Point(200, 116);
+            this.btnSyncDataFromAPI.Location = new System.Drawing.Point(150, 116);
             this.btnSyncDataFromAPI.Name = "btnSyncDataFromAPI";
             this.btnSyncDataFromAPI.Size = new System.Drawing.Size(80, 22);
             this.btnSyncDataFromAPI.Text = "همگام سازی API";
             this.btnSyncDataFromAPI.Click += new System.EventHandler(this.btnActions_OnClick);
-            this.btnFindInvoice.Location = new System.Drawing.Point(115, 116);
+            this.btnFindInvoice.Location = new System.Drawing.Point(70, 116);
             this.btnFindInvoice.Name = "btnFindInvoice";
-            this.btnFindInvoice.Size = new System.Drawing.Size(80, 22);
+            this.btnFindInvoice.Size = new System.Drawing.Size(75, 22);
             this.btnFindInvoice.Text = "فاکتور";
             this.btnFindInvoice.Click += new System.EventHandler(this.btnFindInvoice_Click);
-            this.btnHelp.Location = new System.Drawing.Point(10, 116);
+            this.btnHelp.Location = new System.Drawing.Point(5, 116);
             this.btnHelp.Name = "btnHelp";
             this.btnHelp.Size = new System.Drawing.Size(60, 22);
             this.btnHelp.Text = "راهنما";
@@ -309,7 +309,7 @@ namespace SelraRio.WarehouseUI
             // lookupFromList: the party list shown under txtFromToName
             // 
             this.lookupFromList.Controls.Add(this.lookupFromDGV);
-            this.lookupFromList.Location = new System.Drawing.Point(250, 130);
+            this.lookupFromList.Location = new System.Drawing.Point(110, 80);
             this.lookupFromList.Name = "lookupFromList";
             this.lookupFromList.Size = new System.Drawing.Size(225, 200);
             this.lookupFromList.Visible = false;
