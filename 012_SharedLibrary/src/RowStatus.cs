@@ -14,7 +14,7 @@ namespace SharedLibrary
         // Other names the callers use for the same states
         NotSet = Unknown, NOTSET = Unknown,
         Delete = Deleted, Remove = Deleted, REMOVE = Deleted, Removed = Deleted,
-        Unchanged = Saved, NotChanged = Saved, None = Saved, NONE = Saved, Normal = Saved, NotModified = Saved, NO_CHANGE = Saved, NothingChange = Saved, READ = Saved,
+        Unchanged = Saved, NotChanged = Saved, None = Saved, NONE = Saved, Normal = Saved, NotModified = Saved, NO_CHANGE = Saved, NothingChange = Saved, READ = Saved, Live = Saved,
         New = NewInsert, NewRow = NewInsert, Added = NewInsert, Add = NewInsert, ADD = NewInsert, Insert = NewInsert, Inserted = NewInsert, N = NewInsert,
         Edited = Updated, Edit = Updated, Modified = Updated, MODIFIED = Updated, Update = Updated,
         Visible_Add = NewInsert, Visible_Modify = Updated

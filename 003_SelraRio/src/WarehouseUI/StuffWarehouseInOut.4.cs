@@ -292,7 +292,7 @@ namespace SelraRio.WarehouseUI
             // A batch counts as taken when an active line (StatusCode 1 whose ActionOfItem is not
             // -1) already uses it. A label for such a batch is refused with the same -1 result, so
             // one batch is never entered on two lines.
-            var serialItemExistsList = lstStuffs.FirstOrDefault(w => w.StuffBatchID == frmGetBatch.BatchID && w.StatusCode == 1 && w.ActionOfItem != -1);
+            var serialItemExistsList = lstStuffs.FirstOrDefault(w => w.StuffBatchID == frmGetBatch.BatchID && w.StatusCode == 1 && (int)w.ActionOfItem != -1);
 
             if (serialItemExistsList != null)
             {

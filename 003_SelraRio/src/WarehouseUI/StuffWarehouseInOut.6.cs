@@ -225,7 +225,7 @@ namespace SelraRio.WarehouseUI
                     if (Ex.Message.StartsWith("RdsMsgShowAlert"))
                     {
                         MyAlertControl alertControl = MyAlertControl.GetAlertControl();
-                        alertControl.ShowAlertControl("پیام", Ex.Message.Replace("RdsMsgShowAlert", ""));
+                        alertControl.ShowAlertControl("پیام", Ex.Message.Replace("RdsMsgShowAlert", ""), "");
                     }
                     else
                     {

@@ -1295,7 +1295,7 @@ namespace SelraRio.WarehouseUI
 
                                         if (ApiCompanyMethod != null)
                                         {
-                                            if (itmApiCompany.CompanyID == (int)SharedLibrary.Enum.DotNetApiCompany.Hamkaran)
+                                            if (itmApiCompany.CompanyID == (int)SharedLibrary.Enum.CompanyOfApi.Hamkaran)
                                             {
                                                 Tuple<string, string> result = new Tuple<string, string>("", "");
                                                 var apiClient = new SelraRio.OtherCompaniesAPI.Hamkaran(itmApiCompany, ApiCompanyMethod);
@@ -1328,14 +1328,14 @@ namespace SelraRio.WarehouseUI
                                                     // The send status is recorded before the failure is
                                                     // thrown, so a failed attempt is stored even when
                                                     // the save continues.
-                                                    objApiCompanyManager.InsertUpdateSentStuffDocToApiCompany(StuffWarehouseInOutID, (int)SharedLibrary.Enum.DotNetApiCompany.Hamkaran, result.Item2 == "OK", false);
+                                                    objApiCompanyManager.InsertUpdateSentStuffDocToApiCompany(StuffWarehouseInOutID, (int)SharedLibrary.Enum.CompanyOfApi.Hamkaran, result.Item2 == "OK", false);
                                                     if (result.Item2 != "OK")
                                                         throw new Exception(result.Item1);
                                                     if (dtProduct.IsSaveDocEvenIfTranserDataRaiserror)
                                                         rdsMessageBox.Show($" با موفقیت در سیستم همکاران ثبت شد.", "انتقال", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                                                 }
                                             }
-                                            else if (itmApiCompany.CompanyID == (int)SharedLibrary.Enum.DotNetApiCompany.Nornevel && ApiCompanyMethod.MethodID != 5)
+                                            else if (itmApiCompany.CompanyID == (int)SharedLibrary.Enum.CompanyOfApi.Nornevel && ApiCompanyMethod.MethodID != 5)
                                             {
                                                 var result = new Tuple<string, int>("", -1);
                                                 var apiClient = new SelraRio.OtherCompaniesAPI.Nornevel(itmApiCompany, ApiCompanyMethod);
@@ -1369,14 +1369,14 @@ namespace SelraRio.WarehouseUI
                                                         apiClient.InsertInventoryDelivery(StuffWarehouseInOutID, DocAction,
                                                             ((Model.Table.Store.StoreRow)cmbStore.SelectedItem).Code, txtFromToCode.Text,
                                                             false, ApiCompanyMethod.OptionalParameter, keyValues);
-                                                    objApiCompanyManager.InsertUpdateSentStuffDocToApiCompany(StuffWarehouseInOutID, (int)SharedLibrary.Enum.DotNetApiCompany.Nornevel, result.Item2 >= 0, false);
+                                                    objApiCompanyManager.InsertUpdateSentStuffDocToApiCompany(StuffWarehouseInOutID, (int)SharedLibrary.Enum.CompanyOfApi.Nornevel, result.Item2 >= 0, false);
                                                     if (result.Item2 < 0)
                                                         throw new Exception(result.Item1);
                                                     if (dtProduct.IsSaveDocEvenIfTranserDataRaiserror)
                                                         rdsMessageBox.Show($"شماره سند {result.Item2} با موفقیت در سیستم سپیدار ثبت شد.", "انتقال", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                                                 }
                                             }
-                                            else if (itmApiCompany.CompanyID == (int)SharedLibrary.Enum.DotNetApiCompany.Negasht)
+                                            else if (itmApiCompany.CompanyID == (int)SharedLibrary.Enum.CompanyOfApi.Negasht)
                                             {
                                                 var result = new Tuple<string, int>("", -1);
                                                 var apiClient = new SelraRio.OtherCompaniesAPI.Negasht(itmApiCompany, ApiCompanyMethod);
@@ -1391,14 +1391,14 @@ namespace SelraRio.WarehouseUI
                                                         (RefStuffWarehouseInOutID > 0 && this.txtRefDoc.Text != "" ? this.txtRefDoc.Text : ""),
                                                         ApiCompanyMethod.OptionalParameter, keyValues, true);
 
-                                                    objApiCompanyManager.InsertUpdateSentStuffDocToApiCompany(StuffWarehouseInOutID, (int)SharedLibrary.Enum.DotNetApiCompany.Negasht, result.Item2 >= 0, false);
+                                                    objApiCompanyManager.InsertUpdateSentStuffDocToApiCompany(StuffWarehouseInOutID, (int)SharedLibrary.Enum.CompanyOfApi.Negasht, result.Item2 >= 0, false);
                                                     if (result.Item2 < 0)
                                                         throw new Exception(result.Item1);
                                                     if (dtProduct.IsSaveDocEvenIfTranserDataRaiserror)
                                                         rdsMessageBox.Show($" با موفقیت در سیستم نگاشت ثبت شد.", "انتقال", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                                                 }
                                             }
-                                            else if (itmApiCompany.CompanyID == (int)SharedLibrary.Enum.DotNetApiCompany.Hesabfa)
+                                            else if (itmApiCompany.CompanyID == (int)SharedLibrary.Enum.CompanyOfApi.Hesabfa)
                                             {
                                                 var result = new Tuple<string, int>("", -1);
                                                 var apiClient = new SelraRio.OtherCompaniesAPI.Hesabfa(itmApiCompany, ApiCompanyMethod);
@@ -1415,7 +1415,7 @@ namespace SelraRio.WarehouseUI
                                                     // For Hesabfa, success requires a positive result.
                                                     // Zero counts as failure, unlike the other packages,
                                                     // where zero counts as success.
-                                                    objApiCompanyManager.InsertUpdateSentStuffDocToApiCompany(StuffWarehouseInOutID, (int)SharedLibrary.Enum.DotNetApiCompany.Hesabfa, result.Item2 > 0, false);
+                                                    objApiCompanyManager.InsertUpdateSentStuffDocToApiCompany(StuffWarehouseInOutID, (int)SharedLibrary.Enum.CompanyOfApi.Hesabfa, result.Item2 > 0, false);
                                                     if (result.Item2 <= 0)
                                                         throw new Exception(result.Item1);
                                                     if (dtProduct.IsSaveDocEvenIfTranserDataRaiserror)

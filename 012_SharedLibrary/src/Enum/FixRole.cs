@@ -16,7 +16,7 @@ namespace SharedLibrary.Enum
         // The name the report and warehouse screens use for "no role filter"
         None = Default,
         // The name the request screen uses for it
-        Empty = Default,
+        Empty = Default, EMPTY = Default,
         // The name the automatic document screen uses for it
         SelraRio = Default,
         // The name the permission form uses for it

@@ -43,6 +43,8 @@ namespace SharedLibrary.Enum
         PermissionOut = Exit, PermissionIn = Receipt, PermissionGeneral = Move, SaleDocument = Consolidation, Permission = Exit, Sale = Exit,
         // Other names the warehouse document screens use
         All = Null, WarehouseReceipt = Receipt, WarehouseSending = Exit, Inventory = Move,
+        // The names the stuff document screen uses
+        INV_WAREHOUSE_DEL_STUFF = ExitStuff, INV_WAREHOUSE_RET_STUFF = ReciptStuff, StuffInputPermission = ReciptStuff, StuffOutputPermission = ExitStuff,
         // The stuff browser
         FrmOrderList = 32, PartialOrderWrite = 33
     }

@@ -8,6 +8,8 @@ namespace SharedLibrary.Enum
         /// <summary>
         /// ثبت سند ورود کالا با دریافت شماره سند ورود کالا از سند تولید
         /// </summary>
-        BatchFromlabeling
+        BatchFromlabeling,
+        // Other names the stuff document screen uses for the same types
+        CalculatedBatch = AutoBatch, System = SingelBatch, Warehouse = SingelBatch, Always = BatchFromlabeling, FromLabeling = BatchFromlabeling, BatchFromLabeling = BatchFromlabeling
     }
 }

@@ -13,7 +13,7 @@ namespace Model.Table.ApiCompanyModel
         Warehouse = Doc,
         Document = Doc,
         // The name the stuff document list uses for it
-        StuffDoc = Doc,
+        StuffDoc = Doc, WarhouseDocument = Doc,
         // The names the permission form uses for its sync methods
         Permission = Other, Stock = Other,
         // The names the warehouse document screens use for a single document and a voucher
