@@ -84,5 +84,69 @@ namespace SelraRio.Tests
 
             Assert.Equal(new[] { "A 10 7 3 shaded", "B 0 4 -4 shaded", "C 2 2 0" }, rows);
         }
+
+        // Before a save the permission form refuses a good code entered twice with the same line
+        // property (the same good with another property is another line) and a count that is not a
+        // positive number; the total of the lines counts a blank count as 0.
+        [Fact]
+        public void PermissionLinesRefuseARepeatedGoodAndTypeAndANonPositiveCount()
+        {
+            SelraRio.BusinessLogic.ProductManager.Product = null;
+            using (var form = new Permission(SharedLibrary.Enum.PermissionFormType.Exit))
+            {
+                var t = typeof(Permission);
+                var grid = (DataGridView)t.GetField("grdPermission", Own).GetValue(form);
+                foreach (var (code, type, count) in new[] { ("A", "1", "5"), ("A", "1", "3"), ("A", "2", "4"), ("B", "", "0"), ("C", "", "") })
+                {
+                    t.GetMethod("CreateNewRow", Own).Invoke(form, new object[] { true });
+                    var cells = grid.Rows[grid.Rows.Count - 1].Cells;
+                    cells["GoodCode"].Value = code;
+                    cells["TypesID"].Value = type;
+                    cells["Count"].Value = count;
+                }
+
+                Assert.True((bool)t.GetMethod("chkGRD_RepeatCode", Own).Invoke(form, null));
+                Assert.Equal(new[] { true, true, false, false, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["GoodCode"].ErrorText != ""));
+                Assert.Equal(new[] { true, true, true, false, false }, Enumerable.Range(0, 5).Select(i => (bool)t.GetMethod("ValidateGridViewCell", Own).Invoke(form, new object[] { i, "Count" })));
+                t.GetMethod("SetTotalOfPermissionLine", Own).Invoke(form, null);
+                Assert.Equal("12", ((Label)t.GetField("lblTotalOfPermissionLine", Own).GetValue(form)).Text);
+            }
+        }
+
+        // Before an issue on a permission is saved, the lines read here plus those read in other
+        // documents are set against each good's permitted quantity: going over stops the save with
+        // the excess, falling short is only noted, and exactly the permitted quantity passes.
+        [Fact]
+        public void IssueOnAPermissionStopsOnlyAnExcessOverTheRemains()
+        {
+            SelraRio.BusinessLogic.ProductManager.Product = null;
+            using (var form = new WarehouseInOut(new Model.View.DocTypeView { ID = 1, ActionCode = -1 }, null))
+            {
+                var t = typeof(WarehouseInOut);
+                t.GetMethod("PreparingForm", Own).Invoke(form, null);
+                var goods = new System.Data.DataTable();
+                goods.Columns.Add("ID", typeof(int));
+                goods.Columns.Add("GoodCode");
+                goods.Columns.Add("GoodCodeName");
+                goods.Rows.Add(5, "G5", "Five");
+                goods.Rows.Add(6, "G6", "Six");
+                ((DevExpress.XtraGrid.GridControl)t.GetField("grdPermissionLine", Own).GetValue(form)).DataSource = goods;
+                var permitted = new List<SharedLibrary.Permission.PermissionLineForWarehouseViewModel>
+                {
+                    new SharedLibrary.Permission.PermissionLineForWarehouseViewModel { GoodCodeID = 5, Qty = 10, ReadedQtyInOtherDoc = 3 },
+                    new SharedLibrary.Permission.PermissionLineForWarehouseViewModel { GoodCodeID = 6, Qty = 4 },
+                };
+                (string, bool) Check(decimal five, decimal six) => ((string, bool))t.GetMethod("CheckPermissionQty", Own).Invoke(form, new object[] { false,
+                    new[] { (5, five / 2), (5, five / 2), (6, six) }.Select(l => new SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel { GoodCodeID = l.Item1, Qty = l.Item2 }).ToList(), permitted });
+
+                Assert.Equal(("", false), Check(7, 4));
+                var over = Check(8, 4);
+                Assert.True(over.Item2);
+                Assert.Contains("Five(G5): \u202B\u200F\u200F1 تا بیش", over.Item1);
+                var under = Check(7, 1);
+                Assert.False(under.Item2);
+                Assert.Contains("Six(G6): \u202B\u200F\u200F3 تا کمتر", under.Item1);
+            }
+        }
     }
 }

@@ -10,7 +10,30 @@ namespace Model.Table.ApiCompanyModel
         Doc=1,
         Other=2,
         // The name the warehouse screens use for the document group
-        Warehouse = Doc
+        Warehouse = Doc,
+        Document = Doc,
+        // The name the stuff document list uses for it
+        StuffDoc = Doc,
+        // The names the permission form uses for its sync methods
+        Permission = Other, Stock = Other,
+        // The names the warehouse document screens use for a single document and a voucher
+        Single = Doc, Voucher = Doc,
+        // The name the good code screen uses for the lookup group (RegisterPart, GetAllProductInfo, GetAllParts ...)
+        GoodCode = Other
+    }
+    /// <summary>
+    /// What an "other" method is used for (the keys of ApiCompanyMethod.UseFor).
+    /// </summary>
+    public enum ApiUseFor
+    {
+        AddGoodCode = 1
+    }
+    /// <summary>
+    /// The UseFor key the permission form looks for in a permission sync method.
+    /// </summary>
+    public enum ApiMethodPermission
+    {
+        PermissionRegister = 1
     }
     public enum HamkaranMethod
     {
@@ -21,7 +44,9 @@ namespace Model.Table.ApiCompanyModel
         InsertInventoryVoucher_V2=5,
         InsertInventoryVoucher_Hamkaran = 6,
         // Other names the 005 callers use
-        GenerateParyDl = 7, InsertInventoryVoucher = 8
+        GenerateParyDl = 7, InsertInventoryVoucher = 8,
+        // The name the warehouse document screen uses
+        RegisterInventoryVoucher_V2 = InsertInventoryVoucher_V2
     }
     public enum NornevelMethod
     {
@@ -88,7 +113,9 @@ namespace Model.Table.ApiCompanyModel
         // Other names the 005 callers use
         InitializeWarehouseInOutForTadbir = 12, ApproveWarehouseInOutForTadbir, InitializeWarehouseInOutForTadbir_Out, ApproveWarehouseInOutForTadbir_Out,
         InitializeWarehouseInOutForTadbir_Return, ApproveWarehouseInOutForTadbir_Return, InitializeWarehouseInOutForTadbir_Move, ApproveWarehouseInOutForTadbir_Move,
-        GetAllCustomer, GetAllGoodCodeWithLevel, GetAllPermissionStuffWarehouseInOut
+        GetAllCustomer, GetAllGoodCodeWithLevel, GetAllPermissionStuffWarehouseInOut,
+        // The names the stuff document list uses for the approve step of each mode it sends
+        WarehouseReceipt = ApproveResid, WarehouseReceiptRollback = ApproveHavale, WarehouseTransfer = ApproveMovement, WarehouseTransport = ApproveBargasht
     }
     public enum Vasta_PridaTixMethod
     {
