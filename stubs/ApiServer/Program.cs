@@ -98,6 +98,14 @@ namespace ApiServer
             }
 
             if (segs[0] == "Public" && controller == "Transaction") { Transaction(ctx, action, req.Headers["ClientConnectionId"]); return; }
+            // Raw SQL answers empty, except the server clock: a select of FORMAT(GETDATE(), '<pattern>', '<culture>') AS <name>.
+            var clock = Regex.Match(Text(Find(keys, "strSQL")?.Value) ?? "", @"^\s*(declare\s+@json\s+nvarchar\(max\)\s*=\s*\(\s*)?select\s+FORMAT\(\s*GETDATE\(\)\s*,\s*'([^']*)'\s*,\s*'([^']*)'\s*\)\s+as\s+(\w+)\s+for\s+json\b", RegexOptions.IgnoreCase);
+            if (clock.Success)
+            {
+                var now = new JObject { [clock.Groups[4].Value] = DateTime.Now.ToString(clock.Groups[2].Value, new CultureInfo(clock.Groups[3].Value)) };
+                Send(ctx, 200, new JObject { ["root"] = new JArray(now) }.ToString(Formatting.None));
+                return;
+            }
             if (segs[0] == "OtherCompaniesAPI") { Fail(ctx, kind, "The stand-in server does not forward to other companies' services."); return; }
 
             var m = Verb.Match(action);
@@ -316,9 +324,12 @@ namespace ApiServer
                 Send(ctx, 200, new JObject { ["ClientInfo"] = new JArray(new JObject { ["ClientConnectionId"] = id }) }.ToString(Formatting.None));
                 return;
             }
-            if (id == null || !transactions.TryGetValue(id, out var copy)) { Fail(ctx, null, "Transaction " + id + " is not open."); return; }
-            transactions.Remove(id);
-            if (action == "RollBackTransaction") store = copy;
+            // Ending a transaction that is not open (a catch block rolls back before any Begin) ends nothing.
+            if (id != null && transactions.TryGetValue(id, out var copy))
+            {
+                transactions.Remove(id);
+                if (action == "RollBackTransaction") store = copy;
+            }
             Send(ctx, 200, "{\"root\":[]}");
         }
 

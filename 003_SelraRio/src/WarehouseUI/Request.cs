@@ -682,7 +682,10 @@ namespace SelraRio.WarehouseUI
                         SelectStore objSelect = new SelectStore(false);
                         objSelect.ShowDialog();
                         if (objSelect.DialogResult == DialogResult.Cancel)
+                        {
                             this.Close();
+                            return;
+                        }
                         StoreID = objSelect.StoreId.Value;
                         objSelect.Dispose();
                         objSelect = null;

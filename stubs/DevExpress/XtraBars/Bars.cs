@@ -293,7 +293,10 @@ namespace DevExpress.XtraBars
         public Rectangle ScreenBounds => Rectangle.Empty;
         public void Focus() { }
         internal event EventHandler Updated;
+        // Each kind of item gets the link type of its own name, as callers switch on GetType().Name.
+        internal static BarItemLink For(BarItem item, bool beginGroup) => item is BarButtonItem ? new BarButtonItemLink(item, beginGroup) : new BarItemLink(item, beginGroup);
     }
+    public class BarButtonItemLink : BarItemLink { internal BarButtonItemLink(BarItem item, bool beginGroup) : base(item, beginGroup) { } }
     public class BarItemLinkCollection : IEnumerable<BarItemLink>
     {
         readonly List<BarItemLink> links = new List<BarItemLink>();
@@ -303,14 +306,14 @@ namespace DevExpress.XtraBars
         public BarItemLink Add(BarItem item) => Add(item, false);
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            var l = new BarItemLink(item, beginGroup);
+            var l = BarItemLink.For(item, beginGroup);
             item.Links.Add(l); links.Add(l); Changed?.Invoke(this, EventArgs.Empty);
             return l;
         }
         public BarItemLink Add(BarItem item, string keyTip) => Add(item);
         public BarItemLink Add(BarItem item, bool beginGroup, string keyTip) => Add(item, beginGroup);
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item, false); item.Links.Add(l); links.Insert(Math.Min(index, links.Count), l); Changed?.Invoke(this, EventArgs.Empty); return l; }
+        public BarItemLink Insert(int index, BarItem item) { var l = BarItemLink.For(item, false); item.Links.Add(l); links.Insert(Math.Min(index, links.Count), l); Changed?.Invoke(this, EventArgs.Empty); return l; }
         public void Remove(BarItemLink link) { links.Remove(link); link.Item.Links.Remove(link); Changed?.Invoke(this, EventArgs.Empty); }
         public void Remove(BarItem item) { foreach (var l in links.Where(l => l.Item == item).ToList()) Remove(l); }
         public void Clear() { foreach (var l in links) l.Item.Links.Remove(l); links.Clear(); Changed?.Invoke(this, EventArgs.Empty); }

@@ -109,7 +109,8 @@ namespace DevExpress.XtraEditors.Controls
     {
         internal event EventHandler CollectionChanged;
         internal void RaiseChanged() => CollectionChanged?.Invoke(this, EventArgs.Empty);
-        public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
+        internal EditorButton Default;
+        public void AddRange(EditorButton[] buttons) { if (Count == 1 && this[0] == Default) Clear(); foreach (var b in buttons) Add(b); }
         public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }
         public EditorButton this[string caption] { get { foreach (var b in this) if (b.Caption == caption) return b; return null; } }
         protected override void InsertItem(int index, EditorButton item) { base.InsertItem(index, item); item?.SetCollection(this); RaiseChanged(); }

@@ -189,7 +189,11 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         TextEditStyles textEditStyle;
-        public RepositoryItemButtonEdit() { Buttons.CollectionChanged += (s, e) => OnPropertiesChanged(); }
+        public RepositoryItemButtonEdit()
+        {
+            if (GetType() == typeof(RepositoryItemButtonEdit)) Buttons.Add(Buttons.Default = new EditorButton());
+            Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
+        }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
@@ -204,6 +208,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
+        /// <summary>A drop-down starts with its Combo button (a button edit with its ellipsis); a designer's Buttons.AddRange replaces it.</summary>
+        public RepositoryItemPopupBase() { Buttons.Add(Buttons.Default = new EditorButton(ButtonPredefines.Combo)); }
         public event EventHandler Popup;
         public event EventHandler BeforePopup;
         public event ClosedEventHandler Closed;
