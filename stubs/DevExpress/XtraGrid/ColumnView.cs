@@ -131,13 +131,23 @@ namespace DevExpress.XtraGrid.Views.Base
             if (GridControl == null || GridControl.MainView != this && GridControl.MainView != null) { dirty = true; return; }
             if (GridControl.Initializing) { dirty = true; return; }
             // Columns the grid made itself follow the data source; the ones the code made stay.
-            if (Columns.Count == 0 || autoColumns) { PopulateColumns(); autoColumns = true; }
+            if (Columns.Count == 0 || autoColumns && !SameFields()) { PopulateColumns(); autoColumns = true; }
             columnsDirty = true;
             DataChanged();
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
         protected override void OnGridChanged() { dirty = true; columnsDirty = true; }
         bool autoColumns, populating;
+        // A new source with the fields the grid already shows keeps its columns, with the captions
+        // and visibility the code gave them.
+        bool SameFields()
+        {
+            var list = ResolveList(Source, GridControl?.DataMember);
+            if (list == null) return false;
+            var props = list is ITypedList tl ? tl.GetItemProperties(null) : ListBindingHelper.GetListItemProperties(list);
+            return props.Cast<PropertyDescriptor>().Where(p => p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType))
+                .Select(p => p.Name).OrderBy(n => n).SequenceEqual(Columns.Cast<GridColumn>().Select(c => c.FieldName).OrderBy(n => n));
+        }
         internal void ColumnsAdded() { if (!populating) autoColumns = false; }
         internal void ColumnsChanged() { columnsDirty = true; if (updateCount == 0) Sync(); }
         void DataChanged() { dirty = true; if (updateCount == 0) Sync(); }
