@@ -27,5 +27,24 @@ namespace SelraRio.Tests
             Assert.Equal("12", Weight("12.3456", 2, false));
             Assert.Equal("13", Weight("12.6", 0, null));
         }
+
+        // Ticking type, quantity and from-to of the issue permission check together makes it the full
+        // check (the flags the warehouse settings save), and the full check locks the three.
+        [Fact]
+        public void PermissionChecksTickedTogetherBecomeTheFullCheck()
+        {
+            using (var form = new BaseDefinition())
+            {
+                object Field(string name) => typeof(BaseDefinition).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                ((System.Windows.Forms.RadioButton)Field("rdioChkPermissionInHav")).Checked = true;
+                foreach (var name in new[] { "chkTypeChkPermissionInHav", "chkQtyChkPermissionInHav" })
+                    ((DevExpress.XtraEditors.CheckEdit)Field(name)).Checked = true;
+                var full = (DevExpress.XtraEditors.CheckEdit)Field("chkFullChkPermissionInHav");
+                Assert.False(full.Checked);
+                ((DevExpress.XtraEditors.CheckEdit)Field("chkFromToChkPermissionInHav")).Checked = true;
+                Assert.True(full.Checked);
+                Assert.False(((DevExpress.XtraEditors.CheckEdit)Field("chkTypeChkPermissionInHav")).Enabled);
+            }
+        }
     }
 }
