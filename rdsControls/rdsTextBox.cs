@@ -142,3 +142,12 @@ namespace System.Windows.Forms
         }
     }
 }
+
+namespace System.Windows.Forms
+{
+    public static class rdsTextBoxExtensions
+    {
+        /// <summary>True when the box exists (it is created only for some products).</summary>
+        public static bool IsNotNull(this rdsTextBox textBox) => textBox != null;
+    }
+}

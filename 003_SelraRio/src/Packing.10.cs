@@ -732,13 +732,13 @@ namespace SelraRio
                 if (drProduct.ChkPermissionInLabling)
                 {
                     lstTypesHaveNotPermissionGrid = objTypesHaveNotFeature.GetAllTypesHaveNotFeatureList(
-                        enumTypesHaveNotFeature.PermissionType.ToString(), "");
+                        SharedLibrary.Enum.enumTypesHaveNotFeature.PermissionType.ToString(), "");
                 }
 
                 if (drProduct.IsAssemblyGood)
                 {
                     lstTypesHaveNotAssemblyGood = objTypesHaveNotFeature.GetAllTypesHaveNotFeatureList(
-                        enumTypesHaveNotFeature.AssemblyGood.ToString(), "");
+                        SharedLibrary.Enum.enumTypesHaveNotFeature.AssemblyGood.ToString(), "");
                 }
             }
             catch (Exception ex)

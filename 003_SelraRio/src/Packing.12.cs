@@ -355,7 +355,7 @@ namespace SelraRio
                     Error = new Dictionary<string, string>() { { strPalet + ",", "" } },
                 });
                 var objPr = new Printing();
-                objPr.RunStimul(lst, (short)1, hashtable);
+                objPr.RunStimul(lst, (short)1, hashtable, false, 0);
             }
             catch (Exception ex) { HandleException.GetError(ex, "خطا در چاپ سریال پالت"); }
         }

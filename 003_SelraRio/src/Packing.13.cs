@@ -141,7 +141,7 @@ namespace SelraRio
                         }
                         // A result of 0 or 1 ends the search without picking a pallet. For 1, the
                         // tree is cleared and the save button handler runs before returning.
-                        var checkPalletQty = CheckPalletQtyBySerial(_LastChkGoodCode.Item1, lstFillPallet.FirstOrDefault(x => x.PalletLevelID == 1 && !x.IsFill).PalletSerial);
+                        var checkPalletQty = CheckSerialNo(_LastChkGoodCode.Item1, lstFillPallet.FirstOrDefault(x => x.PalletLevelID == 1 && !x.IsFill).PalletSerial);
                         if (checkPalletQty == 0 || checkPalletQty == 1)
                         {
                             if (checkPalletQty == 1)
@@ -409,7 +409,7 @@ namespace SelraRio
                             {
                                 // At the outermost level, a result of 0 is the case that clears
                                 // the tree and runs the save handler.
-                                var checkPalletQty = CheckPalletQtyBySerial(_LastChkGoodCode.Item1, lstFillPallet.FirstOrDefault(x => x.PalletLevelID == model.PaletLevelID && !x.IsFill).PalletSerial);
+                                var checkPalletQty = CheckSerialNo(_LastChkGoodCode.Item1, lstFillPallet.FirstOrDefault(x => x.PalletLevelID == model.PaletLevelID && !x.IsFill).PalletSerial);
                                 if (checkPalletQty == 0 || checkPalletQty == 1)
                                 {
                                     if (checkPalletQty == 0)

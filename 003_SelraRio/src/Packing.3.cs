@@ -515,7 +515,7 @@ namespace SelraRio
                     #region enter Tozin gooditem
                     if (chkEnableTozin.Checked)
                     {
-                        var (Serial, Barcode, GoodID_) = objGood.FindGoodSerialBarcodeByID(GoodID);
+                        var (Serial, Barcode) = objGood.FindGoodSerialBarcodeByID(GoodID);
                         if (!Serial.IsNullOrEmpty())
                         {
                             ProductWeighting pW = new ProductWeighting(Serial, true);
@@ -603,7 +603,7 @@ namespace SelraRio
                 ClearValues();
                 RefreshGrid();
                 this.ShowSumWeight();
-                foreach (var dr in lstGoodProperties.Where(p => p.SelectionMode == (byte)CSharpHelper.PropSelectionMode.Weight))
+                foreach (var dr in lstGoodProperties.Where(p => p.SelectionMode == (byte)SharedLibrary.Enum.SelectionMode.Weight))
                 {
                     if (dr.CheckValue)
                     {

@@ -10,6 +10,7 @@ using SharedLibrary;
 using SharedLibrary.Prop;
 using SharedLibrary.GoodPrePrint;
 using Utility;
+using SelectionMode = SharedLibrary.Enum.SelectionMode;
 
 namespace SelraRio
 {

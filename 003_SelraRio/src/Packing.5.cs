@@ -20,6 +20,7 @@ using SharedLibrary.Permission;
 using SharedLibrary.Prop;
 using static SelraRio.BusinessLogic.TransactionManager;
 using Utility;
+using SelectionMode = SharedLibrary.Enum.SelectionMode;
 
 namespace SelraRio
 {
@@ -109,7 +110,7 @@ namespace SelraRio
                         IDList.Add(selectedRow.Cells["ID"].Value.ToString());
                         if (drProduct.IsAutoDocInPackingActive)
                         {
-                            var result = objWarehouseInOut.ValidateAutoDocWarehouseInOutForEdit(selectedRow.Cells["ID"].Value.ToInt32());
+                            var result = objWarehouseInOut.ValidateAutoDocWarehouseInOutForEdit(selectedRow.Cells["ID"].Value.ToInt32(), false);
                             // A valid result with a line ID of 0 means there is no automatic
                             // document line to delete. That is not an error.
                             if (result.IsValid && result.WarehouseInOutLineID > 0)

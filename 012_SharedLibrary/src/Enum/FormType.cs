@@ -16,7 +16,7 @@ namespace SharedLibrary.Enum
         // Other names the 005 callers use
         Good = 6, WarehouseInOut = 7, Warehouse_DocsInOut_OtherSide = 8,
         // Other names the 003 callers use
-        Type = Types, FixPacking = 9
+        Type = Types, FixPacking = 9, Labeling = Packing
     }
 
     /// <summary>

@@ -23,5 +23,7 @@ namespace SharedLibrary.Enum
 
         // Other name the 005 callers use
         public const int AutonomousAssignment = Formula;
+        // Other names the 003 packing callers use
+        public const int TextBox = Text, ActiveList = GoodCode, LastXml = Good, ComboBox = Good, MultiChoice = MultiSelectCmb;
     }
 }
