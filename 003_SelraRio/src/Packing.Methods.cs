@@ -537,12 +537,12 @@ namespace SelraRio
         }
 
         /// <summary>
-        /// With the production programming form open, moves it to its next row after a save.
+        /// With the production programming form open, moves its focus to its next item after a save.
         /// </summary>
         private void JumpToNextProgram()
         {
-            if (ProgrammingForm is ProductionProgramming frm && !frm.IsDisposed)
-                frm.MoveNext();
+            if (ProgrammingForm != null && !ProgrammingForm.IsDisposed)
+                ProgrammingForm.SelectNextControl(ProgrammingForm.ActiveControl, true, true, true, true);
         }
 
         #endregion
