@@ -10,7 +10,7 @@ namespace rdsControls
         /// Saves the grid's visible columns to an Excel file the user names: every row, or only
         /// the selected ones when selectedRowsOnly.
         /// </summary>
-        public static void Export2Excel(DataGridView grid, bool selectedRowsOnly)
+        public static void Export2Excel(this DataGridView grid, bool selectedRowsOnly)
         {
             using (var dlg = new SaveFileDialog { Filter = "Excel files (*.xlsx)|*.xlsx", FileName = grid.FindForm()?.Text ?? grid.Name })
             {

@@ -32,6 +32,8 @@ namespace SharedLibrary.Enum
         // Other names the 003 callers use
         OutputFromProduction = Produce, Packing = 29, Labeling = 30,
         // The goods request screen
-        Request = 31
+        Request = 31,
+        // Other names the supplies screen uses (waste: the stuff stores' documents)
+        Import = Receipt, WasteExit = ExitStuff, WasteImport = ReciptStuff
     }
 }
