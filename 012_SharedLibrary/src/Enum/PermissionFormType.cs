@@ -33,6 +33,8 @@ namespace SharedLibrary.Enum
         OutputFromProduction = Produce, Packing = 29, Labeling = 30,
         // The goods request screen
         Request = 31,
+        // Other names the warehouse document screens use
+        All = Null, WarehouseReceipt = Receipt, WarehouseSending = Exit, Inventory = Move,
         // Other names the supplies screen uses (waste: the stuff stores' documents)
         Import = Receipt, WasteExit = ExitStuff, WasteImport = ReciptStuff
     }
