@@ -162,7 +162,7 @@ namespace SelraRio.WarehouseUI
 									objInvoice.UpdateInvoiceHeaderStatusByInvoiceHeaderID(SharedLibrary.Extension.ToInt32(SharedLibrary.Enum.InvoiceStatusItems.Inactive), InvoiceHeaderID);
 
 									if (
-										lstStuffs.Any(x => x.ActionOfItem != SharedLibrary.RowStatus.None) ||
+										lstStuffs.Any(x => x.ActionOfItem != Model.Table.Invoice.ActionItems.None) ||
 										lstStuffs.Any(x => x.SavedQty != x.Qty) ||
 										lstStuffs.Any(x => x.SavedPrice != x.Price) ||
 										lstStuffs.Any(x => (!x.SavedDiscount.IsNullOrDBNullOrEmpty() ? x.SavedDiscount : 0) != (!x.Discount.IsNullOrDBNullOrEmpty() ? x.Discount : 0)))
@@ -229,7 +229,7 @@ namespace SelraRio.WarehouseUI
 									#region SaveLine
 									foreach (var item in lstStuffs)
 									{
-										if (item.ActionOfItem != SharedLibrary.RowStatus.Delete)
+										if (item.ActionOfItem != Model.Table.Invoice.ActionItems.Delete)
 										{
 											// For an active invoice saved as a new version, each
 											// line id is set to -1, so the lines are inserted
@@ -258,7 +258,7 @@ namespace SelraRio.WarehouseUI
 											);
 
 										}
-										else if (item.ActionOfItem == SharedLibrary.RowStatus.Delete)
+										else if (item.ActionOfItem == Model.Table.Invoice.ActionItems.Delete)
 										{
 											if (resultHeader.InvoiceStatusID == SharedLibrary.Extension.ToInt32(SharedLibrary.Enum.InvoiceStatusItems.CantCancel) || InvoiceTypeID == SharedLibrary.Enum.InvoiceTypeItems.WarehouseReceipt)
 											{
@@ -317,7 +317,7 @@ namespace SelraRio.WarehouseUI
 									#region SaveLine
 									foreach (var item in lstStuffs)
 									{
-										if (item.ActionOfItem != SharedLibrary.RowStatus.Delete)
+										if (item.ActionOfItem != Model.Table.Invoice.ActionItems.Delete)
 										{
 											objInvoice.InserUpdateInvoiceLine(
 											InvoiceHeaderID,
@@ -338,7 +338,7 @@ namespace SelraRio.WarehouseUI
 											item.Complications
 											);
 										}
-										else if (item.ActionOfItem == SharedLibrary.RowStatus.Delete)
+										else if (item.ActionOfItem == Model.Table.Invoice.ActionItems.Delete)
 										{
 											if (resultHeader.InvoiceStatusID == SharedLibrary.Extension.ToInt32(SharedLibrary.Enum.InvoiceStatusItems.CantCancel) || InvoiceTypeID == SharedLibrary.Enum.InvoiceTypeItems.WarehouseReceipt)
 											{
@@ -440,7 +440,7 @@ namespace SelraRio.WarehouseUI
 									#region SaveLine
 									foreach (var item in lstStuffs)
 									{
-										if (item.ActionOfItem != SharedLibrary.RowStatus.Delete)
+										if (item.ActionOfItem != Model.Table.Invoice.ActionItems.Delete)
 										{
 											int invoiceLineId = objInvoice.InserUpdateInvoiceLine(
 											InvoiceHeaderID,
@@ -488,7 +488,7 @@ namespace SelraRio.WarehouseUI
 											}
 
 										}
-										else if (item.ActionOfItem == SharedLibrary.RowStatus.Delete)
+										else if (item.ActionOfItem == Model.Table.Invoice.ActionItems.Delete)
 										{
 											if (resultHeader.InvoiceStatusID == SharedLibrary.Extension.ToInt32(SharedLibrary.Enum.InvoiceStatusItems.CantCancel))
 											{
@@ -604,7 +604,7 @@ namespace SelraRio.WarehouseUI
 									txtInvoiceNo.Text = dtInvoiceHeader.Rows[0]["InvoiceNo"].ToString();
 									foreach (var item in lstStuffs)
 									{
-										if (item.ActionOfItem != SharedLibrary.RowStatus.Delete)
+										if (item.ActionOfItem != Model.Table.Invoice.ActionItems.Delete)
 										{
 											objInvoice.InserUpdateInvoiceLine(
 											InvoiceHeaderID,
@@ -625,7 +625,7 @@ namespace SelraRio.WarehouseUI
 											item.Complications
 											);
 										}
-										else if (item.ActionOfItem == SharedLibrary.RowStatus.Delete)
+										else if (item.ActionOfItem == Model.Table.Invoice.ActionItems.Delete)
 										{
 											if (resultHeader.InvoiceStatusID == SharedLibrary.Extension.ToInt32(SharedLibrary.Enum.InvoiceStatusItems.CantCancel) || InvoiceTypeID == SharedLibrary.Enum.InvoiceTypeItems.WarehouseReceipt)
 											{
@@ -674,7 +674,7 @@ namespace SelraRio.WarehouseUI
 								foreach (var item in lstStuffs)
 								{
 									int lastInvoiceLine = -1;
-									if (item.ActionOfItem != SharedLibrary.RowStatus.Delete)
+									if (item.ActionOfItem != Model.Table.Invoice.ActionItems.Delete)
 									{
 
 										lastInvoiceLine = objInvoice.InserUpdateInvoiceLine(
@@ -754,7 +754,7 @@ namespace SelraRio.WarehouseUI
 									}
 
 
-									if (item.ActionOfItem == SharedLibrary.RowStatus.Delete)
+									if (item.ActionOfItem == Model.Table.Invoice.ActionItems.Delete)
 									{
 
 										if (resultHeader.InvoiceStatusID == SharedLibrary.Extension.ToInt32(SharedLibrary.Enum.InvoiceStatusItems.CantCancel))
@@ -783,7 +783,7 @@ namespace SelraRio.WarehouseUI
 									// first, so the second pass works on fresh data.
 									if (SharedLibrary.Extension.ToInt32(cmbStatus.EditValue) == SharedLibrary.Extension.ToInt32(SharedLibrary.Enum.InvoiceStatusItems.WarehouseEqual) && InvoiceConfigClass.AutoDocument)
 									{
-										if (lstStuffs.Any(x => x.ActionOfItem != SharedLibrary.RowStatus.Delete && SharedLibrary.Extension.ToBoolean(x.IsStuff)))
+										if (lstStuffs.Any(x => x.ActionOfItem != Model.Table.Invoice.ActionItems.Delete && SharedLibrary.Extension.ToBoolean(x.IsStuff)))
 										{
 											if (InvoiceConfigClass.StuffDocTypeIDForHav.ToString().IsNullOrEmpty() || InvoiceConfigClass.StuffDocTypeIDForHav.ToString() == "0")
 											{
@@ -799,7 +799,7 @@ namespace SelraRio.WarehouseUI
 									}
 									if (SharedLibrary.Extension.ToInt32(cmbStatus.EditValue) == SharedLibrary.Extension.ToInt32(SharedLibrary.Enum.InvoiceStatusItems.WarehouseEqual) && InvoiceConfigClass.AutoDocument)
 									{
-										if (lstStuffs.Any(x => x.ActionOfItem != SharedLibrary.RowStatus.Delete && !SharedLibrary.Extension.ToBoolean(x.IsStuff)))
+										if (lstStuffs.Any(x => x.ActionOfItem != Model.Table.Invoice.ActionItems.Delete && !SharedLibrary.Extension.ToBoolean(x.IsStuff)))
 										{
 											DataTable dt = objInvoice.GetInvoiceLineByInvoiceHeaderID(InvoiceHeaderID);
 											lstStuffs.Clear();

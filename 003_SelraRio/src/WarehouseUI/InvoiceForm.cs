@@ -5,6 +5,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 using Model.Table;
 using Model.Table.Invoice;
+using Model.Table.StuffWarehouse;
 using Model.View;
 using SharedLibrary;
 using SelraRio.BusinessLogic;
@@ -36,7 +37,7 @@ namespace SelraRio.WarehouseUI
 
 
 
-        private void SetLineFromDT(DataTable dt, InvoiceLoadHeaderMode loadMode,bool ForFinalFactorSave=false)
+        private void SetLineFromDT(DataTable dt, InvoiceLoadHeaderMode loadMode = InvoiceLoadHeaderMode.Activate, bool ForFinalFactorSave=false)
         {
             for (int i = 0; i < dt.Rows.Count; i++)
             {

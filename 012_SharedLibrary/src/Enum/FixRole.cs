@@ -20,6 +20,8 @@ namespace SharedLibrary.Enum
         // The name the automatic document screen uses for it
         SelraRio = Default,
         // The name the permission form uses for it
-        All = Default
+        All = Default,
+        // The name the invoice screen uses for it
+        NULL = Default
     }
 }

@@ -15,6 +15,9 @@ namespace SharedLibrary.Enum
         Cancel = 8,
         FinalFactor = 9,
         // Other names the 005 callers use
-        Return = 10
+        Return = 10,
+        // The names the invoice screen's pieces use
+        New = Draft, Saved = Registered, WarehouseEqual = 11, CantCancel = 12, WarehouseReceiptIsset = 13, Received = 14,
+        ReceivedStuff = 15, ClosedInLadingBill = 16, Closed = 17, Inactive = 18
     }
 }

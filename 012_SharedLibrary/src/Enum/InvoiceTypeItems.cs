@@ -15,6 +15,10 @@ namespace SharedLibrary.Enum
         BackOffice = 5,
         وضعیت_پیش_فاکتور = PreInvoice, وضعیت_فاکتور = Invoice,
         // The names the permission form uses for the sale and purchase invoice lists
-        SinicFactor = Invoice, NoSinicFactor = PurchaseInvoice
+        SinicFactor = Invoice, NoSinicFactor = PurchaseInvoice,
+        // The names the invoice screen's pieces use
+        Sale = Invoice, Final = Invoice, ReturnSalesInvoice = ReturnInvoice, BuyInvoice = PurchaseInvoice,
+        WarehouseReceipt = 6, PartialFactor = 7, Postponed = 8, Recipt = 9, SentAndRequest = 10, SentStuffRequest = 11,
+        SentAndRequestInSameProject = 12, Sent = 13, SentStuff = 14, Permission = 15, WarehouseInOut = 16
     }
 }

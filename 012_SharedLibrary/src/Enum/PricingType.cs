@@ -7,5 +7,7 @@ namespace SharedLibrary.Enum
     {
         WeightedAverage = 1,
         SpecialIdentification = 2,
+        // The name the invoice screen uses (last in, first out)
+        LIFO = 3,
     }
 }

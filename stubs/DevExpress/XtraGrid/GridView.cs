@@ -200,7 +200,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
         public bool AllowFixedGroups { get; set; }
-        public bool AllowGroupExpandAnimation { get; set; }
+        public DefaultBoolean AllowGroupExpandAnimation { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public bool AllowPartialGroups { get; set; }
         public bool AllowPixelScrolling { get; set; }
