@@ -148,5 +148,27 @@ namespace SelraRio.Tests
                 Assert.Contains("Six(G6): \u202B\u200F\u200F3 تا کمتر", under.Item1);
             }
         }
+
+        // The line totals the invoice screen hands the server: price × quantity less the discount;
+        // the good's tax and levy rates apply to that amount only on an official invoice; the
+        // final price adds them and the additions.
+        [Fact]
+        public void InvoiceLineTotalsTaxOnlyAnOfficialInvoiceAfterTheDiscount()
+        {
+            SelraRio.BusinessLogic.ProductManager.Product = null;
+            using (var form = new InvoiceForm(SharedLibrary.Enum.InvoiceTypeItems.Invoice))
+            {
+                form.Show();
+                var t = typeof(InvoiceForm);
+                var line = new Model.Table.Invoice.InvoiceLine { Qty = 3, Price = 100, Discount = 20, Tax = 9, Complications = 1, Additions = 5 };
+                ((List<Model.Table.Invoice.InvoiceLine>)t.GetField("lstStuffs", Own).GetValue(form)).Add(line);
+                form.SetgridViewStuffLineDataSource();
+                var official = (DevExpress.XtraEditors.ToggleSwitch)t.GetField("btnOnOff", Own).GetValue(form);
+                official.IsOn = false;
+                Assert.Equal((280m, 0m, 0m, 285m), (line.TotalPrice_Discount, line.TotalPriceTax, line.TotalPriceComplications, line.FinalPrice));
+                official.IsOn = true;
+                Assert.Equal((280m, 25.2m, 2.8m, 313m), (line.TotalPrice_Discount, line.TotalPriceTax, line.TotalPriceComplications, line.FinalPrice));
+            }
+        }
     }
 }
