@@ -44,6 +44,8 @@ namespace SharedLibrary.Enum
         // Other names the warehouse document screens use
         All = Null, WarehouseReceipt = Receipt, WarehouseSending = Exit, Inventory = Move,
         // The stuff browser
-        FrmOrderList = 32, PartialOrderWrite = 33
+        FrmOrderList = 32, PartialOrderWrite = 33,
+        // Other names the supplies screen uses (waste: the stuff stores' documents)
+        WasteExit = ExitStuff, WasteImport = ReciptStuff
     }
 }
