@@ -114,7 +114,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event SelectionChangedEventHandler SelectionChanged;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
-        public event EventHandler ColumnFilterChanged, DataSourceChanged, ShownEditor, HiddenEditor, ColumnWidthChanged;
+        public event EventHandler ColumnFilterChanged, DataSourceChanged, ShownEditor, HiddenEditor, ColumnWidthChanged, RowCountChanged;
         public event CancelEventHandler ShowingEditor;
         public event XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event XtraEditors.Controls.InvalidValueExceptionEventHandler InvalidValueException;
@@ -131,13 +131,23 @@ namespace DevExpress.XtraGrid.Views.Base
             if (GridControl == null || GridControl.MainView != this && GridControl.MainView != null) { dirty = true; return; }
             if (GridControl.Initializing) { dirty = true; return; }
             // Columns the grid made itself follow the data source; the ones the code made stay.
-            if (Columns.Count == 0 || autoColumns) { PopulateColumns(); autoColumns = true; }
+            if (Columns.Count == 0 || autoColumns && !SameFields()) { PopulateColumns(); autoColumns = true; }
             columnsDirty = true;
             DataChanged();
             DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
         protected override void OnGridChanged() { dirty = true; columnsDirty = true; }
         bool autoColumns, populating;
+        // A new source with the fields the grid already shows keeps its columns, with the captions
+        // and visibility the code gave them.
+        bool SameFields()
+        {
+            var list = ResolveList(Source, GridControl?.DataMember);
+            if (list == null) return false;
+            var props = list is ITypedList tl ? tl.GetItemProperties(null) : ListBindingHelper.GetListItemProperties(list);
+            return props.Cast<PropertyDescriptor>().Where(p => p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType))
+                .Select(p => p.Name).OrderBy(n => n).SequenceEqual(Columns.Cast<GridColumn>().Select(c => c.FieldName).OrderBy(n => n));
+        }
         internal void ColumnsAdded() { if (!populating) autoColumns = false; }
         internal void ColumnsChanged() { columnsDirty = true; if (updateCount == 0) Sync(); }
         void DataChanged() { dirty = true; if (updateCount == 0) Sync(); }
@@ -638,7 +648,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.ReadOnly = this is Views.Grid.GridView gv && (!gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly);
                 g.AllowUserToAddRows = AllowNewItemRow && g.ColumnCount > 0;
                 int want = g.ColumnCount == 0 ? 0 : rows.Count + (g.AllowUserToAddRows ? 1 : 0);
-                if (g.RowCount != want) g.RowCount = want;
+                if (g.RowCount != want) { g.RowCount = want; RowCountChanged?.Invoke(this, EventArgs.Empty); }
                 var find = (this as Views.Grid.GridView)?.OptionsFind;
                 grid.ShowFindBox(find != null && find.AllowFindPanel && find.AlwaysVisible, find?.FindNullPrompt, this);
                 g.Invalidate();
