@@ -2610,6 +2610,7 @@
             this.cmbHasProductPartSerials.Name = "cmbHasProductPartSerials";
             this.cmbHasProductPartSerials.Location = new System.Drawing.Point(156, 342);
             this.cmbHasProductPartSerials.Size = new System.Drawing.Size(200, 21);
+            this.cmbHasProductPartSerials.Items.AddRange(new object[] { "بدون سریال قطعات", "با سریال قطعات", "سریال محصول از سریال قطعات" });
             this.label63.Name = "label63";
             this.label63.Location = new System.Drawing.Point(10, 342);
             this.label63.Size = new System.Drawing.Size(140, 20);
@@ -2747,6 +2748,7 @@
             this.cmbPricingType.Name = "cmbPricingType";
             this.cmbPricingType.Location = new System.Drawing.Point(668, 164);
             this.cmbPricingType.Size = new System.Drawing.Size(200, 21);
+            this.cmbPricingType.Items.AddRange(new object[] { "بدون قیمت گذاری", "میانگین موزون", "شناسایی ویژه" });
             this.rdoPicture.Name = "rdoPicture";
             this.rdoPicture.Location = new System.Drawing.Point(622, 77);
             this.rdoPicture.Size = new System.Drawing.Size(190, 22);
