@@ -46,6 +46,8 @@ namespace SharedLibrary.Enum
         // The names the stuff document screen uses
         INV_WAREHOUSE_DEL_STUFF = ExitStuff, INV_WAREHOUSE_RET_STUFF = ReciptStuff, StuffInputPermission = ReciptStuff, StuffOutputPermission = ExitStuff,
         // The stuff browser
-        FrmOrderList = 32, PartialOrderWrite = 33
+        FrmOrderList = 32, PartialOrderWrite = 33,
+        // Other names the supplies screen uses (waste: the stuff stores' documents)
+        WasteExit = ExitStuff, WasteImport = ReciptStuff
     }
 }
