@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using Model.Table.Good;
+using Model.Table.Store;
 using SelraRio.BusinessLogic;
 using SharedLibrary;
 using SharedLibrary.Good;
@@ -29,7 +30,7 @@ namespace SelraRio.WarehouseUI
         /// </summary>
         public void InsertSerialToGrid(GoodInfoRow goodInfo, string Serial, string DocNo, int StoreID, string CustomerCode, int? PermissionLineID = null, bool ReadedByPallet = false)
         {
-            string StatusName;
+            string StatusName = null;
             if (goodInfo.IsNull())
             {
                 InsertSerialToList(Serial, "", "", -1, "تعریف نشده", false, 0, DocNo, -1, PermissionLineID, null, 0, 0, "", "", CustomerCode, ReadedByPallet);
@@ -51,13 +52,19 @@ namespace SelraRio.WarehouseUI
                 StatusName = DocAction > 0 ? "قبلا رسيد شده است " : "در انبار موجود نیست";
             else if (VerifiedStatusId != null && VerifiedStatusId < 1)
                 StatusName = VerifiedStatusId == 0 ? "رد کیفیت شده است" : "کنترل کیفیت نشده است";
-            else
+            else if (dtProduct.IsActiveFEFO && !((StoreRow)cmbStore.SelectedItem).IsActiveFEFO.IsNullOrDBNullOrEmpty() && ((StoreRow)cmbStore.SelectedItem).IsActiveFEFO.ToBoolean())
             {
-                InsertSerialToList(Serial, goodInfo.Barcode, goodInfo.GoodCodeName, goodInfo.ID, "معتبر", true, 1, DocNo, goodInfo.GoodCodeID, PermissionLineID, goodTypeID,
-                    GoodIsExist, GoodIsExistQty2, goodInfo.UnitName, goodInfo.SecUnitName, CustomerCode, ReadedByPallet);
-                return;
+                // An earlier batch of the good still in the store must leave first.
+                var FEFO_Chk = lstProperties.FirstOrDefault(x => x.ID == dtProduct.PropIDForFEFO_CHK.Value)?.NameEng;
+                var FEFO_Show = lstProperties.FirstOrDefault(x => x.ID == dtProduct.PropIDForFEFO_Show.Value)?.NameEng;
+                if (FEFO_Chk == null || FEFO_Show == null)
+                    throw new Exception("تنظیمات FEFO چک شود - پشتیبانی");
+                var dtResult = objWarehouseInOut.CheckFEFOStatus(General.GetActiveAndStatusValidPeriodIDByStore(StoreID, IsFinisher), goodInfo.GoodCodeID, goodInfo.Barcode, FEFO_Chk, FEFO_Show, false, null);
+                if (dtResult.Rows.Count > 0)
+                    StatusName = " خطا FEFO  بچ موجود :  " + dtResult.Rows[0][FEFO_Show].ToString();
             }
-            InsertSerialToList(Serial, goodInfo.Barcode, goodInfo.GoodCodeName, goodInfo.ID, StatusName, false, 0, DocNo, goodInfo.GoodCodeID, PermissionLineID, goodTypeID,
+            bool valid = StatusName == null;
+            InsertSerialToList(Serial, goodInfo.Barcode, goodInfo.GoodCodeName, goodInfo.ID, valid ? "معتبر" : StatusName, valid, valid ? 1 : 0, DocNo, goodInfo.GoodCodeID, PermissionLineID, goodTypeID,
                 GoodIsExist, GoodIsExistQty2, goodInfo.UnitName, goodInfo.SecUnitName, CustomerCode, ReadedByPallet);
         }
 

@@ -58,7 +58,7 @@ namespace SelraRio.WarehouseUI
             this.tabPaneW.SelectedPage = this.tabHeaderPageMain;
             HavWarehouseInOutID = RecieptWarehouseInOutID = 0;
             FillRefRec = false;
-            if (cmbStatusOfDoc.Items.Count > 0) cmbStatusOfDoc.SelectedIndex = 0;
+            cmbStatusOfDoc.SelectedIndex = 0;
             grdPermissionLine.DataSource = null;
         }
 
