@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.Serialization;
 using Model.Table;
 using SelraRio.Classes;
 using Xunit;
@@ -26,6 +29,24 @@ namespace SelraRio.Tests
             Assert.Equal("13", Weight("12.3456", 2, true));
             Assert.Equal("12", Weight("12.3456", 2, false));
             Assert.Equal("13", Weight("12.6", 0, null));
+        }
+
+        // Before a packing step saves, the weight read is checked against the product's allowed range
+        // (the untyped range when no property picks the type); the limits themselves are allowed.
+        [Fact]
+        public void PackingWeightCheckFollowsTheAllowedRange()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            var packing = (Packing)FormatterServices.GetUninitializedObject(typeof(Packing));
+            System.GC.SuppressFinalize(packing);
+            typeof(Packing).GetProperty("drProduct", Private).SetValue(packing, new SharedLibrary.Product.ViewModel { PropIDForValidWeight = 7 });
+            typeof(Packing).GetField("lstValidWeight", Private).SetValue(packing, new List<TypesValidWeight> { new TypesValidWeight { TypesID = "", MinWeight = "10", MaxWeight = "20.5" } });
+            var validate = typeof(Packing).GetMethod("ValidateWeight", Private);
+            bool Valid(float weight) => (bool)validate.Invoke(packing, new object[] { weight });
+
+            Assert.True(Valid(10f) && Valid(15f) && Valid(20.5f));
+            Assert.False(Valid(9.9f));
+            Assert.False(Valid(20.6f));
         }
     }
 }
