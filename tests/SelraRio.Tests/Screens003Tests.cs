@@ -48,5 +48,24 @@ namespace SelraRio.Tests
             Assert.False(Valid(9.9f));
             Assert.False(Valid(20.6f));
         }
+
+        // Ticking type, quantity and from-to of the issue permission check together makes it the full
+        // check (the flags the warehouse settings save), and the full check locks the three.
+        [Fact]
+        public void PermissionChecksTickedTogetherBecomeTheFullCheck()
+        {
+            using (var form = new BaseDefinition())
+            {
+                object Field(string name) => typeof(BaseDefinition).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                ((System.Windows.Forms.RadioButton)Field("rdioChkPermissionInHav")).Checked = true;
+                foreach (var name in new[] { "chkTypeChkPermissionInHav", "chkQtyChkPermissionInHav" })
+                    ((DevExpress.XtraEditors.CheckEdit)Field(name)).Checked = true;
+                var full = (DevExpress.XtraEditors.CheckEdit)Field("chkFullChkPermissionInHav");
+                Assert.False(full.Checked);
+                ((DevExpress.XtraEditors.CheckEdit)Field("chkFromToChkPermissionInHav")).Checked = true;
+                Assert.True(full.Checked);
+                Assert.False(((DevExpress.XtraEditors.CheckEdit)Field("chkTypeChkPermissionInHav")).Enabled);
+            }
+        }
     }
 }
