@@ -30,12 +30,14 @@ namespace SelraRio.Tests
             ["CMDEff_Machine"] = "its manager is empty in the tree: the grid gets no source",
             ["CMDEff_StopReason"] = "its manager is empty in the tree: the grid gets no source",
             ["CMDPrintAssemblyTypes"] = "Mono's DataGridView makes no column for image bytes (TypesImage)",
+            ["CMDBaseDefinition"] = "Mono's DataGridView makes no column for image bytes (the product's BackgroundImage)",
             ["CMDPeoductWeighing"] = "needs the product's weighing properties",
             ["CMDTrackingProcess"] = "needs the product's tracking property (closes itself without it)",
             ["CMDAssemblyTracking"] = "needs a defined sequence",
             ["CMDTrackingCodeReport"] = "needs a defined sequence",
             ["CMDSerialSetting"] = "says so when no good code is defined",
             ["CMDMergeGood"] = "says so when its merge settings are not made",
+            ["CMDAutomaticDoc"] = "its closing reads the chosen document types; the stand-in has no non-finisher type list to choose from",
         };
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly ServerFixture server;
@@ -52,7 +54,8 @@ namespace SelraRio.Tests
             GeneralClass.GeneralMethod.GetConfiguration();
             new BusinessLogic.CultureManager().PreparationCultures(null);
 
-            // Modal windows (message boxes, dialogs a screen opens) are noted and closed.
+            // Modal windows (message boxes, dialogs a screen opens) are noted and accepted, as a user
+            // takes the choice a dialog offers (the store picker's first store), or closed.
             var dialogs = new List<string>();
             var closer = new Timer { Interval = 100 };
             closer.Tick += (s, e) =>
@@ -60,7 +63,7 @@ namespace SelraRio.Tests
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name != "Splash").ToList())
                 {
                     dialogs.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", Texts(f).Concat(f.GetType().GetFields(Private).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)))));
-                    f.Close();
+                    if (f.AcceptButton != null) f.AcceptButton.PerformClick(); else f.Close();
                 }
             };
             closer.Start();
