@@ -170,5 +170,32 @@ namespace SelraRio.Tests
                 Assert.Equal((280m, 25.2m, 2.8m, 313m), (line.TotalPrice_Discount, line.TotalPriceTax, line.TotalPriceComplications, line.FinalPrice));
             }
         }
+
+        // Before a stuff document is saved, a line on a tracked batch needs exactly one tracking
+        // serial per unit of its quantity; serials marked deleted do not count.
+        [Fact]
+        public void StuffDocumentNeedsOneLiveTrackingSerialPerUnit()
+        {
+            SelraRio.BusinessLogic.ProductManager.Product = null;
+            using (var form = new StuffWarehouseInOut(new Model.View.DocTypeView { ID = 1, DocAction = "-1", RefDocID = "" }))
+            using (var closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) f.Close(); };
+                closer.Start();
+                var t = typeof(StuffWarehouseInOut);
+                t.GetField("lstAllStuffAndStuffBatch", Own).SetValue(form, new List<Model.Table.StuffAndStuffBatch.StuffAndStuffBatchRow> { new Model.Table.StuffAndStuffBatch.StuffAndStuffBatchRow { GoodCodeID = 1, StuffBatchID = 7, IsTrackingNo = true } });
+                var line = new Model.Table.StuffWarehouse.StuffWarehouseInOutLine { ID = -1, GoodCodeID = 1, StuffBatchID = 7, Qty = 2, ActionOfItem = SharedLibrary.RowStatus.New };
+                ((System.ComponentModel.BindingList<Model.Table.StuffWarehouse.StuffWarehouseInOutLine>)t.GetField("lstStuffs", Own).GetValue(form)).Add(line);
+                bool Check(params SharedLibrary.RowStatus[] serials)
+                {
+                    line.lstTracking = serials.Select((st, i) => new Model.Table.StuffWarehouse.StuffTracking { Serial = "S" + i, ActionOfItem = st }).ToList();
+                    return (bool)t.GetMethod("CheckStuffTrackingStatus", Own).Invoke(form, null);
+                }
+
+                Assert.True(Check(SharedLibrary.RowStatus.New, SharedLibrary.RowStatus.Saved, SharedLibrary.RowStatus.Deleted));
+                Assert.False(Check(SharedLibrary.RowStatus.New, SharedLibrary.RowStatus.Deleted));
+                Assert.False(Check());
+            }
+        }
     }
 }
