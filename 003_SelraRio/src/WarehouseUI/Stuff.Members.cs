@@ -259,11 +259,11 @@ namespace SelraRio.WarehouseUI
                             GS1 = txtGTIN.Text.Trim(),
                             IsTrackingNo = chkIsTrackingNo.Checked,
                             IsGS1Iran = chkIsGS1Iran.Checked,
-                            Height = txtHeight.Text.ToDecimal(),
-                            Length = txtLength.Text.ToDecimal(),
-                            Width = txtWidth.Text.ToDecimal(),
-                            Weight = txtWeight.Text.ToDecimal(),
-                            GoodCodeTelorance = txtGoodCodeTelorance.Text.ToDecimal(),
+                            Height = txtHeight.Text.ToDecimalNull().GetValueOrDefault(),
+                            Length = txtLength.Text.ToDecimalNull().GetValueOrDefault(),
+                            Width = txtWidth.Text.ToDecimalNull().GetValueOrDefault(),
+                            Weight = txtWeight.Text.ToDecimalNull().GetValueOrDefault(),
+                            GoodCodeTelorance = txtGoodCodeTelorance.Text.ToDecimalNull().GetValueOrDefault(),
                             SecGoodCode = txtSecGoodCode.Text.Trim(),
                             DaysLeftToExpire = txtDaysLeftToExpire.Text.ToIntNull()
                         });
