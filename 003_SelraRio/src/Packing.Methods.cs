@@ -34,7 +34,7 @@ namespace SelraRio
             try
             {
                 string name = (sender as Control)?.Name ?? (sender as ToolStripItem)?.Name ?? "";
-                if (!(sender is ToolStripItem) && !General.Instance.GetButtonPermission(lstButtonPermission, name))
+                if (!General.Instance.GetButtonPermission(lstButtonPermission, name))
                 {
                     rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     return;
@@ -125,9 +125,12 @@ namespace SelraRio
                         }
                         break;
                     case "btnAutoDocument":
-                        AutoDocConfigWearHouseInOutID = 0;
-                        AutoDocConfigCounter = 0;
-                        rdsMessageBox.Show("سند خودکار بعدی در سند جدید ثبت می شود", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+                        using (var frmAutoDoc = new PackingUI.AutoDocInPackingConfig(true) { DocAction = 1 })
+                        {
+                            // New settings start a new document.
+                            if (frmAutoDoc.ShowDialog() == DialogResult.OK)
+                                AutoDocConfigWearHouseInOutID = AutoDocConfigCounter = 0;
+                        }
                         break;
                     case "btnPaletLabel":
                         grpPrintPaletLabel.Visible = true;
@@ -496,8 +499,8 @@ namespace SelraRio
         }
 
         /// <summary>
-        /// Adds a saved good to the automatic warehouse document set up for packing (the settings
-        /// string of WarehouseInOutClass.GetObjectAutoDocConfigFromString). A new document is
+        /// Adds a saved good to the automatic warehouse receipt set up for packing (btnAutoDocument:
+        /// AutoDocInPackingConfig, registry IA_AutoDocConfig_). A new document is
         /// opened for the first good, after the set count of goods or after the set hours; outside
         /// the set date window nothing is written. False stops the caller's loop.
         /// </summary>
@@ -506,7 +509,7 @@ namespace SelraRio
             try
             {
                 if (GoodID.IsNullOrEmpty() || GoodID == "-1") return true;
-                AutoDocConfigTypeValue = RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_AutoDocConfig_" + General.ProductID);
+                AutoDocConfigTypeValue = RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_AutoDocConfig_");
                 var config = objWarehouseInOutClass.GetObjectAutoDocConfigFromString(AutoDocConfigTypeValue);
                 if (config == null)
                     throw new Exception("تنظیمات سند خودکار انجام نشده است");
@@ -836,15 +839,34 @@ namespace SelraRio
         }
 
         /// <summary>
-        /// In labeling mode the buttons that change saved goods are not wired; the interface
-        /// buttons keep theirs and the rest are disabled.
+        /// In interface (labeling) mode the field controls are moved with the mouse; the interface
+        /// save button keeps where they were put.
         /// </summary>
         private void ControlSetEventInterface()
         {
-            foreach (var btn in new Control[] { btnSave, btnEfficiency, btnEdit, btnGroupEdit, btnDel, btnSubSerials, btnAssembly, btnAssemblyTemplate, btnAutoDocument, btnProductionProgramming, btnFillPropFromWebS, btnOrderPermission })
-                btn.Enabled = false;
-            btnRefresh.Click += (s, a) => RefreshGrid();
-            btnGridSetting.Click += btnColVisible_Click;
+            foreach (var grp in new Control[] { grpFields1, grpFields2, grpFields3, grpFields4 })
+                foreach (Control ctrl in grp.Controls)
+                {
+                    ctrl.MouseDown += Interface_MouseDown;
+                    ctrl.MouseMove += Interface_MouseMove;
+                    ctrl.MouseUp += (s, e) => dragInProgress = false;
+                }
+        }
+
+        private void Interface_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left) return;
+            dragInProgress = true;
+            MouseDownX = e.X;
+            MouseDownY = e.Y;
+        }
+
+        private void Interface_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!dragInProgress) return;
+            var ctrl = (Control)sender;
+            ctrl.Left += e.X - MouseDownX;
+            ctrl.Top += e.Y - MouseDownY;
         }
 
         /// <summary>

@@ -637,7 +637,9 @@ public class PackingClass : IDisposable
                 if (item.FieldName != DisplayName)
                     item.Visible = false;
 
-            cmb.Properties.Columns[DisplayName].Caption = "انتخاب";
+            // The shift personnel and supervisor combos name a display column their first (types) list lacks; their screens bind their own list next.
+            if (cmb.Properties.Columns[DisplayName] != null)
+                cmb.Properties.Columns[DisplayName].Caption = "انتخاب";
         }
         
         if (HaveDependency)
