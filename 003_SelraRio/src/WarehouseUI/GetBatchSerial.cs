@@ -50,7 +50,7 @@ namespace SelraRio.WarehouseUI
 		{
 			if (this.grdViewMain.GetFocusedRow() == null)
 				return;
-			this.BatchID = this.grdViewMain.GetFocusedRowCellValue("ID").ToInt32();
+			this.BatchID = this.grdViewMain.GetFocusedRowCellValue("StuffBatchID").ToInt32();
 			this.Qty = this.txtQty.Text.ToDecimal();
 			this.DialogResult = DialogResult.OK;
 			this.Close();

@@ -481,7 +481,6 @@ namespace SelraRio.WarehouseUI
 
         private void grpDetailStuff_Resize(object sender, EventArgs e)
         {
-            picHelpAddProp2Stuff.Visible = grpExtraDetailStuff.Controls.Count == 1;
         }
 
         private void RefillUnits()
