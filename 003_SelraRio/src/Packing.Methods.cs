@@ -87,10 +87,20 @@ namespace SelraRio
                     case "btnSubSerials":
                         if (GridGoods.CurrentRow != null)
                         {
-                            using (SubSerials frmSubSerials = new SubSerials(true, drProduct.AutoClosePerSerialForm) { Text = grpFields1.Text })
+                            // The sub-serials of the good in the current row, as many as the
+                            // sub-serial count chosen, saved against it.
+                            string goodID = GridGoods.CurrentRow.Cells["ID"].Value.ToString();
+                            var cmbCount = Controls.Find("cmbSubSerialCount", true);
+                            using (SubSerials frmSubSerials = new SubSerials(true, drProduct.AutoClosePerSerialForm))
                             {
-                                frmSubSerials.FieldsValue = GridGoods.CurrentRow.Cells["ID"].Value.ToString();
+                                frmSubSerials.Text = grpFields1.Text;
+                                frmSubSerials.FieldsValue1 = "سريال";
+                                frmSubSerials.FieldsValue = GridGoods.CurrentRow.Cells["سريال"].Value.ToString();
+                                frmSubSerials.SubSerialCount = cmbCount.Length > 0 ? (cmbCount[0].Text.ToIntNull() ?? 0) : 0;
                                 frmSubSerials.ShowDialog();
+                                if (frmSubSerials.btnSavePackingSettingClick)
+                                    foreach (var serial in frmSubSerials.lstSerials)
+                                        objSubSerial.SaveSubSerial("-1", goodID, serial.SubSerial);
                             }
                         }
                         break;
@@ -888,13 +898,14 @@ namespace SelraRio
         }
 
         /// <summary>
-        /// The highest pallet number of the product, offered for its label.
+        /// The number of the product's last pallet (its serial without the leading P), offered for
+        /// its label.
         /// </summary>
         private int GetMaxPalet()
         {
             DataTable dt = objPallet.GetPaletByFilter("Palet.ProductID = " + General.ProductID);
-            if (dt.Rows.Count == 0) return 0;
-            return dt.Rows.Cast<DataRow>().Max(m => m["ID"].ToInt32());
+            var last = dt.Rows.Cast<DataRow>().OrderByDescending(o => o["ID"].ToInt32()).FirstOrDefault();
+            return last == null ? 0 : last["PaletSerial"].ToString().TrimStart('P').ToInt32();
         }
 
         #endregion
