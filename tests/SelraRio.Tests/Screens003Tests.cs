@@ -68,4 +68,41 @@ namespace SelraRio.Tests
             }
         }
     }
+
+    [Collection("Api")]
+    public class UsersScreenTests : IClassFixture<ServerFixture>
+    {
+        const System.Reflection.BindingFlags Own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+
+        public UsersScreenTests(ServerFixture server) { server.Use(); }
+
+        static void Click(Users form, string button) =>
+            typeof(Users).GetMethod("btn_Click", Own).Invoke(form, new object[] { new System.Windows.Forms.Control { Name = button }, System.EventArgs.Empty });
+
+        // Saving a user sends the stored password as it is when it was not retyped, and the hash of a
+        // new one; hashing the stored hash again would lock the user out.
+        [Fact]
+        public void SavingAUserHashesOnlyANewPassword()
+        {
+            Utility.General.CurrentUserName = "admin";
+            var users = new BusinessLogic.UsersManager();
+            int id = users.InsertUpdateUsers(null, "clerk", "STOREDHASH", "a", "b", "", "", "", "", Utility.General.ProductID, 1, true, "77", null);
+            using (var form = new Users(Utility.General.ProductID, false))
+            {
+                form.Show();
+                typeof(Users).GetField("UserID", Own).SetValue(form, id);
+                typeof(Users).GetMethod("FillDetailUserText", Own).Invoke(form, new object[] { id });
+                Click(form, "btnEdit");
+                Click(form, "btnSave");
+                Assert.Equal("STOREDHASH", users.GetUsersByID(id).Password);
+
+                typeof(Users).GetMethod("FillDetailUserText", Own).Invoke(form, new object[] { id });
+                foreach (var box in new[] { "txtPassword", "txtRePassword" })
+                    ((System.Windows.Forms.Control)typeof(Users).GetField(box, Own).GetValue(form)).Text = "secret";
+                Click(form, "btnEdit");
+                Click(form, "btnSave");
+                Assert.Equal(Utility.General.GetHashPass("secret"), users.GetUsersByID(id).Password);
+            }
+        }
+    }
 }
