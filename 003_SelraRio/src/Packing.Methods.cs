@@ -149,7 +149,11 @@ namespace SelraRio
                         break;
                     case "btnConvertToExcel":
                         if (PackingInterfaceMode == PackingFormInterfaceMode.PrePrint)
-                            grdViewGoodPrePrint.ExportToXlsx(FileNameForExcel());
+                        {
+                            string fileName = FileNameForExcel();
+                            if (fileName != null)
+                                grdViewGoodPrePrint.ExportToXlsx(fileName);
+                        }
                         else
                             rdsControls.General.Export2Excel(GridGoods, false);
                         break;
