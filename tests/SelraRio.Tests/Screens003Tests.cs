@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Model.Table;
@@ -66,6 +67,18 @@ namespace SelraRio.Tests
                 Assert.True(full.Checked);
                 Assert.False(((DevExpress.XtraEditors.CheckEdit)Field("chkTypeChkPermissionInHav")).Enabled);
             }
+        }
+
+        // The API settings screen sorts each company's listed methods into its document and other lists.
+        [Fact]
+        public void ApiCompanyListedMethodsEachHaveAGroup()
+        {
+            new OtherCompaniesAPI.Tadbir(null, (Model.Table.ApiCompanyModel.ApiCompanyMethod)null);
+            new OtherCompaniesAPI.Hamkaran(null, (Model.Table.ApiCompanyModel.ApiCompanyMethod)null);
+            new OtherCompaniesAPI.Negasht(null, (Model.Table.ApiCompanyModel.ApiCompanyMethod)null);
+            new OtherCompaniesAPI.NornevelRD(null, (Model.Table.ApiCompanyModel.ApiCompanyMethod)null);
+            foreach (var m in OtherCompaniesAPI.Tadbir.ListMethod.Concat(OtherCompaniesAPI.Hamkaran.ListMethod).Concat(OtherCompaniesAPI.Negasht.ListMethod).Concat(OtherCompaniesAPI.NornevelRD.ListMethod))
+                Assert.NotEqual(0, (int)m.MethodGroup);
         }
     }
 }

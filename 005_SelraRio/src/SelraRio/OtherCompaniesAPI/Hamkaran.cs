@@ -269,7 +269,7 @@ namespace SelraRio.OtherCompaniesAPI
 
                 #region GenerateParyDl
 
-                ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Hamkaran) { MethodID = (int)HamkaranMethod.GenerateParyDl, MethodName = HamkaranMethod.GenerateParyDl.ToString() });
+                ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Hamkaran) { MethodID = (int)HamkaranMethod.GeneratePartyDl, MethodName = HamkaranMethod.GeneratePartyDl.ToString() });
 
                 #endregion
 
@@ -284,8 +284,8 @@ namespace SelraRio.OtherCompaniesAPI
 
                 ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Hamkaran)
                 {
-                    MethodID = (int)HamkaranMethod.InsertInventoryVoucher,
-                    MethodName = HamkaranMethod.InsertInventoryVoucher.ToString(),
+                    MethodID = (int)HamkaranMethod.InsertInventoryVoucher_V2,
+                    MethodName = nameof(HamkaranMethod.InsertInventoryVoucher_V2),
                     OptionalParameter = new Dictionary<string, ApiMethodDescrib>
                     {
                         { "IsUpdateDocNoToRahkaranID" ,new PrivateMethodDescrib(){IsActive=true,IsRequired=true,DefaultValue="false"} }

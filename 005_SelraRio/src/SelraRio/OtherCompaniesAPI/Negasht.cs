@@ -45,8 +45,8 @@ namespace SelraRio.OtherCompaniesAPI
             {
                 ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Negasht)
                 {
-                    MethodID = (int)NegashtMethod.AddDraft,
-                    MethodName = NegashtMethod.AddDraft.ToString(),
+                    MethodID = (int)NegashtMethod.AddWarehouseTransaction,
+                    MethodName = NegashtMethod.AddWarehouseTransaction.ToString(),
                     OptionalParameter = new Dictionary<string, ApiMethodDescrib>()
                     {
 

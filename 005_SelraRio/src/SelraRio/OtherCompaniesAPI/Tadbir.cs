@@ -40,13 +40,13 @@ namespace SelraRio.OtherCompaniesAPI
                 ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.InitializeWarehouseInOutForTadbir,
-                    MethodName = TadbirMethod.InitializeWarehouseInOutForTadbir.ToString(),
+                    MethodName = nameof(TadbirMethod.InitializeWarehouseInOutForTadbir),
                     OptionalParameter = new Dictionary<string, ApiMethodDescrib>()
                 });
                 ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.ApproveWarehouseInOutForTadbir,
-                    MethodName = TadbirMethod.ApproveWarehouseInOutForTadbir.ToString(),
+                    MethodName = nameof(TadbirMethod.ApproveWarehouseInOutForTadbir),
                     OptionalParameter = new Dictionary<string, ApiMethodDescrib>()
                     {
                         {"IsUpdateDocNoToTadbir",
@@ -62,13 +62,13 @@ namespace SelraRio.OtherCompaniesAPI
                 ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.InitializeWarehouseInOutForTadbir_Out,
-                    MethodName = TadbirMethod.InitializeWarehouseInOutForTadbir_Out.ToString(),
+                    MethodName = nameof(TadbirMethod.InitializeWarehouseInOutForTadbir_Out),
                     OptionalParameter = new Dictionary<string, ApiMethodDescrib>()
                 });
                 ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.ApproveWarehouseInOutForTadbir_Out,
-                    MethodName = TadbirMethod.ApproveWarehouseInOutForTadbir_Out.ToString(),
+                    MethodName = nameof(TadbirMethod.ApproveWarehouseInOutForTadbir_Out),
                     OptionalParameter = new Dictionary<string, ApiMethodDescrib>()
                     {
                         {"IsUpdateDocNoToTadbir",
@@ -84,35 +84,35 @@ namespace SelraRio.OtherCompaniesAPI
                 ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.GetAllCustomer,
-                    MethodName = TadbirMethod.GetAllCustomer.ToString()
+                    MethodName = nameof(TadbirMethod.GetAllCustomer)
                 });
                 ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.GetAllGoodCodeWithLevel,
-                    MethodName = TadbirMethod.GetAllGoodCodeWithLevel.ToString()
+                    MethodName = nameof(TadbirMethod.GetAllGoodCodeWithLevel)
                 });
                 ListMethod.Add(new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.GetAllPermissionStuffWarehouseInOut,
-                    MethodName = TadbirMethod.GetAllPermissionStuffWarehouseInOut.ToString()
+                    MethodName = nameof(TadbirMethod.GetAllPermissionStuffWarehouseInOut)
                 });
                 ListMethod.AddRange(new List<ApiCompanyMethod>(){
                 new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.InitializeWarehouseInOutForTadbir_Return,
-                    MethodName = TadbirMethod.InitializeWarehouseInOutForTadbir_Return.ToString(),
+                    MethodName = nameof(TadbirMethod.InitializeWarehouseInOutForTadbir_Return),
                     OptionalParameter = new Dictionary<string, ApiMethodDescrib>()
                 },
                 new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.InitializeWarehouseInOutForTadbir_Move,
-                    MethodName = TadbirMethod.InitializeWarehouseInOutForTadbir_Move.ToString(),
+                    MethodName = nameof(TadbirMethod.InitializeWarehouseInOutForTadbir_Move),
                     OptionalParameter = new Dictionary<string, ApiMethodDescrib>()
                 },
                 new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.ApproveWarehouseInOutForTadbir_Return,
-                    MethodName = TadbirMethod.ApproveWarehouseInOutForTadbir_Return.ToString(),
+                    MethodName = nameof(TadbirMethod.ApproveWarehouseInOutForTadbir_Return),
                     OptionalParameter = new Dictionary<string, ApiMethodDescrib>()
                     {
                         {"IsUpdateDocNoToTadbir",
@@ -128,7 +128,7 @@ namespace SelraRio.OtherCompaniesAPI
                 new ApiCompanyMethod(CompanyOfApi.Tadbir)
                 {
                     MethodID = (int)TadbirMethod.ApproveWarehouseInOutForTadbir_Move,
-                    MethodName = TadbirMethod.ApproveWarehouseInOutForTadbir_Move.ToString(),
+                    MethodName = nameof(TadbirMethod.ApproveWarehouseInOutForTadbir_Move),
                     OptionalParameter = new Dictionary<string, ApiMethodDescrib>()
                     {
                         {"IsUpdateDocNoToTadbir",
@@ -233,16 +233,16 @@ namespace SelraRio.OtherCompaniesAPI
                 switch (Mode)
                 {
                     case GetWarehouseInOutType.Normal:
-                        InitializeUrl = $"{CompanyName}/{(DocAction > 0 ? TadbirMethod.InitializeWarehouseInOutForTadbir : TadbirMethod.InitializeWarehouseInOutForTadbir_Out)}";
-                        AprooveUrl = $"{CompanyName}/{(DocAction > 0 ? TadbirMethod.ApproveWarehouseInOutForTadbir : TadbirMethod.ApproveWarehouseInOutForTadbir_Out)}";
+                        InitializeUrl = $"{CompanyName}/{(DocAction > 0 ? nameof(TadbirMethod.InitializeWarehouseInOutForTadbir) : nameof(TadbirMethod.InitializeWarehouseInOutForTadbir_Out))}";
+                        AprooveUrl = $"{CompanyName}/{(DocAction > 0 ? nameof(TadbirMethod.ApproveWarehouseInOutForTadbir) : nameof(TadbirMethod.ApproveWarehouseInOutForTadbir_Out))}";
                         break;
                     case GetWarehouseInOutType.Move:
-                        InitializeUrl = $"{CompanyName}/{TadbirMethod.InitializeWarehouseInOutForTadbir_Move}";
-                        AprooveUrl = $"{CompanyName}/{TadbirMethod.ApproveWarehouseInOutForTadbir_Move}";
+                        InitializeUrl = $"{CompanyName}/{nameof(TadbirMethod.InitializeWarehouseInOutForTadbir_Move)}";
+                        AprooveUrl = $"{CompanyName}/{nameof(TadbirMethod.ApproveWarehouseInOutForTadbir_Move)}";
                         break;
                     case GetWarehouseInOutType.Return:
-                        InitializeUrl = $"{CompanyName}/{TadbirMethod.InitializeWarehouseInOutForTadbir_Return}";
-                        AprooveUrl = $"{CompanyName}/{TadbirMethod.ApproveWarehouseInOutForTadbir_Return}";
+                        InitializeUrl = $"{CompanyName}/{nameof(TadbirMethod.InitializeWarehouseInOutForTadbir_Return)}";
+                        AprooveUrl = $"{CompanyName}/{nameof(TadbirMethod.ApproveWarehouseInOutForTadbir_Return)}";
                         break;
                     default:
                         break;
@@ -306,7 +306,7 @@ namespace SelraRio.OtherCompaniesAPI
             try
             {
                 string url = "";
-                url = $"{CompanyName}/{TadbirMethod.GetAllCustomer.ToString()}";
+                url = $"{CompanyName}/{nameof(TadbirMethod.GetAllCustomer)}";
                 TadbirResult ResultValidation = TadbirAPI.CallApiNew(
                     Config,
                     url,
@@ -334,7 +334,7 @@ namespace SelraRio.OtherCompaniesAPI
             try
             {
                 string url = "";
-                url = CompanyName + "/" + TadbirMethod.GetAllGoodCodeWithLevel.ToString();
+                url = CompanyName + "/" + nameof(TadbirMethod.GetAllGoodCodeWithLevel);
                 TadbirResult ResultValidation = TadbirAPI.CallApiNew(
                     Config,
                     url,
@@ -367,7 +367,7 @@ namespace SelraRio.OtherCompaniesAPI
             try
             {
                 string url = "";
-                url = $"{CompanyName}/{TadbirMethod.GetAllPermissionStuffWarehouseInOut.ToString()}";
+                url = $"{CompanyName}/{nameof(TadbirMethod.GetAllPermissionStuffWarehouseInOut)}";
                 TadbirResult ResultValidation = TadbirAPI.CallApiNew(
                     Config,
                     url,

@@ -43,8 +43,6 @@ namespace Model.Table.ApiCompanyModel
         GeneratePartyDl = 4,
         InsertInventoryVoucher_V2=5,
         InsertInventoryVoucher_Hamkaran = 6,
-        // Other names the 005 callers use
-        GenerateParyDl = 7, InsertInventoryVoucher = 8,
         // The name the warehouse document screen uses
         RegisterInventoryVoucher_V2 = InsertInventoryVoucher_V2
     }
@@ -68,15 +66,15 @@ namespace Model.Table.ApiCompanyModel
         InsertInventoryDelivery = 103,
         InsertInvoiceInventoryDelivery = 104,
         InsertInventoryTransport = 105,
-        // Other names the 005 callers use
+        // Methods the 005 list adds, without a counterpart here
         ViewData = 106, SendData = 107
     }
     public enum NegashtMethod
     {
         AddWarehouseTransaction = 1,
         GetWarehouseList = 2,
-        // Other names the 005 callers use
-        AddDraft = 3, AddDocToSanad = 4
+        // A method the 005 list adds, without a counterpart here
+        AddDocToSanad = 3
     }
 
     /// <summary>
@@ -110,10 +108,10 @@ namespace Model.Table.ApiCompanyModel
         ApproveBargasht,
         InitializeMovement,
         ApproveMovement,
-        // Other names the 005 callers use
-        InitializeWarehouseInOutForTadbir = 12, ApproveWarehouseInOutForTadbir, InitializeWarehouseInOutForTadbir_Out, ApproveWarehouseInOutForTadbir_Out,
-        InitializeWarehouseInOutForTadbir_Return, ApproveWarehouseInOutForTadbir_Return, InitializeWarehouseInOutForTadbir_Move, ApproveWarehouseInOutForTadbir_Move,
-        GetAllCustomer, GetAllGoodCodeWithLevel, GetAllPermissionStuffWarehouseInOut,
+        // The names the 005 Tadbir class uses for the same methods (it writes them with nameof)
+        InitializeWarehouseInOutForTadbir = InitializeResid, ApproveWarehouseInOutForTadbir = ApproveResid, InitializeWarehouseInOutForTadbir_Out = InitializeHavale, ApproveWarehouseInOutForTadbir_Out = ApproveHavale,
+        InitializeWarehouseInOutForTadbir_Return = InitializeBargasht, ApproveWarehouseInOutForTadbir_Return = ApproveBargasht, InitializeWarehouseInOutForTadbir_Move = InitializeMovement, ApproveWarehouseInOutForTadbir_Move = ApproveMovement,
+        GetAllCustomer = GetCustomerInfo, GetAllGoodCodeWithLevel = ListGoodCodeWithLevel, GetAllPermissionStuffWarehouseInOut = GetAllPermission,
         // The names the stuff document list uses for the approve step of each mode it sends
         WarehouseReceipt = ApproveResid, WarehouseReceiptRollback = ApproveHavale, WarehouseTransfer = ApproveMovement, WarehouseTransport = ApproveBargasht
     }

@@ -100,6 +100,8 @@ namespace Model.Table.ApiCompanyModel
                     case (int)NornevelRdMethod.InsertInventoryDelivery: return ApiMethodGroup.Doc;
                     case (int)NornevelRdMethod.InsertInvoiceInventoryDelivery: return ApiMethodGroup.Doc;
                     case (int)NornevelRdMethod.InsertInventoryTransport: return ApiMethodGroup.Doc;
+                    case (int)NornevelRdMethod.ViewData: return ApiMethodGroup.Other;
+                    case (int)NornevelRdMethod.SendData: return ApiMethodGroup.Doc;
                     default:
                         throw new Exception("نام تابع جدید API تعریف نشده است\n class name:ApiCompanyMethod   Function:GetMethodGroupIDByMethodID");
                 }
@@ -113,6 +115,7 @@ namespace Model.Table.ApiCompanyModel
                 {
                     case (int)NegashtMethod.AddWarehouseTransaction: return ApiMethodGroup.Doc;
                     case (int)NegashtMethod.GetWarehouseList: return ApiMethodGroup.Other;
+                    case (int)NegashtMethod.AddDocToSanad: return ApiMethodGroup.Doc;
                     default:
                         throw new Exception("نام تابع جدید API تعریف نشده است\n class name:ApiCompanyMethod   Function:GetMethodGroupIDByMethodID");
 
