@@ -1,9 +1,10 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Model.Table;
+using Model.Table.ApiCompanyModel;
 using SelraRio.Classes;
+using SharedLibrary.Enum;
 using Xunit;
 
 namespace SelraRio.Tests
@@ -69,16 +70,13 @@ namespace SelraRio.Tests
             }
         }
 
-        // The API settings screen sorts each company's listed methods into its document and other lists.
+        // The API settings screen sorts each company's methods into its document and other lists by their IDs.
         [Fact]
-        public void ApiCompanyListedMethodsEachHaveAGroup()
+        public void ApiCompanyMethodsEachHaveAGroup()
         {
-            new OtherCompaniesAPI.Tadbir(null, (Model.Table.ApiCompanyModel.ApiCompanyMethod)null);
-            new OtherCompaniesAPI.Hamkaran(null, (Model.Table.ApiCompanyModel.ApiCompanyMethod)null);
-            new OtherCompaniesAPI.Negasht(null, (Model.Table.ApiCompanyModel.ApiCompanyMethod)null);
-            new OtherCompaniesAPI.NornevelRD(null, (Model.Table.ApiCompanyModel.ApiCompanyMethod)null);
-            foreach (var m in OtherCompaniesAPI.Tadbir.ListMethod.Concat(OtherCompaniesAPI.Hamkaran.ListMethod).Concat(OtherCompaniesAPI.Negasht.ListMethod).Concat(OtherCompaniesAPI.NornevelRD.ListMethod))
-                Assert.NotEqual(0, (int)m.MethodGroup);
+            foreach (var (company, methods) in new[] { (CompanyOfApi.Tadbir, typeof(TadbirMethod)), (CompanyOfApi.Hamkaran, typeof(HamkaranMethod)), (CompanyOfApi.Negasht, typeof(NegashtMethod)), (CompanyOfApi.NornevelMirenix, typeof(NornevelRdMethod)) })
+                foreach (int id in System.Enum.GetValues(methods))
+                    Assert.NotEqual(0, (int)new ApiCompanyMethod(company) { MethodID = id }.MethodGroup);
         }
     }
 }
