@@ -3,11 +3,11 @@ namespace SelraRio.PerformanceOfOperatorDevices
     /// <summary>The stored codes of the operator and device performance screens.</summary>
     public static class DbConstant
     {
-        /// <summary>The property of a POD type (its PropID).</summary>
+        /// <summary>The property of a POD type (its PropID), numbered in the order the menu lists their screens (person, device, station, zone, stop reason).</summary>
         public enum Type
         {
-            Zone = 1,
-            Station = 2,
+            Station = 3,
+            Zone = 4,
             ReasonStopping = 5
         }
 
