@@ -2,7 +2,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Model.Table;
+using Model.Table.ApiCompanyModel;
 using SelraRio.Classes;
+using SharedLibrary.Enum;
 using Xunit;
 
 namespace SelraRio.Tests
@@ -66,6 +68,15 @@ namespace SelraRio.Tests
                 Assert.True(full.Checked);
                 Assert.False(((DevExpress.XtraEditors.CheckEdit)Field("chkTypeChkPermissionInHav")).Enabled);
             }
+        }
+
+        // The API settings screen sorts each company's methods into its document and other lists by their IDs.
+        [Fact]
+        public void ApiCompanyMethodsEachHaveAGroup()
+        {
+            foreach (var (company, methods) in new[] { (CompanyOfApi.Tadbir, typeof(TadbirMethod)), (CompanyOfApi.Hamkaran, typeof(HamkaranMethod)), (CompanyOfApi.Negasht, typeof(NegashtMethod)), (CompanyOfApi.NornevelMirenix, typeof(NornevelRdMethod)) })
+                foreach (int id in System.Enum.GetValues(methods))
+                    Assert.NotEqual(0, (int)new ApiCompanyMethod(company) { MethodID = id }.MethodGroup);
         }
     }
 
