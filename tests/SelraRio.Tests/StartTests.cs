@@ -37,6 +37,8 @@ namespace SelraRio.Tests
             ["CMDTrackingCodeReport"] = "needs a defined sequence",
             ["CMDSerialSetting"] = "says so when no good code is defined",
             ["CMDMergeGood"] = "says so when its merge settings are not made",
+            ["CMDFixWarehouseInOut"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
+            ["CMDFixStuffWarehouse"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDAutomaticDoc"] = "its closing reads the chosen document types; the stand-in has no non-finisher type list to choose from",
         };
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
