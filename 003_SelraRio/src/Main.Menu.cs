@@ -480,7 +480,7 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new SelraRio.WarehouseUI.Permission(PermissionFormType.Receipt)
+            var ofrm = new SelraRio.WarehouseUI.Permission(PermissionFormType.Exit)
             {
                 Name = formName,
                 MdiParent = this
