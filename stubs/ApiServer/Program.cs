@@ -23,6 +23,7 @@ namespace ApiServer
         static Dictionary<string, List<JObject>> store = new Dictionary<string, List<JObject>>();
         static readonly Dictionary<string, Dictionary<string, List<JObject>>> transactions = new Dictionary<string, Dictionary<string, List<JObject>>>();
         static readonly Dictionary<string, string> kinds = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        static readonly Dictionary<string, string> names = new Dictionary<string, string>();
         static string token;
         static readonly Regex Verb = new Regex("^(Get|InsertUpdate|InserUpdate|InsretUpdate|Insert|Save|Update|Delete)(.*)$");
 
@@ -37,7 +38,10 @@ namespace ApiServer
             var data = JObject.Parse(File.ReadAllText(Path.Combine(dir, "data.json")));
             token = args.Length > 1 ? args[1] : (string)data["Token"];
             foreach (var p in ((JObject)data["Entities"]).Properties())
+            {
                 store[Key(p.Name)] = p.Value.Children<JObject>().ToList();
+                names[Key(p.Name)] = Singular(p.Name);
+            }
             foreach (var f in File.ReadAllLines(Path.Combine(dir, "endpoints.tsv")).Select(l => l.Split('\t')).Where(f => f.Length > 1))
                 kinds[f[0]] = f[1];
 
@@ -55,11 +59,13 @@ namespace ApiServer
 
         // An entity name as a key: case, a trailing number and a plural ending do not count
         // (Users2, User2 and User are one entity; Citys and City too).
-        static string Key(string name)
+        static string Key(string name) => Singular(name).ToLowerInvariant();
+
+        static string Singular(string name)
         {
-            string k = Regex.Replace(name.ToLowerInvariant(), "[0-9]+$", "");
-            if (k.EndsWith("ies")) return k.Substring(0, k.Length - 3) + "y";
-            return k.EndsWith("s") && !k.EndsWith("ss") ? k.Substring(0, k.Length - 1) : k;
+            string k = Regex.Replace(name, "[0-9]+$", "");
+            if (k.EndsWith("ies", StringComparison.OrdinalIgnoreCase)) return k.Substring(0, k.Length - 3) + "y";
+            return k.EndsWith("s", StringComparison.OrdinalIgnoreCase) && !k.EndsWith("ss", StringComparison.OrdinalIgnoreCase) ? k.Substring(0, k.Length - 1) : k;
         }
 
         static void Handle(HttpListenerContext ctx)
@@ -157,6 +163,7 @@ namespace ApiServer
                 k = store.Keys.Where(e => k.StartsWith(e)).OrderByDescending(e => e.Length).FirstOrDefault()
                     ?? (store.ContainsKey(Key(controller)) ? Key(controller) : k);
             if (!store.ContainsKey(k)) store[k] = new List<JObject>();
+            if (!names.ContainsKey(k) && k == Key(rest.Length > 0 ? rest : controller)) names[k] = Singular(rest.Length > 0 ? rest : controller);
             return k;
         }
 
@@ -272,9 +279,18 @@ namespace ApiServer
             return s;
         }
 
+        // A row's key answers under <Entity>ID too (StuffGroupID of a StuffGroup), the name Column() takes back as ID.
+        static JObject Keyed(string entity, JObject row)
+        {
+            string name = entity == null ? null : (names.TryGetValue(entity, out string n) ? n : entity) + "ID";
+            if (name == null || row["ID"] == null || Find(row, name) != null) return row;
+            return new JObject(row) { [name] = row["ID"] };
+        }
+
         // Rows as a DataTable: every column the entity has, ID first, nulls included (dr["X"] must exist).
         static JArray Table(string entity, List<JObject> rows)
         {
+            rows = rows.Select(r => Keyed(entity, r)).ToList();
             var cols = new List<string> { "ID" };
             foreach (var r in entity == null ? rows : store[entity].Concat(rows))
                 foreach (var p in r.Properties()) if (!cols.Contains(p.Name)) cols.Add(p.Name);
@@ -293,6 +309,7 @@ namespace ApiServer
         static string Typed(string kind, string verb, string entity, List<JObject> rows, int total)
         {
             bool write = verb != null && verb != "Get" && verb != "Delete";
+            rows = rows.Select(r => Keyed(entity, r)).ToList();
             JToken id = rows.Count > 0 ? rows[0]["ID"] : null;
             JToken data;
             if (Regex.IsMatch(kind, @"^(I?List<(int|Int32|long)>|int\[\])$")) data = new JArray(rows.Select(r => r["ID"]));

@@ -65,6 +65,15 @@ namespace SelraRio.Tests
         }
 
         [Fact]
+        public void SavedGroupComesBackUnderItsOwnKeyName()
+        {
+            var stuff = new StuffManager();
+            string id = stuff.InsertUpdateStuffGroup("-1", "گروه", "G1", "", null);
+            var row = stuff.GetStuffGroups().Rows.Cast<System.Data.DataRow>().Single(r => r["StuffGroupCode"].ToString() == "G1");
+            Assert.Equal(id, row["StuffGroupID"].ToString());
+        }
+
+        [Fact]
         public void SeededAdminMayUseTheButtonsOfADefinitionScreen()
         {
             var buttons = new ObjectUserManager().GetrdsButtonsPermission(1, 1, "City");
