@@ -148,14 +148,15 @@ namespace ApiServer
             else Send(ctx, 200, new JObject { ["root"] = Table(entity, rows) }.ToString(Formatting.None));
         }
 
-        // The entity the action names: Get[All|Any|Visible|Active]<Entity>[List|Cache|WithPaging][By…].
+        // The entity the action names: Get[All|Any|Visible|Active]<Entity>[List|Cache|WithPaging][By…|For…]
+        // (GetPermissionForUserXPermission lists permissions).
         // An Update may add field names after the entity (UpdateStoreIsCheckReturnDocByID) or name
         // only fields (Product/UpdateHasTracking): then the known entity it starts with, or the
         // controller, is meant.
         static string Entity(string rest, string controller, string verb)
         {
             rest = Regex.Replace(rest, "^(All|Any|Visible|Active)(?=[A-Z])", "");
-            var by = Regex.Match(rest, "By[A-Z]");
+            var by = Regex.Match(rest, "(By|For)[A-Z]");
             if (by.Success) rest = rest.Substring(0, by.Index);
             rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging)$", "");
             string k = Key(rest.Length > 0 ? rest : controller);
