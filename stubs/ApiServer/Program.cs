@@ -186,6 +186,8 @@ namespace ApiServer
             var row = store[entity].FirstOrDefault(r => Find(r, key) != null);
             if (row != null) return Find(row, key).Name;
             if (key.EndsWith("ID", StringComparison.OrdinalIgnoreCase) && key.Length > 2 && Key(key.Substring(0, key.Length - 2)) == entity) return "ID";
+            // A parameter named p<Column> (pCode, pRoleID) filters on <Column>.
+            if (key.Length > 1 && key[0] == 'p' && char.IsUpper(key[1])) return Column(entity, key.Substring(1));
             return null;
         }
 
@@ -309,7 +311,8 @@ namespace ApiServer
         static string Typed(string kind, string verb, string entity, List<JObject> rows, int total)
         {
             bool write = verb != null && verb != "Get" && verb != "Delete";
-            rows = rows.Select(r => Keyed(entity, r)).ToList();
+            // A typed model may name the key ID<Entity> (IDGoodsError) too.
+            rows = rows.Select(r => Keyed(entity, r)).Select(r => entity == null || r["ID"] == null ? r : new JObject(r) { ["ID" + (names.TryGetValue(entity, out string n) ? n : entity)] = r["ID"] }).ToList();
             JToken id = rows.Count > 0 ? rows[0]["ID"] : null;
             JToken data;
             if (Regex.IsMatch(kind, @"^(I?List<(int|Int32|long)>|int\[\])$")) data = new JArray(rows.Select(r => r["ID"]));
