@@ -38,15 +38,18 @@ namespace SelraRio
             base.Dispose(disposing);
         }
 
-        /// <summary>Removes the dashboard buttons that CreateMainMenu4Ribbon adds.</summary>
+        /// <summary>Removes the buttons that CreateMainMenu4Ribbon adds.</summary>
         private void ClearMainMenu()
         {
             ribG_Dashboard.ItemLinks.Clear();
+            ribG_DocType.ItemLinks.Clear();
+            ribG_Action.ItemLinks.Remove(ribG_Action.ItemLinks.Where(l => l.Item.Name.StartsWith("_mnuAction")).Select(l => l.Item).FirstOrDefault());
         }
 
         /// <summary>Shows the pages, groups and items the user's menu rows allow, then the dashboards.</summary>
         private void CreateMainMenu4Ribbon()
         {
+            CreateProductMenu();
             if (!General.IsCriticalAdminMode)
                 foreach (RibbonPage page in RibbonMain.Pages)
                 {
@@ -54,6 +57,77 @@ namespace SelraRio
                     page.Visible = page.Groups.Cast<RibbonPageGroup>().Any(g => g.Visible);
                 }
             CreateDashboardMainRebiionMenu();
+        }
+
+        /// <summary>
+        /// The items built from the product's data, named as Users.cs's tree reads them: one per warehouse
+        /// document type ("_mnu" + type + product) in ribG_DocType, opening its WarehouseInOut, and the
+        /// packing screen ("_mnuAction" + product) in ribG_Action.
+        /// </summary>
+        private void CreateProductMenu()
+        {
+            var productNameEng = dtProduct.NameEng;
+            foreach (System.Data.DataRow row in new DocTypeManager().GetDocType(General.ProductID.ToString(), "1").Rows)
+            {
+                var item = new BarButtonItem(new BarManager(), row["Name"].ToString()) { Name = "_mnu" + row["NameEng"] + productNameEng, Tag = row };
+                item.ItemClick += mnuDocTypeDocument_Click;
+                ribG_DocType.ItemLinks.Add(item);
+            }
+            var action = new BarButtonItem(new BarManager(), dtProduct.Name) { Name = "_mnuAction" + productNameEng };
+            action.ItemClick += mnuAction_Click;
+            ribG_Action.ItemLinks.Insert(0, action);
+        }
+
+        private void mnuDocTypeDocument_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            // The document type as AutomaticDoc hands it to the document screen.
+            var row = (System.Data.DataRow)e.Item.Tag;
+            var docType = new DocTypeView
+            {
+                ID = row["ID"].ToInt32(),
+                Code = row["Code"].ToString(),
+                Name = row["Name"].ToString(),
+                NameEng = row["NameEng"].ToString(),
+                ActionCode = row["ActionCode"].ToInt32(),
+                DocAction = row["DocAction"].ToString(),
+                ProductID = row["ProductID"].ToInt32(),
+                IsBeginer = row["IsBeginer"].ToBoolean(),
+                IsFinisher = row["IsFinisher"].ToBoolean(),
+                IsReturn = row["IsReturn"].ToBoolean(),
+                RefDocID = row["RefDocID"].ToString(),
+                IsReplaceStoreWithFromTo = row["IsReplaceStoreWithFromTo"].ToBoolean(),
+                HavChild = row["HavChild"].ToBoolean(),
+                IsCheckRefDoc = row["IsCheckRefDoc"].ToIntNull(),
+                WithPermissionOnly = row["WithPermissionOnly"].ToBoolean()
+            };
+            var ofrm = new SelraRio.WarehouseUI.WarehouseInOut(docType, new List<SelraRio.WarehouseUI.AutomaticDocSerial>())
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void mnuAction_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new Packing(General.ProductID, new SharedLibrary.SubProduct.SubProductData(), PackingFormInterfaceMode.Normal)
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
         }
 
         private void SetPopupMenuVisibleOrInvisible(BarItemLinkCollection links, List<MenuClass> lstMenu)

@@ -119,6 +119,8 @@ namespace ApiServer
             var rows = new List<JObject>();
             int total = 0;
             string entity = m.Success ? Entity(m.Groups[2].Value, controller, verb) : null;
+            // Find<Field> (DocType/FindDocAction) reads the controller's own rows.
+            if (action.StartsWith("Find")) { verb = "Get"; entity = Entity("", controller, verb); }
             if (verb == "Get")
             {
                 var all = Filter(entity, keys, out _, true).ToList();
