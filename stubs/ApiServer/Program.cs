@@ -188,6 +188,9 @@ namespace ApiServer
             if (key.EndsWith("ID", StringComparison.OrdinalIgnoreCase) && key.Length > 2 && Key(key.Substring(0, key.Length - 2)) == entity) return "ID";
             // A parameter named p<Column> (pCode, pRoleID) filters on <Column>.
             if (key.Length > 1 && key[0] == 'p' && char.IsUpper(key[1])) return Column(entity, key.Substring(1));
+            // <Entity><Column> (FromToCode on FromTo) filters on <Column>.
+            string name = names.TryGetValue(entity, out string n) ? n : entity;
+            if (key.Length > name.Length && key.StartsWith(name, StringComparison.OrdinalIgnoreCase)) return Column(entity, key.Substring(name.Length));
             return null;
         }
 
