@@ -148,7 +148,7 @@ namespace ApiServer
             else Send(ctx, 200, new JObject { ["root"] = Table(entity, rows) }.ToString(Formatting.None));
         }
 
-        // The entity the action names: Get[All|Any|Visible|Active]<Entity>[List|Cache|WithPaging][By…].
+        // The entity the action names: Get[All|Any|Visible|Active]<Entity>[List|Cache|WithPaging|Tree][By…].
         // An Update may add field names after the entity (UpdateStoreIsCheckReturnDocByID) or name
         // only fields (Product/UpdateHasTracking): then the known entity it starts with, or the
         // controller, is meant.
@@ -157,7 +157,7 @@ namespace ApiServer
             rest = Regex.Replace(rest, "^(All|Any|Visible|Active)(?=[A-Z])", "");
             var by = Regex.Match(rest, "By[A-Z]");
             if (by.Success) rest = rest.Substring(0, by.Index);
-            rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging)$", "");
+            rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging|Tree)$", "");
             string k = Key(rest.Length > 0 ? rest : controller);
             if (verb == "Update" && !store.ContainsKey(k))
                 k = store.Keys.Where(e => k.StartsWith(e)).OrderByDescending(e => e.Length).FirstOrDefault()
