@@ -150,7 +150,7 @@ namespace ApiServer
             else Send(ctx, 200, new JObject { ["root"] = Table(entity, rows) }.ToString(Formatting.None));
         }
 
-        // The entity the action names: Get[All|Any|Visible|Active]<Entity>[List|Cache|WithPaging][By…|For…]
+        // The entity the action names: Get[All|Any|Visible|Active]<Entity>[List|Cache|WithPaging|Tree][By…|For…]
         // (GetPermissionForUserXPermission lists permissions).
         // An Update may add field names after the entity (UpdateStoreIsCheckReturnDocByID) or name
         // only fields (Product/UpdateHasTracking): then the known entity it starts with, or the
@@ -160,7 +160,7 @@ namespace ApiServer
             rest = Regex.Replace(rest, "^(All|Any|Visible|Active)(?=[A-Z])", "");
             var by = Regex.Match(rest, "(By|For)[A-Z]");
             if (by.Success) rest = rest.Substring(0, by.Index);
-            rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging)$", "");
+            rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging|Tree)$", "");
             string k = Key(rest.Length > 0 ? rest : controller);
             if (verb == "Update" && !store.ContainsKey(k))
                 k = store.Keys.Where(e => k.StartsWith(e)).OrderByDescending(e => e.Length).FirstOrDefault()
@@ -191,6 +191,9 @@ namespace ApiServer
             if (key.EndsWith("ID", StringComparison.OrdinalIgnoreCase) && key.Length > 2 && Key(key.Substring(0, key.Length - 2)) == entity) return "ID";
             // A parameter named p<Column> (pCode, pRoleID) filters on <Column>.
             if (key.Length > 1 && key[0] == 'p' && char.IsUpper(key[1])) return Column(entity, key.Substring(1));
+            // <Entity><Column> (FromToCode on FromTo) filters on <Column>.
+            string name = names.TryGetValue(entity, out string n) ? n : entity;
+            if (key.Length > name.Length && key.StartsWith(name, StringComparison.OrdinalIgnoreCase)) return Column(entity, key.Substring(name.Length));
             return null;
         }
 
