@@ -43,6 +43,7 @@ namespace SelraRio
         {
             ribG_Dashboard.ItemLinks.Clear();
             ribG_DocType.ItemLinks.Clear();
+            ribG_DocTypeStuff.ItemLinks.Clear();
             ribG_Action.ItemLinks.Remove(ribG_Action.ItemLinks.Where(l => l.Item.Name.StartsWith("_mnuAction")).Select(l => l.Item).FirstOrDefault());
         }
 
@@ -73,6 +74,12 @@ namespace SelraRio
                 item.ItemClick += mnuDocTypeDocument_Click;
                 ribG_DocType.ItemLinks.Add(item);
             }
+            foreach (System.Data.DataRow row in new DocTypeManager().GetDocType(General.ProductID.ToString(), "2").Rows)
+            {
+                var item = new BarButtonItem(new BarManager(), row["Name"].ToString()) { Name = "_mnuStuffDoc" + row["NameEng"] + productNameEng, Tag = row };
+                item.ItemClick += mnuStuffDocTypeDocument_Click;
+                ribG_DocTypeStuff.ItemLinks.Add(item);
+            }
             var action = new BarButtonItem(new BarManager(), dtProduct.Name) { Name = "_mnuAction" + productNameEng };
             action.ItemClick += mnuAction_Click;
             ribG_Action.ItemLinks.Insert(0, action);
@@ -86,9 +93,35 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            // The document type as AutomaticDoc hands it to the document screen.
-            var row = (System.Data.DataRow)e.Item.Tag;
-            var docType = new DocTypeView
+            var ofrm = new SelraRio.WarehouseUI.WarehouseInOut(DocTypeOf((System.Data.DataRow)e.Item.Tag), new List<SelraRio.WarehouseUI.AutomaticDocSerial>())
+            {
+                Name = formName,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        private void mnuStuffDocTypeDocument_Click(object sender, ItemClickEventArgs e)
+        {
+            var formName = e.Item.Name;
+            if (MdiChildren.Any(A => A.Name == formName))
+            {
+                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
+                return;
+            }
+            var ofrm = new SelraRio.WarehouseUI.StuffWarehouseInOut(DocTypeOf((System.Data.DataRow)e.Item.Tag))
+            {
+                Name = formName,
+                Text = e.Item.Caption,
+                MdiParent = this
+            };
+            ofrm.Show();
+        }
+
+        /// <summary>The document type as AutomaticDoc and ListOfStuffDocuments hand it to the document screens.</summary>
+        private static DocTypeView DocTypeOf(System.Data.DataRow row)
+        {
+            return new DocTypeView
             {
                 ID = row["ID"].ToInt32(),
                 Code = row["Code"].ToString(),
@@ -106,12 +139,6 @@ namespace SelraRio
                 IsCheckRefDoc = row["IsCheckRefDoc"].ToIntNull(),
                 WithPermissionOnly = row["WithPermissionOnly"].ToBoolean()
             };
-            var ofrm = new SelraRio.WarehouseUI.WarehouseInOut(docType, new List<SelraRio.WarehouseUI.AutomaticDocSerial>())
-            {
-                Name = formName,
-                MdiParent = this
-            };
-            ofrm.Show();
         }
 
         private void mnuAction_Click(object sender, ItemClickEventArgs e)
