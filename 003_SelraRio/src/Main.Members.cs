@@ -85,21 +85,8 @@ namespace SelraRio
             ribG_Action.ItemLinks.Insert(0, action);
         }
 
-        private void mnuDocTypeDocument_Click(object sender, ItemClickEventArgs e)
-        {
-            var formName = e.Item.Name;
-            if (MdiChildren.Any(A => A.Name == formName))
-            {
-                MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
-                return;
-            }
-            var ofrm = new SelraRio.WarehouseUI.WarehouseInOut(DocTypeOf((System.Data.DataRow)e.Item.Tag), new List<SelraRio.WarehouseUI.AutomaticDocSerial>())
-            {
-                Name = formName,
-                MdiParent = this
-            };
-            ofrm.Show();
-        }
+        private void mnuDocTypeDocument_Click(object sender, ItemClickEventArgs e) =>
+            OpenChild(e, () => new SelraRio.WarehouseUI.WarehouseInOut(DocTypeOf((System.Data.DataRow)e.Item.Tag), new List<SelraRio.WarehouseUI.AutomaticDocSerial>()));
 
         private void mnuStuffDocTypeDocument_Click(object sender, ItemClickEventArgs e)
         {
@@ -141,7 +128,11 @@ namespace SelraRio
             };
         }
 
-        private void mnuAction_Click(object sender, ItemClickEventArgs e)
+        private void mnuAction_Click(object sender, ItemClickEventArgs e) =>
+            OpenChild(e, () => new Packing(General.ProductID, new SharedLibrary.SubProduct.SubProductData(), PackingFormInterfaceMode.Normal));
+
+        /// <summary>Opens the item's screen as an MDI child named after the item, or activates the one already open.</summary>
+        private void OpenChild(ItemClickEventArgs e, Func<Form> create)
         {
             var formName = e.Item.Name;
             if (MdiChildren.Any(A => A.Name == formName))
@@ -149,11 +140,9 @@ namespace SelraRio
                 MdiChildren.SingleOrDefault(A => A.Name == formName).Activate();
                 return;
             }
-            var ofrm = new Packing(General.ProductID, new SharedLibrary.SubProduct.SubProductData(), PackingFormInterfaceMode.Normal)
-            {
-                Name = formName,
-                MdiParent = this
-            };
+            var ofrm = create();
+            ofrm.Name = formName;
+            ofrm.MdiParent = this;
             ofrm.Show();
         }
 
