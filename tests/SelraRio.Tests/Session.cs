@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The program's start for screen tests: Program.Main's settings and server configuration, then
+    /// Login with the seeded admin, once per test run (Main, which Login opens, is closed again; the
+    /// user, product and period it set stay). Later calls only point API.Api at the caller's server.
+    /// </summary>
+    public static class Session
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        static bool loggedIn;
+
+        public static void LogIn(ServerFixture server)
+        {
+            if (!loggedIn)
+            {
+                var cfg = Path.GetTempFileName();
+                File.WriteAllText(cfg, "BaseUrl=" + server.BaseUrl + "\nToken=" + rdsControls.General.Encrypt(ServerFixture.Token) + "\n");
+                Utility.Config.ReadConfigsFrom_cfgFile(cfg);
+                server.Use();
+                GeneralClass.GeneralMethod.GetConfiguration();
+                new BusinessLogic.CultureManager().PreparationCultures(null);
+                var cached = typeof(PackingUI.FormProvider).GetField("_loginM", BindingFlags.Static | BindingFlags.NonPublic);
+                if ((cached.GetValue(null) as Form)?.IsDisposed == true) cached.SetValue(null, null);
+                Dialogs(() =>
+                {
+                    var login = PackingUI.FormProvider.LoginM;
+                    login.Show();
+                    Application.DoEvents();
+                    Get<Control>(login, "txtUserName").Text = "admin";
+                    Get<Control>(login, "txtPassword").Text = "admin";
+                    Click(login, "btnAccept");
+                });
+                foreach (var main in Application.OpenForms.OfType<Main>().ToList()) main.Dispose();
+                Assert.Equal(1, Utility.General.CurrentUserID);
+                loggedIn = true;
+            }
+            server.Use();
+        }
+
+        /// <summary>Runs the action and returns the texts of the modal windows it raised (message boxes, dialogs),
+        /// each answered with its accept button where it has one, else closed.</summary>
+        public static List<string> Dialogs(Action action)
+        {
+            var said = new List<string>();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            using (var closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f) && f.GetType().Name != "Splash").ToList())
+                    {
+                        said.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", Texts(f).Concat(f.GetType().GetFields(Own).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)))));
+                        if (f.AcceptButton != null) f.AcceptButton.PerformClick(); else f.Close();
+                    }
+                };
+                closer.Start();
+                action();
+                Application.DoEvents();
+            }
+            return said;
+        }
+
+        /// <summary>Clicks a button of the form as a user does: its Click handler (name_Click) with the button as sender.</summary>
+        public static List<string> Click(Form form, string button) => Dialogs(() =>
+        {
+            var sender = form.GetType().GetField(button, Own)?.GetValue(form) ?? form;
+            form.GetType().GetMethod(button + "_Click", Own).Invoke(form, new[] { sender, EventArgs.Empty });
+        });
+
+        public static T Get<T>(object o, string name)
+        {
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, Own);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        static IEnumerable<string> Texts(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x.Text }.Concat(Texts(x))).Where(t => !string.IsNullOrWhiteSpace(t));
+    }
+}
