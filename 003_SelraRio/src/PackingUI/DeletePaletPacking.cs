@@ -1,22 +1,20 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
+using Model.View;
 using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {
 	/// <summary>
-	/// The pallets whose packing can be undone.
+	/// Empties a pallet: the scanned pallet's goods are shown, and Delete takes them off it
+	/// (DeletGoodPaletToNull).
 	/// </summary>
-	public class DeletePaletPacking : DevExpress.XtraEditors.XtraForm
+	public partial class DeletePaletPacking : DevExpress.XtraEditors.XtraForm
 	{
-		private System.ComponentModel.IContainer components = null;
-		private DevExpress.XtraGrid.GridControl grdMain;
-		private DevExpress.XtraGrid.Views.Grid.GridView grdViewMain;
-		private System.Windows.Forms.Panel pnlButtons;
-		private System.Windows.Forms.rdsButton btnRefresh;
-
-		PaletManager objPalet = new PaletManager();
+		GoodManager objGood = new GoodManager();
+		private List<ButtonPermission> lstButtonPermission;
 
 		public DeletePaletPacking()
 		{
@@ -25,14 +23,9 @@ namespace SelraRio.PackingUI
 
 		private void DeletePaletPacking_Load(object sender, EventArgs e)
 		{
-			this.GetData();
-		}
-
-		private void GetData()
-		{
 			try
 			{
-				this.grdMain.DataSource = this.objPalet.GetPaletByFilter("");
+				lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(General.CurrentUserID, General.ProductID, Name);
 			}
 			catch (Exception ex)
 			{
@@ -40,54 +33,48 @@ namespace SelraRio.PackingUI
 			}
 		}
 
-		private void btnRefresh_Click(object sender, EventArgs e)
+		private void GetData()
 		{
-			this.GetData();
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
+			try
 			{
-				components.Dispose();
+				this.grdMain.DataSource = this.objGood.GetPaletGoodInfoByPaletSerialGood(txtPalet.Text.Trim());
 			}
-			base.Dispose(disposing);
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 		}
 
-		private void InitializeComponent()
+		private void txtPalet_KeyDown(object sender, KeyEventArgs e)
 		{
-			this.grdMain = new DevExpress.XtraGrid.GridControl();
-			this.grdViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
-			this.pnlButtons = new System.Windows.Forms.Panel();
-			this.btnRefresh = new System.Windows.Forms.rdsButton();
-			this.SuspendLayout();
-			// grdMain
-			this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.grdMain.MainView = this.grdViewMain;
-			this.grdMain.Name = "grdMain";
-			this.grdMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.grdViewMain });
-			this.grdViewMain.GridControl = this.grdMain;
-			this.grdViewMain.Name = "grdViewMain";
-			this.grdViewMain.OptionsBehavior.Editable = false;
-			// pnlButtons
-			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
-			this.pnlButtons.Height = 40;
-			this.pnlButtons.Name = "pnlButtons";
-			this.btnRefresh.Dock = System.Windows.Forms.DockStyle.Right;
-			this.btnRefresh.Name = "btnRefresh";
-			this.btnRefresh.Text = "بروزرسانی";
-			this.btnRefresh.Width = 100;
-			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
-			this.pnlButtons.Controls.Add(this.btnRefresh);
-			// DeletePaletPacking
-			this.ClientSize = new System.Drawing.Size(800, 500);
-			this.Controls.Add(this.grdMain);
-			this.Controls.Add(this.pnlButtons);
-			this.Name = "DeletePaletPacking";
-			this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-			this.Text = "حذف بسته بندی پالت";
-			this.Load += new System.EventHandler(this.DeletePaletPacking_Load);
-			this.ResumeLayout(false);
+			if (e.KeyCode == Keys.Enter)
+				this.GetData();
+		}
+
+		private void btnDelete_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (!General.Instance.GetButtonPermission(lstButtonPermission, btnDelete.Name))
+				{
+					rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				if (txtPalet.Text.Trim() == "")
+				{
+					rdsMessageBox.Show("شماره پالت وارد نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				if (rdsMessageBox.Show("آیا از حذف اطمینان دارید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+					return;
+				this.objGood.DeletGoodPaletToNull(txtPalet.Text.Trim());
+				this.GetData();
+				rdsMessageBox.Show("حذف  با موفقیت انجام شد", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 		}
 	}
 }

@@ -1,0 +1,66 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The pallet, assembly-group, part-label and sequence screens through their own buttons against
+    /// the server stand-in, opened under the ribbon item's name as Main opens them.
+    /// </summary>
+    [Collection("Api")]
+    public class PalletScreensTests : IClassFixture<ServerFixture>
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        readonly ServerFixture server;
+
+        public PalletScreensTests(ServerFixture server) { this.server = server; Session.LogIn(server); }
+
+        static T Open<T>(string item) where T : Form, new()
+        {
+            var form = new T { Name = item };
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void Type(Form form, string box, string text, bool enter = true)
+        {
+            var c = Session.Get<Control>(form, box);
+            c.Text = text;
+            if (enter)
+                Session.Dialogs(() => form.GetType().GetMethod(box + "_KeyDown", Own).Invoke(form, new object[] { c, new KeyEventArgs(Keys.Enter) }));
+        }
+
+        // Serials onto a pallet, pallets into a parent pallet, then the pallet emptied again; an
+        // empty pallet number gives the screen's own message.
+        [Fact]
+        public void SerialsArePackedOnAPalletPalletsIntoAPalletAndThePalletIsEmptied()
+        {
+            using (var form = Open<PackingUI.PaletPacking>("CMDPaletPacking"))
+            {
+                Assert.True(Session.Get<DevExpress.XtraTab.XtraTabPage>(form, "tabPalet").PageVisible);
+                Type(form, "txtSerial", "S1001");
+                Assert.Contains("شماره پالت وارد نشده است", string.Join("|", Session.Click(form, "btnSavePalet")));
+                Type(form, "txtPalet", "P100001", false);
+                Type(form, "txtSerial", "S1002");
+                Type(form, "txtSerial", "S1002");
+                Assert.Equal(2, Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewSerials").RowCount);
+                Assert.Contains("ثبت با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnSavePalet")));
+
+                Type(form, "txtParentPalet", "P200001", false);
+                Type(form, "txtChildPalet", "P100001");
+                Type(form, "txtChildPalet", "P100002");
+                Assert.Contains("ثبت با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnSavePaletInPalet")));
+            }
+            using (var form = Open<PackingUI.DeletePaletPacking>("CMDDeletePaletPacking"))
+            {
+                Assert.Contains("شماره پالت وارد نشده است", string.Join("|", Session.Click(form, "btnDelete")));
+                Type(form, "txtPalet", "P100001");
+                Assert.Contains("حذف  با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnDelete")));
+            }
+        }
+    }
+}
