@@ -62,5 +62,40 @@ namespace SelraRio.Tests
                 Assert.Contains("حذف  با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnDelete")));
             }
         }
+            // A group is made from scanned barcodes (its header saved, the assembly form opened on its
+        // barcodes) and is listed when the screen opens again; the assembly form's own parent
+        // barcode box reads a barcode and "جدید" clears it.
+        [Fact]
+        public void AnAssemblyGroupIsMadeFromScannedBarcodes()
+        {
+            // A packed good, as packing stores it.
+            API.Api.POST("Good/InsertGood", new System.Collections.Generic.Dictionary<string, object> { ["ID"] = "", ["Barcode"] = "B7001", ["Serial"] = "B7001", ["GoodCodeID"] = "1", ["GoodCode"] = "1001", ["TotalQty"] = "1" }, "root");
+            var dialogs = new System.Collections.Generic.List<string>();
+            using (var form = Open<PackingUI.AssemblyGoodGroup>("CMDAssemblyGoodGroup"))
+            {
+                Type(form, "txtBarcode", "B7001");
+                Assert.True(Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewScanned").RowCount > 0);
+                Assert.Contains("نام وارد نشده است", string.Join("|", Session.Click(form, "btnSave")));
+                Type(form, "txtGroupName", "گروه یک", false);
+                dialogs = Session.Click(form, "btnSave");
+                Assert.Contains(dialogs, d => d.StartsWith("AssemblyGood:"));
+            }
+            using (var form = Open<PackingUI.AssemblyGoodGroup>("CMDAssemblyGoodGroup"))
+            {
+                var list = (System.Data.DataTable)Session.Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource;
+                Assert.Contains(list.Rows.Cast<System.Data.DataRow>(), r => r["Name"].ToString() == "گروه یک");
+            }
+            using (var form = new PackingUI.AssemblyGood { OpenFromMainForm = true })
+            {
+                Session.Dialogs(() => { form.Show(); Application.DoEvents(); });
+                // The box and the button as the user uses them: Enter in the box, a click on the button.
+                var box = Session.Get<Control>(form, "txtAssemblyGoodBarcode");
+                box.Text = "X-unknown";
+                var said = Session.Dialogs(() => typeof(Control).GetMethod("OnKeyDown", Own).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) }));
+                Assert.True(said.Count > 0 || Session.Get<Control>(form, "lblError").Text.Contains("X-unknown"));
+                Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.SimpleButton>(form, "btnNewAssemblyBarcode").PerformClick());
+                Assert.Equal("", Session.Get<Control>(form, "txtAssemblyGoodBarcode").Text);
+            }
+        }
     }
 }

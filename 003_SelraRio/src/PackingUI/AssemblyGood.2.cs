@@ -5,6 +5,7 @@ using SharedLibrary;
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 
 namespace SelraRio.PackingUI
 {
@@ -222,6 +223,37 @@ namespace SelraRio.PackingUI
             // The assembly barcode group and its item share one visibility, always shown only when
             // the form is opened from the main form.
             layoutControlItemtxtAssemblyBarcode.Visibility = (OpenFromMainForm) ? layoutControlGroupAssemblyBarcode.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always : layoutControlGroupAssemblyBarcode.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+        }
+
+        /// <summary>Opened from the main form, the scanned parent barcode names the good being assembled.</summary>
+        private void txtAssemblyGoodBarcode_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter || txtAssemblyGoodBarcode.Text.Trim() == "")
+                return;
+            try
+            {
+                var goodID = objGood.GetGoodIDByBarcode(txtAssemblyGoodBarcode.Text.Trim());
+                if (!goodID.HasValue)
+                {
+                    lblError.Text = "بارکد " + txtAssemblyGoodBarcode.Text.Trim() + " نامعتبر";
+                    return;
+                }
+                Barcode = txtAssemblyGoodBarcode.Text.Trim();
+                GoodCode = objGood.GetGoodByID(goodID.ToString()).Rows[0]["GoodCode"].ToString();
+                LoadData();
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex);
+            }
+        }
+
+        private void btnNewAssemblyBarcode_Click(object sender, EventArgs e)
+        {
+            Barcode = GoodCode = null;
+            txtAssemblyGoodBarcode.Text = "";
+            ClearForm();
+            txtAssemblyGoodBarcode.Focus();
         }
         #endregion
     }

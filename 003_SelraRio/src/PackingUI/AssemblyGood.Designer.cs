@@ -102,6 +102,8 @@ namespace SelraRio.PackingUI
 			this.lblSerial.Name = "lblSerial";
 			this.lblSerial.Text = "";
 			this.txtAssemblyGoodBarcode.Name = "txtAssemblyGoodBarcode";
+			this.txtAssemblyGoodBarcode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAssemblyGoodBarcode_KeyDown);
+			this.btnNewAssemblyBarcode.Click += new System.EventHandler(this.btnNewAssemblyBarcode_Click);
 			this.txtPassWord.Name = "txtPassWord";
 			this.cmbShiftSupervisor.Name = "cmbShiftSupervisor";
 			this.cmbEditmode.Name = "cmbEditmode";

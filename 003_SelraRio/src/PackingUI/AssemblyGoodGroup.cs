@@ -1,22 +1,27 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
+using Model.View;
+using SharedLibrary;
 using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {
 	/// <summary>
-	/// The assembly groups saved by the assembly form.
+	/// Makes an assembly group from scanned barcodes or pallets: the group header is saved, then the
+	/// assembly form opens on the group's barcodes (its group save path, AssemblyGood.4.cs). The
+	/// saved groups are listed.
 	/// </summary>
-	public class AssemblyGoodGroup : DevExpress.XtraEditors.XtraForm
+	public partial class AssemblyGoodGroup : DevExpress.XtraEditors.XtraForm
 	{
-		private System.ComponentModel.IContainer components = null;
-		private DevExpress.XtraGrid.GridControl grdMain;
-		private DevExpress.XtraGrid.Views.Grid.GridView grdViewMain;
-		private System.Windows.Forms.Panel pnlButtons;
-		private System.Windows.Forms.rdsButton btnRefresh;
-
 		AssemblyGoodManager objAssemblyGood = new AssemblyGoodManager();
+		GoodManager objGood = new GoodManager();
+		private List<ButtonPermission> lstButtonPermission;
+		// The goods read so far, one row per good (GetGoodByBarcodeAndPalletForAssemblyGoodGroup).
+		DataTable dtScanned = new DataTable();
 
 		public AssemblyGoodGroup()
 		{
@@ -25,6 +30,14 @@ namespace SelraRio.PackingUI
 
 		private void AssemblyGoodGroup_Load(object sender, EventArgs e)
 		{
+			try
+			{
+				lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(General.CurrentUserID, General.ProductID, Name);
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 			this.GetData();
 		}
 
@@ -45,49 +58,77 @@ namespace SelraRio.PackingUI
 			this.GetData();
 		}
 
-		protected override void Dispose(bool disposing)
+		private void txtBarcode_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (disposing && (components != null))
+			try
 			{
-				components.Dispose();
+				if (e.KeyCode != Keys.Enter || txtBarcode.Text.Trim() == "")
+					return;
+				var dt = objGood.GetGoodByBarcodeAndPalletForAssemblyGoodGroup(new SharedLibrary.Good.GetGoodByBarcodeAndPalletForAssemblyGoodGroupQueryModel
+				{
+					BarcodeWhereClause = "'" + txtBarcode.Text.Trim().Replace("'", "''") + "'",
+					DynamicCol = ""
+				});
+				if (dt.Rows.Count == 0)
+					rdsMessageBox.Show("بارکد " + txtBarcode.Text.Trim() + " نامعتبر", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+				dtScanned.Merge(dt);
+				grdScanned.DataSource = dtScanned;
+				txtBarcode.Text = "";
 			}
-			base.Dispose(disposing);
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 		}
 
-		private void InitializeComponent()
+		private void btnNew_Click(object sender, EventArgs e)
 		{
-			this.grdMain = new DevExpress.XtraGrid.GridControl();
-			this.grdViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
-			this.pnlButtons = new System.Windows.Forms.Panel();
-			this.btnRefresh = new System.Windows.Forms.rdsButton();
-			this.SuspendLayout();
-			// grdMain
-			this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.grdMain.MainView = this.grdViewMain;
-			this.grdMain.Name = "grdMain";
-			this.grdMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.grdViewMain });
-			this.grdViewMain.GridControl = this.grdMain;
-			this.grdViewMain.Name = "grdViewMain";
-			this.grdViewMain.OptionsBehavior.Editable = false;
-			// pnlButtons
-			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
-			this.pnlButtons.Height = 40;
-			this.pnlButtons.Name = "pnlButtons";
-			this.btnRefresh.Dock = System.Windows.Forms.DockStyle.Right;
-			this.btnRefresh.Name = "btnRefresh";
-			this.btnRefresh.Text = "بروزرسانی";
-			this.btnRefresh.Width = 100;
-			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
-			this.pnlButtons.Controls.Add(this.btnRefresh);
-			// AssemblyGoodGroup
-			this.ClientSize = new System.Drawing.Size(800, 500);
-			this.Controls.Add(this.grdMain);
-			this.Controls.Add(this.pnlButtons);
-			this.Name = "AssemblyGoodGroup";
-			this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-			this.Text = "گروه مونتاژ";
-			this.Load += new System.EventHandler(this.AssemblyGoodGroup_Load);
-			this.ResumeLayout(false);
+			dtScanned = new DataTable();
+			grdScanned.DataSource = dtScanned;
+			txtGroupName.Text = "";
+			txtBarcode.Text = "";
+		}
+
+		private void btnSave_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (!General.Instance.GetButtonPermission(lstButtonPermission, btnSave.Name))
+				{
+					rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				if (txtGroupName.Text.Trim() == "")
+				{
+					rdsMessageBox.Show("نام وارد نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				if (dtScanned.Rows.Count == 0)
+				{
+					rdsMessageBox.Show("مقداری وارد نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				var first = dtScanned.Rows[0];
+				var dt = objAssemblyGood.SaveAssemblyGoodGroup("", first["GoodCodeID"].ToString(), txtGroupName.Text.Trim(), DateTime.Now.ToPersianDate(false), "");
+				if (dt.Rows.Count < 1)
+					throw new Exception("ثبت مونتاژ گروهی با خطا مواجه شد ");
+				using (var frm = new AssemblyGood())
+				{
+					frm.FromGroupForm = true;
+					frm.GroupName = txtGroupName.Text.Trim();
+					frm.GoodCode = first["GoodCode"].ToString();
+					frm.AssemblyGoodGroupID = dt.Rows[0][0].ToInt32();
+					// Each good counts with its quantity (1 where the row has none).
+					frm.Barcodes = dtScanned.Rows.Cast<DataRow>().Select(r => Tuple.Create(r["Barcode"].ToString(), dtScanned.Columns.Contains("TotalQty") && !r["TotalQty"].IsNullOrDBNullOrEmpty() ? r["TotalQty"].ToDecimal() : 1m)).ToList();
+					frm.ShowDialog();
+				}
+				btnNew_Click(sender, e);
+				this.GetData();
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 		}
 	}
 }
