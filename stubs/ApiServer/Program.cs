@@ -18,7 +18,7 @@ using Newtonsoft.Json.Linq;
 
 namespace ApiServer
 {
-    static class Program
+    static partial class Program
     {
         static Dictionary<string, List<JObject>> store = new Dictionary<string, List<JObject>>();
         static readonly Dictionary<string, Dictionary<string, List<JObject>>> transactions = new Dictionary<string, Dictionary<string, List<JObject>>>();
@@ -119,18 +119,21 @@ namespace ApiServer
             var rows = new List<JObject>();
             int total = 0;
             string entity = m.Success ? Entity(m.Groups[2].Value, controller, verb) : null;
+            var made = Step(action, controller, keys);
+            if (made != null) { verb = "Get"; entity = null; rows = made; total = made.Count; }
             // Find<Field> (DocType/FindDocAction) reads the controller's own rows.
             if (action.StartsWith("Find")) { verb = "Get"; entity = Entity("", controller, verb); }
-            if (verb == "Get")
+            if (made != null) { }
+            else if (verb == "Get")
             {
                 var all = Filter(entity, keys, out _, true).ToList();
                 total = all.Count;
-                rows = Page(all, keys);
+                rows = Page(all, keys).Select(Joined).ToList();
             }
             else if (verb == "Delete")
             {
                 var found = Filter(entity, keys, out bool filtered).ToList();
-                if (filtered) { rows = found; store[entity].RemoveAll(found.Contains); }
+                if (filtered) { rows = found; store[entity].RemoveAll(found.Contains); DeleteLines(entity, found); }
             }
             else if (verb != null)
             {
@@ -157,7 +160,7 @@ namespace ApiServer
         // controller, is meant.
         static string Entity(string rest, string controller, string verb)
         {
-            rest = Regex.Replace(rest, "^(All|Any|Visible|Active)(?=[A-Z])", "");
+            rest = Regex.Replace(rest, "^((All|Any|Visible|Active)(?=[A-Z]))+", "");
             var by = Regex.Match(rest, "(By|For)[A-Z]");
             if (by.Success) rest = rest.Substring(0, by.Index);
             rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging|Tree)$", "");

@@ -80,6 +80,47 @@ namespace SelraRio.Tests
             Assert.True(Utility.General.Instance.GetButtonPermission(buttons, "btnSave"));
         }
 
+        // A permit saved as the permit screen saves it (header, then a line of a good made in کد کالا).
+        static (PermissionManager, int) Permit(string period, string fromTo, string goodCode, string qty)
+        {
+            var permits = new PermissionManager(SharedLibrary.Enum.PermissionFormType.Exit);
+            string no = permits.GetLastPermissionNo(period, "1");
+            int id = permits.SavePermission("-1", no, fromTo, "1", "1405/01/02", "", period, "0", "1", "-1", "1", "0");
+            var good = new GoodCodeManager().InsertGoodCode(goodCode, 1, "", "").Rows[0][0].ToString();
+            permits.SavePermissionLine("-1", id.ToString(), good, qty, "1", "", "0", "");
+            return (permits, id);
+        }
+
+        [Fact]
+        public void NextNumberFollowsTheStoredNumbersOfThePeriod()
+        {
+            var permits = new PermissionManager(SharedLibrary.Enum.PermissionFormType.Exit);
+            int first = int.Parse(permits.GetLastPermissionNo("3", "1"));
+            Permit("3", "1", "N1", "1");
+            Assert.Equal(first + 1, int.Parse(permits.GetLastPermissionNo("3", "1")));
+            Assert.Equal("1", permits.GetLastPermissionNo("3", "2"));
+            Assert.True(long.Parse(new FromToManager().GetMAxFromToID()) >= 1);
+        }
+
+        [Fact]
+        public void HeaderLinesComeBackWithTheirGoodsAndGoWithTheHeader()
+        {
+            var (permits, id) = Permit("4", "1", "L1", "7");
+            var line = permits.MakeGoodInfoSQLQueryByPermissionID(new System.Collections.Generic.List<SharedLibrary.GridOption.GridOptionModel>(), id, 1, 4).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("L1", line["GoodCode"].ToString());
+            Assert.Equal("7", line["Count"].ToString());
+            permits.DeletePermissionByID(id.ToString());
+            Assert.Equal(0, permits.MakeGoodInfoSQLQueryByPermissionID(new System.Collections.Generic.List<SharedLibrary.GridOption.GridOptionModel>(), id, 1, 4).Rows.Count);
+        }
+
+        [Fact]
+        public void ARowNamesTheRowsItsIDsPointTo()
+        {
+            var (permits, id) = Permit("3", "1", "F1", "2");
+            var row = permits.GetPermissionForUserXPermission(1, 3, 1, 100, false).Item1.Rows.Cast<System.Data.DataRow>().Single(r => r["ID"].ToString() == id.ToString());
+            Assert.Equal("شرکت نمونه", row["FromToName"].ToString());
+        }
+
         [Fact]
         public void WrongTokenIsRejected()
         {
