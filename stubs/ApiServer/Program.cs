@@ -25,7 +25,11 @@ namespace ApiServer
         static readonly Dictionary<string, string> kinds = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         static readonly Dictionary<string, string> names = new Dictionary<string, string>();
         static string token;
-        static readonly Regex Verb = new Regex("^(Get|InsertUpdate|InserUpdate|InsretUpdate|Insert|Save|Update|Delete)(.*)$");
+        static readonly Regex Verb = new Regex("^(Get|InsertUpdate|InserUpdate|InsretUpdate|Insert|Add|Save|Update|Delete)(.*)$");
+        // Entities a reader names otherwise than its writer, where no rule below relates the names (data.json "Aliases").
+        static readonly Dictionary<string, string> aliases = new Dictionary<string, string>();
+        // Columns a view answers with even when no stored row holds them (data.json "Columns").
+        static readonly Dictionary<string, List<string>> viewColumns = new Dictionary<string, List<string>>();
 
         static int Main(string[] args)
         {
@@ -42,6 +46,8 @@ namespace ApiServer
                 store[Key(p.Name)] = p.Value.Children<JObject>().ToList();
                 names[Key(p.Name)] = Singular(p.Name);
             }
+            foreach (var p in ((JObject)data["Aliases"] ?? new JObject()).Properties()) aliases[Key(p.Name)] = Key((string)p.Value);
+            foreach (var p in ((JObject)data["Columns"] ?? new JObject()).Properties()) viewColumns[Key(p.Name)] = p.Value.Values<string>().ToList();
             foreach (var f in File.ReadAllLines(Path.Combine(dir, "endpoints.tsv")).Select(l => l.Split('\t')).Where(f => f.Length > 1))
                 kinds[f[0]] = f[1];
 
@@ -57,13 +63,15 @@ namespace ApiServer
             }
         }
 
-        // An entity name as a key: case, a trailing number and a plural ending do not count
-        // (Users2, User2 and User are one entity; Citys and City too).
+        // An entity name as a key: case and a plural ending do not count, nor does a trailing number
+        // where the name without it is a stored entity (Users2, User2 and User are one entity;
+        // Citys and City too; Subject5 and Subject6 are two).
         static string Key(string name) => Singular(name).ToLowerInvariant();
 
         static string Singular(string name)
         {
             string k = Regex.Replace(name, "[0-9]+$", "");
+            if (k != name && !store.ContainsKey(Singular(k).ToLowerInvariant())) k = name;
             if (k.EndsWith("ies", StringComparison.OrdinalIgnoreCase)) return k.Substring(0, k.Length - 3) + "y";
             return k.EndsWith("s", StringComparison.OrdinalIgnoreCase) && !k.EndsWith("ss", StringComparison.OrdinalIgnoreCase) ? k.Substring(0, k.Length - 1) : k;
         }
@@ -118,7 +126,8 @@ namespace ApiServer
             string verb = m.Success ? m.Groups[1].Value : null;
             var rows = new List<JObject>();
             int total = 0;
-            string entity = m.Success ? Entity(m.Groups[2].Value, controller, verb) : null;
+            if (verb == "Add") verb = "Insert";
+            string entity = m.Success ? Entity(m.Groups[2].Value, controller, verb, n > 2 ? segs[n - 3] : "") : null;
             var made = Step(action, controller, keys);
             if (made != null) { verb = "Get"; entity = null; rows = made; total = made.Count; }
             // Find<Field> (DocType/FindDocAction) reads the controller's own rows.
@@ -126,9 +135,9 @@ namespace ApiServer
             if (made != null) { }
             else if (verb == "Get")
             {
-                var all = Filter(entity, keys, out _, true).ToList();
+                var all = Filter(entity, keys, out _, true).Where(r => Shown(m.Groups[2].Value, r)).ToList();
                 total = all.Count;
-                rows = Page(all, keys).Select(Joined).ToList();
+                rows = Page(all, keys).Select(r => Joined(View(entity, r))).ToList();
             }
             else if (verb == "Delete")
             {
@@ -145,6 +154,8 @@ namespace ApiServer
                     if (!filtered) rows.Clear();
                     foreach (var row in rows) Write(entity, row, keys, byFields);
                 }
+                else if (PostedTable(keys) is JProperty table)
+                    foreach (var item in ((JArray)table.Value).Cast<JObject>()) rows.Add(Link(entity, keys, table.Name, item));
                 else foreach (var item in list?.Cast<JObject>() ?? new[] { keys }) rows.Add(Upsert(entity, item));
             }
 
@@ -158,13 +169,17 @@ namespace ApiServer
         // An Update may add field names after the entity (UpdateStoreIsCheckReturnDocByID) or name
         // only fields (Product/UpdateHasTracking): then the known entity it starts with, or the
         // controller, is meant.
-        static string Entity(string rest, string controller, string verb)
+        static string Entity(string rest, string controller, string verb, string area = "")
         {
-            rest = Regex.Replace(rest, "^((All|Any|Visible|Active)(?=[A-Z]))+", "");
+            rest = Regex.Replace(rest, "^((All|Any|Visible|Active|IsActive)(?=[A-Z]))+", "");
+            // POD/Types/GetPODTypes: a name led by its area's name is the controller's entity.
+            if (area.Length > 0 && rest.StartsWith(area) && rest.Length > area.Length && Key(rest.Substring(area.Length)) == Key(controller)) rest = controller;
             var by = Regex.Match(rest, "(By|For)[A-Z]");
             if (by.Success) rest = rest.Substring(0, by.Index);
             rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging|Tree)$", "");
             string k = Key(rest.Length > 0 ? rest : controller);
+            if (aliases.TryGetValue(k, out string alias)) k = alias;
+            k = Related(k, Key(controller), Singular(rest.Length > 0 ? rest : controller));
             if (verb == "Update" && !store.ContainsKey(k))
                 k = store.Keys.Where(e => k.StartsWith(e)).OrderByDescending(e => e.Length).FirstOrDefault()
                     ?? (store.ContainsKey(Key(controller)) ? Key(controller) : k);

@@ -104,5 +104,84 @@ namespace ApiServer
             var ids = removed.Select(r => Text(r["ID"])).ToList();
             store[lines].RemoveAll(l => ids.Contains(Text(Find(l, col)?.Value)));
         }
+        // The entity a name means when it holds no rows of its own: its controller's, where the
+        // name is a typo or a shortening of it (Sequence/InsertSquence, GetSeqByProductID); one
+        // named by the same words in another order (GetFormatSerial… reads SerialFormat); or its
+        // header (Invoice/GetInvoice reads the InvoiceHeader rows InserUpdateInvoiceHeader stores).
+        static string Related(string k, string ctl, string name)
+        {
+            if (store.TryGetValue(k, out var own) && own.Count > 0) return k;
+            if (k != ctl && ((k.Length >= 3 && ctl.StartsWith(k)) || (k.Length >= 5 && !char.IsDigit(k[k.Length - 1]) && OneEdit(k, ctl)))) return ctl;
+            string Words(string n) => string.Join(" ", Regex.Matches(n, "[A-Z][a-z0-9]*").Cast<Match>().Select(w => w.Value.ToLowerInvariant()).OrderBy(w => w));
+            string words = Words(name);
+            return store.Keys.FirstOrDefault(e => store[e].Count > 0 && (e == k + "header" || (e != k && words.Contains(" ") && names.TryGetValue(e, out string n) && Words(n) == words))) ?? k;
+        }
+
+        static bool OneEdit(string a, string b)
+        {
+            if (Math.Abs(a.Length - b.Length) > 1) return false;
+            int i = 0;
+            while (i < Math.Min(a.Length, b.Length) && a[i] == b[i]) i++;
+            string ra = a.Substring(Math.Min(i + (a.Length >= b.Length ? 1 : 0), a.Length)), rb = b.Substring(Math.Min(i + (b.Length >= a.Length ? 1 : 0), b.Length));
+            return ra == rb;
+        }
+
+        // Get[All]Visible…/GetIsActive… list only the rows not hidden or switched off.
+        static bool Shown(string rest, JObject row)
+        {
+            var shown = Regex.Match(rest, "^(All|Any)?(Visible|IsActive|Active)(?=[A-Z])");
+            if (!shown.Success) return true;
+            var flag = shown.Groups[2].Value == "Visible" ? Find(row, "Visible") : Find(row, "IsActive") ?? Find(row, "Active");
+            string v = Text(flag?.Value);
+            return v != "False" && v != "0";
+        }
+
+        // A posted table: one key holding a DataTable as JSON text (ObjectUser's TUserObjects).
+        static JProperty PostedTable(JObject keys)
+        {
+            foreach (var p in keys.Properties())
+            {
+                string t = p.Value.Type == JTokenType.String ? ((string)p.Value).Trim() : "";
+                if (!t.StartsWith("[")) continue;
+                try
+                {
+                    if (JToken.Parse(t) is JArray a && a.Count > 0 && a.All(x => x is JObject)) return new JProperty(p.Name, a);
+                }
+                catch (Newtonsoft.Json.JsonException) { }
+            }
+            return null;
+        }
+
+        // A row of a posted table, with the call's other keys (ProductID). Without an ID of its own
+        // it updates the row with the same <X>ID values (a user's right on an object); a new one
+        // starts from a row with the same values but the first (the object's row for another user).
+        static JObject Link(string entity, JObject keys, string table, JObject item)
+        {
+            var row = new JObject(item);
+            foreach (var p in keys.Properties().Where(p => p.Name != table && p.Value is JValue && row[p.Name] == null)) row[p.Name] = p.Value;
+            if (Find(row, "ID") != null && !NewID(Find(row, "ID").Value)) return Upsert(entity, row);
+            var ids = item.Properties().Where(p => p.Name.Length > 2 && p.Name.EndsWith("ID") && Column(entity, p.Name) != null && Column(entity, p.Name) != "ID").ToList();
+            bool Same(JObject r, JProperty p) => Text(Find(r, Column(entity, p.Name))?.Value) == Text(p.Value);
+            var found = ids.Count == 0 ? null : store[entity].FirstOrDefault(r => ids.All(p => Same(r, p)));
+            if (found != null) { Write(entity, found, row, new string[0]); return found; }
+            var like = ids.Count < 2 ? null : store[entity].FirstOrDefault(r => ids.Skip(1).All(p => Same(r, p)));
+            var made = Upsert(entity, row);
+            if (like != null) foreach (var p in like.Properties().Where(p => made[p.Name] == null)) made[p.Name] = p.Value.DeepClone();
+            return made;
+        }
+        // The columns the real server's view of an entity gives that a stored row may lack
+        // (data.json "Columns"): "A" answers null, "A=B" answers the row's B under the name A
+        // (UserIPList's IP is ClientChangeData's ClientIP), "A=false" or "A=0" that value.
+        static JObject View(string entity, JObject row)
+        {
+            if (entity == null || !viewColumns.TryGetValue(entity, out var cols)) return row;
+            var copy = new JObject(row);
+            foreach (var c in cols)
+            {
+                string[] ab = c.Split('=');
+                if (Find(copy, ab[0]) == null) copy[ab[0]] = ab.Length < 2 ? JValue.CreateNull() : Regex.IsMatch(ab[1], "^(true|false|-?[0-9]+)$") ? JToken.Parse(ab[1]) : Find(row, ab[1])?.Value.DeepClone() ?? JValue.CreateNull();
+            }
+            return copy;
+        }
     }
 }

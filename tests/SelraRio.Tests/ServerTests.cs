@@ -122,6 +122,92 @@ namespace SelraRio.Tests
         }
 
         [Fact]
+        public void AddStoresAsInsertAndANameOfTheSameWordsReadsIt()
+        {
+            var formats = new SerialFormatManager();
+            formats.AddSerialFormat(1, "LG", "قطعه", "Part", "6", "0", null, 1, "1", "");
+            Assert.Equal(6, formats.GetFormatSerialByProductID(1, true).Single(f => f.LabelGroup == "LG").ItemLenght);
+        }
+
+        [Fact]
+        public void ANameMistypedOrShortenedFromItsControllersIsTheControllers()
+        {
+            var sequences = new SequenceManager();
+            sequences.InsertSquence(1, "توالی", "Seq1", true, null, true, false);
+            var row = sequences.GetSeqByProductID(1).Rows.Cast<System.Data.DataRow>().Single(r => r["SequenceNameEng"].ToString() == "Seq1");
+            Assert.Equal("Seq1", sequences.GetSequenceByID(Convert.ToInt32(row["ID"])).Rows[0]["SequenceNameEng"]);
+        }
+
+        [Fact]
+        public void ANameLedByItsAreaIsTheControllers()
+        {
+            var pod = new Logic.BusinessLogic.PerformanceOfOperatorsDevicesManager();
+            pod.SaveTypes(null, 9, "نوع", "T9", true);
+            Assert.Equal("T9", pod.GetTypesByPropID(9).Single().Code);
+        }
+
+        [Fact]
+        public void ADocumentIsReadFromItsHeaderRows()
+        {
+            var invoices = new InvoiceManager();
+            invoices.InserUpdateInvoiceHeader(-1, "", 51, "", 1, 1, 1, 77, "", null, null, "", "", null, false, "1405/01/02", "", false, "", null);
+            Assert.Equal("51", invoices.GetInvoice(77, 1, 10, "").Rows.Cast<System.Data.DataRow>().Single()["InvoiceNo"].ToString());
+        }
+
+        [Fact]
+        public void RightsGrantedInUsersReachTheUser()
+        {
+            var rights = new System.Data.DataTable();
+            rights.Columns.Add("UserID", typeof(int));
+            rights.Columns.Add("ObjectID", typeof(int));
+            rights.Columns.Add("IsActive", typeof(bool));
+            rights.Rows.Add(5, 706, true);
+            rights.Rows.Add(5, 709, true);
+            rights.Rows.Add(5, 710, false);
+            var users = new ObjectUserManager();
+            users.InsertUpdateUserObject(rights, "1", 1);
+            var buttons = users.GetrdsButtonsPermission(5, 1, "CMDGoodCode");
+            Assert.True(Utility.General.Instance.GetButtonPermission(buttons, "btnSave"));
+            Assert.False(Utility.General.Instance.GetButtonPermission(buttons, "btnDelete"));
+            rights.Rows.RemoveAt(2);
+            rights.Rows[1]["IsActive"] = false;
+            users.InsertUpdateUserObject(rights, "1", 1);
+            Assert.False(Utility.General.Instance.GetButtonPermission(users.GetrdsButtonsPermission(5, 1, "CMDGoodCode"), "btnSave"));
+        }
+
+        [Fact]
+        public void AVisibleListGivesItsViewColumnsAndLeavesHiddenRowsOut()
+        {
+            var goods = new GoodCodeManager();
+            foreach (var (code, visible) in new[] { ("V1", true), ("V2", false) })
+            {
+                int id = Convert.ToInt32(goods.InsertGoodCode(code, 1, "", "").Rows[0][0]);
+                goods.UpdateGoodCode(new SharedLibrary.GoodCode.UpdateGoodCodeModel { ID = id, GoodCode = code, GoodCodeName = "کالا " + code, GoodCodeUnitID = 1, Visible = visible });
+            }
+            var listed = goods.GetListAllVisibleGoodCode();
+            Assert.Equal("کالا V1", listed.Single(g => g.GoodCode == "V1").GoodCodeName);
+            Assert.DoesNotContain(listed, g => g.GoodCode == "V2");
+        }
+
+        [Fact]
+        public void ANumberedEntityIsItsOwnUnlessItsNumberlessNameIsStored()
+        {
+            var subjects = new SubjectManager();
+            subjects.InsertUpdateSubject5("", "پنج");
+            subjects.InsertUpdateSubject6("", "شش");
+            Assert.Equal("پنج", subjects.GetSubject5().Rows.Cast<System.Data.DataRow>().Single()["Name"]);
+            Assert.Equal(1, new UsersManager().GetUsers(1).Count(u => u.UserName == "admin"));
+        }
+
+        [Fact]
+        public void AViewAnswersAStoredColumnUnderTheNameItsReaderTakes()
+        {
+            var clients = new ClientChangeDataManager();
+            clients.InsertClientChangeData("10.0.0.9", 1, false, false, false);
+            Assert.Contains(clients.GetAllClientsCurrentlyUsingApplication().Rows.Cast<System.Data.DataRow>(), r => r["IP"].ToString() == "10.0.0.9");
+        }
+
+        [Fact]
         public void WrongTokenIsRejected()
         {
             API.Api.Token = rdsControls.General.Encrypt("not-the-token");
