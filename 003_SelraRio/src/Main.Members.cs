@@ -45,6 +45,9 @@ namespace SelraRio
             ribG_DocType.ItemLinks.Clear();
             ribG_DocTypeStuff.ItemLinks.Clear();
             ribG_Action.ItemLinks.Remove(ribG_Action.ItemLinks.Where(l => l.Item.Name.StartsWith("_mnuAction")).Select(l => l.Item).FirstOrDefault());
+            foreach (var group in new[] { ribG_TrackingAction, ribG_Reports })
+                foreach (var item in group.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Where(i => i.Name.StartsWith("_mnu")).ToList())
+                    group.ItemLinks.Remove(item);
         }
 
         /// <summary>Shows the pages, groups and items the user's menu rows allow, then the dashboards.</summary>
@@ -83,6 +86,18 @@ namespace SelraRio
             var action = new BarButtonItem(new BarManager(), dtProduct.Name) { Name = "_mnuAction" + productNameEng };
             action.ItemClick += mnuAction_Click;
             ribG_Action.ItemLinks.Insert(0, action);
+            // Per sequence of the product: its tracking ("_mnuSeq", assembly: "_mnuAssembleSeq") in
+            // ribG_TrackingAction and its report ("_mnuReport", assembly: "_mnuAssembleReport") in ribG_Reports.
+            foreach (var isAssemble in new[] { 0, 1 })
+                foreach (System.Data.DataRow row in new SequenceManager().GetSeqByProductIDAndIsAssembly(General.ProductID, isAssemble).Rows)
+                {
+                    var seq = new BarButtonItem(new BarManager(), row["SequenceName"].ToString()) { Name = (isAssemble == 1 ? "_mnuAssembleSeq" : "_mnuSeq") + row["SequenceNameEng"] + productNameEng, Tag = row["SequenceID"].ToInt32() };
+                    seq.ItemClick += isAssemble == 1 ? (ItemClickEventHandler)((s, e) => OpenChild(e, () => new AssemblyTracking())) : (s, e) => OpenChild(e, () => new SequenceTracking((int)e.Item.Tag));
+                    ribG_TrackingAction.ItemLinks.Add(seq);
+                    var report = new BarButtonItem(new BarManager(), row["SequenceName"].ToString()) { Name = (isAssemble == 1 ? "_mnuAssembleReport" : "_mnuReport") + row["SequenceNameEng"] + productNameEng, Tag = row["SequenceID"].ToInt32() };
+                    report.ItemClick += isAssemble == 1 ? (ItemClickEventHandler)((s, e) => OpenChild(e, () => new SelraRio.ReportViewer.AssemblySequenceReport((int)e.Item.Tag))) : (s, e) => OpenChild(e, () => new SelraRio.ReportViewer.SequenceReport((int)e.Item.Tag));
+                    ribG_Reports.ItemLinks.Add(report);
+                }
         }
 
         private void mnuDocTypeDocument_Click(object sender, ItemClickEventArgs e) =>

@@ -21,8 +21,7 @@ namespace SelraRio.Tests
         static T Open<T>(string item) where T : Form, new()
         {
             var form = new T { Name = item };
-            form.Show();
-            Application.DoEvents();
+            Assert.Empty(Session.Dialogs(() => { form.Show(); Application.DoEvents(); }));
             return form;
         }
 
@@ -95,6 +94,26 @@ namespace SelraRio.Tests
                 Assert.True(said.Count > 0 || Session.Get<Control>(form, "lblError").Text.Contains("X-unknown"));
                 Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.SimpleButton>(form, "btnNewAssemblyBarcode").PerformClick());
                 Assert.Equal("", Session.Get<Control>(form, "txtAssemblyGoodBarcode").Text);
+            }
+        }
+            // Part labels: the property is required; with one chosen and a count the screen goes on to
+        // the print (here it stops at the printer: this machine has none installed yet).
+        [Fact]
+        public void PartLabelsGoToThePrintForTheChosenPropertyAndCount()
+        {
+            // A part property, as the property screen saves it.
+            new BusinessLogic.GoodPropertyManager().SaveProp("", "قطعه الف", "PartA", Utility.General.ProductID.ToString(), "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
+            BusinessLogic.GoodPropertyManager.PropertyList = null;
+            using (var form = Open<PackingUI.PartsLabling>("CMDPartsLabling"))
+            {
+                Assert.Contains("ویژگی انتخاب نشده است", string.Join("|", Session.Click(form, "btnPrint")));
+                var prop = Session.Get<ComboBox>(form, "cmbProp");
+                Assert.True(prop.Items.Count > 0);
+                prop.SelectedIndex = 0;
+                Type(form, "txtCount", "2", false);
+                var said = string.Join("|", Session.Click(form, "btnPrint"));
+                Assert.DoesNotContain("ویژگی انتخاب نشده است", said);
+                Assert.Contains(System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0 ? "پرینتر انتخاب نشده است" : "SerialPartsLabel.mrt", said);
             }
         }
     }

@@ -1,23 +1,25 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
+using Model.View;
+using SharedLibrary;
 using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {
 	/// <summary>
-	/// The part serials printed for labelling, with a delete of the focused row.
+	/// Prints part labels: the chosen part property's next serials (after its last printed one) on
+	/// the parts label, then stores the new last serial (SavePrintSerialParts), as PrintPreSerial
+	/// does for tracking serials. The print log is listed, with a delete of the focused row.
 	/// </summary>
-	public class PartsLabling : DevExpress.XtraEditors.XtraForm
+	public partial class PartsLabling : DevExpress.XtraEditors.XtraForm
 	{
-		private System.ComponentModel.IContainer components = null;
-		private DevExpress.XtraGrid.GridControl grdMain;
-		private DevExpress.XtraGrid.Views.Grid.GridView grdViewMain;
-		private System.Windows.Forms.Panel pnlButtons;
-		private System.Windows.Forms.rdsButton btnRefresh;
-		private System.Windows.Forms.rdsButton btnDelete;
-
 		PrintSerialPartsManager objPrintSerialParts = new PrintSerialPartsManager();
+		Printing objPrinting = new Printing();
+		private List<ButtonPermission> lstButtonPermission;
 
 		public PartsLabling()
 		{
@@ -26,6 +28,22 @@ namespace SelraRio.PackingUI
 
 		private void PartsLabling_Load(object sender, EventArgs e)
 		{
+			try
+			{
+				lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(General.CurrentUserID, General.ProductID, Name);
+				cmbProp.DataSource = GoodPropertyManager.PropertyList.Select(p => new { p.ID, p.Name }).ToList();
+				cmbProp.DisplayMember = "Name";
+				cmbProp.ValueMember = "ID";
+				cmbProp.SelectedIndex = -1;
+				foreach (String item in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
+					cmbPrinter.Items.Add(item);
+				if (cmbPrinter.Items.Count > 0)
+					cmbPrinter.SelectedIndex = 0;
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 			this.GetData();
 		}
 
@@ -41,15 +59,71 @@ namespace SelraRio.PackingUI
 			}
 		}
 
+		private bool HasPermission(Control button)
+		{
+			if (General.Instance.GetButtonPermission(lstButtonPermission, button.Name))
+				return true;
+			rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+			return false;
+		}
+
 		private void btnRefresh_Click(object sender, EventArgs e)
 		{
 			this.GetData();
+		}
+
+		private void btnPrint_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (!HasPermission(btnPrint))
+					return;
+				if (cmbProp.SelectedIndex == -1)
+				{
+					rdsMessageBox.Show("ویژگی انتخاب نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				if (txtCount.Text.ToInt32() <= 0)
+				{
+					rdsMessageBox.Show("مقداری وارد نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				if (cmbPrinter.SelectedIndex == -1)
+				{
+					rdsMessageBox.Show("پرینتر انتخاب نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				int propID = cmbProp.SelectedValue.ToInt32();
+				// The serials go on from the last one printed for this part property.
+				var printed = objPrintSerialParts.GetPrintSerialPartsList().Where(p => p.PropID == propID).ToList();
+				int last = printed.Count == 0 ? 0 : printed.Max(p => p.Lastserial);
+				var serials = Enumerable.Range(last + 1, txtCount.Text.ToInt32())
+					.Select(n => new ListSerialObject4Print.SerialObject4Print { Serial = n.ToString().PadLeft(int.Parse(AppConfiguration.SerialPartsLen), '0') }).ToArray();
+				string path = @".\Labels\" + General.CompanyName + @"\SerialParts\SerialPartsLabel.mrt";
+				if (!File.Exists(path))
+				{
+					rdsMessageBox.Show("فایل لیبل ایجاد نشده است\n" + path, "");
+					return;
+				}
+				var obj = new Printing.Object4Print { PathAndPrinter = new string[] { path, cmbPrinter.SelectedItem.ToString() } };
+				if (objPrinting.RunStimulBusinessObject(obj, 1, new Dictionary<string, object>(), false, serials))
+				{
+					objPrintSerialParts.SavePrintSerialParts("-1", propID.ToString(), (last + serials.Length).ToString(), General.CurrentUserID.ToString(), DateTime.Now.ToPersianDate(false), txtComment.Text);
+					this.GetData();
+				}
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 		}
 
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
 			try
 			{
+				if (!HasPermission(btnDelete))
+					return;
 				if (this.grdViewMain.GetFocusedRow() == null)
 					return;
 				if (rdsMessageBox.Show("آیا از حذف اطمینان دارید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
@@ -61,58 +135,6 @@ namespace SelraRio.PackingUI
 			{
 				HandleException.GetError(ex);
 			}
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		private void InitializeComponent()
-		{
-			this.grdMain = new DevExpress.XtraGrid.GridControl();
-			this.grdViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
-			this.pnlButtons = new System.Windows.Forms.Panel();
-			this.btnRefresh = new System.Windows.Forms.rdsButton();
-			this.btnDelete = new System.Windows.Forms.rdsButton();
-			this.SuspendLayout();
-			// grdMain
-			this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.grdMain.MainView = this.grdViewMain;
-			this.grdMain.Name = "grdMain";
-			this.grdMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.grdViewMain });
-			this.grdViewMain.GridControl = this.grdMain;
-			this.grdViewMain.Name = "grdViewMain";
-			this.grdViewMain.OptionsBehavior.Editable = false;
-			// pnlButtons
-			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
-			this.pnlButtons.Height = 40;
-			this.pnlButtons.Name = "pnlButtons";
-			this.btnRefresh.Dock = System.Windows.Forms.DockStyle.Right;
-			this.btnRefresh.Name = "btnRefresh";
-			this.btnRefresh.Text = "بروزرسانی";
-			this.btnRefresh.Width = 100;
-			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
-			this.pnlButtons.Controls.Add(this.btnRefresh);
-			this.btnDelete.Dock = System.Windows.Forms.DockStyle.Right;
-			this.btnDelete.Name = "btnDelete";
-			this.btnDelete.Text = "حذف";
-			this.btnDelete.Width = 100;
-			this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
-			this.pnlButtons.Controls.Add(this.btnDelete);
-			// PartsLabling
-			this.ClientSize = new System.Drawing.Size(800, 500);
-			this.Controls.Add(this.grdMain);
-			this.Controls.Add(this.pnlButtons);
-			this.Name = "PartsLabling";
-			this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-			this.Text = "لیبل قطعات";
-			this.Load += new System.EventHandler(this.PartsLabling_Load);
-			this.ResumeLayout(false);
 		}
 	}
 }

@@ -382,8 +382,8 @@ namespace SelraRio.WarehouseUI
                         grdPermission.Columns["TypesID"].Visible = false;
                     }
 
-                    if (dtProduct.IsAutoRequestByProductPermission.IsAutoExitPermissionProductPermission
-                        || dtProduct.IsAutoRequestByProductPermission.IsAutoSuppliesByProductPermission)
+                    // Every produce permit has the two columns, which its lines and its save read
+                    // (as TypesID above); the BOM column shows only with an automatic-request option.
                     {
                         if (PermissionType == Enum.PermissionFormType.Produce)
                         {
@@ -392,9 +392,11 @@ namespace SelraRio.WarehouseUI
                             boms.DataPropertyName = boms.Name = "RevisionID";
                             boms.ValueMember = "RevisionID";
                             boms.DisplayMember = "RevisionName";
+                            boms.Visible = dtProduct.IsAutoRequestByProductPermission.IsAutoExitPermissionProductPermission
+                                || dtProduct.IsAutoRequestByProductPermission.IsAutoSuppliesByProductPermission;
                             grdPermission.Columns.Add(boms);
-                            // HaveBom is a hidden flag read by RevisionID validation. It exists
-                            // only for produce permits with an automatic-request option enabled.
+                            // HaveBom is a hidden flag read by RevisionID validation; it is set
+                            // only where the good has BOM revisions (loaded with the option).
                             grdPermission.Columns.Add("HaveBom", "HaveBom");
                             grdPermission.Columns["HaveBom"].Visible = false;
                         }
