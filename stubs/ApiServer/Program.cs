@@ -137,7 +137,7 @@ namespace ApiServer
             {
                 var all = Filter(entity, keys, out _, true).Where(r => Shown(m.Groups[2].Value, r)).ToList();
                 total = all.Count;
-                rows = Page(all, keys).Select(r => Joined(View(entity, r))).ToList();
+                rows = Page(all, keys).Select(r => View(entity, r)).ToList();
             }
             else if (verb == "Delete")
             {
@@ -206,6 +206,7 @@ namespace ApiServer
             if (key.Equals("ID", StringComparison.OrdinalIgnoreCase)) return "ID";
             var row = store[entity].FirstOrDefault(r => Find(r, key) != null);
             if (row != null) return Find(row, key).Name;
+            if (ViewColumn(entity, key) is string source) return Column(entity, source) ?? source;
             if (key.EndsWith("ID", StringComparison.OrdinalIgnoreCase) && key.Length > 2 && Key(key.Substring(0, key.Length - 2)) == entity) return "ID";
             // A parameter named p<Column> (pCode, pRoleID) filters on <Column>.
             if (key.Length > 1 && key[0] == 'p' && char.IsUpper(key[1])) return Column(entity, key.Substring(1));
@@ -275,6 +276,7 @@ namespace ApiServer
                 else id = rows.Select(r => long.TryParse(Text(r["ID"]), out long v) ? v : 0).DefaultIfEmpty(0).Max() + 1;
                 row = new JObject { ["ID"] = id };
                 rows.Add(row);
+                Stamp(entity, row);
             }
             Write(entity, row, keys, idKey == null ? new string[0] : new[] { idKey.Name });
             return row;

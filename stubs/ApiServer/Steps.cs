@@ -171,17 +171,33 @@ namespace ApiServer
         }
         // The columns the real server's view of an entity gives that a stored row may lack
         // (data.json "Columns"): "A" answers null, "A=B" answers the row's B under the name A
-        // (UserIPList's IP is ClientChangeData's ClientIP), "A=false" or "A=0" that value.
+        // (UserIPList's IP is ClientChangeData's ClientIP; B may be a joined <X>Name), "A=false"
+        // or "A=0" that value, "A=@now" and "A=@time" the date and time the row was stored.
         static JObject View(string entity, JObject row)
         {
-            if (entity == null || !viewColumns.TryGetValue(entity, out var cols)) return row;
+            if (entity == null || !viewColumns.TryGetValue(entity, out var cols)) return Joined(row);
             var copy = new JObject(row);
-            foreach (var c in cols)
-            {
-                string[] ab = c.Split('=');
-                if (Find(copy, ab[0]) == null) copy[ab[0]] = ab.Length < 2 ? JValue.CreateNull() : Regex.IsMatch(ab[1], "^(true|false|-?[0-9]+)$") ? JToken.Parse(ab[1]) : Find(row, ab[1])?.Value.DeepClone() ?? JValue.CreateNull();
-            }
+            for (int pass = 0; pass < 2; pass++, copy = Joined(copy))
+                foreach (var ab in cols.Select(c => c.Split('=')).Where(ab => Find(copy, ab[0]) == null))
+                {
+                    if (ab.Length < 2) copy[ab[0]] = JValue.CreateNull();
+                    else if (Regex.IsMatch(ab[1], "^(true|false|-?[0-9]+)$")) copy[ab[0]] = JToken.Parse(ab[1]);
+                    else if (Find(copy, ab[1]) != null) copy[ab[0]] = Text(Find(copy, ab[1]).Value) == "" ? JValue.CreateNull() : Find(copy, ab[1]).Value.DeepClone();
+                    else if (pass == 1) copy[ab[0]] = JValue.CreateNull();
+                }
             return copy;
         }
+
+        // A new row of an entity whose view has "A=@now"/"A=@time" is stamped then (a log's DocDate).
+        static void Stamp(string entity, JObject row)
+        {
+            if (!viewColumns.TryGetValue(entity, out var cols)) return;
+            foreach (var ab in cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[1].StartsWith("@") && row[ab[0]] == null))
+                row[ab[0]] = DateTime.Now.ToString(ab[1] == "@now" ? "yyyy-MM-ddTHH:mm:ss" : "HH:mm:ss");
+        }
+
+        // A posted key naming a view column "A=B" filters on B (Location's GroupLocationID on ParentID).
+        static string ViewColumn(string entity, string key) =>
+            viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(key, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^[A-Za-z]")).Select(ab => ab[1]).FirstOrDefault() : null;
     }
 }

@@ -208,6 +208,29 @@ namespace SelraRio.Tests
         }
 
         [Fact]
+        public void AKeyNamingAViewColumnFiltersOnItsSource()
+        {
+            var assets = new AssetManager();
+            assets.SaveLocation("", "گروه", "GL", "");
+            string group = assets.GetLocationByGroupID("").Rows.Cast<System.Data.DataRow>().Single(r => r["Code"].ToString() == "GL")["ID"].ToString();
+            assets.SaveLocation("", "قفسه", "S1", group);
+            var listed = assets.GetLocationByGroupID(group).Rows.Cast<System.Data.DataRow>().ToList();
+            Assert.Equal("S1", listed.Single()["Code"]);
+            Assert.Equal(group, listed.Single()["GroupLocationID"].ToString());
+        }
+
+        [Fact]
+        public void ALogRowIsStampedWhenStoredAndNamesItsUser()
+        {
+            Utility.General.CurrentUserID = 1;
+            var goods = new GoodManager();
+            goods.InsertLogForms(SharedLibrary.Enum.FormType.GoodCode, SharedLibrary.Enum.DocState.New, "D7");
+            var log = goods.GetLogForms("").Single(l => l.DocNo == "D7");
+            Assert.Equal("admin", log.User);
+            Assert.Equal(SharedLibrary.Extension.ToPersianDate(DateTime.Now), log.DocDate);
+        }
+
+        [Fact]
         public void WrongTokenIsRejected()
         {
             API.Api.Token = rdsControls.General.Encrypt("not-the-token");
