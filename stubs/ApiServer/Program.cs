@@ -112,7 +112,7 @@ namespace ApiServer
             }
 
             if (segs[0] == "Public" && controller == "Transaction") { Transaction(ctx, action, req.Headers["ClientConnectionId"]); return; }
-            // Raw SQL answers empty, except the server clock: a select of FORMAT(GETDATE(), '<pattern>', '<culture>') AS <name>.
+            // Raw SQL answers empty, except a plain UPDATE by ID (RawUpdate) and the server clock: a select of FORMAT(GETDATE(), '<pattern>', '<culture>') AS <name>.
             var clock = Regex.Match(Text(Find(keys, "strSQL")?.Value) ?? "", @"^\s*(declare\s+@json\s+nvarchar\(max\)\s*=\s*\(\s*)?select\s+FORMAT\(\s*GETDATE\(\)\s*,\s*'([^']*)'\s*,\s*'([^']*)'\s*\)\s+as\s+(\w+)\s+for\s+json\b", RegexOptions.IgnoreCase);
             if (clock.Success)
             {
@@ -120,6 +120,7 @@ namespace ApiServer
                 Send(ctx, 200, new JObject { ["root"] = new JArray(now) }.ToString(Formatting.None));
                 return;
             }
+            if (RawUpdate(Text(Find(keys, "strSQL")?.Value))) { Send(ctx, 200, "{\"root\":[]}"); return; }
             if (segs[0] == "OtherCompaniesAPI") { Fail(ctx, kind, "The stand-in server does not forward to other companies' services."); return; }
 
             var m = Verb.Match(action);
@@ -128,8 +129,12 @@ namespace ApiServer
             int total = 0;
             if (verb == "Add") verb = "Insert";
             string entity = m.Success ? Entity(m.Groups[2].Value, controller, verb, n > 2 ? segs[n - 3] : "") : null;
-            var made = Step(action, controller, keys);
-            if (made != null) { verb = "Get"; entity = null; rows = made; total = made.Count; }
+            var changed = ChangePassword(action, controller, keys);
+            // A wrong old password answers as no content: the client's only IsSuccess=false that
+            // returns rather than throws, so the screen shows its own message.
+            if (changed == false) { Send(ctx, 200, new JObject { ["IsSuccess"] = false, ["StatusCode"] = 204, ["Message"] = null, ["Error"] = new JObject { ["Message"] = "The old password does not match.", ["Code"] = 100 }, ["Data"] = null }.ToString(Formatting.None)); return; }
+            var made = changed == true ? new List<JObject>() : Step(action, controller, keys);
+            if (made != null) { verb = changed == true ? "Update" : "Get"; entity = null; rows = made; total = made.Count; }
             // Find<Field> (DocType/FindDocAction) reads the controller's own rows.
             if (action.StartsWith("Find")) { verb = "Get"; entity = Entity("", controller, verb); }
             if (made != null) { }
@@ -152,11 +157,11 @@ namespace ApiServer
                     var match = new JObject(keys.Properties().Where(p => byFields.Contains(p.Name, StringComparer.OrdinalIgnoreCase)));
                     rows = Filter(entity, match, out bool filtered).ToList();
                     if (!filtered) rows.Clear();
-                    foreach (var row in rows) Write(entity, row, keys, byFields);
+                    foreach (var row in rows) Write(entity, row, keys, byFields, true);
                 }
                 else if (PostedTable(keys) is JProperty table)
                     foreach (var item in ((JArray)table.Value).Cast<JObject>()) rows.Add(Link(entity, keys, table.Name, item));
-                else foreach (var item in list?.Cast<JObject>() ?? new[] { keys }) rows.Add(Upsert(entity, item));
+                else foreach (var item in list?.Cast<JObject>() ?? new[] { keys }) rows.Add(Upsert(entity, item, verb == "Update"));
             }
 
             if (kind == "GET_JSON") Send(ctx, 200, new JObject { ["root"] = Table(entity, rows), ["TotalRows"] = total }.ToString(Formatting.None));
@@ -179,7 +184,7 @@ namespace ApiServer
             rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging|Tree)$", "");
             string k = Key(rest.Length > 0 ? rest : controller);
             if (aliases.TryGetValue(k, out string alias)) k = alias;
-            k = Related(k, Key(controller), Singular(rest.Length > 0 ? rest : controller));
+            k = Related(k, controller, Singular(rest.Length > 0 ? rest : controller));
             if (verb == "Update" && !store.ContainsKey(k))
                 k = store.Keys.Where(e => k.StartsWith(e)).OrderByDescending(e => e.Length).FirstOrDefault()
                     ?? (store.ContainsKey(Key(controller)) ? Key(controller) : k);
@@ -263,7 +268,7 @@ namespace ApiServer
             return rows.Skip(skip).Take(size).ToList();
         }
 
-        static JObject Upsert(string entity, JObject keys)
+        static JObject Upsert(string entity, JObject keys, bool update = false)
         {
             var rows = store[entity];
             var idKey = keys.Properties().FirstOrDefault(p => Column(entity, p.Name) == "ID");
@@ -278,13 +283,15 @@ namespace ApiServer
                 rows.Add(row);
                 Stamp(entity, row);
             }
-            Write(entity, row, keys, idKey == null ? new string[0] : new[] { idKey.Name });
+            Write(entity, row, keys, idKey == null ? new string[0] : new[] { idKey.Name }, update);
             return row;
         }
 
-        static void Write(string entity, JObject row, JObject keys, string[] skip)
+        // An Update keeps the columns it was not sent: a typed model's nulls (ending a time sheet
+        // sends no start time) leave the stored values.
+        static void Write(string entity, JObject row, JObject keys, string[] skip, bool update = false)
         {
-            foreach (var p in keys.Properties().Where(p => !skip.Contains(p.Name, StringComparer.OrdinalIgnoreCase)))
+            foreach (var p in keys.Properties().Where(p => !skip.Contains(p.Name, StringComparer.OrdinalIgnoreCase) && !(update && p.Value.Type == JTokenType.Null)))
             {
                 string col = Column(entity, p.Name) ?? p.Name;
                 if (col == "ID") continue;

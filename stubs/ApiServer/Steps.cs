@@ -58,7 +58,53 @@ namespace ApiServer
                     return Joined(row);
                 }).ToList();
             }
+            // Get[All]<X>And<Y> (Public/Stable/GetAllStuffAndStuffBatch): each row of X with each of
+            // its Y rows (by <X>ID or GoodCodeID), Y's own columns suffixed with Y's last word
+            // (CommentBatch); a row without any Y comes once, with the view's Y columns empty.
+            var pair = Regex.Match(action, "^Get(?:All)?([A-Z]\\w*?)And([A-Z]\\w*)$");
+            if (pair.Success && store.ContainsKey(Key(pair.Groups[1].Value)) && store.ContainsKey(Key(pair.Groups[2].Value)))
+            {
+                string x = pair.Groups[1].Value, y = pair.Groups[2].Value, suffix = Regex.Match(y, "[A-Z][a-z0-9]*$").Value;
+                var result = new List<JObject>();
+                foreach (var row in store[Key(x)].Select(r => View(Key(x), r)))
+                {
+                    var subs = store[Key(y)].Where(b => new[] { x + "ID", "GoodCodeID" }.Any(c => Find(b, c) != null && Text(Find(b, c).Value) == Text(row["ID"]))).ToList();
+                    foreach (var sub in subs.DefaultIfEmpty())
+                    {
+                        var joined = new JObject(row);
+                        if (sub != null)
+                            foreach (var p in Joined(sub).Properties().Where(p => p.Name != "GoodCodeID" && p.Name != x + "ID"))
+                                joined[p.Name == "ID" ? y + "ID" : p.Name.StartsWith(y) ? p.Name : p.Name + suffix] = p.Value.DeepClone();
+                        result.Add(View(Key(x + "And" + y), joined));
+                    }
+                }
+                return result;
+            }
+            // Get<X>ByCodeAndID (LoadingMouth): the rows with that code other than the row itself (a duplicate check).
+            var other = Regex.Match(action, "^Get([A-Z]\\w*?)ByCodeAndID$");
+            if (other.Success)
+            {
+                string e = Entity(other.Groups[1].Value, controller, "Get"), code = Text(Find(keys, "Code")?.Value), own = Text(Find(keys, "ID")?.Value);
+                return store[e].Where(r => Text(Find(r, "Code")?.Value) == code && Text(r["ID"]) != own).Select(r => View(e, r)).ToList();
+            }
             return null;
+        }
+
+        // Change<X>Password (User2/ChangeUser2Password): when the stored hash is the old password's,
+        // the new one's is stored (SHA1 in hex, as the login compares); null when not such a call.
+        static bool? ChangePassword(string action, string controller, JObject keys)
+        {
+            var change = Regex.Match(action, "^Change([A-Z]\\w*?)Password$");
+            if (!change.Success) return null;
+            var row = Row(Entity(change.Groups[1].Value, controller, "Get"), Text(Find(keys, "ID")?.Value));
+            string Hash(string text)
+            {
+                using (var sha = System.Security.Cryptography.SHA1.Create())
+                    return string.Concat(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text ?? "")).Select(b => b.ToString("X2")));
+            }
+            if (row == null || !string.Equals(Text(row["Password"]), Hash(Text(Find(keys, "OldPassword")?.Value)), StringComparison.OrdinalIgnoreCase)) return false;
+            row["Password"] = Hash(Text(Find(keys, "NewPassword")?.Value));
+            return true;
         }
 
         static List<JObject> One(string column, JToken value) => new List<JObject> { new JObject { [column] = value } };
@@ -86,13 +132,14 @@ namespace ApiServer
             return copy ?? row;
         }
 
-        // A row's name: its Name or <X>Name, else its first and last names (a person or company).
+        // A row's name: its Name or <X>Name, else its first and last names (a person or company),
+        // else its first …Name (a unit's UnitName).
         static string NameOf(JObject row, string x)
         {
             string name = Text((Find(row, "Name") ?? Find(row, x + "Name"))?.Value);
             if (!string.IsNullOrEmpty(name)) return name;
             name = string.Join(" ", new[] { "FirstCompanyName", "LastName" }.Select(c => Text(Find(row, c)?.Value)).Where(v => !string.IsNullOrEmpty(v)));
-            return name.Length > 0 ? name : null;
+            return name.Length > 0 ? name : Text(row.Properties().FirstOrDefault(p => p.Name.EndsWith("Name") && !p.Name.EndsWith("EngName") && p.Value.Type == JTokenType.String)?.Value);
         }
 
         // A deleted header takes its lines (<X>Line rows whose <X>ID was deleted).
@@ -108,10 +155,13 @@ namespace ApiServer
         // name is a typo or a shortening of it (Sequence/InsertSquence, GetSeqByProductID); one
         // named by the same words in another order (GetFormatSerial… reads SerialFormat); or its
         // header (Invoice/GetInvoice reads the InvoiceHeader rows InserUpdateInvoiceHeader stores).
-        static string Related(string k, string ctl, string name)
+        static string Related(string k, string controller, string name)
         {
             if (store.TryGetValue(k, out var own) && own.Count > 0) return k;
-            if (k != ctl && ((k.Length >= 3 && ctl.StartsWith(k)) || (k.Length >= 5 && !char.IsDigit(k[k.Length - 1]) && OneEdit(k, ctl)))) return ctl;
+            string ctl = Key(controller), whole = Singular(controller);
+            // A shortening stops inside a word of the controller's name (Seq of Sequence, not Shift of ShiftTime).
+            bool shortened = k.Length >= 3 && ctl.StartsWith(k) && k.Length < whole.Length && char.IsLower(whole[k.Length]);
+            if (k != ctl && (shortened || (k.Length >= 5 && !char.IsDigit(k[k.Length - 1]) && OneEdit(k, ctl)))) return ctl;
             string Words(string n) => string.Join(" ", Regex.Matches(n, "[A-Z][a-z0-9]*").Cast<Match>().Select(w => w.Value.ToLowerInvariant()).OrderBy(w => w));
             string words = Words(name);
             return store.Keys.FirstOrDefault(e => store[e].Count > 0 && (e == k + "header" || (e != k && words.Contains(" ") && names.TryGetValue(e, out string n) && Words(n) == words))) ?? k;
@@ -199,5 +249,34 @@ namespace ApiServer
         // A posted key naming a view column "A=B" filters on B (Location's GroupLocationID on ParentID).
         static string ViewColumn(string entity, string key) =>
             viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(key, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^[A-Za-z]")).Select(ab => ab[1]).FirstOrDefault() : null;
+        // Raw SQL that is one plain UPDATE of one table by its ID (UPDATE Products SET a = 1, b =
+        // N'x' WHERE ID = 1, or WHERE ID IN (1, 2)) changes the stored rows; false for any other SQL.
+        static bool RawUpdate(string sql)
+        {
+            var m = Regex.Match(sql ?? "", @"^\s*update\s+(?:dbo\.)?\[?(\w+)\]?\s+set\s+(.+?)\s+where\s+\[?ID\]?\s*(?:=\s*(-?\d+)|in\s*\(([\d,\s]+)\))\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (!m.Success) return false;
+            var sets = new List<(string, string)>();
+            foreach (Match a in Regex.Matches(m.Groups[2].Value, @"\G\s*\[?(\w+)\]?\s*=\s*((?:N?'(?:[^']|'')*'|[^,'])+?)\s*(?:,|$)"))
+                sets.Add((a.Groups[1].Value, a.Groups[2].Value.Trim()));
+            if (sets.Count == 0) return false;
+            var ids = (m.Groups[3].Success ? m.Groups[3].Value : m.Groups[4].Value).Split(',').Select(x => x.Trim()).ToList();
+            string e = Key(m.Groups[1].Value);
+            if (!store.ContainsKey(e)) return true;
+            foreach (var row in store[e].Where(r => ids.Contains(Text(r["ID"]))))
+                foreach (var (col, sqlValue) in sets)
+                {
+                    string name = Find(row, col)?.Name ?? col;
+                    var old = row[name];
+                    JToken value;
+                    var text = Regex.Match(sqlValue, "^N?'(.*)'$", RegexOptions.Singleline);
+                    if (text.Success) value = text.Groups[1].Value.Replace("''", "'");
+                    else if (sqlValue.Equals("NULL", StringComparison.OrdinalIgnoreCase)) value = JValue.CreateNull();
+                    else value = Value(sqlValue, store[e], name);
+                    if (old?.Type == JTokenType.Boolean && (Text(value) == "1" || Text(value) == "0")) value = Text(value) == "1";
+                    if (old is JObject && value.Type == JTokenType.String) try { value = JObject.Parse((string)value); } catch (Newtonsoft.Json.JsonException) { }
+                    row[name] = value;
+                }
+            return true;
+        }
     }
 }

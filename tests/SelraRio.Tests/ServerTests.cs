@@ -231,6 +231,58 @@ namespace SelraRio.Tests
         }
 
         [Fact]
+        public void APlainUpdateOfOneTableByItsIDChangesTheStoredRow()
+        {
+            TransactionManager.ExecuteQuery("Update Products Set Email = N'a@b, c''d' , CheckSeqPropIDInPacking_S = 4 Where ID = 1", false);
+            var product = new ProductManager().GetProducts().Rows.Cast<System.Data.DataRow>().Single(r => r["ID"].ToString() == "1");
+            Assert.Equal("a@b, c'd", product["Email"]);
+            Assert.Equal("4", product["CheckSeqPropIDInPacking_S"].ToString());
+            Assert.Equal(0, TransactionManager.ExecuteQuery("Update Products Set Email = N'x' Where Code = 1", false).Rows.Count);
+            Assert.Equal("a@b, c'd", new ProductManager().GetProducts().Rows[0]["Email"]);
+        }
+
+        [Fact]
+        public void APasswordChangeChecksTheOldHashAndTakesEffect()
+        {
+            var users = new UsersManager();
+            Assert.False(users.ChangeUserPassword(1, "wrong", "next"));
+            Assert.True(users.ChangeUserPassword(1, "admin", "next"));
+            Assert.Equal(Utility.General.GetHashPass("next"), users.GetUserByUserName(1, "admin").Password);
+            Assert.True(users.ChangeUserPassword(1, "next", "admin"));
+        }
+
+        [Fact]
+        public void AnUpdateKeepsTheColumnsItWasNotSent()
+        {
+            var pod = new Logic.BusinessLogic.PerformanceOfOperatorsDevicesManager();
+            var start = new DateTime(2026, 1, 2, 8, 0, 0);
+            int id = pod.SaveTimeSheet(null, 3, start, null, null, 1);
+            pod.UpdateEndAndStartDate(id, null, start.AddHours(2), 2);
+            var sheet = pod.GetTimeSheetByFilters(null, null, null).Single(t => t.ID == id);
+            Assert.Equal(start, sheet.StartDateTime);
+            Assert.Equal(start.AddHours(2), sheet.EndDateTime);
+        }
+
+        [Fact]
+        public void ALookupByCodeAndIDFindsTheCodeOnOtherRowsOnly()
+        {
+            var doors = new LoadingMouthManager();
+            doors.InsertUpdateLoadingMouth("", "در", "Door", "", "C9");
+            string id = doors.GetLoadingMouthByCode("C9").Rows[0]["ID"].ToString();
+            Assert.Equal(0, doors.GetLoadingMouthByCodeAndID("C9", id).Rows.Count);
+            Assert.Equal(1, doors.GetLoadingMouthByCodeAndID("C9", "0").Rows.Count);
+        }
+
+        [Fact]
+        public void AListOfTwoEntitiesGivesEachRowWithItsRowsOfTheOther()
+        {
+            int stuff = new StuffManager().InsertUpdateStuff(new SharedLibrary.Stuff.SaveModel { StuffCode = "B1", StuffName = "ماده", StuffGroupID = 1, GoodUnitID = 1, Visible = true });
+            new StuffBatchManager().InsertUpdateStuffBatch("", stuff.ToString(), "بچ ۱", "", null, "", "", "True");
+            var rows = new CrmTaskManager().GetAllStuffAndStuffBatch(false).Rows.Cast<System.Data.DataRow>().Where(r => r["GoodCode"].ToString() == "B1").ToList();
+            Assert.Equal("بچ ۱", rows.Single()["StuffBatchName"]);
+        }
+
+        [Fact]
         public void WrongTokenIsRejected()
         {
             API.Api.Token = rdsControls.General.Encrypt("not-the-token");
