@@ -81,8 +81,8 @@ namespace SelraRio.BusinessLogic
                 {
                     ID = int.Parse(row["ID"].ToString()),
                     LoadingCode = row["LoadingCode"] == DBNull.Value ? "" : (string)row["LoadingCode"],
-                    LoadingName = row["LoadingTypeName"] == DBNull.Value ? "" : (string)row["LoadingName"],
-                    LoadingNameEng = row["LoadingTypeNameEng"] == DBNull.Value ? "" : (string)row["LoadingNameEng"]
+                    LoadingName = row["LoadingName"] == DBNull.Value ? "" : (string)row["LoadingName"],
+                    LoadingNameEng = row["LoadingNameEng"] == DBNull.Value ? "" : (string)row["LoadingNameEng"]
                 });
             }
             return list;
