@@ -1,11 +1,10 @@
 namespace SelraRio.PerformanceOfOperatorDevices
 {
-    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
-    public class Device : DevExpress.XtraEditors.XtraForm
+    /// <summary>The performance types of kind Device.</summary>
+    public class Device : PODTypes
     {
-        public Device()
+        public Device() : base(SharedLibrary.Enum.PODProperties.Device, "دستگاه ها")
         {
-            Text = "دستگاه ها";
         }
     }
 }

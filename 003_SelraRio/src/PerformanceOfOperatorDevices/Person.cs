@@ -1,11 +1,10 @@
 namespace SelraRio.PerformanceOfOperatorDevices
 {
-    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
-    public class Person : DevExpress.XtraEditors.XtraForm
+    /// <summary>The performance types of kind Person.</summary>
+    public class Person : PODTypes
     {
-        public Person()
+        public Person() : base(SharedLibrary.Enum.PODProperties.Person, "اشخاص")
         {
-            Text = "اشخاص";
         }
     }
 }

@@ -1,11 +1,10 @@
 namespace SelraRio.PerformanceOfOperatorDevices
 {
-    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
-    public class ReasonStopping : DevExpress.XtraEditors.XtraForm
+    /// <summary>The performance types of kind ReasonStopping.</summary>
+    public class ReasonStopping : PODTypes
     {
-        public ReasonStopping()
+        public ReasonStopping() : base(SharedLibrary.Enum.PODProperties.ReasonStopping, "علل توقف")
         {
-            Text = "علل توقف";
         }
     }
 }

@@ -1,11 +1,10 @@
 namespace SelraRio.PerformanceOfOperatorDevices
 {
-    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
-    public class Station : DevExpress.XtraEditors.XtraForm
+    /// <summary>The performance types of kind Station.</summary>
+    public class Station : PODTypes
     {
-        public Station()
+        public Station() : base(SharedLibrary.Enum.PODProperties.Station, "ایستگاه ها")
         {
-            Text = "ایستگاه ها";
         }
     }
 }

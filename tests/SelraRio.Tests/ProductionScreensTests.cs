@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SelraRio.PerformanceOfOperatorDevices;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The production screens (performance types, processes, teams, colour system, tracking,
+    /// machine plan, the game) through their own buttons against the web API server stand-in.
+    /// </summary>
+    [Collection("Api")]
+    public class ProductionScreensTests : IClassFixture<ServerFixture>
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        readonly ServerFixture server;
+
+        public ProductionScreensTests(ServerFixture server) { this.server = server; Session.LogIn(server); }
+
+        /// <summary>Opens the screen as Main's menu does: named after its menu item.</summary>
+        static T Open<T>(T form, string name) where T : Form
+        {
+            form.Name = name;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static T Get<T>(Form form, string name) => Session.Get<T>(form, name);
+
+        static void Set(Form form, string name, object value)
+        {
+            var c = Get<Control>(form, name);
+            if (c is CheckBox chk) chk.Checked = (bool)value;
+            else if (c is NumericUpDown num) num.Value = Convert.ToDecimal(value);
+            else if (c is ComboBox cmb) cmb.SelectedValue = value;
+            else c.Text = value?.ToString();
+        }
+
+        /// <summary>Clicks one button of the screen's action bar (btnNew, btnSave, ...): the screen's handler with that button.</summary>
+        static List<string> Act(Form form, string button)
+        {
+            var bar = Get<CustomControls.rdsButtons>(form, "btnActions");
+            var btn = typeof(CustomControls.rdsButtons).GetField(button).GetValue(bar);
+            return Session.Dialogs(() => Handler(form, "btn_Click").Invoke(form, new[] { btn, EventArgs.Empty }));
+        }
+
+        static List<string> Press(Form form, string button) => Session.Dialogs(() =>
+            Handler(form, button + "_Click").Invoke(form, new[] { Get<object>(form, button), EventArgs.Empty }));
+
+        static MethodInfo Handler(Form form, string name)
+        {
+            for (var t = form.GetType(); ; t = t.BaseType)
+                if (t.GetMethod(name, Own | BindingFlags.DeclaredOnly) is MethodInfo m) return m;
+        }
+
+        static List<string> Column(Form form, string grid, string column) =>
+            Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value?.ToString()).ToList();
+
+        static void Focus(Form form, string grid, string column, string value)
+        {
+            var g = Get<DataGridView>(form, grid);
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value?.ToString() == value).Cells[column];
+            Application.DoEvents();
+        }
+
+        static int IdOf(Form form, string grid, string column, string value) =>
+            Convert.ToInt32(Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value?.ToString() == value).Cells["ID"].Value);
+
+        static int SaveType(PODTypes form, string code, string name)
+        {
+            Act(form, "btnNew");
+            Set(form, "txtCode", code);
+            Set(form, "txtName", name);
+            Assert.Empty(Act(form, "btnSave"));
+            return IdOf(form, "grdTypes", "Name", name);
+        }
+
+        // Each type screen keeps its own kind: two stations saved, listed again on reopening, one
+        // edited and one deleted, and an empty name refused; a zone, a person and a device, a process
+        // with its step and a team with its member are then what the performance screen offers.
+        [Fact]
+        public void PerformanceTypesProcessAndTeamReachThePerformanceScreen()
+        {
+            int station;
+            using (var form = Open(new Station(), "CMDStation"))
+            {
+                station = SaveType(form, "S1", "ایستگاه برش");
+                SaveType(form, "S2", "ایستگاه رنگ");
+                Act(form, "btnNew");
+                Assert.Contains(Act(form, "btnSave"), d => d.Contains("نام وارد نشده است"));
+                Act(form, "btnCancel");
+            }
+            using (var form = Open(new Station(), "CMDStation"))
+            {
+                Assert.Equal(new[] { "ایستگاه برش", "ایستگاه رنگ" }, Column(form, "grdTypes", "Name").OrderBy(x => x));
+                Focus(form, "grdTypes", "Name", "ایستگاه رنگ");
+                Act(form, "btnDelete");
+                Focus(form, "grdTypes", "Name", "ایستگاه برش");
+                Act(form, "btnEdit");
+                Set(form, "txtName", "ایستگاه پرس");
+                Act(form, "btnSave");
+                Assert.Equal(new[] { "ایستگاه پرس" }, Column(form, "grdTypes", "Name"));
+            }
+            int zone, person;
+            using (var form = Open(new Zone(), "CMDZone")) zone = SaveType(form, "Z1", "سالن یک");
+            using (var form = Open(new Person(), "CMDPerson")) { person = SaveType(form, "P1", "علی"); Assert.Single(Column(form, "grdTypes", "Name")); }
+            using (var form = Open(new Device(), "CMDDevice")) SaveType(form, "D1", "پرس ۱");
+            using (var form = Open(new ReasonStopping(), "CMDReasonStopping")) SaveType(form, "R1", "خرابی");
+
+            using (var form = Open(new Process(), "CMDProcess"))
+            {
+                Act(form, "btnNew");
+                Set(form, "txtName", "مونتاژ");
+                Assert.Empty(Act(form, "btnSave"));
+                Focus(form, "grdProcess", "ProcessName", "مونتاژ");
+                Set(form, "cmbZone", zone);
+                Set(form, "cmbStation", station);
+                Press(form, "btnAddLine");
+                Assert.Equal(new[] { zone + " " + station }, Get<DataGridView>(form, "grdLines").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ZoneID"].Value + " " + r.Cells["StationID"].Value));
+            }
+            using (var form = Open(new Teams(), "CMDTeams"))
+            {
+                Act(form, "btnNew");
+                Set(form, "txtName", "تیم صبح");
+                Set(form, "cmbStation", station);
+                Assert.Empty(Act(form, "btnSave"));
+                Focus(form, "grdTeams", "Name", "تیم صبح");
+                Set(form, "cmbPerson", person);
+                Press(form, "btnAddLine");
+                Assert.Equal(new[] { person.ToString() }, Column(form, "grdLines", "TypesChildID"));
+            }
+
+            using (var form = Open(new PerformanceOfOperatorsDevices(), "CMDPerformanceOfOperatorDevices"))
+            {
+                IEnumerable<string> Names(string combo, string member) =>
+                    ((System.Collections.IEnumerable)Get<DevExpress.XtraEditors.LookUpEdit>(form, combo).Properties.DataSource).Cast<object>()
+                        .Select(o => o.GetType().GetProperty(member).GetValue(o)?.ToString());
+                Assert.Equal(new[] { "سالن یک" }, Names("cmbZone", "Name"));
+                Assert.Equal(new[] { "ایستگاه پرس" }, Names("cmbStation", "Name"));
+                Assert.Contains("مونتاژ", Names("cmbProcess", "ProcessName"));
+                var process = Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbProcess");
+                Assert.Empty(Session.Dialogs(() => process.EditValue = Names("cmbProcess", "ID").Select(int.Parse).Last()));
+                Session.Dialogs(() => Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbStation").EditValue = station);
+                Assert.Equal(new[] { "تیم صبح" }, Names("cmbTeam", "Name"));
+            }
+        }
+    }
+}
