@@ -148,5 +148,45 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "تیم صبح" }, Names("cmbTeam", "Name"));
             }
         }
+
+        // Plans saved for today are read back by that date on reopening, a later date's plan is not
+        // among them; one plan edited, one deleted; a plan without its machine is refused.
+        [Fact]
+        public void MachinePlanIsSavedAndReadBackByDate()
+        {
+            var today = DateTime.Today;
+            void SavePlan(MachinePlan form, string machine, string color)
+            {
+                Act(form, "btnNew");
+                Set(form, "txtMachineID", machine);
+                Get<Control[,]>(form, "txtColor")[0, 0].Text = color;
+                Get<Control[,]>(form, "txtColor")[1, 7].Text = color + "8";
+                Assert.Empty(Act(form, "btnSave"));
+            }
+            using (var form = Open(new MachinePlan(), "CMDMachinePlan"))
+            {
+                SavePlan(form, "M1", "Red");
+                SavePlan(form, "M2", "Blue");
+                Get<Rds.UI.DateTimeSelector>(form, "dtAffectDate").Value = today.AddDays(1);
+                SavePlan(form, "M3", "Green");
+                Act(form, "btnNew");
+                Assert.Contains(Act(form, "btnSave"), d => d.Contains("کد ماشین وارد نشده است"));
+                Act(form, "btnCancel");
+            }
+            using (var form = Open(new MachinePlan(), "CMDMachinePlan"))
+            {
+                Assert.Equal(new[] { "M1", "M2" }, Column(form, "grdMachinePlan", "MachineID").OrderBy(x => x));
+                Focus(form, "grdMachinePlan", "MachineID", "M1");
+                Assert.Equal("Red8", Get<Control[,]>(form, "txtColor")[1, 7].Text);
+                Act(form, "btnEdit");
+                Get<Control[,]>(form, "txtColor")[0, 0].Text = "Black";
+                Act(form, "btnSave");
+                Focus(form, "grdMachinePlan", "MachineID", "M2");
+                Act(form, "btnDelete");
+                Assert.Equal(new[] { "M1 Black" }, Get<DataGridView>(form, "grdMachinePlan").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MachineID"].Value + " " + r.Cells["Color11"].Value));
+                Get<Rds.UI.DateTimeSelector>(form, "dtAffectDate").Value = today.AddDays(1);
+                Assert.Equal(new[] { "M3" }, Column(form, "grdMachinePlan", "MachineID"));
+            }
+        }
     }
 }
