@@ -188,5 +188,66 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "M3" }, Column(form, "grdMachinePlan", "MachineID"));
             }
         }
+
+        // The game plays: a tick moves the piece down, an arrow moves it aside, a drop lands it on
+        // the floor as four blocks, and the next piece starts at the top.
+        [Fact]
+        public void GamePieceFallsMovesAndLands()
+        {
+            using (var form = Open(new GameTetris(), "CMDGameTetris"))
+            {
+                int Field(string name) => Get<int>(form, name);
+                void Key(Keys key) => Handler(form, "GameTetris_KeyDown").Invoke(form, new object[] { form, new KeyEventArgs(key) });
+                Get<Timer>(form, "tmrFall").Stop();
+                Handler(form, "tmrFall_Tick").Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.Equal(1, Field("pieceY"));
+                Get<Timer>(form, "tmrFall").Start();
+                int x = Field("pieceX");
+                Key(Keys.Left);
+                Assert.Equal(x - 1, Field("pieceX"));
+                Key(Keys.Space);
+                var board = Get<int[,]>(form, "board");
+                Assert.Equal(4, board.Cast<int>().Count(c => c != 0));
+                Assert.Contains(Enumerable.Range(0, 10), c => board[19, c] != 0);
+                Assert.Equal(0, Field("pieceY"));
+            }
+        }
+
+        // Colours of the colour subject: two saved with their colour, listed on reopening, one
+        // edited and one deleted; a colour without its code is refused.
+        [Fact]
+        public void ColoursAreDefinedOnTheirSubject()
+        {
+            var colour = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.First(f => f.FormTypeID == 2 && f.SubjectName == "SubjectColor");
+            void SaveColour(ColorSysSubject form, string name, string code, System.Drawing.Color color)
+            {
+                Act(form, "btnNew");
+                Set(form, "txtName", name);
+                Set(form, "txtCode", code);
+                Get<Panel>(form, "pnlColor").BackColor = color;
+                Assert.Empty(Act(form, "btnSave"));
+            }
+            using (var form = Open(new ColorSysSubject(colour.FieldNameID), "CMDSubjectColor"))
+            {
+                SaveColour(form, "قرمز", "R", System.Drawing.Color.Red);
+                SaveColour(form, "آبی", "B", System.Drawing.Color.Blue);
+                Act(form, "btnNew");
+                Set(form, "txtName", "سبز");
+                Assert.Contains(Act(form, "btnSave"), d => d.Contains("Code"));
+                Act(form, "btnCancel");
+            }
+            using (var form = Open(new ColorSysSubject(colour.FieldNameID), "CMDSubjectColor"))
+            {
+                Assert.Equal(new[] { "B", "R" }, Column(form, "grdMain", "Code").OrderBy(x => x));
+                Focus(form, "grdMain", "Code", "R");
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), Get<Panel>(form, "pnlColor").BackColor.ToArgb());
+                Act(form, "btnEdit");
+                Set(form, "txtName", "قرمز روشن");
+                Act(form, "btnSave");
+                Focus(form, "grdMain", "Code", "B");
+                Act(form, "btnDelete");
+                Assert.Equal(new[] { "قرمز روشن" }, Column(form, "grdMain", "Name"));
+            }
+        }
     }
 }
