@@ -50,12 +50,13 @@ namespace ApiServer
                 if (!store.ContainsKey(e) || id == null) return new List<JObject>();
                 return store[e].Where(l => Text(Find(l, x + "ID")?.Value) == id).Select(l =>
                 {
-                    var row = new JObject(Row("goodcode", Text(l["GoodCodeID"])) ?? new JObject());
+                    var good = Row("goodcode", Text(l["GoodCodeID"]));
+                    var row = good == null ? new JObject() : View("goodcode", good);
                     row.Merge(l);
                     row[x + "LineID"] = l["ID"];
                     row["ID"] = l["GoodCodeID"];
                     if (row["Count"] == null) row["Count"] = l["Qty"] == null || l["Qty"].Type == JTokenType.Null ? l["Qty2"] : l["Qty"];
-                    return Joined(row);
+                    return View(e, row);
                 }).ToList();
             }
             // Get[All]<X>And<Y> (Public/Stable/GetAllStuffAndStuffBatch): each row of X with each of

@@ -10,8 +10,9 @@ namespace SelraRio.Tests
     public class ServerTests : IClassFixture<ServerFixture>
     {
         readonly CostCenterManager costCenters = new CostCenterManager();
+        readonly ServerFixture server;
 
-        public ServerTests(ServerFixture server) => server.Use();
+        public ServerTests(ServerFixture server) { this.server = server; server.Use(); }
 
         CostCenterManager.clsCostCenter Saved(string code) =>
             costCenters.GetCostCenterList().SingleOrDefault(c => c.CostCenterCode == code);
@@ -280,6 +281,52 @@ namespace SelraRio.Tests
             new StuffBatchManager().InsertUpdateStuffBatch("", stuff.ToString(), "بچ ۱", "", null, "", "", "True");
             var rows = new CrmTaskManager().GetAllStuffAndStuffBatch(false).Rows.Cast<System.Data.DataRow>().Where(r => r["GoodCode"].ToString() == "B1").ToList();
             Assert.Equal("بچ ۱", rows.Single()["StuffBatchName"]);
+        }
+
+        // As a user does it: two exit permits of one period saved through the permit screen's own
+        // buttons take consecutive numbers, and one reopened by its number shows its customer and line.
+        [Fact]
+        public void TwoPermitsSaveWithConsecutiveNumbersAndReopenWithTheirLinesAndCustomer()
+        {
+            Session.LogIn(server);
+            string good = new GoodCodeManager().InsertGoodCode("P1", 1, "", "").Rows[0][0].ToString();
+            var numbers = new System.Collections.Generic.List<string>();
+            System.Windows.Forms.DataGridView grid = null;
+            WarehouseUI.Permission Open()
+            {
+                var form = new WarehouseUI.Permission(SharedLibrary.Enum.PermissionFormType.Exit) { Name = "CMDReceiptpermission" };
+                Session.Dialogs(() => { form.Show(); System.Windows.Forms.Application.DoEvents(); });
+                grid = Session.Get<System.Windows.Forms.DataGridView>(form, "grdPermission");
+                return form;
+            }
+            using (var form = Open())
+            {
+                var actions = Session.Get<CustomControls.rdsButtons>(form, "btnActions");
+                foreach (var qty in new[] { "3", "4" })
+                {
+                    Session.Dialogs(() => actions.btnNew.PerformClick());
+                    var customer = Session.Get<System.Windows.Forms.Control>(form, "txtFromToName");
+                    customer.Text = "شرکت نمونه";
+                    customer.Tag = 1;
+                    form.GetType().GetMethod("CreateNewRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { true });
+                    var cells = grid.Rows[grid.Rows.Count - 1].Cells;
+                    cells["ID"].Value = good;
+                    cells["GoodCode"].Value = "P1";
+                    cells["Count"].Value = qty;
+                    numbers.Add(Session.Get<System.Windows.Forms.Control>(form, "txtPermissionNo").Text);
+                    Assert.DoesNotContain(Session.Dialogs(() => actions.btnSave.PerformClick()), d => d.Contains("خطا"));
+                }
+            }
+            Assert.Equal(int.Parse(numbers[0]) + 1, int.Parse(numbers[1]));
+            using (var form = Open())
+            {
+                Session.Get<System.Windows.Forms.Control>(form, "txtPermissionNo").Text = numbers[1];
+                Assert.Empty(Session.Dialogs(() => form.GetType().GetMethod("txtPermissionNo_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { form, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) })));
+                Assert.Equal("شرکت نمونه", Session.Get<System.Windows.Forms.Control>(form, "txtFromToName").Text);
+                Assert.Equal("4", grid.Rows[0].Cells["Count"].Value.ToString());
+                Assert.Equal("P1", grid.Rows[0].Cells["GoodCode"].Value.ToString());
+            }
         }
 
         [Fact]
