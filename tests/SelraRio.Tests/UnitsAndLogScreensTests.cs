@@ -17,8 +17,7 @@ namespace SelraRio.Tests
         {
             var form = new T();
             form.Name = item ?? form.Name;
-            form.Show();
-            Application.DoEvents();
+            Assert.Empty(Dialogs(form.Show));
             return form;
         }
 
@@ -86,6 +85,24 @@ namespace SelraRio.Tests
                 view.FocusedRowHandle = Row("صبح");
                 Dialogs(() => actions.btnDelete.PerformClick());
                 Assert.True(Row("شب") >= 0 && Row("عصر") < 0 && Row("صبح") < 0);
+            }
+        }
+
+        // The form log lists what the screens logged, with the user who did it; the document number narrows it.
+        [Fact]
+        public void FormLogListsTheLoggedDocumentsByNumber()
+        {
+            var goods = new BusinessLogic.GoodManager();
+            goods.InsertLogForms(SharedLibrary.Enum.FormType.GoodCode, SharedLibrary.Enum.DocState.New, "L-1");
+            goods.InsertLogForms(SharedLibrary.Enum.FormType.Permission, SharedLibrary.Enum.DocState.Delete, "L-2");
+            using (var form = Open<PackingUI.LogForms>())
+            {
+                var rows = (System.Collections.Generic.List<Model.View.LogFormsRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource;
+                Assert.Equal(new[] { "L-1", "L-2" }, rows.Select(r => r.DocNo).OrderBy(n => n));
+                Get<TextBox>(form, "txtDocNo").Text = "L-2";
+                Assert.Empty(Click(form, "btnRefresh"));
+                var row = Assert.Single((System.Collections.Generic.List<Model.View.LogFormsRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource);
+                Assert.Equal(("حذف", "admin"), (row.DocStateName, row.User));
             }
         }
     }
