@@ -13,11 +13,13 @@ namespace SelraRio.Tests
         public UnitsAndLogScreensTests(ServerFixture server) { LogIn(server); }
 
         // As Main opens a menu item's screen: named after the item, whose permission rows it reads.
-        static T Open<T>(string item = null) where T : Form, new()
+        static T Open<T>(string item = null) where T : Form, new() => Open(new T(), item);
+
+        static T Open<T>(T form, string item = null) where T : Form
         {
-            var form = new T();
             form.Name = item ?? form.Name;
-            Assert.Empty(Dialogs(form.Show));
+            var said = Dialogs(form.Show);
+            Assert.True(said.Count == 0, string.Join("\n", said));
             return form;
         }
 
@@ -103,6 +105,36 @@ namespace SelraRio.Tests
                 Assert.Empty(Click(form, "btnRefresh"));
                 var row = Assert.Single((System.Collections.Generic.List<Model.View.LogFormsRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource);
                 Assert.Equal(("حذف", "admin"), (row.DocStateName, row.User));
+            }
+        }
+
+        // Default values: a property without types takes a typed value (none typed is refused); two are saved,
+        // listed again on reopening, one made inactive, one deleted.
+        [Fact]
+        public void PropertyDefaultValuesAreSavedToggledAndDeleted()
+        {
+            new BusinessLogic.GoodPropertyManager().SaveProp("", "ابعاد", "Size", Utility.General.ProductID.ToString(), "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
+            BusinessLogic.GoodPropertyManager.PropertyList = null;
+            using (var form = Open(new PackingUI.PropertiesDefValue(false)))
+            {
+                Assert.Contains("ویژگی و مقدار پیش فرض را انتخاب کنید", string.Join("", Click(form, "btnSave")));
+                foreach (var value in new[] { "10x20", "30x40" })
+                {
+                    Click(form, "btnNew");
+                    Get<TextBox>(form, "txtValue").Text = value;
+                    Assert.Empty(Click(form, "btnSave"));
+                }
+            }
+            using (var form = Open(new PackingUI.PropertiesDefValue(false)))
+            {
+                var view = Get<GridView>(form, "grdViewMain");
+                int Row(string value) => view.LocateByValue("Value", value);
+                view.FocusedRowHandle = Row("10x20");
+                Click(form, "btnActive");
+                Assert.False((bool)view.GetRowCellValue(Row("10x20"), "IsActive"));
+                view.FocusedRowHandle = Row("30x40");
+                Click(form, "btnDelete");
+                Assert.True(Row("10x20") >= 0 && Row("30x40") < 0);
             }
         }
     }
