@@ -137,5 +137,27 @@ namespace SelraRio.Tests
                 Assert.True(Row("10x20") >= 0 && Row("30x40") < 0);
             }
         }
+
+        // An import needs its table chosen; the rows read from a file are saved to it, the imports listed
+        // (raw SQL: the stand-in answers none) and made into goods, with no error on the way.
+        [Fact]
+        public void ExcelRowsAreSavedToTheChosenImportTable()
+        {
+            using (var form = Open<PackingUI.ImportFileFromExcel>("CMDImportFileFromExcel"))
+            {
+                Assert.Contains("قالب ورود اطلاعات را انتخاب کنید", string.Join("", Click(form, "btnSave")));
+                // The table list and the file come from SQL Server and OleDb, which this machine lacks.
+                Get<ComboBox>(form, "cmbTable").DataSource = new[] { new Model.Table.ImportDataFromExcel.TableList { Title = "کالا", TableName = "ImportGood" } };
+                Assert.Contains("ابتدا فایل اکسل را انتخاب کنید", string.Join("", Click(form, "btnSave")));
+                var sheet = new System.Data.DataTable();
+                sheet.Columns.Add("GoodCode");
+                sheet.Rows.Add("1001");
+                sheet.Rows.Add("1002");
+                typeof(PackingUI.ImportFileFromExcel).GetField("dtExcel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, sheet);
+                Assert.Empty(Click(form, "btnSave"));
+                Assert.True(Get<CheckBox>(form, "chkShowAllUserImportData").Enabled);
+                Assert.All(Click(form, "btnConvertToGood"), d => Assert.StartsWith("MessageBox", d));
+            }
+        }
     }
 }
