@@ -179,7 +179,7 @@ namespace ApiServer
             rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging|Tree)$", "");
             string k = Key(rest.Length > 0 ? rest : controller);
             if (aliases.TryGetValue(k, out string alias)) k = alias;
-            k = Related(k, Key(controller), Singular(rest.Length > 0 ? rest : controller));
+            k = Related(k, Key(controller), Singular(rest.Length > 0 ? rest : controller), controller);
             if (verb == "Update" && !store.ContainsKey(k))
                 k = store.Keys.Where(e => k.StartsWith(e)).OrderByDescending(e => e.Length).FirstOrDefault()
                     ?? (store.ContainsKey(Key(controller)) ? Key(controller) : k);

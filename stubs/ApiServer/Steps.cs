@@ -108,10 +108,11 @@ namespace ApiServer
         // name is a typo or a shortening of it (Sequence/InsertSquence, GetSeqByProductID); one
         // named by the same words in another order (GetFormatSerial… reads SerialFormat); or its
         // header (Invoice/GetInvoice reads the InvoiceHeader rows InserUpdateInvoiceHeader stores).
-        static string Related(string k, string ctl, string name)
+        static string Related(string k, string ctl, string name, string controller = "")
         {
             if (store.TryGetValue(k, out var own) && own.Count > 0) return k;
-            if (k != ctl && ((k.Length >= 3 && ctl.StartsWith(k)) || (k.Length >= 5 && !char.IsDigit(k[k.Length - 1]) && OneEdit(k, ctl)))) return ctl;
+            // A shortening ends inside the controller's word (Seq of Sequence); Shift of ShiftTime is a whole word, another entity.
+            if (k != ctl && ((k.Length >= 3 && ctl.StartsWith(k) && !(k.Length < controller.Length && char.IsUpper(controller[k.Length]))) || (k.Length >= 5 && !char.IsDigit(k[k.Length - 1]) && OneEdit(k, ctl)))) return ctl;
             string Words(string n) => string.Join(" ", Regex.Matches(n, "[A-Z][a-z0-9]*").Cast<Match>().Select(w => w.Value.ToLowerInvariant()).OrderBy(w => w));
             string words = Words(name);
             return store.Keys.FirstOrDefault(e => store[e].Count > 0 && (e == k + "header" || (e != k && words.Contains(" ") && names.TryGetValue(e, out string n) && Words(n) == words))) ?? k;

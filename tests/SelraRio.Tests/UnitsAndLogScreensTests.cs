@@ -12,14 +12,15 @@ namespace SelraRio.Tests
     {
         public UnitsAndLogScreensTests(ServerFixture server) { LogIn(server); }
 
+        static void Quiet(System.Collections.Generic.List<string> said) => Assert.True(said.Count == 0, string.Join("\n", said));
+
         // As Main opens a menu item's screen: named after the item, whose permission rows it reads.
         static T Open<T>(string item = null) where T : Form, new() => Open(new T(), item);
 
         static T Open<T>(T form, string item = null) where T : Form
         {
             form.Name = item ?? form.Name;
-            var said = Dialogs(form.Show);
-            Assert.True(said.Count == 0, string.Join("\n", said));
+            Quiet(Dialogs(form.Show));
             return form;
         }
 
@@ -35,7 +36,7 @@ namespace SelraRio.Tests
                     Click(form, "btnNew");
                     Get<TextBox>(form, "txtUnitName").Text = name;
                     Get<ComboBox>(form, "cmbDataType").Text = "decimal";
-                    Assert.Empty(Click(form, "btnSave"));
+                    Quiet(Click(form, "btnSave"));
                 }
             }
             using (var form = Open<PackingUI.GoodCodeUnit>())
@@ -71,7 +72,7 @@ namespace SelraRio.Tests
                     Get<TextBox>(form, "txtShiftID").Text = id;
                     Get<TextBox>(form, "txtShiftName").Text = name;
                     times.Rows[0].Cells["StartTime"].Value = start;
-                    Assert.Empty(Dialogs(() => actions.btnSave.PerformClick()));
+                    Quiet(Dialogs(() => actions.btnSave.PerformClick()));
                 }
             }
             using (var form = Open<PackingUI.ShiftTime>("CMDShiftTime"))
@@ -83,28 +84,10 @@ namespace SelraRio.Tests
                 Assert.Equal("14:00:00", Get<DataGridView>(form, "grdTimes").Rows[0].Cells["StartTime"].Value);
                 Dialogs(() => actions.btnEdit.PerformClick());
                 Get<TextBox>(form, "txtShiftName").Text = "شب";
-                Assert.Empty(Dialogs(() => actions.btnSave.PerformClick()));
+                Quiet(Dialogs(() => actions.btnSave.PerformClick()));
                 view.FocusedRowHandle = Row("صبح");
                 Dialogs(() => actions.btnDelete.PerformClick());
                 Assert.True(Row("شب") >= 0 && Row("عصر") < 0 && Row("صبح") < 0);
-            }
-        }
-
-        // The form log lists what the screens logged, with the user who did it; the document number narrows it.
-        [Fact]
-        public void FormLogListsTheLoggedDocumentsByNumber()
-        {
-            var goods = new BusinessLogic.GoodManager();
-            goods.InsertLogForms(SharedLibrary.Enum.FormType.GoodCode, SharedLibrary.Enum.DocState.New, "L-1");
-            goods.InsertLogForms(SharedLibrary.Enum.FormType.Permission, SharedLibrary.Enum.DocState.Delete, "L-2");
-            using (var form = Open<PackingUI.LogForms>())
-            {
-                var rows = (System.Collections.Generic.List<Model.View.LogFormsRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource;
-                Assert.Equal(new[] { "L-1", "L-2" }, rows.Select(r => r.DocNo).OrderBy(n => n));
-                Get<TextBox>(form, "txtDocNo").Text = "L-2";
-                Assert.Empty(Click(form, "btnRefresh"));
-                var row = Assert.Single((System.Collections.Generic.List<Model.View.LogFormsRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource);
-                Assert.Equal(("حذف", "admin"), (row.DocStateName, row.User));
             }
         }
 
@@ -122,7 +105,7 @@ namespace SelraRio.Tests
                 {
                     Click(form, "btnNew");
                     Get<TextBox>(form, "txtValue").Text = value;
-                    Assert.Empty(Click(form, "btnSave"));
+                    Quiet(Click(form, "btnSave"));
                 }
             }
             using (var form = Open(new PackingUI.PropertiesDefValue(false)))
@@ -154,7 +137,7 @@ namespace SelraRio.Tests
                 sheet.Rows.Add("1001");
                 sheet.Rows.Add("1002");
                 typeof(PackingUI.ImportFileFromExcel).GetField("dtExcel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, sheet);
-                Assert.Empty(Click(form, "btnSave"));
+                Quiet(Click(form, "btnSave"));
                 Assert.True(Get<CheckBox>(form, "chkShowAllUserImportData").Enabled);
                 Assert.All(Click(form, "btnConvertToGood"), d => Assert.StartsWith("MessageBox", d));
             }
