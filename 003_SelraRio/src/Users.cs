@@ -869,7 +869,7 @@ namespace SelraRio
                             if (ParentNode.Name.Length > 7 && ParentNode.Name.Substring(0, 7) == "_mnuSeq" && ParentNode.Name.Substring(ParentNode.Name.Length - ProductNameEng.Length) == ProductNameEng)
                             {
                                 // Throws if no sequence row matches, because First is used.
-                                int SequenceID = (DTSequence.Rows.Cast<DataRow>().First(p => "_mnuSeq" + p["SequenceNameEng"] == ParentNode.Name + ProductNameEng)["SequenceID"]).ToInt32();
+                                int SequenceID = (DTSequence.Rows.Cast<DataRow>().First(p => "_mnuSeq" + p["SequenceNameEng"] + ProductNameEng == ParentNode.Name)["SequenceID"]).ToInt32();
                                 kls.FindButtonInForm(new SequenceTracking(SequenceID));
                             }
                             else if (ParentNode.Name.Length > 15 && ParentNode.Name.Substring(0, 15) == "_mnuAssembleSeq" && ParentNode.Name.Substring(ParentNode.Name.Length - ProductNameEng.Length) == ProductNameEng)

@@ -96,24 +96,69 @@ namespace SelraRio.Tests
                 Assert.Equal("", Session.Get<Control>(form, "txtAssemblyGoodBarcode").Text);
             }
         }
-            // Part labels: the property is required; with one chosen and a count the screen goes on to
-        // the print (here it stops at the printer: this machine has none installed yet).
+
+        // Part labels: the property is required; with one chosen and a count the screen goes on to
+        // the print (here it stops at the label file the tree lacks, or at the printer where none is installed).
         [Fact]
         public void PartLabelsGoToThePrintForTheChosenPropertyAndCount()
         {
             // A part property, as the property screen saves it.
             new BusinessLogic.GoodPropertyManager().SaveProp("", "قطعه الف", "PartA", Utility.General.ProductID.ToString(), "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
             BusinessLogic.GoodPropertyManager.PropertyList = null;
-            using (var form = Open<PackingUI.PartsLabling>("CMDPartsLabling"))
+            try
             {
-                Assert.Contains("ویژگی انتخاب نشده است", string.Join("|", Session.Click(form, "btnPrint")));
-                var prop = Session.Get<ComboBox>(form, "cmbProp");
-                Assert.True(prop.Items.Count > 0);
-                prop.SelectedIndex = 0;
-                Type(form, "txtCount", "2", false);
-                var said = string.Join("|", Session.Click(form, "btnPrint"));
-                Assert.DoesNotContain("ویژگی انتخاب نشده است", said);
-                Assert.Contains(System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0 ? "پرینتر انتخاب نشده است" : "SerialPartsLabel.mrt", said);
+                using (var form = Open<PackingUI.PartsLabling>("CMDPartsLabling"))
+                {
+                    Assert.Contains("ویژگی انتخاب نشده است", string.Join("|", Session.Click(form, "btnPrint")));
+                    var prop = Session.Get<ComboBox>(form, "cmbProp");
+                    Assert.True(prop.Items.Count > 0);
+                    prop.SelectedIndex = 0;
+                    Type(form, "txtCount", "2", false);
+                    var said = string.Join("|", Session.Click(form, "btnPrint"));
+                    Assert.DoesNotContain("ویژگی انتخاب نشده است", said);
+                    Assert.Contains(System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0 ? "پرینتر انتخاب نشده است" : "SerialPartsLabel.mrt", said);
+                }
+            }
+            // The property list is cached for the process: other classes read it from their own server.
+            finally { BusinessLogic.GoodPropertyManager.PropertyList = null; }
+        }
+
+        // The pallet screen: an empty pallet number gives its message, scanned serials are put on
+        // the pallet; the sequence levels screen asks for a level before opening its tracking.
+        [Fact]
+        public void PaletSavesScannedSerialsAndSequenceLevelsAskForALevel()
+        {
+            using (var form = Open<PackingUI.Palet>("CMDSavePalet"))
+            {
+                Type(form, "txtSerial", "S3001");
+                Assert.Contains("شماره پالت وارد نشده است", string.Join("|", Session.Click(form, "btnSave")));
+                Type(form, "txtPalet", "P300001", false);
+                Assert.Contains("ثبت با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnSave")));
+            }
+            using (var form = Open<PackingUI.SequanceLevels>("CMDSeqLevels"))
+                Assert.Contains("سطح توالی انتخاب نشده است", string.Join("|", Session.Click(form, "btnOpen")));
+        }
+
+        // A line of a produce permit on a product without the auto-request option fills in: the
+        // BOM columns its lines and save read are there (hidden), and the line has no BOM.
+        [Fact]
+        public void AProducePermitLineFillsWithoutTheAutoRequestOption()
+        {
+            BusinessLogic.ProductManager.Product = null;
+            using (var form = new WarehouseUI.Permission(SharedLibrary.Enum.PermissionFormType.Produce))
+            {
+                var t = form.GetType();
+                var grid = Session.Get<DataGridView>(form, "grdPermission");
+                Assert.Empty(Session.Dialogs(() =>
+                {
+                    t.GetMethod("CreateNewRow", Own).Invoke(form, new object[] { true });
+                    var line = new System.Collections.Generic.Dictionary<string, string> { ["ID"] = "1", ["GoodCode"] = "1001", ["Count"] = "2" };
+                    t.GetMethod("ShowDocInformations", Own, null, new[] { typeof(System.Collections.Generic.Dictionary<string, string>), typeof(int), typeof(System.Collections.Generic.List<SharedLibrary.BOM.BOMRevisionModel>) }, null)
+                        .Invoke(form, new object[] { line, 0, null });
+                }));
+                Assert.Equal("1001", grid.Rows[0].Cells["GoodCode"].Value);
+                Assert.False(grid.Columns["RevisionID"].Visible);
+                Assert.NotEqual(true, grid.Rows[0].Cells["HaveBom"].Value);
             }
         }
     }

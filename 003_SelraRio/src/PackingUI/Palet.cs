@@ -1,22 +1,23 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
+using Model.View;
 using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {
 	/// <summary>
-	/// The pallets recorded so far.
+	/// The pallets recorded so far, with the focused pallet's goods (GetGoodInfoByPaletID); New takes
+	/// the next pallet serial and Save puts the scanned serials on the pallet (UpdateGoodPaletBySerial).
 	/// </summary>
-	public class Palet : DevExpress.XtraEditors.XtraForm
+	public partial class Palet : DevExpress.XtraEditors.XtraForm
 	{
-		private System.ComponentModel.IContainer components = null;
-		private DevExpress.XtraGrid.GridControl grdMain;
-		private DevExpress.XtraGrid.Views.Grid.GridView grdViewMain;
-		private System.Windows.Forms.Panel pnlButtons;
-		private System.Windows.Forms.rdsButton btnRefresh;
-
 		PaletManager objPalet = new PaletManager();
+		GoodManager objGood = new GoodManager();
+		private List<ButtonPermission> lstButtonPermission;
+		List<string> lstSerials = new List<string>();
 
 		public Palet()
 		{
@@ -25,6 +26,14 @@ namespace SelraRio.PackingUI
 
 		private void Palet_Load(object sender, EventArgs e)
 		{
+			try
+			{
+				lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(General.CurrentUserID, General.ProductID, Name);
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 			this.GetData();
 		}
 
@@ -40,54 +49,83 @@ namespace SelraRio.PackingUI
 			}
 		}
 
+		private bool HasPermission(Control button)
+		{
+			if (General.Instance.GetButtonPermission(lstButtonPermission, button.Name))
+				return true;
+			rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+			return false;
+		}
+
 		private void btnRefresh_Click(object sender, EventArgs e)
 		{
 			this.GetData();
 		}
 
-		protected override void Dispose(bool disposing)
+		private void grdViewMain_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
 		{
-			if (disposing && (components != null))
+			try
 			{
-				components.Dispose();
+				var id = this.grdViewMain.GetFocusedRowCellValue("ID");
+				this.grdGoods.DataSource = id == null ? null : this.objGood.GetGoodInfoByPaletID(SharedLibrary.Extension.ToInt32(id));
 			}
-			base.Dispose(disposing);
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 		}
 
-		private void InitializeComponent()
+		private void btnNew_Click(object sender, EventArgs e)
 		{
-			this.grdMain = new DevExpress.XtraGrid.GridControl();
-			this.grdViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
-			this.pnlButtons = new System.Windows.Forms.Panel();
-			this.btnRefresh = new System.Windows.Forms.rdsButton();
-			this.SuspendLayout();
-			// grdMain
-			this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.grdMain.MainView = this.grdViewMain;
-			this.grdMain.Name = "grdMain";
-			this.grdMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.grdViewMain });
-			this.grdViewMain.GridControl = this.grdMain;
-			this.grdViewMain.Name = "grdViewMain";
-			this.grdViewMain.OptionsBehavior.Editable = false;
-			// pnlButtons
-			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
-			this.pnlButtons.Height = 40;
-			this.pnlButtons.Name = "pnlButtons";
-			this.btnRefresh.Dock = System.Windows.Forms.DockStyle.Right;
-			this.btnRefresh.Name = "btnRefresh";
-			this.btnRefresh.Text = "بروزرسانی";
-			this.btnRefresh.Width = 100;
-			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
-			this.pnlButtons.Controls.Add(this.btnRefresh);
-			// Palet
-			this.ClientSize = new System.Drawing.Size(800, 500);
-			this.Controls.Add(this.grdMain);
-			this.Controls.Add(this.pnlButtons);
-			this.Name = "Palet";
-			this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-			this.Text = "پالت";
-			this.Load += new System.EventHandler(this.Palet_Load);
-			this.ResumeLayout(false);
+			try
+			{
+				if (!HasPermission(btnNew))
+					return;
+				lstSerials.Clear();
+				grdGoods.DataSource = null;
+				txtPalet.Text = objGood.GetMaxPaletSerial_MinorLevel(GeneralClass.GeneralMethod.SerialPaletLen.ToString());
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
+		}
+
+		private void txtSerial_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode != Keys.Enter || txtSerial.Text.Trim() == "")
+				return;
+			if (!lstSerials.Contains(txtSerial.Text.Trim()))
+				lstSerials.Add(txtSerial.Text.Trim());
+			grdGoods.DataSource = lstSerials.Select(s => new { Serial = s }).ToList();
+			txtSerial.Text = "";
+		}
+
+		private void btnSave_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (!HasPermission(btnSave))
+					return;
+				if (txtPalet.Text.Trim() == "")
+				{
+					rdsMessageBox.Show("شماره پالت وارد نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				if (lstSerials.Count == 0)
+				{
+					rdsMessageBox.Show("مقدار سریال وارد نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				objGood.UpdateGoodPaletBySerial(string.Join(",", lstSerials.Select(s => "'" + s.Replace("'", "''") + "'")), txtPalet.Text.Trim());
+				lstSerials.Clear();
+				this.GetData();
+				rdsMessageBox.Show("ثبت با موفقیت انجام شد", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 		}
 	}
 }

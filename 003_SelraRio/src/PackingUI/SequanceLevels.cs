@@ -6,7 +6,8 @@ using General = Utility.General;
 namespace SelraRio.PackingUI
 {
 	/// <summary>
-	/// The sequence levels of the current product.
+	/// The sequence levels of the current product; Open enters the chosen level's tracking
+	/// (SequenceTracking, as the permission tree builds it per sequence).
 	/// </summary>
 	public class SequanceLevels : DevExpress.XtraEditors.XtraForm
 	{
@@ -15,6 +16,7 @@ namespace SelraRio.PackingUI
 		private DevExpress.XtraGrid.Views.Grid.GridView grdViewMain;
 		private System.Windows.Forms.Panel pnlButtons;
 		private System.Windows.Forms.rdsButton btnRefresh;
+		private System.Windows.Forms.rdsButton btnOpen;
 
 		SequenceManager objSequence = new SequenceManager();
 
@@ -45,6 +47,26 @@ namespace SelraRio.PackingUI
 			this.GetData();
 		}
 
+		private void btnOpen_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				if (this.grdViewMain.GetFocusedRow() == null)
+				{
+					rdsMessageBox.Show("سطح توالی انتخاب نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				var frm = new SequenceTracking(SharedLibrary.Extension.ToInt32(this.grdViewMain.GetFocusedRowCellValue("SequenceID")));
+				frm.Text = this.grdViewMain.GetFocusedRowCellValue("SequenceName")?.ToString();
+				frm.MdiParent = this.MdiParent;
+				frm.Show();
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing && (components != null))
@@ -60,6 +82,7 @@ namespace SelraRio.PackingUI
 			this.grdViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.pnlButtons = new System.Windows.Forms.Panel();
 			this.btnRefresh = new System.Windows.Forms.rdsButton();
+			this.btnOpen = new System.Windows.Forms.rdsButton();
 			this.SuspendLayout();
 			// grdMain
 			this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -79,6 +102,12 @@ namespace SelraRio.PackingUI
 			this.btnRefresh.Width = 100;
 			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
 			this.pnlButtons.Controls.Add(this.btnRefresh);
+			this.btnOpen.Dock = System.Windows.Forms.DockStyle.Right;
+			this.btnOpen.Name = "btnOpen";
+			this.btnOpen.Text = "ردیابی";
+			this.btnOpen.Width = 100;
+			this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
+			this.pnlButtons.Controls.Add(this.btnOpen);
 			// SequanceLevels
 			this.ClientSize = new System.Drawing.Size(800, 500);
 			this.Controls.Add(this.grdMain);
