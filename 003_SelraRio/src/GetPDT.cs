@@ -91,7 +91,7 @@ namespace SelraRio
                                         // by 1000, e.g. "000750" becomes 0.75. A row whose serial
                                         // lookup returns no rows or whose weight does not parse is
                                         // skipped without a message.
-                                        objSW.WriteLine(t.Cells["Serial"].Value.ToString() + "," + objGood.GetGoodBySerial(t.Cells["Serial"].Value.ToString(),General.ProductID ,General.CurrentUserID).Rows[0]["GoodCode"].ToString() + "," + (Double.Parse(t.Cells["Value1"].Value.ToString()) / 1000).ToString());
+                                        objSW.WriteLine(t.Cells["Serial"].Value.ToString() + "," + objGood.GetGoodBySerial(t.Cells["Serial"].Value.ToString(),General.ProductID ,General.ActivePeriod.First().Key).Rows[0]["GoodCode"].ToString() + "," + (Double.Parse(t.Cells["Value1"].Value.ToString()) / 1000).ToString());
                                     }
                                     catch
                                     {
