@@ -1,7 +1,7 @@
 namespace SelraRio
 {
-    /// <summary>The screen its button on BaseDefinition opens; the tree holds no form of this name, so it is the plainest one.</summary>
-    public class BaseDefinitionPDAConfig : DevExpress.XtraEditors.XtraForm
+    /// <summary>The handheld settings as BaseDefinition's Android PDA button opens them: the PDASetting screen over the same PdaManager settings.</summary>
+    public class BaseDefinitionPDAConfig : PDASetting
     {
         public BaseDefinitionPDAConfig()
         {

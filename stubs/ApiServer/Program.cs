@@ -159,6 +159,9 @@ namespace ApiServer
                     if (!filtered) rows.Clear();
                     foreach (var row in rows) Write(entity, row, keys, byFields, true);
                 }
+                // An Update posting no key changes every stored row, as an UPDATE without WHERE (pda/UpdateSetting: a settings table holds one row).
+                else if (verb == "Update" && byFields.Length == 0 && list == null && store[entity].Count > 0 && !keys.Properties().Any(p => Column(entity, p.Name) == "ID"))
+                    foreach (var row in rows = store[entity].ToList()) Write(entity, row, keys, new string[0], true);
                 else if (PostedTable(keys) is JProperty table)
                     foreach (var item in ((JArray)table.Value).Cast<JObject>()) rows.Add(Link(entity, keys, table.Name, item));
                 else foreach (var item in list?.Cast<JObject>() ?? new[] { keys }) rows.Add(Upsert(entity, item, verb == "Update"));

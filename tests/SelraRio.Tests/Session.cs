@@ -72,8 +72,10 @@ namespace SelraRio.Tests
         /// <summary>Clicks a button of the form as a user does: its Click handler (name_Click) with the button as sender.</summary>
         public static List<string> Click(Form form, string button) => Dialogs(() =>
         {
-            var sender = form.GetType().GetField(button, Own)?.GetValue(form) ?? form;
-            form.GetType().GetMethod(button + "_Click", Own).Invoke(form, new[] { sender, EventArgs.Empty });
+            var type = form.GetType();
+            while (type.GetMethod(button + "_Click", Own | BindingFlags.DeclaredOnly) == null) type = type.BaseType;
+            var sender = type.GetField(button, Own)?.GetValue(form) ?? form;
+            type.GetMethod(button + "_Click", Own | BindingFlags.DeclaredOnly).Invoke(form, new[] { sender, EventArgs.Empty });
         });
 
         public static T Get<T>(object o, string name)
