@@ -3,7 +3,10 @@
 // Get<Entity>[By..] lists the stored rows filtered by the posted keys; Save/Insert/InsertUpdate/
 // Update store (a missing, empty, 0 or -1 ID inserts); Delete removes. Replies take the envelope
 // the client reads for the URL (endpoints.tsv: typed RdApiResultModel<T> or GET_JSON, otherwise a
-// DataSet {"root":[...]}). Other URLs (raw SQL, reports, processes) answer well-formed and empty.
+// DataSet {"root":[...]}). Steps.cs computes what follows from the stored rows (next numbers, a
+// header's lines, joined names, a plain UPDATE by ID); data.json's Aliases and Columns name the
+// entities and view columns readers take. Other URLs (raw SQL, reports, processes) answer
+// well-formed and empty.
 // Usage: mono ApiServer.exe PORT [TOKEN]
 using System;
 using System.Collections.Generic;
