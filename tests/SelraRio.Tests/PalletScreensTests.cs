@@ -11,12 +11,15 @@ namespace SelraRio.Tests
     /// the server stand-in, opened under the ribbon item's name as Main opens them.
     /// </summary>
     [Collection("Api")]
-    public class PalletScreensTests : IClassFixture<ServerFixture>
+    public class PalletScreensTests : IClassFixture<ServerFixture>, IDisposable
     {
         const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         readonly ServerFixture server;
 
         public PalletScreensTests(ServerFixture server) { this.server = server; Session.LogIn(server); }
+
+        // The property list is cached for the process: other classes read it from their own server.
+        public void Dispose() => BusinessLogic.GoodPropertyManager.PropertyList = null;
 
         static T Open<T>(string item) where T : Form, new()
         {
@@ -105,22 +108,17 @@ namespace SelraRio.Tests
             // A part property, as the property screen saves it.
             new BusinessLogic.GoodPropertyManager().SaveProp("", "قطعه الف", "PartA", Utility.General.ProductID.ToString(), "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
             BusinessLogic.GoodPropertyManager.PropertyList = null;
-            try
+            using (var form = Open<PackingUI.PartsLabling>("CMDPartsLabling"))
             {
-                using (var form = Open<PackingUI.PartsLabling>("CMDPartsLabling"))
-                {
-                    Assert.Contains("ویژگی انتخاب نشده است", string.Join("|", Session.Click(form, "btnPrint")));
-                    var prop = Session.Get<ComboBox>(form, "cmbProp");
-                    Assert.True(prop.Items.Count > 0);
-                    prop.SelectedIndex = 0;
-                    Type(form, "txtCount", "2", false);
-                    var said = string.Join("|", Session.Click(form, "btnPrint"));
-                    Assert.DoesNotContain("ویژگی انتخاب نشده است", said);
-                    Assert.Contains(System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0 ? "پرینتر انتخاب نشده است" : "SerialPartsLabel.mrt", said);
-                }
+                Assert.Contains("ویژگی انتخاب نشده است", string.Join("|", Session.Click(form, "btnPrint")));
+                var prop = Session.Get<ComboBox>(form, "cmbProp");
+                Assert.True(prop.Items.Count > 0);
+                prop.SelectedIndex = 0;
+                Type(form, "txtCount", "2", false);
+                var said = string.Join("|", Session.Click(form, "btnPrint"));
+                Assert.DoesNotContain("ویژگی انتخاب نشده است", said);
+                Assert.Contains(System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0 ? "پرینتر انتخاب نشده است" : "SerialPartsLabel.mrt", said);
             }
-            // The property list is cached for the process: other classes read it from their own server.
-            finally { BusinessLogic.GoodPropertyManager.PropertyList = null; }
         }
 
         // The pallet screen: an empty pallet number gives its message, scanned serials are put on
