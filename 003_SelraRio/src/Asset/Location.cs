@@ -70,6 +70,7 @@ namespace SelraRio.Asset
             treeLocation.BestFitColumns();
             treeLocation.Columns["Name"].Caption = "نام گروه";
             treeLocation.Columns["Code"].Caption = "کد گروه";
+            FillCmb();
             // Permissions are read once per form instance, keyed by the form's Name, and reused
             // for every button and the combo's add button.
             lstButtonPermission = new BusinessLogic.ObjectUserManager().GetrdsButtonsPermission(General.CurrentUserID, General.ProductID, this.Name);

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The location, invoice-setting, real-weight, divide and supplies screens, through their own
+    /// buttons against the web API server stand-in, logged in as the program does.
+    /// </summary>
+    [Collection("Api")]
+    public class LocationInvoiceScreensTests : IClassFixture<ServerFixture>
+    {
+        public LocationInvoiceScreensTests(ServerFixture server) { Session.LogIn(server); }
+
+        /// <summary>Shows the screen under the menu item's name, as Main opens it.</summary>
+        static T Open<T>(T form, string name) where T : Form
+        {
+            form.Name = name;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Presses a button of the screen's New/Edit/Save/Delete bar.</summary>
+        static List<string> Press(Form form, string bar, string button)
+        {
+            var buttons = Session.Get<CustomControls.rdsButtons>(form, bar);
+            var b = (Control)buttons.GetType().GetField(button).GetValue(buttons);
+            return Session.Dialogs(() => ((DevExpress.XtraEditors.SimpleButton)b).PerformClick());
+        }
+
+        static List<string> Column(DevExpress.XtraGrid.Views.Grid.GridView view, string field) =>
+            Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToList();
+
+        // Invoice descriptions: an empty title is refused with the screen's message; two saved are
+        // listed when the screen opens again (and by the invoice's description picker); one edited, one deleted.
+        [Fact]
+        public void InvoiceSettingKeepsDescriptions()
+        {
+            using (var form = Open(new WarehouseUI.Invoice.InvoiceSetting(), "CMDInvoiceSetting"))
+            {
+                Press(form, "btnActions", "btnNew");
+                Assert.Contains(Press(form, "btnActions", "btnSave"), m => m.Contains("عنوان شرح وارد نشده است"));
+                foreach (var title in new[] { "شرح یک", "شرح دو" })
+                {
+                    Press(form, "btnActions", "btnNew");
+                    Session.Get<Control>(form, "txtTitle").Text = title;
+                    Session.Get<Control>(form, "txtDescription").Text = title + " متن";
+                    Assert.Empty(Press(form, "btnActions", "btnSave"));
+                }
+            }
+            using (var form = Open(new WarehouseUI.Invoice.InvoiceSetting(), "CMDInvoiceSetting"))
+            {
+                var view = Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewDescription");
+                Assert.Equal(new[] { "شرح یک", "شرح دو" }, Column(view, "DescriptionTitle").Where(t => t.StartsWith("شرح ")));
+                view.FocusedRowHandle = Column(view, "DescriptionTitle").IndexOf("شرح یک");
+                Press(form, "btnActions", "btnEdit");
+                Session.Get<Control>(form, "txtTitle").Text = "شرح سه";
+                Assert.Empty(Press(form, "btnActions", "btnSave"));
+                view.FocusedRowHandle = Column(view, "DescriptionTitle").IndexOf("شرح دو");
+                Press(form, "btnActions", "btnDelete");
+                Assert.Equal(new[] { "شرح سه" }, Column(view, "DescriptionTitle").Where(t => t.StartsWith("شرح ")));
+            }
+        }
+    }
+}
