@@ -66,5 +66,23 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "شرح سه" }, Column(view, "DescriptionTitle").Where(t => t.StartsWith("شرح ")));
             }
         }
+
+        // Real weight of a receipt: without a picked document the screen says so; a receipt of the
+        // receipt type, picked by type and number, goes through the receipt path to the server.
+        [Fact]
+        public void RealWeightOfAPickedReceipt()
+        {
+            API.Api.POST("WarehouseInOut/SaveWarehouseInOut", new Dictionary<string, object> { ["ID"] = "-1", ["DocTypeID"] = "1", ["DocNo"] = "7001" });
+            using (var form = Open(new PackingUI.CalcRealWeight(), "CMDCalcRealWeight"))
+            {
+                Assert.Contains(Session.Click(form, "btnCalc"), m => m.Contains("شماره سند را وارد کنید"));
+                var docType = Session.Get<ComboBox>(form, "cmbDocType");
+                docType.SelectedValue = 1;
+                var docs = Session.Get<ComboBox>(form, "txtDocID");
+                docs.SelectedIndex = ((DataTable)docs.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => r["DocNo"].ToString() == "7001");
+                Session.Get<Control>(form, "txtRealWeight").Text = "12.5";
+                Assert.Contains(Session.Click(form, "btnCalc"), m => m.Contains("وزن واقعی محاسبه شد"));
+            }
+        }
     }
 }

@@ -155,7 +155,7 @@ namespace SelraRio.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (var window in Application.OpenForms.Cast<Form>().ToList())
+                foreach (var window in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
                 {
                     windows++;
                     window.Close();
