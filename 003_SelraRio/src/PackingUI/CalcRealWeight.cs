@@ -35,8 +35,8 @@ namespace SelraRio.PackingUI
 		{
 			try
 			{
-				this.cmbDocType.DisplayMember = "Name";
 				this.cmbDocType.ValueMember = "ID";
+				this.cmbDocType.DisplayMember = "Name";
 				this.cmbDocType.DataSource = new DocTypeManager().GetDocTypeByDocAction(Utility.General.ProductID.ToString(), 1, "1");
 			}
 			catch (Exception ex)
@@ -52,8 +52,8 @@ namespace SelraRio.PackingUI
 				this.txtDocID.DataSource = null;
 				if (this.cmbDocType.SelectedValue.ToInt32() <= 0)
 					return;
-				this.txtDocID.DisplayMember = "DocNo";
 				this.txtDocID.ValueMember = "ID";
+				this.txtDocID.DisplayMember = "DocNo";
 				this.txtDocID.DataSource = this.objWarehouseInOut.GetWarehouseInOutByDocTypeElvaRio(this.cmbDocType.SelectedValue.ToInt32(), "");
 				this.txtDocID.SelectedIndex = -1;
 			}
