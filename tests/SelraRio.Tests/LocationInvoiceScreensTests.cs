@@ -84,5 +84,70 @@ namespace SelraRio.Tests
                 Assert.Contains(Session.Click(form, "btnCalc"), m => m.Contains("وزن واقعی محاسبه شد"));
             }
         }
+
+        // Invoice documents: a search without an invoice type is refused with the screen's message;
+        // with one, that type's invoices are listed and the first one's lines shown.
+        [Fact]
+        public void InvoiceDocumentsListsATypesInvoices()
+        {
+            var type = API.Api.POST("Invoice/SaveInvoiceType", new Dictionary<string, object> { ["ID"] = "-1", ["InvoiceTypename"] = "فروش" }).Rows[0]["ID"].ToString();
+            foreach (var no in new[] { "801", "802" })
+                API.Api.POST("Invoice/SaveInvoice", new Dictionary<string, object> { ["ID"] = "-1", ["InvoiceTypeID"] = type, ["InvoiceNo"] = no });
+            using (var form = Open(new WarehouseUI.Invoice.InvoiceDocument(), "CMDListOfInvoiceDocument"))
+            {
+                Assert.Contains(Session.Click(form, "btnSearch"), m => m.Contains("لطفا نوع فاکتور را انتخاب کنید"));
+                Session.Get<ComboBox>(form, "cmbInvoiceType").SelectedValue = Convert.ToInt32(type);
+                Assert.Empty(Session.Click(form, "btnSearch"));
+                Assert.Equal(new[] { "801", "802" }, Column(Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewInvoice"), "InvoiceNo"));
+            }
+        }
+
+        /// <summary>Two locations of a store, as LocationManager.SaveLocation defines them.</summary>
+        static List<Guid> TwoLocations(int store, string row)
+        {
+            var ids = new List<Guid> { Guid.NewGuid(), Guid.NewGuid() };
+            var manager = new BusinessLogic.LocationManager();
+            for (int i = 0; i < 2; i++)
+                manager.SaveLocation(ids[i], 1, "10", row, (i + 1).ToString(), "1", "", store.ToString());
+            return ids;
+        }
+
+        // LocationShow: the serial store's two locations are listed, each shows what it holds; the
+        // serial search without a serial gives the screen's message.
+        [Fact]
+        public void LocationShowListsTheStoresLocations()
+        {
+            var ids = TwoLocations(1, "A");
+            using (var form = Open(new WarehouseUI.LocationShow(), "CMDShowLocation"))
+            {
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
+                var view = Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewLocation");
+                Assert.Equal(ids.Select(i => i.ToString()), Column(view, "LocationID"));
+                Assert.Empty(Session.Dialogs(() => view.FocusedRowHandle = 1));
+                Assert.Empty(Session.Click(form, "btnAllGoodCodes"));
+                Assert.Contains(Session.Click(form, "btnFindSerial"), m => m.Contains("سریال را وارد کنید"));
+            }
+        }
+
+        // StuffLocationShow: stuff put into the stuff store's two locations (as a stuff receipt puts
+        // it) is listed as located; one is freed; adding needs a stuff without a location picked.
+        [Fact]
+        public void StuffLocationShowListsAndFreesLocatedStuff()
+        {
+            var ids = TwoLocations(2, "B");
+            var manager = new BusinessLogic.LocationManager();
+            foreach (var id in ids)
+                manager.SaveLocationXGood("5", null, id.ToString(), "3", "1", "false");
+            using (var form = Open(new WarehouseUI.StuffLocationShow(), "CMDStuffShowLocation"))
+            {
+                var view = Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewStuffLocation");
+                Assert.Equal(ids.Select(i => i.ToString()), Column(view, "LocationID"));
+                Assert.Equal(2, Session.Get<ComboBox>(form, "cmbLocation").Items.Count);
+                Assert.Empty(Session.Click(form, "btnDelete"));
+                Assert.Equal(new[] { ids[1].ToString() }, Column(view, "LocationID"));
+                Session.Get<RadioButton>(form, "rdoNotLocated").Checked = true;
+                Assert.Contains(Session.Click(form, "btnAdd"), m => m.Contains("ابتدا یک/چند سطر را انتخاب کنید"));
+            }
+        }
     }
 }
