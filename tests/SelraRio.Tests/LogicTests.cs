@@ -155,9 +155,9 @@ namespace SelraRio.Tests
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (var window in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                foreach (var window in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    windows++;
+                    if (window.Visible) windows++;
                     window.Close();
                 }
             };
