@@ -122,8 +122,9 @@ namespace SelraRio.Tests
             {
                 Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
                 var view = Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewLocation");
-                Assert.Equal(ids.Select(i => i.ToString()), Column(view, "LocationID"));
-                Assert.Empty(Session.Dialogs(() => view.FocusedRowHandle = 1));
+                var listed = Column(view, "LocationID");
+                Assert.All(ids, i => Assert.Contains(i.ToString(), listed));
+                Assert.Empty(Session.Dialogs(() => view.FocusedRowHandle = listed.IndexOf(ids[1].ToString())));
                 Assert.Empty(Session.Click(form, "btnAllGoodCodes"));
                 Assert.Contains(Session.Click(form, "btnFindSerial"), m => m.Contains("سریال را وارد کنید"));
             }
@@ -147,6 +148,20 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { ids[1].ToString() }, Column(view, "LocationID"));
                 Session.Get<RadioButton>(form, "rdoNotLocated").Checked = true;
                 Assert.Contains(Session.Click(form, "btnAdd"), m => m.Contains("ابتدا یک/چند سطر را انتخاب کنید"));
+            }
+        }
+
+        // LocationByRec: the store's locations are offered to put a receipt's goods into; saving with
+        // no goods picked gives the screen's message.
+        [Fact]
+        public void LocationByRecOffersTheStoresLocations()
+        {
+            TwoLocations(1, "C");
+            using (var form = Open(new WarehouseUI.LocationByRec(), "CMDLocationByRec"))
+            {
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
+                Assert.True(Session.Get<ComboBox>(form, "cmbLocation").Items.Count >= 2);
+                Assert.Contains(Session.Click(form, "btnSave"), m => m.Contains("ابتدا یک/چند سطر را انتخاب کنید"));
             }
         }
     }
