@@ -25,7 +25,7 @@ namespace SelraRio
             this.lblStore = new System.Windows.Forms.Label();
             this.txtStartDate = new System.Windows.Forms.rdsTextBox();
             this.lblStartDate = new System.Windows.Forms.Label();
-            this.btnActive = new System.Windows.Forms.rdsButton();
+            this.btnActive = new System.Windows.Forms.Button();
             this.grpAction = new System.Windows.Forms.rdsGroupControl();
             this.btnHelp = new System.Windows.Forms.rdsButton();
             this.txtFilter = new System.Windows.Forms.rdsTextBox();
@@ -229,7 +229,7 @@ namespace SelraRio
         private System.Windows.Forms.Label lblStore;
         private System.Windows.Forms.rdsTextBox txtStartDate;
         private System.Windows.Forms.Label lblStartDate;
-        private System.Windows.Forms.rdsButton btnActive;
+        private System.Windows.Forms.Button btnActive;
         private System.Windows.Forms.rdsGroupControl grpAction;
         private System.Windows.Forms.rdsButton btnHelp;
         public System.Windows.Forms.rdsTextBox txtFilter;

@@ -111,5 +111,59 @@ namespace SelraRio.Tests
             }
             BusinessLogic.PeriodManager.PeriodsAllList = null;
         }
+
+        // Mail settings: an address is required; what is saved is read back on reopening.
+        [Fact]
+        public void EmailSettingReadsBackWhatItSaved()
+        {
+            using (var form = Open(new EmailSetting(), "CMDEmailSetting"))
+            {
+                Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("ایمیل وارد نشده است"));
+                Enter(form, "txtEmail", "store@example.com");
+                Enter(form, "txtSubject", "سند انبار");
+                Enter(form, "txtCC", "boss@example.com");
+                Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsSendMailWarehouseInOut").Checked = true;
+                Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("با موفقیت ثبت شد"));
+            }
+            using (var form = Open(new EmailSetting(), "CMDEmailSetting"))
+            {
+                Assert.Equal(("store@example.com", "سند انبار", "boss@example.com", true), (Session.Get<Control>(form, "txtEmail").Text, Session.Get<Control>(form, "txtSubject").Text,
+                    Session.Get<Control>(form, "txtCC").Text, Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsSendMailWarehouseInOut").Checked));
+            }
+        }
+
+        // Backup: a database name is required; the request with the name and the server path reaches the server.
+        [Fact]
+        public void BackupDatabaseSendsTheRequestToTheServer()
+        {
+            using (var form = Open(new BackupDatabase(), "CMDBackupDatabase"))
+            {
+                Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("نام بانک اطلاعات وارد نشده است"));
+                Enter(form, "txtDatabaseName", "SelraRio");
+                Enter(form, "txtBackupPath", @"D:\Backup\SelraRio.bak");
+                Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("با موفقیت انجام شد"));
+            }
+            var sent = API.Api.POST("BackupRestoreDatabase/GetBackup", new Dictionary<string, object> { ["DatabaseName"] = "SelraRio" }, "root");
+            Assert.Equal(@"D:\Backup\SelraRio.bak", Assert.Single(sent.Rows.Cast<System.Data.DataRow>())["BackupPath"]);
+        }
+
+        // Distribution settings (a dialog of BaseDefinition): each setting is saved as a property
+        // name and value. (The stand-in keeps them as rows; reading them back as one object on
+        // reopening, Permission/GetDistributionConfig, is the server's part.)
+        [Fact]
+        public void DistributionSettingSavesEachSettingByName()
+        {
+            using (var form = Open(new BaseDefinitionDistribitionSetting(), "BaseDefinitionDistribitionSetting"))
+            {
+                Enter(form, "txtIsActiveAutoFillLowerLevelForPermissionExit", "18");
+                Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsActivePermissionMidLevel").Checked = true;
+                Assert.Empty(Session.Click(form, "btnSave"));
+            }
+            var saved = API.Api.POST("Permission/GetAllDistributionConfig", new Dictionary<string, object>(), "root").Rows.Cast<System.Data.DataRow>()
+                .ToDictionary(r => r["PropertyName"].ToString(), r => r["PropertyValue"].ToString());
+            Assert.Equal("18", saved["IsActiveAutoFillLowerLevelForPermissionExit"]);
+            Assert.Equal("True", saved["IsActivePermissionMidLevel"]);
+            Assert.Equal(5, saved.Count);
+        }
     }
 }

@@ -152,10 +152,11 @@ namespace SelraRio.Tests
                 File.WriteAllBytes(Path.Combine("Sound", "Error.wav"), SilentWav());
 
             int windows = 0;
+            var before = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (var window in Application.OpenForms.Cast<Form>().ToList())
+                foreach (var window in Application.OpenForms.Cast<Form>().Except(before).ToList())
                 {
                     windows++;
                     window.Close();
