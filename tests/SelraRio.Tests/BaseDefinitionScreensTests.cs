@@ -22,8 +22,7 @@ namespace SelraRio.Tests
         static T Open<T>(T form, string name) where T : Form
         {
             form.Name = name;
-            form.Show();
-            Application.DoEvents();
+            Session.Dialogs(form.Show);
             return form;
         }
 
@@ -164,6 +163,99 @@ namespace SelraRio.Tests
             Assert.Equal("18", saved["IsActiveAutoFillLowerLevelForPermissionExit"]);
             Assert.Equal("True", saved["IsActivePermissionMidLevel"]);
             Assert.Equal(5, saved.Count);
+        }
+
+        // Permits of a document type: two linked to the draft type, listed on reopening, one
+        // changed to another permit, one removed; saving without a permit is refused.
+        [Fact]
+        public void DocTypesXPermissionsLinksPermitsToADocumentType()
+        {
+            void Pick(Form form, int permit) => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbPermission").EditValue = permit;
+            using (var form = Open(new DocTypesXPermissions(false), "CMDDocTypesXPermissions"))
+            {
+                Focus(Session.Get<GridView>(form, "grdViewDocType"), "Name", "حواله");
+                foreach (var permit in new[] { 41, 42 })
+                {
+                    Press(form, "btnNew");
+                    Pick(form, permit);
+                    Assert.Empty(Press(form, "btnSave"));
+                }
+                Press(form, "btnNew");
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("مجوز انتخاب نشده است"));
+                Press(form, "btnCancel");
+            }
+            using (var form = Open(new DocTypesXPermissions(false), "CMDDocTypesXPermissions"))
+            {
+                Focus(Session.Get<GridView>(form, "grdViewDocType"), "Name", "حواله");
+                var view = Session.Get<GridView>(form, "grdViewDocTypeXPermission");
+                Assert.Equal(new[] { "41", "42" }, Column(view, "PermissionID"));
+                Focus(view, "PermissionID", "42");
+                Press(form, "btnEdit");
+                Pick(form, 43);
+                Assert.Empty(Press(form, "btnSave"));
+                Focus(view, "PermissionID", "41");
+                Press(form, "btnDelete");
+                Assert.Equal(new[] { "43" }, Column(view, "PermissionID"));
+            }
+        }
+
+        static List<System.Data.DataRow> Stored(string url, Dictionary<string, object> keys) =>
+            API.Api.POST(url, keys, "root").Rows.Cast<System.Data.DataRow>().ToList();
+
+        // Types without a feature (assembly): a type must be chosen; two types of a property are
+        // added to the list with the feature off. (Listing them back needs the server to give each
+        // row its type's Code/Name/NameEng.)
+        [Fact]
+        public void TypesHaveNotFeatureAddsChosenTypesWithTheFeatureOff()
+        {
+            var types = new BusinessLogic.TypesManager();
+            var ids = new[] { ("R", "قرمز"), ("B", "آبی") }.Select(t => types.SaveTypes("-1", t.Item1, t.Item2, t.Item1, "77", true, false)[0]).ToList();
+            BusinessLogic.TypesManager.TypesList = null;
+            using (var form = Open(new PackingUI.TypesHaveNotFeature(SharedLibrary.Enum.enumTypesHaveNotFeature.AssemblyGood), "CMDAssemblyGoodSetting"))
+            {
+                Assert.Contains(Session.Click(form, "btnNew"), d => d.Contains("سطری انتخاب نشده است"));
+                Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbProperty").EditValue = 77;
+                var grid = Session.Get<DataGridView>(form, "GridTypes");
+                Assert.Equal(new[] { "آبی", "قرمز" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()));
+                foreach (var name in new[] { "آبی", "قرمز" })
+                {
+                    grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Name"].Value.ToString() == name).Selected = true;
+                    Session.Click(form, "btnNew");
+                }
+            }
+            var saved = Stored("TypesHaveNotFeature/GetTypesHaveNotFeature", new Dictionary<string, object> { ["FeatureFormName"] = "AssemblyGood" });
+            Assert.Equal(ids.OrderBy(x => x), saved.Select(r => r["TypesID"].ToString()).OrderBy(x => x));
+            Assert.All(saved, r => Assert.Equal("False", r["IsActiveFeature"].ToString()));
+        }
+
+        // One-to-one items: New needs the parent item; an item is saved as a type of the property
+        // and linked to the chosen parent item. (Listing them back by parent needs the server's
+        // Public/Stable/GetAllTypes to give each type its ParentID from the saved links.)
+        [Fact]
+        public void ParentChildTypesSavesAnItemUnderItsParentItem()
+        {
+            Utility.General.IsCriticalAdminMode = true;
+            try
+            {
+                using (var form = Open(new ParentChildTypes(88), "_mnuSize"))
+                {
+                    Assert.Contains(Press(form, "btnNew"), d => d.Contains("را انتخاب کنید"));
+                    Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbParent").EditValue = 5;
+                    Press(form, "btnNew");
+                    Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام وارد نشده است"));
+                    Enter(form, "txtCode", "L");
+                    Enter(form, "txtName", "بزرگ");
+                    Press(form, "btnSave");
+                }
+                var saved = Stored("Types/GetTypes", new Dictionary<string, object> { ["PropID"] = "88" });
+                var id = Assert.Single(saved)["ID"].ToString();
+                var link = Assert.Single(Stored("Types/GetLink", new Dictionary<string, object> { ["ChildID"] = id }));
+                Assert.Equal("5", link["ParentID"].ToString());
+            }
+            finally
+            {
+                Utility.General.IsCriticalAdminMode = false;
+            }
         }
     }
 }
