@@ -214,13 +214,15 @@ namespace SelraRio.Tests
             using (var form = Open(new PackingUI.TypesHaveNotFeature(SharedLibrary.Enum.enumTypesHaveNotFeature.AssemblyGood), "CMDAssemblyGoodSetting"))
             {
                 Assert.Contains(Session.Click(form, "btnNew"), d => d.Contains("سطری انتخاب نشده است"));
-                Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbProperty").EditValue = 77;
+                Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbProperty").EditValue = 77);
                 var grid = Session.Get<DataGridView>(form, "GridTypes");
                 Assert.Equal(new[] { "آبی", "قرمز" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()));
                 foreach (var name in new[] { "آبی", "قرمز" })
                 {
+                    grid.ClearSelection();
                     grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Name"].Value.ToString() == name).Selected = true;
-                    Session.Click(form, "btnNew");
+                    var said = Session.Click(form, "btnNew");
+                    Assert.True(said.All(d => !d.Contains("سطری انتخاب نشده است")), string.Join("|", said));
                 }
             }
             var saved = Stored("TypesHaveNotFeature/GetTypesHaveNotFeature", new Dictionary<string, object> { ["FeatureFormName"] = "AssemblyGood" });
@@ -240,7 +242,7 @@ namespace SelraRio.Tests
                 using (var form = Open(new ParentChildTypes(88), "_mnuSize"))
                 {
                     Assert.Contains(Press(form, "btnNew"), d => d.Contains("را انتخاب کنید"));
-                    Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbParent").EditValue = 5;
+                    Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbParent").EditValue = 5);
                     Press(form, "btnNew");
                     Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام وارد نشده است"));
                     Enter(form, "txtCode", "L");
