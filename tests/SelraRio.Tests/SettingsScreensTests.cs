@@ -149,5 +149,38 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "Tehran", "Karaj" }, Column(form, "grdViewCountyCity", "CountyCityEng"));
             }
         }
+
+        // Error reports the program posted and users sent (ReportError: description, screenshot) are found by user;
+        // marking one as dealt with needs a row.
+        [Fact]
+        public void SubmittedErrorReportsAreFoundAndMarked()
+        {
+            var errors = new BusinessLogic.ErrorExceptionManager();
+            byte[] shot;
+            using (var image = new System.Drawing.Bitmap(4, 4))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                shot = stream.ToArray();
+            }
+            foreach (var message in new[] { "E1", "E2" })
+            {
+                var id = errors.InsertErrorException(message, "Null", "at X", "10.0.0.9", "Linux", "Null", null, "tester", "True");
+                errors.UpdateErrorException(id, "desc " + message, shot, "False");
+            }
+            using (var form = Open(new ManageSubmittedErrorEx(), "CMDManageSubmittedErrorEx"))
+            {
+                Type(form, ("txtUserName", "tester"));
+                Assert.Empty(Session.Click(form, "btnSearch"));
+                Assert.Equal(new[] { "E1", "E2" }, Column(form, "grdViewErrorEx", "Message"));
+                Focus(form, "grdViewErrorEx", "Message", "E2");
+                Assert.Equal("desc E2", Session.Get<Control>(form, "txtDescription").Text);
+                Assert.NotNull(Session.Get<PictureBox>(form, "picScreenShot").Image);
+                Assert.Empty(Session.Click(form, "btnSetIsSendReport"));
+                Type(form, ("txtUserName", "nobody"));
+                Session.Click(form, "btnSearch");
+                Assert.Contains(Session.Click(form, "btnSetIsSendReport"), d => d.Contains("ابتدا یک سطر را انتخاب کنید"));
+            }
+        }
     }
 }
