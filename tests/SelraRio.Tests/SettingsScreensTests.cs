@@ -26,8 +26,7 @@ namespace SelraRio.Tests
         static T Open<T>(T form, string item) where T : Form
         {
             form.Name = item;
-            form.Show();
-            Application.DoEvents();
+            Assert.Empty(Session.Dialogs(form.Show));
             return form;
         }
 
@@ -180,6 +179,51 @@ namespace SelraRio.Tests
                 Type(form, ("txtUserName", "nobody"));
                 Session.Click(form, "btnSearch");
                 Assert.Contains(Session.Click(form, "btnSetIsSendReport"), d => d.Contains("ابتدا یک سطر را انتخاب کنید"));
+            }
+        }
+
+        // Serials in FIFO order are asked for a positive count of a type of the product's FIFO property.
+        [Fact]
+        public void FifoSerialsAreAskedForACountOfTheChosenType()
+        {
+            var types = new BusinessLogic.TypesManager();
+            string first = types.SaveTypes("-1", "F1", "اول", "First", "900", true, null)[0];
+            types.SaveTypes("-1", "F2", "دوم", "Second", "900", true, null);
+            BusinessLogic.TypesManager.TypesAllList = null;
+            using (var form = Open(new WarehouseUI.MakeFiFoSerial(900), "CMDMakeFiFoSerial"))
+            {
+                var cmbTypes = Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbTypes");
+                Assert.Equal(2, ((System.Data.DataTable)cmbTypes.Properties.DataSource).Rows.Count);
+                cmbTypes.EditValue = int.Parse(first);
+                Assert.Contains(Session.Click(form, "btnMakeSerial"), d => d.Contains("مقداری عددی و مثبت وارد کنید"));
+                Type(form, ("txtCount", "3"));
+                Assert.Empty(Session.Click(form, "btnMakeSerial"));
+            }
+        }
+
+        // The screen lists with GetGoodCodeXAccountCode(-1, -1) (every link), which the stand-in reads as ID -1 and
+        // answers empty; the stored links are read here with that URL's open query (null keys). Edit and delete need
+        // the list.
+        [Fact]
+        public void GoodsGetTheirLedgerAccountCode()
+        {
+            void Good(Form form, int id) => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbGoodCode").EditValue = id;
+            List<string> Stored() => API.Api.POST<List<Model.Table.GoodCodeXAccountCode.GoodCodeXAccountCodeRow>>("GoodCodeXAccountCode/GetGoodCodeXAccountCode",
+                new SharedLibrary.GoodCodeXAccountCode.QueryModel()).Data.Select(r => r.GoodCodeID + " " + r.SLAccountCode).ToList();
+            using (var form = Open(new WarehouseUI.ConfigSLAccountCode(), "CMDConfigSLAccountCode"))
+            {
+                foreach (var (good, code) in new[] { (5, "1101"), (6, "1102") })
+                {
+                    Press(form, "btnNew");
+                    Good(form, good);
+                    Type(form, ("txtSLAccountCode", code));
+                    Assert.Empty(Press(form, "btnSave"));
+                }
+                Press(form, "btnNew");
+                Good(form, 7);
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("کد معین وارد نشده است"));
+                Press(form, "btnCancel");
+                Assert.Equal(new[] { "5 1101", "6 1102" }, Stored());
             }
         }
     }
