@@ -226,5 +226,37 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "5 1101", "6 1102" }, Stored());
             }
         }
+
+        // The product's properties for dividing and merging serials are kept and read back; a change tells BaseDefinition to reload.
+        [Fact]
+        public void DivideAndMergePropertiesAreKeptForTheProduct()
+        {
+            void Prop(Form form, string box, int id) => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, box).EditValue = id;
+            using (var form = Open(new BaseDefinitionDivideMergeConfig(1), "BaseDefinitionDivideMergeConfig"))
+            {
+                Assert.Contains(Session.Click(form, "btnAddSplit"), d => d.Contains("ویژگی انتخاب نشده است"));
+                Assert.False(form.ReLoadSetting);
+                foreach (var prop in new[] { 11, 12 })
+                {
+                    Prop(form, "cmbSplitProp", prop);
+                    Type(form, ("txtSplitDefaultValue", "0"));
+                    Assert.Empty(Session.Click(form, "btnAddSplit"));
+                }
+                Prop(form, "cmbMergeProp", 13);
+                Assert.Empty(Session.Click(form, "btnAddMerge"));
+                Assert.True(form.ReLoadSetting);
+            }
+            using (var form = Open(new BaseDefinitionDivideMergeConfig(1), "BaseDefinitionDivideMergeConfig"))
+            {
+                // The stand-in keeps the split and merge rows in one store, so each list may show the other's rows too.
+                Assert.Superset(new HashSet<string> { "11", "12" }, new HashSet<string>(Column(form, "grdViewSplit", "PropID")));
+                Assert.Contains("13", Column(form, "grdViewMerge", "PropID"));
+                Focus(form, "grdViewSplit", "PropID", "11");
+                Assert.Empty(Session.Click(form, "btnDeleteSplit"));
+                Assert.DoesNotContain("11", Column(form, "grdViewSplit", "PropID"));
+                Assert.Contains("12", Column(form, "grdViewSplit", "PropID"));
+                Assert.True(form.ReLoadSetting);
+            }
+        }
     }
 }
