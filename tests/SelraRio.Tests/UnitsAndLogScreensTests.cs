@@ -12,13 +12,15 @@ namespace SelraRio.Tests
     {
         public UnitsAndLogScreensTests(ServerFixture server) { LogIn(server); }
 
+        static void Quiet(System.Collections.Generic.List<string> said) => Assert.True(said.Count == 0, string.Join("\n", said));
+
         // As Main opens a menu item's screen: named after the item, whose permission rows it reads.
-        static T Open<T>(string item = null) where T : Form, new()
+        static T Open<T>(string item = null) where T : Form, new() => Open(new T(), item);
+
+        static T Open<T>(T form, string item = null) where T : Form
         {
-            var form = new T();
             form.Name = item ?? form.Name;
-            form.Show();
-            Application.DoEvents();
+            Quiet(Dialogs(form.Show));
             return form;
         }
 
@@ -34,7 +36,7 @@ namespace SelraRio.Tests
                     Click(form, "btnNew");
                     Get<TextBox>(form, "txtUnitName").Text = name;
                     Get<ComboBox>(form, "cmbDataType").Text = "decimal";
-                    Assert.Empty(Click(form, "btnSave"));
+                    Quiet(Click(form, "btnSave"));
                 }
             }
             using (var form = Open<PackingUI.GoodCodeUnit>())
@@ -70,7 +72,7 @@ namespace SelraRio.Tests
                     Get<TextBox>(form, "txtShiftID").Text = id;
                     Get<TextBox>(form, "txtShiftName").Text = name;
                     times.Rows[0].Cells["StartTime"].Value = start;
-                    Assert.Empty(Dialogs(() => actions.btnSave.PerformClick()));
+                    Quiet(Dialogs(() => actions.btnSave.PerformClick()));
                 }
             }
             using (var form = Open<PackingUI.ShiftTime>("CMDShiftTime"))
@@ -82,10 +84,80 @@ namespace SelraRio.Tests
                 Assert.Equal("14:00:00", Get<DataGridView>(form, "grdTimes").Rows[0].Cells["StartTime"].Value);
                 Dialogs(() => actions.btnEdit.PerformClick());
                 Get<TextBox>(form, "txtShiftName").Text = "شب";
-                Assert.Empty(Dialogs(() => actions.btnSave.PerformClick()));
+                Quiet(Dialogs(() => actions.btnSave.PerformClick()));
                 view.FocusedRowHandle = Row("صبح");
                 Dialogs(() => actions.btnDelete.PerformClick());
                 Assert.True(Row("شب") >= 0 && Row("عصر") < 0 && Row("صبح") < 0);
+            }
+        }
+
+        // The form log lists what the screens logged, with the user who did it; the document number narrows it.
+        [Fact]
+        public void FormLogListsTheLoggedDocumentsByNumber()
+        {
+            var goods = new BusinessLogic.GoodManager();
+            goods.InsertLogForms(SharedLibrary.Enum.FormType.GoodCode, SharedLibrary.Enum.DocState.New, "L-1");
+            goods.InsertLogForms(SharedLibrary.Enum.FormType.Permission, SharedLibrary.Enum.DocState.Delete, "L-2");
+            using (var form = Open<PackingUI.LogForms>())
+            {
+                var rows = (System.Collections.Generic.List<Model.View.LogFormsRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource;
+                Assert.Equal(new[] { "L-1", "L-2" }, rows.Select(r => r.DocNo).OrderBy(n => n));
+                Get<TextBox>(form, "txtDocNo").Text = "L-2";
+                Quiet(Click(form, "btnRefresh"));
+                var row = Assert.Single((System.Collections.Generic.List<Model.View.LogFormsRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource);
+                Assert.Equal(("حذف", "admin"), (row.DocStateName, row.User));
+            }
+        }
+
+        // Default values: a property without types takes a typed value (none typed is refused); two are saved,
+        // listed again on reopening, one made inactive, one deleted.
+        [Fact]
+        public void PropertyDefaultValuesAreSavedToggledAndDeleted()
+        {
+            new BusinessLogic.GoodPropertyManager().SaveProp("", "ابعاد", "Size", Utility.General.ProductID.ToString(), "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
+            BusinessLogic.GoodPropertyManager.PropertyList = null;
+            using (var form = Open(new PackingUI.PropertiesDefValue(false)))
+            {
+                Assert.Contains("ویژگی و مقدار پیش فرض را انتخاب کنید", string.Join("", Click(form, "btnSave")));
+                foreach (var value in new[] { "10x20", "30x40" })
+                {
+                    Click(form, "btnNew");
+                    Get<TextBox>(form, "txtValue").Text = value;
+                    Quiet(Click(form, "btnSave"));
+                }
+            }
+            using (var form = Open(new PackingUI.PropertiesDefValue(false)))
+            {
+                var view = Get<GridView>(form, "grdViewMain");
+                int Row(string value) => view.LocateByValue("Value", value);
+                view.FocusedRowHandle = Row("10x20");
+                Click(form, "btnActive");
+                Assert.False((bool)view.GetRowCellValue(Row("10x20"), "IsActive"));
+                view.FocusedRowHandle = Row("30x40");
+                Click(form, "btnDelete");
+                Assert.True(Row("10x20") >= 0 && Row("30x40") < 0);
+            }
+        }
+
+        // An import needs its table chosen; the rows read from a file are saved to it, the imports listed
+        // (raw SQL: the stand-in answers none) and made into goods, with no error on the way.
+        [Fact]
+        public void ExcelRowsAreSavedToTheChosenImportTable()
+        {
+            using (var form = Open<PackingUI.ImportFileFromExcel>("CMDImportFileFromExcel"))
+            {
+                Assert.Contains("قالب ورود اطلاعات را انتخاب کنید", string.Join("", Click(form, "btnSave")));
+                // The table list and the file come from SQL Server and OleDb, which this machine lacks.
+                Get<ComboBox>(form, "cmbTable").DataSource = new[] { new Model.Table.ImportDataFromExcel.TableList { Title = "کالا", TableName = "ImportGood" } };
+                Assert.Contains("ابتدا فایل اکسل را انتخاب کنید", string.Join("", Click(form, "btnSave")));
+                var sheet = new System.Data.DataTable();
+                sheet.Columns.Add("GoodCode");
+                sheet.Rows.Add("1001");
+                sheet.Rows.Add("1002");
+                typeof(PackingUI.ImportFileFromExcel).GetField("dtExcel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, sheet);
+                Quiet(Click(form, "btnSave"));
+                Assert.True(Get<CheckBox>(form, "chkShowAllUserImportData").Enabled);
+                Assert.All(Click(form, "btnConvertToGood"), d => Assert.StartsWith("MessageBox", d));
             }
         }
     }
