@@ -26,8 +26,7 @@ namespace SelraRio.Tests
         static T Open<T>(T form, string item) where T : Form
         {
             form.Name = item;
-            form.Show();
-            Application.DoEvents();
+            Assert.Empty(Session.Dialogs(form.Show));
             return form;
         }
 
@@ -147,6 +146,116 @@ namespace SelraRio.Tests
                 Focus(form, "grdViewCountyCity", "CountCity", "شمیرانات");
                 Assert.Empty(Press(form, "btnDelete"));
                 Assert.Equal(new[] { "Tehran", "Karaj" }, Column(form, "grdViewCountyCity", "CountyCityEng"));
+            }
+        }
+
+        // Error reports the program posted and users sent (ReportError: description, screenshot) are found by user;
+        // marking one as dealt with needs a row.
+        [Fact]
+        public void SubmittedErrorReportsAreFoundAndMarked()
+        {
+            var errors = new BusinessLogic.ErrorExceptionManager();
+            byte[] shot;
+            using (var image = new System.Drawing.Bitmap(4, 4))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                shot = stream.ToArray();
+            }
+            foreach (var message in new[] { "E1", "E2" })
+            {
+                var id = errors.InsertErrorException(message, "Null", "at X", "10.0.0.9", "Linux", "Null", null, "tester", "True");
+                errors.UpdateErrorException(id, "desc " + message, shot, "False");
+            }
+            using (var form = Open(new ManageSubmittedErrorEx(), "CMDManageSubmittedErrorEx"))
+            {
+                Type(form, ("txtUserName", "tester"));
+                Assert.Empty(Session.Click(form, "btnSearch"));
+                Assert.Equal(new[] { "E1", "E2" }, Column(form, "grdViewErrorEx", "Message"));
+                Focus(form, "grdViewErrorEx", "Message", "E2");
+                Assert.Equal("desc E2", Session.Get<Control>(form, "txtDescription").Text);
+                Assert.NotNull(Session.Get<PictureBox>(form, "picScreenShot").Image);
+                Assert.Empty(Session.Click(form, "btnSetIsSendReport"));
+                Type(form, ("txtUserName", "nobody"));
+                Session.Click(form, "btnSearch");
+                Assert.Contains(Session.Click(form, "btnSetIsSendReport"), d => d.Contains("ابتدا یک سطر را انتخاب کنید"));
+            }
+        }
+
+        // Serials in FIFO order are asked for a positive count of a type of the product's FIFO property.
+        [Fact]
+        public void FifoSerialsAreAskedForACountOfTheChosenType()
+        {
+            var types = new BusinessLogic.TypesManager();
+            string first = types.SaveTypes("-1", "F1", "اول", "First", "900", true, null)[0];
+            types.SaveTypes("-1", "F2", "دوم", "Second", "900", true, null);
+            BusinessLogic.TypesManager.TypesAllList = null;
+            using (var form = Open(new WarehouseUI.MakeFiFoSerial(900), "CMDMakeFiFoSerial"))
+            {
+                var cmbTypes = Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbTypes");
+                Assert.Equal(2, ((System.Data.DataTable)cmbTypes.Properties.DataSource).Rows.Count);
+                cmbTypes.EditValue = int.Parse(first);
+                Assert.Contains(Session.Click(form, "btnMakeSerial"), d => d.Contains("مقداری عددی و مثبت وارد کنید"));
+                Type(form, ("txtCount", "3"));
+                Assert.Empty(Session.Click(form, "btnMakeSerial"));
+            }
+        }
+
+        // The screen lists with GetGoodCodeXAccountCode(-1, -1) (every link), which the stand-in reads as ID -1 and
+        // answers empty; the stored links are read here with that URL's open query (null keys). Edit and delete need
+        // the list.
+        [Fact]
+        public void GoodsGetTheirLedgerAccountCode()
+        {
+            void Good(Form form, int id) => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbGoodCode").EditValue = id;
+            List<string> Stored() => API.Api.POST<List<Model.Table.GoodCodeXAccountCode.GoodCodeXAccountCodeRow>>("GoodCodeXAccountCode/GetGoodCodeXAccountCode",
+                new SharedLibrary.GoodCodeXAccountCode.QueryModel()).Data.Select(r => r.GoodCodeID + " " + r.SLAccountCode).ToList();
+            using (var form = Open(new WarehouseUI.ConfigSLAccountCode(), "CMDConfigSLAccountCode"))
+            {
+                foreach (var (good, code) in new[] { (5, "1101"), (6, "1102") })
+                {
+                    Press(form, "btnNew");
+                    Good(form, good);
+                    Type(form, ("txtSLAccountCode", code));
+                    Assert.Empty(Press(form, "btnSave"));
+                }
+                Press(form, "btnNew");
+                Good(form, 7);
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("کد معین وارد نشده است"));
+                Press(form, "btnCancel");
+                Assert.Equal(new[] { "5 1101", "6 1102" }, Stored());
+            }
+        }
+
+        // The product's properties for dividing and merging serials are kept and read back; a change tells BaseDefinition to reload.
+        [Fact]
+        public void DivideAndMergePropertiesAreKeptForTheProduct()
+        {
+            void Prop(Form form, string box, int id) => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, box).EditValue = id;
+            using (var form = Open(new BaseDefinitionDivideMergeConfig(1), "BaseDefinitionDivideMergeConfig"))
+            {
+                Assert.Contains(Session.Click(form, "btnAddSplit"), d => d.Contains("ویژگی انتخاب نشده است"));
+                Assert.False(form.ReLoadSetting);
+                foreach (var prop in new[] { 11, 12 })
+                {
+                    Prop(form, "cmbSplitProp", prop);
+                    Type(form, ("txtSplitDefaultValue", "0"));
+                    Assert.Empty(Session.Click(form, "btnAddSplit"));
+                }
+                Prop(form, "cmbMergeProp", 13);
+                Assert.Empty(Session.Click(form, "btnAddMerge"));
+                Assert.True(form.ReLoadSetting);
+            }
+            using (var form = Open(new BaseDefinitionDivideMergeConfig(1), "BaseDefinitionDivideMergeConfig"))
+            {
+                // The stand-in keeps the split and merge rows in one store, so each list may show the other's rows too.
+                Assert.Superset(new HashSet<string> { "11", "12" }, new HashSet<string>(Column(form, "grdViewSplit", "PropID")));
+                Assert.Contains("13", Column(form, "grdViewMerge", "PropID"));
+                Focus(form, "grdViewSplit", "PropID", "11");
+                Assert.Empty(Session.Click(form, "btnDeleteSplit"));
+                Assert.DoesNotContain("11", Column(form, "grdViewSplit", "PropID"));
+                Assert.Contains("12", Column(form, "grdViewSplit", "PropID"));
+                Assert.True(form.ReLoadSetting);
             }
         }
     }
