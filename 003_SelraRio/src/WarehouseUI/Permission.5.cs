@@ -365,6 +365,7 @@ namespace SelraRio.WarehouseUI
                 if (!selectedStore && PermissionType != PermissionFormType.Production)
                 {
                     SelectStore frmSelectStore = new SelectStore(PermissionType == PermissionFormType.PermissionGeneral, false);
+                    if (PermissionType == PermissionFormType.Move) frmSelectStore.DestinationStoreId = null;
                     frmSelectStore.ShowDialog();
 
                     // Cancelling the store picker closes the permit form, because nothing below
