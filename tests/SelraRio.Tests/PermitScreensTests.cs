@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -67,6 +68,33 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "11 5", "12 3" }, new PermissionManager(PermissionFormType.Move).GetPermissionLineByPermissionID(saved["ID"].ToString()).Rows.Cast<DataRow>()
                     .Select(r => r["GoodCodeID"] + " " + r["Qty"]).OrderBy(x => x));
             }
+        }
+            // A stuff batch is defined for a stuff good on the batch screen (its name is required),
+        // two are listed and one deleted; the stuff receipt reads the good's batches from there.
+        [Fact]
+        public void StuffBatchIsDefinedAndOfferedToTheStuffReceipt()
+        {
+            var good = API.Api.POST("GoodCode/InsertGoodCode", new Dictionary<string, object> { { "GoodCode", "S-701" }, { "IsStuff", "True" } }, "root").Rows[0][0].ToString();
+            using (var form = new StuffBatch(false, -1, null))
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                foreach (var name in new[] { "", "B1", "B2" })
+                {
+                    Press(form, "btnAction", "btnNew");
+                    Get<Control>(form, "txtGoodCode").Text = "S-701";
+                    Get<Control>(form, "txtName").Text = name;
+                    Get<Rds.UI.DateTimeSelector>(form, "dtExpireDate").Value = new DateTime(2027, 1, 1);
+                    var said = Press(form, "btnAction", "btnSave");
+                    if (name == "") { Assert.Contains(said, m => m.Contains("نام وارد نشده است.")); Press(form, "btnAction", "btnCancel"); }
+                }
+                var grid = Get<DataGridView>(form, "dgvStuffBatch");
+                Assert.Equal(new[] { "B1", "B2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["StuffBatchName"].Value.ToString()));
+                grid.Rows[1].Selected = true;
+                Dialogs(() => Call(form, "btnAction_OnClick", Get<CustomControls.rdsButtons>(form, "btnAction").btnDelete, EventArgs.Empty));
+                Assert.Equal(new[] { "B1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["StuffBatchName"].Value.ToString()));
+            }
+            var offered = new StuffBatchManager().GetStuffBatchByParentID(good);
+            Assert.Equal("B1", offered.Rows.Cast<DataRow>().Single()["StuffBatchName"].ToString());
         }
     }
 }
