@@ -31,6 +31,9 @@ namespace SelraRio.Tests
             typeof(CustomControls.rdsButtons).GetMethod("Button_Click", Own).Invoke(buttons, new[] { Get<object>(buttons, button), EventArgs.Empty });
         });
 
+        /// <summary>Clicks a button whose screen handles all its buttons in btn_Click.</summary>
+        static System.Collections.Generic.List<string> Btn(Form form, string button) => Dialogs(() => Call(form, "btn_Click", Get<object>(form, button), EventArgs.Empty));
+
         static object Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Own).Invoke(form, args);
 
         // The move permit asks for a destination store besides the source store, refuses the same
@@ -95,6 +98,134 @@ namespace SelraRio.Tests
             }
             var offered = new StuffBatchManager().GetStuffBatchByParentID(good);
             Assert.Equal("B1", offered.Rows.Cast<DataRow>().Single()["StuffBatchName"].ToString());
+        }
+            // The expiry warning opens under the name Main looks it up by and lists the stuff goods'
+        // expiries from the server without an error.
+        [Fact]
+        public void ExpireDateWarningListsUnderItsName()
+        {
+            using (var form = new ExpireDateWarning())
+            {
+                Assert.Empty(Dialogs(() => { form.Show(); Application.DoEvents(); }));
+                Assert.Same(form, Application.OpenForms["ExpireDateWarning"]);
+                Assert.Empty(Click(form, "btnSearch"));
+                Assert.NotNull(Get<DevExpress.XtraGrid.GridControl>(form, "grdExpire").DataSource);
+            }
+        }
+
+        // Pricing the issues asks for a store first; with the stuff store chosen it lists the
+        // store's issues and prices them.
+        [Fact]
+        public void StuffIssuesArePricedPerStore()
+        {
+            using (var form = new StuffWarehouseHavPricing { Name = "CMDStuffWarehouseHavPricing" })
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                Func<string, System.Collections.Generic.List<string>> press = name => Dialogs(() => form.btn_Click(Get<object>(form, name), EventArgs.Empty));
+                Assert.Contains(press("btnCalc"), m => m.Contains("ابتدا انبار را انتخاب کنید"));
+                Get<DevExpress.XtraEditors.SearchLookUpEdit>(form, "cmbStore").EditValue = 2;
+                Assert.Empty(press("btnSearch"));
+                Assert.Contains(press("btnCalc"), m => m.Contains("قیمت گذاری حواله ها انجام شد"));
+            }
+        }
+            // A receipt and an issue saved with two lines each are listed by the document list under
+        // their own type, for the chosen store and for every active period; a search needs a type.
+        [Fact]
+        public void ListOfDocumentsListsTheStoredDocumentsOfAType()
+        {
+            var manager = new WarehouseInOutManager();
+            foreach (var (type, docNo) in new[] { ("1", "801"), ("3", "802") })
+            {
+                int id = int.Parse(manager.SaveWarehouseInOut(-1, "1", docNo, "1405/02/01", type, "1", "1", "", "", "", "", "", "", "", "", "", null, null, "", "", null, "", null, "", "",
+                    "", "", "", "", null, null, "", null, 1).Rows[0][0].ToString());
+                manager.SaveWarehouseInOutLine("-1", "11", id, null, null, null, 2);
+                manager.SaveWarehouseInOutLine("-1", "12", id, null, null, null, 3);
+            }
+            using (var form = new ListOfDocuments())
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                var docType = Get<ComboBox>(form, "cmbDocType");
+                var store = Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbStore");
+                var grid = Get<DevExpress.XtraGrid.GridControl>(form, "grdRecDraft");
+                System.Collections.Generic.List<string> Listed() => ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["DocNo"].ToString()).Where(n => n.StartsWith("80")).ToList();
+                docType.SelectedValue = 1;
+                store.EditValue = 1;
+                Assert.Empty(Click(form, "btnSearch"));
+                Assert.Equal(new[] { "801" }, Listed());
+                docType.SelectedValue = 3;
+                Assert.Empty(Click(form, "btnSearch"));
+                Assert.Equal(new[] { "802" }, Listed());
+                store.EditValue = null;
+                Assert.Empty(Click(form, "btnSearch"));
+                Assert.Equal(new[] { "802" }, Listed());
+                docType.SelectedIndex = -1;
+                Assert.Contains(Click(form, "btnSearch"), m => m.Contains("ابتدا نوع سند را انتخاب کنید"));
+            }
+        }
+            // A stuff receipt permit needs its counterparty; saved with two lines of stuff goods it is
+        // found again by its number with both lines, and once deleted it is found no more.
+        [Fact]
+        public void StuffPermitIsSavedFoundByItsNumberAndDeleted()
+        {
+            foreach (var code in new[] { "S-801", "S-802" })
+                API.Api.POST("GoodCode/InsertGoodCode", new Dictionary<string, object> { { "GoodCode", code }, { "IsStuff", "True" } }, "root");
+            using (var form = new StuffPermission(false, PermissionFormType.ReciptStuff) { Name = "CMDStuffPermissionRecipt" })
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                Press(form, "btnActions", "btnNew");
+                var number = Get<Control>(form, "txtPermissionNo");
+                number.Text = "91";
+                var grid = Get<DataGridView>(form, "grdPermission");
+                foreach (var (code, count) in new[] { ("S-801", "4"), ("S-802", "6") })
+                {
+                    int i = grid.Rows.Add();
+                    grid.Rows[i].Cells["GoodCode"].Value = code;
+                    grid.Rows[i].Cells["Count"].Value = count;
+                }
+                Assert.Contains(Press(form, "btnActions", "btnSave"), m => m.Contains("نام مشتری را وارد نمایید"));
+                Get<ComboBox>(form, "cmbFromTo").SelectedIndex = 0;
+                Assert.Contains(Press(form, "btnActions", "btnSave"), m => m.Contains("شماره مجوز 91 با موفقیت ثبت شد"));
+
+                Press(form, "btnActions", "btnNew");
+                Press(form, "btnActions", "btnCancel");
+                Assert.Equal(0, grid.Rows.Count);
+                number.Text = "91";
+                Dialogs(() => Call(form, "txtPermissionNo_KeyDown", number, new KeyEventArgs(Keys.Enter)));
+                Assert.Equal(new[] { "S-801 4", "S-802 6" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["GoodCode"].Value + " " + r.Cells["Count"].Value));
+
+                Dialogs(() => Call(form, "btnActions_OnClick", Get<CustomControls.rdsButtons>(form, "btnActions").btnDelete, EventArgs.Empty));
+                number.Text = "91";
+                Assert.Contains(Dialogs(() => Call(form, "txtPermissionNo_KeyDown", number, new KeyEventArgs(Keys.Enter))), m => m.Contains("مجوز یافت نشد"));
+            }
+        }
+            // The total permit is made of ticked permits only, and is looked for by its number.
+        [Fact]
+        public void TotalPermitNeedsTickedPermits()
+        {
+            using (var form = new BasePermission { Name = "CMDCreateTotalPermission" })
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
+                Assert.Empty(Btn(form, "btnSearch"));
+                Assert.Contains(Btn(form, "btnCreate"), m => m.Contains("مجوزی انتخاب نشده است"));
+                var number = Get<Control>(form, "txtBasePermissionNo");
+                number.Text = "9999";
+                Assert.Contains(Dialogs(() => Call(form, "txtBasePermissionNo_KeyDown", number, new KeyEventArgs(Keys.Enter))), m => m.Contains("مجوز یافت نشد"));
+            }
+        }
+
+        // Counting a stuff store asks for the store, then lists the goods of the counting stage.
+        [Fact]
+        public void StuffCountingAsksForTheStoreThenLists()
+        {
+            using (var form = new FixStuffWarehouseCounting { Name = "CMDFixStuffWarehouseCounting" })
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                Assert.Contains(Btn(form, "btnSearch"), m => m.Contains("ابتدا انبار را انتخاب کنید"));
+                Get<ComboBox>(form, "cmbStore").SelectedValue = 2;
+                Assert.Empty(Btn(form, "btnSearch"));
+                Assert.NotNull(Get<DataGridView>(form, "grdFix").DataSource);
+            }
         }
     }
 }
