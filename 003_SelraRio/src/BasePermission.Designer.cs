@@ -21,7 +21,7 @@ namespace SelraRio
             this.lblPermissionType = new System.Windows.Forms.Label();
             this.cmbPermissionType = new System.Windows.Forms.ComboBox();
             this.btnSearch = new System.Windows.Forms.rdsButton();
-            this.btnCreate = new System.Windows.Forms.rdsButton();
+            this.btnSave = new System.Windows.Forms.rdsButton();
             this.lblBasePermissionNo = new System.Windows.Forms.Label();
             this.txtBasePermissionNo = new System.Windows.Forms.rdsTextBox();
             this.lblSerial = new System.Windows.Forms.Label();
@@ -34,7 +34,7 @@ namespace SelraRio
             // 
             // grpTop
             // 
-            this.grpTop.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblStore, this.cmbStore, this.lblPermissionType, this.cmbPermissionType, this.btnSearch, this.btnCreate,
+            this.grpTop.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblStore, this.cmbStore, this.lblPermissionType, this.cmbPermissionType, this.btnSearch, this.btnSave,
                 this.lblBasePermissionNo, this.txtBasePermissionNo, this.lblSerial, this.txtSerial, this.btnDelete });
             this.grpTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.grpTop.Name = "grpTop";
@@ -45,15 +45,15 @@ namespace SelraRio
             Place(this.lblPermissionType, "lblPermissionType", "نوع مجوز :", 590, 27, 65);
             Place(this.cmbPermissionType, "cmbPermissionType", null, 450, 24, 135);
             Place(this.btnSearch, "btnSearch", "نمایش مجوزها", 340, 23, 100);
-            Place(this.btnCreate, "btnCreate", "ایجاد مجوز کلی", 230, 23, 100);
+            Place(this.btnSave, "btnSave", "ایجاد مجوز کلی", 230, 23, 100);
             Place(this.lblBasePermissionNo, "lblBasePermissionNo", "شماره مجوز کلی :", 760, 55, 95);
             Place(this.txtBasePermissionNo, "txtBasePermissionNo", null, 650, 52, 105);
             Place(this.lblSerial, "lblSerial", "سریال :", 590, 55, 55);
             Place(this.txtSerial, "txtSerial", null, 450, 52, 135);
             Place(this.btnDelete, "btnDelete", "حذف مجوز کلی", 340, 51, 100);
             this.cmbStore.DropDownStyle = this.cmbPermissionType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.btnSearch.Click += new System.EventHandler(this.btn_Click);
-            this.btnCreate.Click += new System.EventHandler(this.btn_Click);
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            this.btnSave.Click += new System.EventHandler(this.btn_Click);
             this.btnDelete.Click += new System.EventHandler(this.btn_Click);
             this.txtBasePermissionNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBasePermissionNo_KeyDown);
             this.txtSerial.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSerial_KeyDown);
@@ -105,7 +105,7 @@ namespace SelraRio
         private System.Windows.Forms.Label lblPermissionType;
         private System.Windows.Forms.ComboBox cmbPermissionType;
         private System.Windows.Forms.rdsButton btnSearch;
-        private System.Windows.Forms.rdsButton btnCreate;
+        private System.Windows.Forms.rdsButton btnSave;
         private System.Windows.Forms.Label lblBasePermissionNo;
         private System.Windows.Forms.rdsTextBox txtBasePermissionNo;
         private System.Windows.Forms.Label lblSerial;

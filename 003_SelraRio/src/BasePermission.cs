@@ -62,10 +62,7 @@ namespace SelraRio
                     throw new Exception("دوره انبار درجریان نمی باشد");
                 switch (button.Name)
                 {
-                    case "btnSearch":
-                        FillPermissions();
-                        break;
-                    case "btnCreate":
+                    case "btnSave":
                         var ids = grdPermission.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Select"].Value.ToBoolean()).Select(r => r.Cells["PermissionID"].Value.ToInt32()).ToList();
                         if (ids.Count == 0)
                             throw new Exception("مجوزی انتخاب نشده است");
@@ -96,6 +93,20 @@ namespace SelraRio
             catch (Exception ex)
             {
                 TransactionManager.RollBackTransaction();
+                HandleException.GetError(ex, "", "", false);
+            }
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (cmbStore.SelectedValue == null)
+                    throw new Exception("ابتدا انبار را انتخاب کنید");
+                FillPermissions();
+            }
+            catch (Exception ex)
+            {
                 HandleException.GetError(ex, "", "", false);
             }
         }

@@ -41,8 +41,7 @@ namespace SelraRio.Tests
         [Fact]
         public void MovePermitGoesFromOneStoreToAnother()
         {
-            new StoreManager().InsertUpdateStore(-1, "3", "انبار دوم", "", false, false, false, null);
-            var second = new StoreManager().GetStoreList(true).Single(s => s.Name == "انبار دوم").StoreID;
+            var second = new StoreManager().GetStoreList(true).Single(s => s.Name == "انبار ۲").StoreID;
             using (var form = new Permission(PermissionFormType.Move))
             {
                 Dialogs(() => { form.Show(); Application.DoEvents(); });
@@ -122,10 +121,10 @@ namespace SelraRio.Tests
             {
                 Dialogs(() => { form.Show(); Application.DoEvents(); });
                 Func<string, System.Collections.Generic.List<string>> press = name => Dialogs(() => form.btn_Click(Get<object>(form, name), EventArgs.Empty));
-                Assert.Contains(press("btnCalc"), m => m.Contains("ابتدا انبار را انتخاب کنید"));
+                Assert.Contains(press("btnSave"), m => m.Contains("ابتدا انبار را انتخاب کنید"));
                 Get<DevExpress.XtraEditors.SearchLookUpEdit>(form, "cmbStore").EditValue = 2;
-                Assert.Empty(press("btnSearch"));
-                Assert.Contains(press("btnCalc"), m => m.Contains("قیمت گذاری حواله ها انجام شد"));
+                Assert.Empty(Click(form, "btnSearch"));
+                Assert.Contains(press("btnSave"), m => m.Contains("قیمت گذاری حواله ها انجام شد"));
             }
         }
             // A receipt and an issue saved with two lines each are listed by the document list under
@@ -158,6 +157,7 @@ namespace SelraRio.Tests
                 store.EditValue = null;
                 Assert.Empty(Click(form, "btnSearch"));
                 Assert.Equal(new[] { "802" }, Listed());
+                docType.SelectedIndex = -1;
                 docType.SelectedIndex = -1;
                 Assert.Contains(Click(form, "btnSearch"), m => m.Contains("ابتدا نوع سند را انتخاب کنید"));
             }
@@ -206,8 +206,8 @@ namespace SelraRio.Tests
             {
                 Dialogs(() => { form.Show(); Application.DoEvents(); });
                 Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
-                Assert.Empty(Btn(form, "btnSearch"));
-                Assert.Contains(Btn(form, "btnCreate"), m => m.Contains("مجوزی انتخاب نشده است"));
+                Assert.Empty(Click(form, "btnSearch"));
+                Assert.Contains(Btn(form, "btnSave"), m => m.Contains("مجوزی انتخاب نشده است"));
                 var number = Get<Control>(form, "txtBasePermissionNo");
                 number.Text = "9999";
                 Assert.Contains(Dialogs(() => Call(form, "txtBasePermissionNo_KeyDown", number, new KeyEventArgs(Keys.Enter))), m => m.Contains("مجوز یافت نشد"));

@@ -56,7 +56,7 @@ namespace SelraRio.WarehouseUI
             var button = (Control)sender;
             try
             {
-                if (!General.Instance.GetButtonPermission(lstButtonPermission, button.Name))
+                if (button.Name == "btnSave" && !General.Instance.GetButtonPermission(lstButtonPermission, button.Name))
                 {
                     rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;

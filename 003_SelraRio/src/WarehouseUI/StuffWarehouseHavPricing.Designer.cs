@@ -19,7 +19,7 @@ namespace SelraRio.WarehouseUI
             this.cmbStore = new DevExpress.XtraEditors.SearchLookUpEdit();
             this.lblStore = new System.Windows.Forms.Label();
             this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
-            this.btnCalc = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             this.grdStuffLine = new DevExpress.XtraGrid.GridControl();
             this.gridViewStuffLine = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.grpDoc.SuspendLayout();
@@ -30,7 +30,7 @@ namespace SelraRio.WarehouseUI
             this.grpDoc.Controls.Add(this.lblStore);
             this.grpDoc.Controls.Add(this.cmbStore);
             this.grpDoc.Controls.Add(this.btnSearch);
-            this.grpDoc.Controls.Add(this.btnCalc);
+            this.grpDoc.Controls.Add(this.btnSave);
             this.grpDoc.Dock = System.Windows.Forms.DockStyle.Top;
             this.grpDoc.Name = "grpDoc";
             this.grpDoc.Size = new System.Drawing.Size(800, 52);
@@ -55,15 +55,15 @@ namespace SelraRio.WarehouseUI
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(90, 24);
             this.btnSearch.Text = "نمایش حواله ها";
-            this.btnSearch.Click += new System.EventHandler(this.btn_Click);
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
-            // btnCalc
+            // btnSave
             // 
-            this.btnCalc.Location = new System.Drawing.Point(340, 23);
-            this.btnCalc.Name = "btnCalc";
-            this.btnCalc.Size = new System.Drawing.Size(90, 24);
-            this.btnCalc.Text = "قیمت گذاری";
-            this.btnCalc.Click += new System.EventHandler(this.btn_Click);
+            this.btnSave.Location = new System.Drawing.Point(340, 23);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(90, 24);
+            this.btnSave.Text = "قیمت گذاری";
+            this.btnSave.Click += new System.EventHandler(this.btn_Click);
             // 
             // grdStuffLine
             // 
@@ -92,7 +92,7 @@ namespace SelraRio.WarehouseUI
         private DevExpress.XtraEditors.SearchLookUpEdit cmbStore;
         private System.Windows.Forms.Label lblStore;
         private DevExpress.XtraEditors.SimpleButton btnSearch;
-        private DevExpress.XtraEditors.SimpleButton btnCalc;
+        private DevExpress.XtraEditors.SimpleButton btnSave;
         private DevExpress.XtraGrid.GridControl grdStuffLine;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewStuffLine;
     }

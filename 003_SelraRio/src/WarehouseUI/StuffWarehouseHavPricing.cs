@@ -65,6 +65,23 @@ namespace SelraRio.WarehouseUI
                 : objWarehouseInOut.GetWareHouseInOut4HavPricing(StoreID, periodID, "");
         }
 
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor.Current = AdvancedCursors.WaitCursor01;
+                ShowIssues();
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
         public void btn_Click(object sender, EventArgs e)
         {
             DevExpress.XtraEditors.SimpleButton button = (DevExpress.XtraEditors.SimpleButton)sender;
@@ -78,10 +95,7 @@ namespace SelraRio.WarehouseUI
                 Cursor.Current = AdvancedCursors.WaitCursor01;
                 switch (button.Name)
                 {
-                    case ("btnSearch"):
-                        ShowIssues();
-                        break;
-                    case ("btnCalc"):
+                    case ("btnSave"):
                         {
                             ActivePeriodClass activePeriod = General.GetActiveAndStatusValidPeriodByStore(StoreID);
                             if (activePeriod == null)
