@@ -10,8 +10,9 @@ namespace SelraRio.Tests
     public class ServerTests : IClassFixture<ServerFixture>
     {
         readonly CostCenterManager costCenters = new CostCenterManager();
+        readonly ServerFixture server;
 
-        public ServerTests(ServerFixture server) => server.Use();
+        public ServerTests(ServerFixture server) { this.server = server; server.Use(); }
 
         CostCenterManager.clsCostCenter Saved(string code) =>
             costCenters.GetCostCenterList().SingleOrDefault(c => c.CostCenterCode == code);
@@ -205,6 +206,127 @@ namespace SelraRio.Tests
             var clients = new ClientChangeDataManager();
             clients.InsertClientChangeData("10.0.0.9", 1, false, false, false);
             Assert.Contains(clients.GetAllClientsCurrentlyUsingApplication().Rows.Cast<System.Data.DataRow>(), r => r["IP"].ToString() == "10.0.0.9");
+        }
+
+        [Fact]
+        public void AKeyNamingAViewColumnFiltersOnItsSource()
+        {
+            var assets = new AssetManager();
+            assets.SaveLocation("", "گروه", "GL", "");
+            string group = assets.GetLocationByGroupID("").Rows.Cast<System.Data.DataRow>().Single(r => r["Code"].ToString() == "GL")["ID"].ToString();
+            assets.SaveLocation("", "قفسه", "S1", group);
+            var listed = assets.GetLocationByGroupID(group).Rows.Cast<System.Data.DataRow>().ToList();
+            Assert.Equal("S1", listed.Single()["Code"]);
+            Assert.Equal(group, listed.Single()["GroupLocationID"].ToString());
+        }
+
+        [Fact]
+        public void ALogRowIsStampedWhenStoredAndNamesItsUser()
+        {
+            Utility.General.CurrentUserID = 1;
+            var goods = new GoodManager();
+            goods.InsertLogForms(SharedLibrary.Enum.FormType.GoodCode, SharedLibrary.Enum.DocState.New, "D7");
+            var log = goods.GetLogForms("").Single(l => l.DocNo == "D7");
+            Assert.Equal("admin", log.User);
+            Assert.Equal(SharedLibrary.Extension.ToPersianDate(DateTime.Now), log.DocDate);
+        }
+
+        [Fact]
+        public void APlainUpdateOfOneTableByItsIDChangesTheStoredRow()
+        {
+            TransactionManager.ExecuteQuery("Update Products Set Email = N'a@b, c''d' , CheckSeqPropIDInPacking_S = 4 Where ID = 1", false);
+            var product = new ProductManager().GetProducts().Rows.Cast<System.Data.DataRow>().Single(r => r["ID"].ToString() == "1");
+            Assert.Equal("a@b, c'd", product["Email"]);
+            Assert.Equal("4", product["CheckSeqPropIDInPacking_S"].ToString());
+            Assert.Equal(0, TransactionManager.ExecuteQuery("Update Products Set Email = N'x' Where Code = 1", false).Rows.Count);
+            Assert.Equal("a@b, c'd", new ProductManager().GetProducts().Rows[0]["Email"]);
+        }
+
+        [Fact]
+        public void APasswordChangeChecksTheOldHashAndTakesEffect()
+        {
+            var users = new UsersManager();
+            Assert.False(users.ChangeUserPassword(1, "wrong", "next"));
+            Assert.True(users.ChangeUserPassword(1, "admin", "next"));
+            Assert.Equal(Utility.General.GetHashPass("next"), users.GetUserByUserName(1, "admin").Password);
+            Assert.True(users.ChangeUserPassword(1, "next", "admin"));
+        }
+
+        [Fact]
+        public void AnUpdateKeepsTheColumnsItWasNotSent()
+        {
+            var pod = new Logic.BusinessLogic.PerformanceOfOperatorsDevicesManager();
+            var start = new DateTime(2026, 1, 2, 8, 0, 0);
+            int id = pod.SaveTimeSheet(null, 3, start, null, null, 1);
+            pod.UpdateEndAndStartDate(id, null, start.AddHours(2), 2);
+            var sheet = pod.GetTimeSheetByFilters(null, null, null).Single(t => t.ID == id);
+            Assert.Equal(start, sheet.StartDateTime);
+            Assert.Equal(start.AddHours(2), sheet.EndDateTime);
+        }
+
+        [Fact]
+        public void ALookupByCodeAndIDFindsTheCodeOnOtherRowsOnly()
+        {
+            var doors = new LoadingMouthManager();
+            doors.InsertUpdateLoadingMouth("", "در", "Door", "", "C9");
+            string id = doors.GetLoadingMouthByCode("C9").Rows[0]["ID"].ToString();
+            Assert.Equal(0, doors.GetLoadingMouthByCodeAndID("C9", id).Rows.Count);
+            Assert.Equal(1, doors.GetLoadingMouthByCodeAndID("C9", "0").Rows.Count);
+        }
+
+        [Fact]
+        public void AListOfTwoEntitiesGivesEachRowWithItsRowsOfTheOther()
+        {
+            int stuff = new StuffManager().InsertUpdateStuff(new SharedLibrary.Stuff.SaveModel { StuffCode = "B1", StuffName = "ماده", StuffGroupID = 1, GoodUnitID = 1, Visible = true });
+            new StuffBatchManager().InsertUpdateStuffBatch("", stuff.ToString(), "بچ ۱", "", null, "", "", "True");
+            var rows = new CrmTaskManager().GetAllStuffAndStuffBatch(false).Rows.Cast<System.Data.DataRow>().Where(r => r["GoodCode"].ToString() == "B1").ToList();
+            Assert.Equal("بچ ۱", rows.Single()["StuffBatchName"]);
+        }
+
+        // As a user does it: two exit permits of one period saved through the permit screen's own
+        // buttons take consecutive numbers, and one reopened by its number shows its customer and line.
+        [Fact]
+        public void TwoPermitsSaveWithConsecutiveNumbersAndReopenWithTheirLinesAndCustomer()
+        {
+            Session.LogIn(server);
+            string good = new GoodCodeManager().InsertGoodCode("P1", 1, "", "").Rows[0][0].ToString();
+            var numbers = new System.Collections.Generic.List<string>();
+            System.Windows.Forms.DataGridView grid = null;
+            WarehouseUI.Permission Open()
+            {
+                var form = new WarehouseUI.Permission(SharedLibrary.Enum.PermissionFormType.Exit) { Name = "CMDReceiptpermission" };
+                Session.Dialogs(() => { form.Show(); System.Windows.Forms.Application.DoEvents(); });
+                grid = Session.Get<System.Windows.Forms.DataGridView>(form, "grdPermission");
+                return form;
+            }
+            using (var form = Open())
+            {
+                var actions = Session.Get<CustomControls.rdsButtons>(form, "btnActions");
+                foreach (var qty in new[] { "3", "4" })
+                {
+                    Session.Dialogs(() => actions.btnNew.PerformClick());
+                    var customer = Session.Get<System.Windows.Forms.Control>(form, "txtFromToName");
+                    customer.Text = "شرکت نمونه";
+                    customer.Tag = 1;
+                    form.GetType().GetMethod("CreateNewRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { true });
+                    var cells = grid.Rows[grid.Rows.Count - 1].Cells;
+                    cells["ID"].Value = good;
+                    cells["GoodCode"].Value = "P1";
+                    cells["Count"].Value = qty;
+                    numbers.Add(Session.Get<System.Windows.Forms.Control>(form, "txtPermissionNo").Text);
+                    Assert.DoesNotContain(Session.Dialogs(() => actions.btnSave.PerformClick()), d => d.Contains("خطا"));
+                }
+            }
+            Assert.Equal(int.Parse(numbers[0]) + 1, int.Parse(numbers[1]));
+            using (var form = Open())
+            {
+                Session.Get<System.Windows.Forms.Control>(form, "txtPermissionNo").Text = numbers[1];
+                Assert.Empty(Session.Dialogs(() => form.GetType().GetMethod("txtPermissionNo_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { form, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) })));
+                Assert.Equal("شرکت نمونه", Session.Get<System.Windows.Forms.Control>(form, "txtFromToName").Text);
+                Assert.Equal("4", grid.Rows[0].Cells["Count"].Value.ToString());
+                Assert.Equal("P1", grid.Rows[0].Cells["GoodCode"].Value.ToString());
+            }
         }
 
         [Fact]
