@@ -249,5 +249,47 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "قرمز روشن" }, Column(form, "grdMain", "Name"));
             }
         }
+
+        // A colour system: its colour and a base colour are defined on their subject screens, then a
+        // system is composed of one part and that part's base colour (saving it needs the server's
+        // answer, see the README) and a system without its string code is refused. Weighing asks
+        // for the part's code.
+        [Fact]
+        public void ColourSystemIsSavedWithItsPartsAndColours()
+        {
+            int Colour(string subject, string code)
+            {
+                var field = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.First(f => f.FormTypeID == 2 && f.SubjectName == subject);
+                using (var form = Open(new ColorSysSubject(field.FieldNameID), "CMD" + subject))
+                {
+                    Act(form, "btnNew");
+                    Set(form, "txtName", code);
+                    Set(form, "txtCode", code);
+                    Assert.Empty(Act(form, "btnSave"));
+                    return Convert.ToInt32(Get<DataGridView>(form, "grdMain").Rows.Cast<DataGridViewRow>().First(r => r.Cells["Code"].Value.ToString() == code).Cells["ID"].Value);
+                }
+            }
+            int colour = Colour("SubjectColor", "C1"), baseColour = Colour("SubjectBaseColor", "B1");
+            using (var form = Open(new ColorSystem(), "CMDColorSystemAdd"))
+            {
+                Act(form, "btnNew");
+                Assert.Contains(Act(form, "btnSave"), d => d.Contains("کد رشته وارد نشده است"));
+                Set(form, "txtStringCode", "S-100");
+                Set(form, "txtWeightPerPart", "12");
+                Set(form, "cmbSubjectColor", colour);
+                Set(form, "txtColorPartCode", "P1");
+                Set(form, "txtPartNo", "3");
+                Press(form, "btnAddLine");
+                Set(form, "cmbBaseColor", baseColour);
+                Set(form, "txtColorQty", "2.5");
+                Press(form, "btnAddColor");
+                Assert.Equal(new[] { "P1" }, Column(form, "grdLines", "ColorPartCode"));
+                Assert.Equal(new[] { baseColour + " 2.5" }, Get<DataGridView>(form, "grdLineColors").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SubjectBaseColorID"].Value + " " + r.Cells["ColorQty"].Value));
+            }
+            using (var form = Open(new ColorSysWeighing(), "CMDColorSysWeighing"))
+            {
+                Assert.Contains(Press(form, "btnShow"), d => d.Contains("کد قطعه وارد نشده است"));
+            }
+        }
     }
 }
