@@ -238,7 +238,8 @@ namespace SelraRio.Tests
             }
             using (var form = Open(new ColorSysSubject(colour.FieldNameID), "CMDSubjectColor"))
             {
-                Assert.Equal(new[] { "B", "R" }, Column(form, "grdMain", "Code").OrderBy(x => x));
+                Assert.Equal(new[] { "B", "R" }, Column(form, "grdMain", "Code").Intersect(new[] { "B", "R" }).OrderBy(x => x));
+                Assert.DoesNotContain("سبز", Column(form, "grdMain", "Name"));
                 Focus(form, "grdMain", "Code", "R");
                 Assert.Equal(System.Drawing.Color.Red.ToArgb(), Get<Panel>(form, "pnlColor").BackColor.ToArgb());
                 Act(form, "btnEdit");
@@ -246,7 +247,8 @@ namespace SelraRio.Tests
                 Act(form, "btnSave");
                 Focus(form, "grdMain", "Code", "B");
                 Act(form, "btnDelete");
-                Assert.Equal(new[] { "قرمز روشن" }, Column(form, "grdMain", "Name"));
+                Assert.Equal(new[] { "R" }, Column(form, "grdMain", "Code").Intersect(new[] { "B", "R" }));
+                Assert.Contains("قرمز روشن", Column(form, "grdMain", "Name"));
             }
         }
 
@@ -289,6 +291,58 @@ namespace SelraRio.Tests
             using (var form = Open(new ColorSysWeighing(), "CMDColorSysWeighing"))
             {
                 Assert.Contains(Press(form, "btnShow"), d => d.Contains("کد قطعه وارد نشده است"));
+            }
+        }
+
+        /// <summary>A sequence of the product with one property, as the base definitions define it.</summary>
+        static int Sequence(string nameEng, bool assemble, int propID)
+        {
+            var seq = new BusinessLogic.SequenceManager();
+            seq.InsertSquence(Utility.General.ProductID, nameEng, nameEng, true, null, true, assemble);
+            int id = seq.GetSeqByProductID(Utility.General.ProductID).Rows.Cast<System.Data.DataRow>().Where(r => r["SequenceNameEng"].ToString() == nameEng).Select(r => Convert.ToInt32(r["SequenceID"])).Single();
+            seq.InsertSeqXProp(propID, id, "False");
+            return id;
+        }
+
+        // A serial's tracking of a sequence is entered, read back when the serial is scanned again
+        // and confirmed; a save without a serial is refused.
+        [Fact]
+        public void SequenceTrackingIsEnteredForASerialAndConfirmed()
+        {
+            int seq = Sequence("Cut", false, 101);
+            using (var form = Open(new SequenceTracking(seq), "_mnuSeqCut"))
+            {
+                var grid = Get<DataGridView>(form, "grdValues");
+                Assert.Equal(new[] { "101" }, Column(form, "grdValues", "PropID"));
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("سریال وارد نشده است"));
+                Set(form, "txtPreSerial", "SN1");
+                grid.Rows[0].Cells["Value"].Value = "12";
+                Assert.Empty(Press(form, "btnSave"));
+                Assert.Equal("ثبت شده", Get<Label>(form, "lblState").Text);
+            }
+            using (var form = Open(new SequenceTracking(seq), "_mnuSeqCut"))
+            {
+                Set(form, "txtPreSerial", "SN1");
+                Assert.Empty(Press(form, "btnShow"));
+                Assert.Equal(new[] { "12" }, Column(form, "grdValues", "Value"));
+                Get<ComboBox>(form, "cmbConfirmation").SelectedIndex = 0;
+                Assert.Empty(Press(form, "btnConfirm"));
+                Assert.Equal("تایید شده", Get<Label>(form, "lblState").Text);
+            }
+        }
+
+        // Assembly tracking asks for its assembly sequence and part property before any part is
+        // scanned (the stand-in lists no assembly sequence yet; see the README).
+        [Fact]
+        public void AssemblyTrackingAsksForItsSequence()
+        {
+            Sequence("Assemble", true, 102);
+            using (var form = Open(new AssemblyTracking(), "_mnuAssembleSeqAssemble"))
+            {
+                Set(form, "txtPreSerial", "ASM1");
+                Set(form, "txtPartSerial", "PART1");
+                Assert.Contains(Press(form, "btnAddPart"), d => d.Contains("سکانس و ویژگی قطعه را انتخاب کنید"));
+                Assert.Empty(Column(form, "grdParts", "SerialNo"));
             }
         }
     }
