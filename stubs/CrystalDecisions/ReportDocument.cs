@@ -1,5 +1,5 @@
-// Stand-in for CrystalDecisions (Crystal Reports): the report document. The .rpt layout is not
-// read; the document keeps the tables set with SetDataSource and the formula field texts, and the
+// Stand-in for CrystalDecisions (Crystal Reports): the report document. Of the .rpt it reads only
+// the table names (one a line); the document keeps the tables set with SetDataSource and the formula field texts, and the
 // viewer shows those.
 using System;
 using System.Collections.Generic;
@@ -28,6 +28,9 @@ namespace CrystalDecisions.CrystalReports.Engine
             if (!File.Exists(path))
                 throw new LoadSaveReportException("Load report failed.", new FileNotFoundException("Could not find file", filename));
             FileName = filename;
+            // The stand-in's .rpt is plain text: the names of the tables the code sets, one a line.
+            var names = File.ReadAllLines(path).Where(l => l.Trim() != "").ToList();
+            for (int i = 0; i < names.Count; i++) Database.Tables[i].Name = names[i].Trim();
         }
 
         internal ReportContent Content()

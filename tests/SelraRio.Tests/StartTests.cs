@@ -22,8 +22,6 @@ namespace SelraRio.Tests
         static readonly string[] StartNotices = { "خطا در نصب فونت های برنامه", "خطای اتصال به دیتابیس" };
         // Items whose handler in the tree opens no window: CMDGetExcelProject's is empty, CMDSendReceivePDA only shows its notice.
         static readonly string[] NoWindow = { "CMDGetExcelProject", "CMDSendReceivePDA" };
-        // What a report says when its template (.rdlc/.mrt under ReportItems) is missing: the tree has none.
-        static readonly string[] NoTemplate = { "فایل گزارش موجود نیست", "فایلی برای گزارش پیدا نشد", "خطا در لود گزارش", "An error occurred during local report processing", "نمایش گزارش با خطا مواجه شد", "/ReportItems/" };
         // Items whose screen stops on what the tree or this runtime lacks, and why.
         static readonly Dictionary<string, string> Known = new Dictionary<string, string>
         {
@@ -39,6 +37,9 @@ namespace SelraRio.Tests
             ["CMDMergeGood"] = "says so when its merge settings are not made",
             ["CMDFixWarehouseInOut"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDFixStuffWarehouse"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
+            ["CMDSerialCardexReport"] = "the stand-in answers WarehouseInOut/GetStoreNameBySerial with no row, which the serial cardex query reads",
+            ["CMDSerialCardexReportStimul"] = "the stand-in answers WarehouseInOut/GetStoreNameBySerial with no row, which the serial cardex query reads",
+            ["CMDInOutReport"] = "its period list takes the one active period (SingleOrDefault); the seed has one per store",
             ["CMDAutomaticDoc"] = "its closing reads the chosen document types; the stand-in has no non-finisher type list to choose from",
         };
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -103,7 +104,7 @@ namespace SelraRio.Tests
                         failures.Add(item.Name + ": " + ex);
                     }
                     var opened = Application.OpenForms.Cast<Form>().Except(before).ToList();
-                    var said = dialogs.Skip(shown).Where(d => !NoTemplate.Any(d.Contains)).ToList();
+                    var said = dialogs.Skip(shown).ToList();
                     if (said.Any(d => d.StartsWith("MessageBox") || d.StartsWith("ShowError")))
                         failures.Add(item.Name + ": " + string.Join(" | ", said));
                     else if (opened.Count == 0 && dialogs.Count == shown)
@@ -114,7 +115,7 @@ namespace SelraRio.Tests
                         f.Dispose();
                     }
                 }
-                failures.AddRange(ErrorReports().Where(r => !NoTemplate.Any(r.Contains)));
+                failures.AddRange(ErrorReports());
                 Assert.True(failures.Count == 0, items.Count + " items, failing:\n" + string.Join("\n", failures));
             }
             finally

@@ -14,16 +14,17 @@ namespace SharedLibrary.Enum
         InquiryAccept = 6,
         InquiryManagement = 7,
         OrderBuy = 8,
-        BuyAccept = 9,
         Consumption = 10,
         InventoryControl = 11,
         Asset = 12,
-        OutTransfer = 13,
         ReqPermitReserve = 14,
         ReqProduce = 15,
-        ReqSupply = 16,
-        SupplieReqGood = 17,
         RequestGood = ReqGood,
         RequestBuy = ReqBuy,
+        // The report switch names the accept steps BuyAccept and OutTransfer, the menu a supply request ReqSupply/SupplieReqGood.
+        BuyAccept = ReqBuyAccept,
+        OutTransfer = ReqGoodAccept,
+        ReqSupply = ReqGood,
+        SupplieReqGood = ReqGood,
     }
 }
