@@ -72,7 +72,7 @@ namespace StandIn.Reporting
     }
 
     // The viewer: a tool bar, then one tab for the parameters and one grid per data source.
-    internal class ReportView : UserControl
+    internal class ReportView : Panel // a Panel, so that General.applyResourcesLanguage looks for no resources of its own
     {
         public readonly ToolStrip Bar = new ToolStrip { Dock = DockStyle.Top };
         readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
@@ -147,6 +147,15 @@ namespace StandIn.Reporting
             return lines;
         }
 
+        // The text cut to the width, drawn at a point: Mono's printer pages drop text drawn into a rectangle or a clip.
+        static string Fit(Graphics g, string text, Font f, float width)
+        {
+            text = text ?? "";
+            if (g.MeasureString(text, f).Width <= width) return text;
+            while (text.Length > 0 && g.MeasureString(text + "…", f).Width > width) text = text.Substring(0, text.Length - 1);
+            return text + "…";
+        }
+
         // Draws the lines from index on; returns the index of the first line left for the next page.
         static int DrawPage(Graphics g, Rectangle bounds, List<Line> lines, int index)
         {
@@ -154,13 +163,12 @@ namespace StandIn.Reporting
             using (var bold = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold))
             {
                 float y = bounds.Top, h = font.GetHeight(g) + 2;
-                var fmt = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
                 while (index < lines.Count && y + h <= bounds.Bottom)
                 {
                     var line = lines[index++];
                     var f = line.Bold ? bold : font;
                     if (line.Cells == null)
-                        g.DrawString(line.Text, f, Brushes.Black, new RectangleF(bounds.Left, y, bounds.Width, h), fmt);
+                        g.DrawString(Fit(g, line.Text, f, bounds.Width), f, Brushes.Black, bounds.Left, y);
                     else
                     {
                         float w = bounds.Width / (float)Math.Max(1, line.Cells.Length);
@@ -168,7 +176,7 @@ namespace StandIn.Reporting
                         {
                             var cell = new RectangleF(bounds.Left + i * w, y, w, h);
                             g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
-                            g.DrawString(line.Cells[i], f, Brushes.Black, cell, fmt);
+                            g.DrawString(Fit(g, line.Cells[i], f, w), f, Brushes.Black, cell.X, cell.Y);
                         }
                     }
                     y += h;

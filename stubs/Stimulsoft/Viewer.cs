@@ -71,7 +71,7 @@ namespace Stimulsoft.Dashboard.Viewer
         public bool IsActivated { get; set; }
     }
 
-    public class StiDashboardViewerControl : UserControl
+    public class StiDashboardViewerControl : Panel // a Panel: General.applyResourcesLanguage looks up resources of each UserControl type
     {
         readonly ReportView view = new ReportView { Dock = DockStyle.Fill };
         Stimulsoft.Report.StiReport report;

@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using static SelraRio.Tests.Session;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// Reports, labels and dashboards open their shipped templates through the screens' own code,
+    /// and a label prints to this machine's printer (CUPS' PDF printer, see .ci/run).
+    /// </summary>
+    [Collection("Api")]
+    public class ReportTemplatesTests : IClassFixture<ServerFixture>
+    {
+        public ReportTemplatesTests(ServerFixture server) { LogIn(server); }
+
+        static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void SupplyReportOfTheMenuLoadsItsStimulsoftTemplate()
+        {
+            // The step Main passes (SupplieReqGood) names the request-for-goods template.
+            using (var form = new SelraRio.ReportViewer.SupplieStepReportStimul(SharedLibrary.Enum.SuppliesSysFormType.SupplieReqGood))
+            {
+                Assert.Empty(Dialogs(() => Open(form)));
+                Assert.Empty(Click(form, "btnRefresh_Report"));
+                var report = Get<Stimulsoft.Report.StiReport>(form, "stiReport1");
+                Assert.Equal("SupplieRequestGoodReport", report.ReportName);
+                Assert.Equal(Get<Control>(form, "FromDateP").Text, report["FromDate"]);
+            }
+        }
+
+        [Fact]
+        public void ReportViewerReportFillsTheParametersItsTemplateDeclares()
+        {
+            using (var form = new SelraRio.ReportViewer.ProductionDividedReport())
+            {
+                Assert.Empty(Dialogs(() => Open(form)));
+                var report = Get<Microsoft.Reporting.WinForms.ReportViewer>(form, "reportViewer1").LocalReport;
+                Assert.Equal(Get<Control>(form, "FromDate").Text, report.GetParameters()["FromDate"].Values[0]);
+                Assert.Equal("-1", report.GetParameters()["ReportReferSerial"].Values[0]);
+            }
+        }
+
+        [Fact]
+        public void CrystalReportLoadsItsTemplateTables()
+        {
+            using (var form = new SelraRio.ReportViewer.TrackingReport())
+            {
+                Assert.Empty(Dialogs(() => Open(form)));
+                var report = Get<CrystalDecisions.CrystalReports.Engine.ReportDocument>(form, "objCrystalReport");
+                Assert.Equal("Tracking", report.Database.Tables[0].Name);
+            }
+        }
+
+        [Fact]
+        public void DashboardDefinedInItsScreenOpensItsTemplate()
+        {
+            int id;
+            using (var definition = new BaseDefinitionDashboard())
+            {
+                // The row a user types into the grid (Mono's DataGridView fails to move to a row added to its list).
+                Open(definition);
+                var row = new SharedLibrary.DashboardMenu.ViewModel { Name = "داشبورد انبار", NameEng = "Store", ReportName = "Dashboard", Visible = true };
+                typeof(BaseDefinitionDashboard).GetField("lstMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(definition, new System.ComponentModel.BindingList<SharedLibrary.DashboardMenu.ViewModel> { row });
+                Assert.Contains(Click(definition, "btnSave"), d => d.Contains("ثبت انجام شد"));
+                id = Get<System.ComponentModel.BindingList<SharedLibrary.DashboardMenu.ViewModel>>(definition, "lstMenu").Single(m => m.NameEng == "Store").ID;
+            }
+            using (var form = new Reports.DashboardViewer.DashboardView(id))
+            {
+                Assert.Empty(Dialogs(() => Open(form)));
+                Assert.Equal("داشبورد انبار", form.Text);
+                Assert.Equal("Dashboard", Get<Stimulsoft.Dashboard.Viewer.StiDashboardViewerControl>(form, "DashboardViewer").Report.ReportName);
+            }
+        }
+
+        [Fact]
+        public void PreSerialLabelsPrintToThePdfPrinter()
+        {
+            var folder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            var before = Directory.Exists(folder) ? Directory.GetFiles(folder).ToList() : new System.Collections.Generic.List<string>();
+            using (var form = new SelraRio.PrintPreSerial())
+            {
+                Assert.Empty(Dialogs(() => Open(form)));
+                var printer = Get<ComboBox>(form, "cmbPrinter");
+                Assert.Equal("PDF", printer.SelectedItem);
+                Get<CheckBox>(form, "chkPreview").Checked = false;
+                Get<Control>(form, "txtSerialCount").Text = "2";
+                Assert.Empty(Click(form, "btnSave"));
+            }
+            string printed = null;
+            for (int i = 0; i < 60 && printed == null; i++, Thread.Sleep(500))
+                printed = Directory.Exists(folder) ? Directory.GetFiles(folder).Except(before).FirstOrDefault(f => f.EndsWith(".pdf")) : null;
+            Assert.NotNull(printed);
+        }
+    }
+}
