@@ -62,6 +62,27 @@ namespace SelraRio.Tests
         }
 
         [Fact]
+        public void ReportScreensOfTheMenuOpenTheirTemplates()
+        {
+            var today = Utility.General.SolarDateNow();
+            foreach (var form in new Form[] { new SelraRio.ReportViewer.ProductionNoReceipt(), new SelraRio.ReportViewer.DocDifference(),
+                new SelraRio.ReportViewer.RequestReport(), new SelraRio.ReportViewer.RequestReport("PrintRequest", "1") })
+                using (form)
+                {
+                    Assert.Empty(Dialogs(() => Open(form)));
+                    var report = Get<Microsoft.Reporting.WinForms.ReportViewer>(form, "reportViewer1").LocalReport;
+                    Assert.Equal(today, report.GetParameters()["ReportDate"].Values[0]);
+                    Assert.NotNull(report.DataSources["objReportDataSource"].Value);
+                }
+            foreach (var form in new Form[] { new SelraRio.ReportViewer.WarehouseDocReportStimul(), new SelraRio.ReportViewer.WarehouseDocPriceReportStimul() })
+                using (form)
+                {
+                    Assert.Empty(Dialogs(() => Open(form)));
+                    Assert.Equal(today, Get<Stimulsoft.Report.StiReport>(form, "stiReport1")["ReportDate"]);
+                }
+        }
+
+        [Fact]
         public void DashboardDefinedInItsScreenOpensItsTemplate()
         {
             int id;

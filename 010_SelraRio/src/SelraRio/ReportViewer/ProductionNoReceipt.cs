@@ -1,11 +1,24 @@
+using System.Data;
+using Utility;
+
 namespace SelraRio.ReportViewer
 {
-    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
-    public class ProductionNoReceipt : DevExpress.XtraEditors.XtraForm
+    /// <summary>
+    /// The goods made and not yet received into a warehouse, in the order they were made
+    /// (ReportManager.GetProductNoreceipt).
+    /// </summary>
+    public class ProductionNoReceipt : ManagerReportViewer
     {
         public ProductionNoReceipt()
         {
             Text = "تولید رسید نشده";
+        }
+
+        protected override string ReportFile => "ProductionNoReceipt.rdlc";
+
+        protected override DataTable GetReportRows()
+        {
+            return new BusinessLogic.ReportManager(General.ProductID).GetProductNoreceipt("");
         }
     }
 }

@@ -1,11 +1,25 @@
+using System.Data;
+using Utility;
+
 namespace SelraRio.ReportViewer
 {
-    /// <summary>The screen its menu item opens; the tree holds no form of this name, so it is the plainest one.</summary>
-    public class WarehouseDocReportStimul : DevExpress.XtraEditors.XtraForm
+    /// <summary>
+    /// The Stimulsoft form of the warehouse document report: the document lines of the product
+    /// (ReportManager.GetWarehouseInOutInfo) as the data source WarehouseDocReport.
+    /// </summary>
+    public class WarehouseDocReportStimul : ManagerReportStimul
     {
         public WarehouseDocReportStimul()
         {
             Text = "گزارش اسناد انبار (استیمول)";
+        }
+
+        protected override string ReportFile => "WarehouseDocReport.mrt";
+        protected override string ReportName => "WarehouseDocReport";
+
+        protected override DataTable GetReportRows()
+        {
+            return new BusinessLogic.ReportManager(General.ProductID).GetWarehouseInOutInfo(General.ProductID, "", " 1 = 1 ", " Order BY Serial", true);
         }
     }
 }
