@@ -97,7 +97,7 @@ namespace SelraRio.Tests
             }
         }
             // Part labels: the property is required; with one chosen and a count the screen goes on to
-        // the print (here it stops at the printer: this machine has none installed yet).
+        // the print and stores the part's last serial (on a machine without a printer it stops there).
         [Fact]
         public void PartLabelsGoToThePrintForTheChosenPropertyAndCount()
         {
@@ -113,7 +113,14 @@ namespace SelraRio.Tests
                 Type(form, "txtCount", "2", false);
                 var said = string.Join("|", Session.Click(form, "btnPrint"));
                 Assert.DoesNotContain("ویژگی انتخاب نشده است", said);
-                Assert.Contains(System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0 ? "پرینتر انتخاب نشده است" : "SerialPartsLabel.mrt", said);
+                if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
+                    Assert.Contains("پرینتر انتخاب نشده است", said);
+                else
+                {
+                    // Printed: the part's last serial is stored.
+                    Assert.Equal("", said);
+                    Assert.Contains(new BusinessLogic.PrintSerialPartsManager().GetPrintSerialPartsList(), p => p.Lastserial == 2);
+                }
             }
         }
     }

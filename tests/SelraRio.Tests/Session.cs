@@ -44,6 +44,10 @@ namespace SelraRio.Tests
                 loggedIn = true;
             }
             server.Use();
+            // Another server: the lists the program caches from the last one go (a property another test made).
+            BusinessLogic.GoodPropertyManager.PropertyList = null;
+            BusinessLogic.TypesManager.TypesAllList = null;
+            BusinessLogic.TypesManager.TypesList = null;
         }
 
         /// <summary>Runs the action and returns the texts of the modal windows it raised (message boxes, dialogs),
