@@ -34,6 +34,8 @@ namespace SelraRio.Tests
         {
             peer.Dispose();
             Api.ClientConnectionId = null;
+            // The product a test set stands for the peer's; Login reads the server's.
+            BusinessLogic.ProductManager.Product = null;
         }
 
         static byte[] SilentWav()
