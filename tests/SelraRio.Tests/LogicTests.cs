@@ -158,7 +158,7 @@ namespace SelraRio.Tests
             {
                 foreach (var window in Application.OpenForms.Cast<Form>().Except(before).ToList())
                 {
-                    windows++;
+                    if (window.Visible) windows++;
                     window.Close();
                 }
             };
