@@ -1,0 +1,127 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The pallet, assembly-group, part-label and sequence screens through their own buttons against
+    /// the server stand-in, opened under the ribbon item's name as Main opens them.
+    /// </summary>
+    [Collection("Api")]
+    public class PalletScreensTests : IClassFixture<ServerFixture>
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        readonly ServerFixture server;
+
+        public PalletScreensTests(ServerFixture server) { this.server = server; Session.LogIn(server); }
+
+        static T Open<T>(string item) where T : Form, new()
+        {
+            var form = new T { Name = item };
+            Assert.Empty(Session.Dialogs(() => { form.Show(); Application.DoEvents(); }));
+            return form;
+        }
+
+        static void Type(Form form, string box, string text, bool enter = true)
+        {
+            var c = Session.Get<Control>(form, box);
+            c.Text = text;
+            if (enter)
+                Session.Dialogs(() => form.GetType().GetMethod(box + "_KeyDown", Own).Invoke(form, new object[] { c, new KeyEventArgs(Keys.Enter) }));
+        }
+
+        // Serials onto a pallet, pallets into a parent pallet, then the pallet emptied again; an
+        // empty pallet number gives the screen's own message.
+        [Fact]
+        public void SerialsArePackedOnAPalletPalletsIntoAPalletAndThePalletIsEmptied()
+        {
+            using (var form = Open<PackingUI.PaletPacking>("CMDPaletPacking"))
+            {
+                Assert.True(Session.Get<DevExpress.XtraTab.XtraTabPage>(form, "tabPalet").PageVisible);
+                Type(form, "txtSerial", "S1001");
+                Assert.Contains("شماره پالت وارد نشده است", string.Join("|", Session.Click(form, "btnSavePalet")));
+                Type(form, "txtPalet", "P100001", false);
+                Type(form, "txtSerial", "S1002");
+                Type(form, "txtSerial", "S1002");
+                Assert.Equal(2, Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewSerials").RowCount);
+                Assert.Contains("ثبت با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnSavePalet")));
+
+                Type(form, "txtParentPalet", "P200001", false);
+                Type(form, "txtChildPalet", "P100001");
+                Type(form, "txtChildPalet", "P100002");
+                Assert.Contains("ثبت با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnSavePaletInPalet")));
+            }
+            using (var form = Open<PackingUI.DeletePaletPacking>("CMDDeletePaletPacking"))
+            {
+                Assert.Contains("شماره پالت وارد نشده است", string.Join("|", Session.Click(form, "btnDelete")));
+                Type(form, "txtPalet", "P100001");
+                Assert.Contains("حذف  با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnDelete")));
+            }
+        }
+            // A group is made from scanned barcodes (its header saved, the assembly form opened on its
+        // barcodes) and is listed when the screen opens again; the assembly form's own parent
+        // barcode box reads a barcode and "جدید" clears it.
+        [Fact]
+        public void AnAssemblyGroupIsMadeFromScannedBarcodes()
+        {
+            // A packed good, as packing stores it.
+            API.Api.POST("Good/InsertGood", new System.Collections.Generic.Dictionary<string, object> { ["ID"] = "", ["Barcode"] = "B7001", ["Serial"] = "B7001", ["GoodCodeID"] = "1", ["GoodCode"] = "1001", ["TotalQty"] = "1" }, "root");
+            var dialogs = new System.Collections.Generic.List<string>();
+            using (var form = Open<PackingUI.AssemblyGoodGroup>("CMDAssemblyGoodGroup"))
+            {
+                Type(form, "txtBarcode", "B7001");
+                Assert.True(Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewScanned").RowCount > 0);
+                Assert.Contains("نام وارد نشده است", string.Join("|", Session.Click(form, "btnSave")));
+                Type(form, "txtGroupName", "گروه یک", false);
+                dialogs = Session.Click(form, "btnSave");
+                Assert.Contains(dialogs, d => d.StartsWith("AssemblyGood:"));
+            }
+            using (var form = Open<PackingUI.AssemblyGoodGroup>("CMDAssemblyGoodGroup"))
+            {
+                var list = (System.Data.DataTable)Session.Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource;
+                Assert.Contains(list.Rows.Cast<System.Data.DataRow>(), r => r["Name"].ToString() == "گروه یک");
+            }
+            using (var form = new PackingUI.AssemblyGood { OpenFromMainForm = true })
+            {
+                Session.Dialogs(() => { form.Show(); Application.DoEvents(); });
+                // The box and the button as the user uses them: Enter in the box, a click on the button.
+                var box = Session.Get<Control>(form, "txtAssemblyGoodBarcode");
+                box.Text = "X-unknown";
+                var said = Session.Dialogs(() => typeof(Control).GetMethod("OnKeyDown", Own).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) }));
+                Assert.True(said.Count > 0 || Session.Get<Control>(form, "lblError").Text.Contains("X-unknown"));
+                Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.SimpleButton>(form, "btnNewAssemblyBarcode").PerformClick());
+                Assert.Equal("", Session.Get<Control>(form, "txtAssemblyGoodBarcode").Text);
+            }
+        }
+            // Part labels: the property is required; with one chosen and a count the screen goes on to
+        // the print and stores the part's last serial (on a machine without a printer it stops there).
+        [Fact]
+        public void PartLabelsGoToThePrintForTheChosenPropertyAndCount()
+        {
+            // A part property, as the property screen saves it.
+            new BusinessLogic.GoodPropertyManager().SaveProp("", "قطعه الف", "PartA", Utility.General.ProductID.ToString(), "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
+            BusinessLogic.GoodPropertyManager.PropertyList = null;
+            using (var form = Open<PackingUI.PartsLabling>("CMDPartsLabling"))
+            {
+                Assert.Contains("ویژگی انتخاب نشده است", string.Join("|", Session.Click(form, "btnPrint")));
+                var prop = Session.Get<ComboBox>(form, "cmbProp");
+                Assert.True(prop.Items.Count > 0);
+                prop.SelectedIndex = 0;
+                Type(form, "txtCount", "2", false);
+                var said = string.Join("|", Session.Click(form, "btnPrint"));
+                Assert.DoesNotContain("ویژگی انتخاب نشده است", said);
+                if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
+                    Assert.Contains("پرینتر انتخاب نشده است", said);
+                else
+                {
+                    // Printed: the part's last serial is stored.
+                    Assert.Equal("", said);
+                    Assert.Contains(new BusinessLogic.PrintSerialPartsManager().GetPrintSerialPartsList(), p => p.Lastserial == 2);
+                }
+            }
+        }
+    }
+}
