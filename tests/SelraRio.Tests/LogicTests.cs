@@ -34,6 +34,8 @@ namespace SelraRio.Tests
         {
             peer.Dispose();
             Api.ClientConnectionId = null;
+            // The product a test set stands for the peer's; Login reads the server's.
+            BusinessLogic.ProductManager.Product = null;
         }
 
         static byte[] SilentWav()
@@ -152,10 +154,11 @@ namespace SelraRio.Tests
                 File.WriteAllBytes(Path.Combine("Sound", "Error.wav"), SilentWav());
 
             int windows = 0;
+            var before = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                foreach (var window in Application.OpenForms.Cast<Form>().ToList())
+                foreach (var window in Application.OpenForms.Cast<Form>().Except(before).ToList())
                 {
                     if (window.Visible) windows++;
                     window.Close();
