@@ -3,7 +3,10 @@
 // Get<Entity>[By..] lists the stored rows filtered by the posted keys; Save/Insert/InsertUpdate/
 // Update store (a missing, empty, 0 or -1 ID inserts); Delete removes. Replies take the envelope
 // the client reads for the URL (endpoints.tsv: typed RdApiResultModel<T> or GET_JSON, otherwise a
-// DataSet {"root":[...]}). Other URLs (raw SQL, reports, processes) answer well-formed and empty.
+// DataSet {"root":[...]}). Steps.cs computes what follows from the stored rows (next numbers, a
+// header's lines, joined names, a plain UPDATE by ID); data.json's Aliases and Columns name the
+// entities and view columns readers take. Other URLs (raw SQL, reports, processes) answer
+// well-formed and empty.
 // Usage: mono ApiServer.exe PORT [TOKEN]
 using System;
 using System.Collections.Generic;
@@ -159,6 +162,9 @@ namespace ApiServer
                     if (!filtered) rows.Clear();
                     foreach (var row in rows) Write(entity, row, keys, byFields, true);
                 }
+                // An Update posting no key changes every stored row, as an UPDATE without WHERE (pda/UpdateSetting: a settings table holds one row).
+                else if (verb == "Update" && byFields.Length == 0 && list == null && store[entity].Count > 0 && !keys.Properties().Any(p => Column(entity, p.Name) == "ID"))
+                    foreach (var row in rows = store[entity].ToList()) Write(entity, row, keys, new string[0], true);
                 else if (PostedTable(keys) is JProperty table)
                     foreach (var item in ((JArray)table.Value).Cast<JObject>()) rows.Add(Link(entity, keys, table.Name, item));
                 else foreach (var item in list?.Cast<JObject>() ?? new[] { keys }) rows.Add(Upsert(entity, item, verb == "Update"));

@@ -157,7 +157,7 @@ namespace SelraRio.Tests
             {
                 foreach (var window in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    windows++;
+                    if (window.Visible) windows++;
                     window.Close();
                 }
             };
