@@ -384,6 +384,192 @@ namespace SelraRio.BusinessLogic
         }
         #endregion
 
+        #region Asset / AssetMng
+        public DataTable GetAssetType()
+        {
+            try
+            {
+                return Api.POST("Asset/GetAssetType", new Dictionary<string, object>(), "root");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public DataTable GetAsset()
+        {
+            try
+            {
+                return Api.POST("Asset/GetAsset", new Dictionary<string, object>(), "root");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// Saves the asset and returns its ID (the new one on an insert).
+        /// </summary>
+        public int SaveAsset(SharedLibrary.Asset.Asset.SaveModel model)
+        {
+            try
+            {
+                parameters = new Dictionary<string, object>();
+                parameters.Add("ID", model.ID?.ToString());
+                parameters.Add("Pelak", model.Pelak);
+                parameters.Add("AssetTypeID", model.AssetTypeID.ToString());
+                parameters.Add("AssetDesc", model.AssetDesc);
+                parameters.Add("OperationDate", model.OperationDate);
+                parameters.Add("Serial", model.Serial);
+                parameters.Add("CompanyID", model.CompanyID?.ToString());
+                parameters.Add("Price", model.Price?.ToString());
+                DataTable dt = Api.POST("Asset/SaveAsset", parameters, "root");
+                return dt != null && dt.Rows.Count > 0 ? dt.Rows[0]["ID"].ToInt32() : model.ID ?? 0;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public void DeleteAssetByID(string ID)
+        {
+            try
+            {
+                parameters = new Dictionary<string, object>();
+                parameters.Add("ID", ID);
+                Api.POST("Asset/DeleteAssetByID", parameters, "root");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// The asset's place: its location, person, cost centre and status.
+        /// </summary>
+        public DataTable GetAssetMngByAssetID(int AssetID)
+        {
+            try
+            {
+                parameters = new Dictionary<string, object>();
+                parameters.Add("AssetID", AssetID.ToString());
+                return Api.POST("Asset/GetAssetMngByAssetID", parameters, "root");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        /// <summary>
+        /// Moves the asset to a location, a person and a cost centre; an empty Guid makes its first row.
+        /// </summary>
+        public void SaveAssetMng(SharedLibrary.Asset.AssetMng.SaveModel model, int AssetID)
+        {
+            try
+            {
+                parameters = new Dictionary<string, object>();
+                parameters.Add("ID", model.ID.ToString());
+                parameters.Add("AssetID", AssetID.ToString());
+                parameters.Add("PersonID", model.PersonID.ToString());
+                parameters.Add("LocationID", model.LocationID.ToString());
+                parameters.Add("CostCenterID", model.CostCenterID.ToString());
+                parameters.Add("AssetStatusID", model.AssetStatusID.ToString());
+                parameters.Add("UserID", General.CurrentUserID.ToString());
+                Api.POST("Asset/SaveAssetMng", parameters, "root");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
+        #region Person
+        public DataTable GetPerson()
+        {
+            try
+            {
+                return Api.POST("Asset/GetPerson", new Dictionary<string, object>(), "root");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public void SavePerson(SharedLibrary.Asset.Person.SaveModel model)
+        {
+            try
+            {
+                parameters = new Dictionary<string, object>();
+                parameters.Add("ID", model.ID?.ToString());
+                parameters.Add("Code", model.Code);
+                parameters.Add("FName", model.FName);
+                parameters.Add("LName", model.LName);
+                parameters.Add("CostCenterIDs", string.Join(",", model.CostCenterIDs ?? new int[0]));
+                if (model.SetNewPassword)
+                {
+                    parameters.Add("Password", model.Password);
+                    parameters.Add("OldPassword", model.OldPassword);
+                }
+                Api.POST("Asset/SavePerson", parameters, "root");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public void DeletePersonByID(string ID)
+        {
+            try
+            {
+                parameters = new Dictionary<string, object>();
+                parameters.Add("ID", ID);
+                Api.POST("Asset/DeletePersonByID", parameters, "root");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
+        #region Config
+        public DataTable GetConfig()
+        {
+            try
+            {
+                return Api.POST("Asset/GetConfig", new Dictionary<string, object>(), "root");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        public void SaveConfig(SharedLibrary.Asset.Config.ViewModel model)
+        {
+            try
+            {
+                parameters = new Dictionary<string, object>();
+                parameters.Add("ID", model.ID.ToString());
+                parameters.Add("Name", model.Name);
+                parameters.Add("Value", model.Value);
+                Api.POST("Asset/SaveConfig", parameters, "root");
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+        #endregion
+
         /// <summary>
         /// Reads the first sheet of the Excel file into Columns (matched by caption), so the
         /// columns' own rules (Unique, AllowDBNull) reject a bad sheet before anything is sent.

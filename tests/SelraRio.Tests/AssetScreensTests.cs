@@ -1,0 +1,100 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using SharedLibrary;
+using Xunit;
+using static SelraRio.Tests.Session;
+
+namespace SelraRio.Tests
+{
+    /// <summary>The asset screens and the handheld file load, through their own buttons against the server stand-in.</summary>
+    [Collection("Api")]
+    public class AssetScreensTests : IClassFixture<ServerFixture>
+    {
+        public AssetScreensTests(ServerFixture server) { LogIn(server); }
+
+        static void Quiet(System.Collections.Generic.List<string> said) => Assert.True(said.Count == 0, string.Join("\n", said));
+
+        // As Main opens a menu item's screen: named after the item, whose permission rows it reads.
+        static T Open<T>(T form, string item = null) where T : Form
+        {
+            form.Name = item ?? form.Name;
+            Quiet(Dialogs(form.Show));
+            return form;
+        }
+
+        static CustomControls.rdsButtons Actions(Form form) => Get<CustomControls.rdsButtons>(form, "btnActions");
+
+        static System.Collections.Generic.List<string> Press(Form form, System.Func<CustomControls.rdsButtons, Control> button) =>
+            Dialogs(() => ((DevExpress.XtraEditors.SimpleButton)button(Actions(form))).PerformClick());
+
+        // Saves one row of a ComboBoxCRUD list (a group, sub group or company) and returns its ID.
+        static int Define(string list, string code, string name, int group = 0)
+        {
+            using (var form = Open(new SelraRio.Asset.ComboBoxCRUD(list, list, group)))
+            {
+                Press(form, a => a.btnNew);
+                Get<Control>(form, "txtCode").Text = code;
+                Get<Control>(form, "txtComboBoxCRUDName").Text = name;
+                Quiet(Press(form, a => a.btnSave));
+                return form.dtAllData.Rows.Cast<DataRow>().Single(r => r["Name"].ToString() == name)["ID"].ToInt32();
+            }
+        }
+
+        // Two sub groups in a group and a company are defined (the screen's extra buttons open their lists),
+        // two assets saved (an empty plate is refused) at a location with a person, listed on reopening
+        // with their place, one moved to another person and one deleted.
+        [Fact]
+        public void AssetsAreDefinedMovedAndListed()
+        {
+            var manager = new BusinessLogic.AssetManager();
+            manager.SaveLocation("-1", "انبار اموال", "L1", null);
+            manager.SaveCostCenter("-1", "اداری", "C1");
+            manager.SavePerson(new SharedLibrary.Asset.Person.SaveModel { Code = "P1", FName = "علی", LName = "رضایی" });
+            manager.SavePerson(new SharedLibrary.Asset.Person.SaveModel { Code = "P2", FName = "مینا", LName = "کریمی" });
+            int location = manager.GetLocationTree().Rows.Cast<DataRow>().Single(r => r["Code"].ToString() == "L1")["ID"].ToInt32();
+            var persons = manager.GetPerson().Rows.Cast<DataRow>().ToDictionary(r => r["Code"].ToString(), r => r["ID"].ToInt32());
+
+            int group = Define("AssetTypeGroup", "1", "رایانه");
+            int laptop = Define("AssetType", "11", "لپ تاپ", group), printer = Define("AssetType", "12", "چاپگر", group);
+            int company = Define("AssetCompany", "S1", "پارس");
+            Assert.Equal(2, manager.GetAssetTypeByAssetTypeGroupID(group).Rows.Count);
+
+            using (var form = Open(new SelraRio.Asset.Asset(), "CMDAssetType"))
+            {
+                Assert.Contains("ComboBoxCRUD", string.Join("", Click(form, "btnAddAssetTypeGroup")));
+                Press(form, a => a.btnNew);
+                Assert.Contains("پلاک را وارد کنید", string.Join("", Press(form, a => a.btnSave)));
+                foreach (var (pelak, type, person) in new[] { ("1001", laptop, "P1"), ("1002", printer, "P2") })
+                {
+                    Press(form, a => a.btnNew);
+                    Get<Control>(form, "txtPelak").Text = pelak;
+                    Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbAssetType").EditValue = type;
+                    Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbCompany").EditValue = company;
+                    Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbLocation").EditValue = location;
+                    Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbPerson").EditValue = persons[person];
+                    Quiet(Press(form, a => a.btnSave));
+                }
+            }
+            using (var form = Open(new SelraRio.Asset.Asset(), "CMDAssetMNG"))
+            {
+                var grid = Get<DataGridView>(form, "grdAsset");
+                DataGridViewRow Row(string pelak) => grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => r.Cells["Pelak"].Value.ToString() == pelak);
+                Assert.NotNull(Row("1001"));
+                grid.CurrentCell = Row("1002").Cells["Pelak"];
+                Assert.Equal(location, Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbLocation").EditValue.ToInt32());
+                Assert.Equal(persons["P2"], Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbPerson").EditValue.ToInt32());
+                Assert.Equal(printer, Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbAssetType").EditValue.ToInt32());
+
+                Press(form, a => a.btnEdit);
+                Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbPerson").EditValue = persons["P1"];
+                Quiet(Press(form, a => a.btnSave));
+                grid.CurrentCell = Row("1001").Cells["Pelak"];
+                Press(form, a => a.btnDelete);
+                Assert.Null(Row("1001"));
+                grid.CurrentCell = Row("1002").Cells["Pelak"];
+                Assert.Equal(persons["P1"], Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbPerson").EditValue.ToInt32());
+            }
+        }
+    }
+}
