@@ -96,5 +96,59 @@ namespace SelraRio.Tests
                 Assert.Equal(persons["P1"], Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbPerson").EditValue.ToInt32());
             }
         }
+    
+
+        // Two persons are saved with their cost centres (one without a name is refused), listed on reopening,
+        // one given a new web password; two settings are saved and read back, one without a name refused.
+        [Fact]
+        public void AssetPersonsAndSettingsAreSavedAndReadBack()
+        {
+            new BusinessLogic.AssetManager().SaveCostCenter("-1", "فنی", "C2");
+            using (var form = Open(new SelraRio.Asset.Person(), "CMDAssetPerson"))
+            {
+                var centres = Get<CheckedListBox>(form, "lstCostCenter");
+                Press(form, a => a.btnNew);
+                Get<Control>(form, "txtCode").Text = "K1";
+                Assert.Contains("نام و نام خانوادگی را وارد کنید", string.Join("", Press(form, a => a.btnSave)));
+                foreach (var (code, name) in new[] { ("K1", "حسن"), ("K2", "زهرا") })
+                {
+                    Press(form, a => a.btnNew);
+                    Get<Control>(form, "txtCode").Text = code;
+                    Get<Control>(form, "txtFName").Text = name;
+                    Get<Control>(form, "txtLName").Text = "احمدی";
+                    centres.SetItemChecked(centres.Items.Count - 1, true);
+                    Quiet(Press(form, a => a.btnSave));
+                }
+            }
+            using (var form = Open(new SelraRio.Asset.Person(), "CMDAssetPerson"))
+            {
+                var grid = Get<DataGridView>(form, "grdPerson");
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Code"].Value.ToString() == "K2");
+                Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["Code"].Value.ToString() == "K1");
+                grid.CurrentCell = row.Cells["Code"];
+                var centres = Get<CheckedListBox>(form, "lstCostCenter");
+                Assert.Equal("فنی", ((DataRowView)centres.CheckedItems.Cast<object>().Single())["Name"]);
+                Assert.Contains("رمز عبور را وارد کنید", string.Join("", Click(form, "btnSetNewPassword")));
+                Get<Control>(form, "txtPassword").Text = "1234";
+                Assert.Contains("رمز عبور ثبت شد", string.Join("", Click(form, "btnSetNewPassword")));
+            }
+            Assert.Equal("1234", new BusinessLogic.AssetManager().GetPerson().Rows.Cast<DataRow>().Single(r => r["Code"].ToString() == "K2")["Password"]);
+
+            using (var form = Open(new SelraRio.Asset.Config()))
+            {
+                var table = (DataTable)Get<DataGridView>(form, "grdConfig").DataSource;
+                table.Rows.Add(null, "", "x");
+                Assert.Contains("نام تنظیم را وارد کنید", string.Join("", Click(form, "btnSave")));
+                table.Rows[table.Rows.Count - 1]["Name"] = "PelakLen";
+                table.Rows.Add(null, "HasSignature", "1");
+                Assert.Contains("تنظیمات ذخیره شد", string.Join("", Click(form, "btnSave")));
+            }
+            using (var form = Open(new SelraRio.Asset.Config()))
+            {
+                var rows = ((DataTable)Get<DataGridView>(form, "grdConfig").DataSource).Rows.Cast<DataRow>().ToDictionary(r => r["Name"].ToString(), r => r["Value"].ToString());
+                Assert.Equal("x", rows["PelakLen"]);
+                Assert.Equal("1", rows["HasSignature"]);
+            }
+        }
     }
 }

@@ -1,11 +1,80 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using rdsControls;
+using SharedLibrary;
+using SelraRio.BusinessLogic;
+
 namespace SelraRio.Asset
 {
-    /// <summary>The screen its button on BaseDefinition opens; the tree holds no form of this name, so it is the plainest one.</summary>
-    public class Config : DevExpress.XtraEditors.XtraForm
+    /// <summary>
+    /// The asset settings: each a name and its value, listed, edited or added in the grid and saved together.
+    /// </summary>
+    public partial class Config : DevExpress.XtraEditors.XtraForm
     {
+        private BusinessLogic.AssetManager objAssetManager = new BusinessLogic.AssetManager();
+
         public Config()
         {
-            Text = "تنظیمات اموال";
+            InitializeComponent();
+        }
+
+        private void Config_Load(object sender, EventArgs e)
+        {
+            FillGrid();
+        }
+
+        private void FillGrid()
+        {
+            try
+            {
+                var dt = objAssetManager.GetConfig();
+                foreach (var column in new[] { "ID", "Name", "Value" }.Where(c => !dt.Columns.Contains(c)))
+                    dt.Columns.Add(column, column == "ID" ? typeof(int) : typeof(string));
+                grdConfig.DataSource = dt;
+                grdConfig.Columns["ID"].Visible = false;
+                grdConfig.Columns["Name"].HeaderText = "نام";
+                grdConfig.Columns["Value"].HeaderText = "مقدار";
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex);
+            }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                grdConfig.EndEdit();
+                var rows = ((DataTable)grdConfig.DataSource).Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList();
+                if (rows.Any(r => r["Name"].IsNullOrDBNullOrEmpty()))
+                {
+                    rdsMessageBox.Show("نام تنظیم را وارد کنید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                    return;
+                }
+
+                foreach (var dr in rows)
+                    objAssetManager.SaveConfig(new SharedLibrary.Asset.Config.ViewModel
+                    {
+                        ID = dr["ID"].IsNullOrDBNullOrEmpty() ? 0 : dr["ID"].ToInt32(),
+                        Name = dr["Name"].ToString(),
+                        Value = dr["Value"].ToString()
+                    });
+
+                FillGrid();
+                rdsMessageBox.Show("تنظیمات ذخیره شد", "پیام", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex);
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }
