@@ -1,0 +1,263 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// Base definition and settings screens, opened under the menu item's name as Main opens them
+    /// and driven through their own buttons against the web API server stand-in.
+    /// </summary>
+    [Collection("Api")]
+    public class BaseDefinitionScreensTests : IClassFixture<ServerFixture>
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public BaseDefinitionScreensTests(ServerFixture server) { Session.LogIn(server); }
+
+        static T Open<T>(T form, string name) where T : Form
+        {
+            form.Name = name;
+            Session.Dialogs(form.Show);
+            return form;
+        }
+
+        /// <summary>Presses a button of the screen's New/Edit/Save/Delete/Cancel bar as a user does; returns the dialogs it raised.</summary>
+        static List<string> Press(Form form, string button, string bar = "btnActions")
+        {
+            var strip = Session.Get<CustomControls.rdsButtons>(form, bar);
+            var btn = typeof(CustomControls.rdsButtons).GetField(button).GetValue(strip);
+            return Session.Dialogs(() => typeof(CustomControls.rdsButtons).GetMethod("Button_Click", Own).Invoke(strip, new[] { btn, EventArgs.Empty }));
+        }
+
+        static void Enter(Form form, string field, string text) => Session.Get<Control>(form, field).Text = text;
+
+        static List<string> Column(GridView view, string field) =>
+            Enumerable.Range(0, view.RowCount).Select(i => view.GetRowCellValue(i, field)?.ToString()).ToList();
+
+        static void Focus(GridView view, string field, string value) =>
+            view.FocusedRowHandle = Column(view, field).IndexOf(value);
+
+        // Shift personnel: two saved, listed on reopening, one renamed; a nameless one is refused.
+        [Fact]
+        public void ShiftPersonnelDefinesListsEditsAndNeedsAName()
+        {
+            using (var form = Open(new ShiftPersonnel(), "CMDPersonnelShift"))
+            {
+                foreach (var name in new[] { "شیفت الف", "شیفت ب" })
+                {
+                    Press(form, "btnNew");
+                    Enter(form, "txtName", name);
+                    Enter(form, "txtNameEng", name == "شیفت الف" ? "A" : "B");
+                    Assert.Empty(Press(form, "btnSave"));
+                }
+                Press(form, "btnNew");
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام وارد نشده است"));
+                Press(form, "btnCancel");
+            }
+            using (var form = Open(new ShiftPersonnel(), "CMDPersonnelShift"))
+            {
+                var view = Session.Get<GridView>(form, "grdViewShiftPersonnel");
+                Assert.Subset(new HashSet<string>(Column(view, "ShiftPersonnelName")), new HashSet<string> { "شیفت الف", "شیفت ب" });
+                Focus(view, "ShiftPersonnelName", "شیفت ب");
+                Press(form, "btnEdit");
+                Enter(form, "txtName", "شیفت ج");
+                Assert.Empty(Press(form, "btnSave"));
+                Assert.Contains("شیفت ج", Column(view, "ShiftPersonnelName"));
+                Assert.DoesNotContain("شیفت ب", Column(view, "ShiftPersonnelName"));
+            }
+        }
+            // Periods: two defined for a store, listed on reopening; btnActive locks one and opens it
+        // again; one deleted; a nameless one refused.
+        [Fact]
+        public void PeriodDefinesListsLocksAndDeletes()
+        {
+            using (var form = Open(new Period(), "CMDPeriod"))
+            {
+                foreach (var name in new[] { "1406", "1407" })
+                {
+                    Press(form, "btnNew");
+                    Enter(form, "txtName", name);
+                    Enter(form, "txtStartDate", name + "/01/01");
+                    Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbStore").EditValue = 1;
+                    Assert.Empty(Press(form, "btnSave"));
+                }
+                Press(form, "btnNew");
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام وارد نشده است"));
+                Press(form, "btnCancel");
+            }
+            using (var form = Open(new Period(), "CMDPeriod"))
+            {
+                var view = Session.Get<GridView>(form, "grdViewPeriod");
+                Assert.Subset(new HashSet<string>(Column(view, "Name")), new HashSet<string> { "1406", "1407" });
+                string Locked(string name) => view.GetRowCellValue(Column(view, "Name").IndexOf(name), "IsLock").ToString();
+                Focus(view, "Name", "1406");
+                Assert.Empty(Session.Click(form, "btnActive"));
+                Assert.Equal("True", Locked("1406"));
+                Focus(view, "Name", "1406");
+                Session.Click(form, "btnActive");
+                Assert.Equal("False", Locked("1406"));
+                foreach (var name in new[] { "1407", "1406" })
+                {
+                    Focus(view, "Name", name);
+                    Assert.Empty(Press(form, "btnDelete").Where(d => !d.Contains("اطمینان")));
+                    Assert.DoesNotContain(name, Column(view, "Name"));
+                }
+            }
+            BusinessLogic.PeriodManager.PeriodsAllList = null;
+        }
+
+        // Mail settings: an address is required; what is saved is read back on reopening.
+        [Fact]
+        public void EmailSettingReadsBackWhatItSaved()
+        {
+            using (var form = Open(new EmailSetting(), "CMDEmailSetting"))
+            {
+                Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("ایمیل وارد نشده است"));
+                Enter(form, "txtEmail", "store@example.com");
+                Enter(form, "txtSubject", "سند انبار");
+                Enter(form, "txtCC", "boss@example.com");
+                Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsSendMailWarehouseInOut").Checked = true;
+                Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("با موفقیت ثبت شد"));
+            }
+            using (var form = Open(new EmailSetting(), "CMDEmailSetting"))
+            {
+                Assert.Equal(("store@example.com", "سند انبار", "boss@example.com", true), (Session.Get<Control>(form, "txtEmail").Text, Session.Get<Control>(form, "txtSubject").Text,
+                    Session.Get<Control>(form, "txtCC").Text, Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsSendMailWarehouseInOut").Checked));
+            }
+        }
+
+        // Backup: a database name is required; the request with the name and the server path reaches the server.
+        [Fact]
+        public void BackupDatabaseSendsTheRequestToTheServer()
+        {
+            using (var form = Open(new BackupDatabase(), "CMDBackupDatabase"))
+            {
+                Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("نام بانک اطلاعات وارد نشده است"));
+                Enter(form, "txtDatabaseName", "SelraRio");
+                Enter(form, "txtBackupPath", @"D:\Backup\SelraRio.bak");
+                Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("با موفقیت انجام شد"));
+            }
+            var sent = API.Api.POST("BackupRestoreDatabase/GetBackup", new Dictionary<string, object> { ["DatabaseName"] = "SelraRio" }, "root");
+            Assert.Equal(@"D:\Backup\SelraRio.bak", Assert.Single(sent.Rows.Cast<System.Data.DataRow>())["BackupPath"]);
+        }
+
+        // Distribution settings (a dialog of BaseDefinition): each setting is saved as a property
+        // name and value. (The stand-in keeps them as rows; reading them back as one object on
+        // reopening, Permission/GetDistributionConfig, is the server's part.)
+        [Fact]
+        public void DistributionSettingSavesEachSettingByName()
+        {
+            using (var form = Open(new BaseDefinitionDistribitionSetting(), "BaseDefinitionDistribitionSetting"))
+            {
+                Enter(form, "txtIsActiveAutoFillLowerLevelForPermissionExit", "18");
+                Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsActivePermissionMidLevel").Checked = true;
+                Assert.Empty(Session.Click(form, "btnSave"));
+            }
+            var saved = API.Api.POST("Permission/GetAllDistributionConfig", new Dictionary<string, object>(), "root").Rows.Cast<System.Data.DataRow>()
+                .ToDictionary(r => r["PropertyName"].ToString(), r => r["PropertyValue"].ToString());
+            Assert.Equal("18", saved["IsActiveAutoFillLowerLevelForPermissionExit"]);
+            Assert.Equal("True", saved["IsActivePermissionMidLevel"]);
+            Assert.Equal(5, saved.Count);
+        }
+
+        // Permits of a document type: two linked to the draft type, listed on reopening, one
+        // changed to another permit, one removed; saving without a permit is refused.
+        [Fact]
+        public void DocTypesXPermissionsLinksPermitsToADocumentType()
+        {
+            void Pick(Form form, int permit) => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbPermission").EditValue = permit;
+            using (var form = Open(new DocTypesXPermissions(false), "CMDDocTypesXPermissions"))
+            {
+                Focus(Session.Get<GridView>(form, "grdViewDocType"), "Name", "حواله");
+                foreach (var permit in new[] { 41, 42 })
+                {
+                    Press(form, "btnNew");
+                    Pick(form, permit);
+                    Assert.Empty(Press(form, "btnSave"));
+                }
+                Press(form, "btnNew");
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("مجوز انتخاب نشده است"));
+                Press(form, "btnCancel");
+            }
+            using (var form = Open(new DocTypesXPermissions(false), "CMDDocTypesXPermissions"))
+            {
+                Focus(Session.Get<GridView>(form, "grdViewDocType"), "Name", "حواله");
+                var view = Session.Get<GridView>(form, "grdViewDocTypeXPermission");
+                Assert.Equal(new[] { "41", "42" }, Column(view, "PermissionID"));
+                Focus(view, "PermissionID", "42");
+                Press(form, "btnEdit");
+                Pick(form, 43);
+                Assert.Empty(Press(form, "btnSave"));
+                Focus(view, "PermissionID", "41");
+                Press(form, "btnDelete");
+                Assert.Equal(new[] { "43" }, Column(view, "PermissionID"));
+            }
+        }
+
+        static List<System.Data.DataRow> Stored(string url, Dictionary<string, object> keys) =>
+            API.Api.POST(url, keys, "root").Rows.Cast<System.Data.DataRow>().ToList();
+
+        // Types without a feature (assembly): a type must be chosen; two types of a property are
+        // added to the list with the feature off. (Listing them back needs the server to give each
+        // row its type's Code/Name/NameEng.)
+        [Fact]
+        public void TypesHaveNotFeatureAddsChosenTypesWithTheFeatureOff()
+        {
+            var types = new BusinessLogic.TypesManager();
+            var ids = new[] { ("R", "قرمز"), ("B", "آبی") }.Select(t => types.SaveTypes("-1", t.Item1, t.Item2, t.Item1, "77", true, false)[0]).ToList();
+            BusinessLogic.TypesManager.TypesList = null;
+            using (var form = Open(new PackingUI.TypesHaveNotFeature(SharedLibrary.Enum.enumTypesHaveNotFeature.AssemblyGood), "CMDAssemblyGoodSetting"))
+            {
+                Assert.Contains(Session.Click(form, "btnNew"), d => d.Contains("سطری انتخاب نشده است"));
+                Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbProperty").EditValue = 77);
+                var grid = Session.Get<DataGridView>(form, "GridTypes");
+                Assert.Equal(new[] { "آبی", "قرمز" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()));
+                foreach (var name in new[] { "آبی", "قرمز" })
+                {
+                    grid.ClearSelection();
+                    grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Name"].Value.ToString() == name).Selected = true;
+                    var said = Session.Click(form, "btnNew");
+                    Assert.True(said.All(d => !d.Contains("سطری انتخاب نشده است")), string.Join("|", said));
+                }
+            }
+            var saved = Stored("TypesHaveNotFeature/GetTypesHaveNotFeature", new Dictionary<string, object> { ["FeatureFormName"] = "AssemblyGood" });
+            Assert.Equal(ids.OrderBy(x => x), saved.Select(r => r["TypesID"].ToString()).OrderBy(x => x));
+            Assert.All(saved, r => Assert.Equal("False", r["IsActiveFeature"].ToString()));
+        }
+
+        // One-to-one items: New needs the parent item; an item is saved as a type of the property
+        // and linked to the chosen parent item. (Listing them back by parent needs the server's
+        // Public/Stable/GetAllTypes to give each type its ParentID from the saved links.)
+        [Fact]
+        public void ParentChildTypesSavesAnItemUnderItsParentItem()
+        {
+            Utility.General.IsCriticalAdminMode = true;
+            try
+            {
+                using (var form = Open(new ParentChildTypes(88), "_mnuSize"))
+                {
+                    Assert.Contains(Press(form, "btnNew"), d => d.Contains("را انتخاب کنید"));
+                    Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbParent").EditValue = 5);
+                    Press(form, "btnNew");
+                    Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام وارد نشده است"));
+                    Enter(form, "txtCode", "L");
+                    Enter(form, "txtName", "بزرگ");
+                    Press(form, "btnSave");
+                }
+                var saved = Stored("Types/GetTypes", new Dictionary<string, object> { ["PropID"] = "88" });
+                var id = Assert.Single(saved)["ID"].ToString();
+                var link = Assert.Single(Stored("Types/GetLink", new Dictionary<string, object> { ["ChildID"] = id }));
+                Assert.Equal("5", link["ParentID"].ToString());
+            }
+            finally
+            {
+                Utility.General.IsCriticalAdminMode = false;
+            }
+        }
+    }
+}
