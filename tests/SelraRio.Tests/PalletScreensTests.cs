@@ -11,12 +11,15 @@ namespace SelraRio.Tests
     /// the server stand-in, opened under the ribbon item's name as Main opens them.
     /// </summary>
     [Collection("Api")]
-    public class PalletScreensTests : IClassFixture<ServerFixture>
+    public class PalletScreensTests : IClassFixture<ServerFixture>, IDisposable
     {
         const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         readonly ServerFixture server;
 
         public PalletScreensTests(ServerFixture server) { this.server = server; Session.LogIn(server); }
+
+        // The property list is cached for the process: other classes read it from their own server.
+        public void Dispose() => BusinessLogic.GoodPropertyManager.PropertyList = null;
 
         static T Open<T>(string item) where T : Form, new()
         {
@@ -96,7 +99,8 @@ namespace SelraRio.Tests
                 Assert.Equal("", Session.Get<Control>(form, "txtAssemblyGoodBarcode").Text);
             }
         }
-            // Part labels: the property is required; with one chosen and a count the screen goes on to
+
+        // Part labels: the property is required; with one chosen and a count the screen goes on to
         // the print and stores the part's last serial (on a machine without a printer it stops there).
         [Fact]
         public void PartLabelsGoToThePrintForTheChosenPropertyAndCount()
@@ -121,6 +125,45 @@ namespace SelraRio.Tests
                     Assert.Equal("", said);
                     Assert.Contains(new BusinessLogic.PrintSerialPartsManager().GetPrintSerialPartsList(), p => p.Lastserial == 2);
                 }
+            }
+        }
+
+        // The pallet screen: an empty pallet number gives its message, scanned serials are put on
+        // the pallet; the sequence levels screen asks for a level before opening its tracking.
+        [Fact]
+        public void PaletSavesScannedSerialsAndSequenceLevelsAskForALevel()
+        {
+            using (var form = Open<PackingUI.Palet>("CMDSavePalet"))
+            {
+                Type(form, "txtSerial", "S3001");
+                Assert.Contains("شماره پالت وارد نشده است", string.Join("|", Session.Click(form, "btnSave")));
+                Type(form, "txtPalet", "P300001", false);
+                Assert.Contains("ثبت با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnSave")));
+            }
+            using (var form = Open<PackingUI.SequanceLevels>("CMDSeqLevels"))
+                Assert.Contains("سطح توالی انتخاب نشده است", string.Join("|", Session.Click(form, "btnOpen")));
+        }
+
+        // A line of a produce permit on a product without the auto-request option fills in: the
+        // BOM columns its lines and save read are there (hidden), and the line has no BOM.
+        [Fact]
+        public void AProducePermitLineFillsWithoutTheAutoRequestOption()
+        {
+            BusinessLogic.ProductManager.Product = null;
+            using (var form = new WarehouseUI.Permission(SharedLibrary.Enum.PermissionFormType.Produce))
+            {
+                var t = form.GetType();
+                var grid = Session.Get<DataGridView>(form, "grdPermission");
+                Assert.Empty(Session.Dialogs(() =>
+                {
+                    t.GetMethod("CreateNewRow", Own).Invoke(form, new object[] { true });
+                    var line = new System.Collections.Generic.Dictionary<string, string> { ["ID"] = "1", ["GoodCode"] = "1001", ["Count"] = "2" };
+                    t.GetMethod("ShowDocInformations", Own, null, new[] { typeof(System.Collections.Generic.Dictionary<string, string>), typeof(int), typeof(System.Collections.Generic.List<SharedLibrary.BOM.BOMRevisionModel>) }, null)
+                        .Invoke(form, new object[] { line, 0, null });
+                }));
+                Assert.Equal("1001", grid.Rows[0].Cells["GoodCode"].Value);
+                Assert.False(grid.Columns["RevisionID"].Visible);
+                Assert.NotEqual(true, grid.Rows[0].Cells["HaveBom"].Value);
             }
         }
     }
