@@ -11,14 +11,6 @@ namespace SelraRio.Tests
     {
         public AssetPdaScreensTests(ServerFixture server) { LogIn(server); }
 
-        static void Quiet(System.Collections.Generic.List<string> said) => Assert.True(said.Count == 0, string.Join("\n", said));
-
-        static T Open<T>(T form) where T : Form
-        {
-            Quiet(Dialogs(form.Show));
-            return form;
-        }
-
         static Control Field(Form form, string name) => form.Controls.Find(name, true).Single();
 
         // The settings are refused with an empty length, saved, read back on reopening, and saved again over the same row.

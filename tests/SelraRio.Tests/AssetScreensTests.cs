@@ -13,16 +13,6 @@ namespace SelraRio.Tests
     {
         public AssetScreensTests(ServerFixture server) { LogIn(server); }
 
-        static void Quiet(System.Collections.Generic.List<string> said) => Assert.True(said.Count == 0, string.Join("\n", said));
-
-        // As Main opens a menu item's screen: named after the item, whose permission rows it reads.
-        static T Open<T>(T form, string item = null) where T : Form
-        {
-            form.Name = item ?? form.Name;
-            Quiet(Dialogs(form.Show));
-            return form;
-        }
-
         static CustomControls.rdsButtons Actions(Form form) => Get<CustomControls.rdsButtons>(form, "btnActions");
 
         static System.Collections.Generic.List<string> Press(Form form, System.Func<CustomControls.rdsButtons, Control> button) =>

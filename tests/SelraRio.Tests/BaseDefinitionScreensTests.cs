@@ -19,13 +19,6 @@ namespace SelraRio.Tests
 
         public BaseDefinitionScreensTests(ServerFixture server) { Session.LogIn(server); }
 
-        static T Open<T>(T form, string name) where T : Form
-        {
-            form.Name = name;
-            Session.Dialogs(form.Show);
-            return form;
-        }
-
         /// <summary>Presses a button of the screen's New/Edit/Save/Delete/Cancel bar as a user does; returns the dialogs it raised.</summary>
         static List<string> Press(Form form, string button, string bar = "btnActions")
         {
@@ -46,7 +39,7 @@ namespace SelraRio.Tests
         [Fact]
         public void ShiftPersonnelDefinesListsEditsAndNeedsAName()
         {
-            using (var form = Open(new ShiftPersonnel(), "CMDPersonnelShift"))
+            using (var form = Session.Open(new ShiftPersonnel(), "CMDPersonnelShift"))
             {
                 foreach (var name in new[] { "شیفت الف", "شیفت ب" })
                 {
@@ -59,7 +52,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام وارد نشده است"));
                 Press(form, "btnCancel");
             }
-            using (var form = Open(new ShiftPersonnel(), "CMDPersonnelShift"))
+            using (var form = Session.Open(new ShiftPersonnel(), "CMDPersonnelShift"))
             {
                 var view = Session.Get<GridView>(form, "grdViewShiftPersonnel");
                 Assert.Subset(new HashSet<string>(Column(view, "ShiftPersonnelName")), new HashSet<string> { "شیفت الف", "شیفت ب" });
@@ -76,7 +69,7 @@ namespace SelraRio.Tests
         [Fact]
         public void PeriodDefinesListsLocksAndDeletes()
         {
-            using (var form = Open(new Period(), "CMDPeriod"))
+            using (var form = Session.Open(new Period(), "CMDPeriod"))
             {
                 foreach (var name in new[] { "1406", "1407" })
                 {
@@ -90,7 +83,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام وارد نشده است"));
                 Press(form, "btnCancel");
             }
-            using (var form = Open(new Period(), "CMDPeriod"))
+            using (var form = Session.Open(new Period(), "CMDPeriod"))
             {
                 var view = Session.Get<GridView>(form, "grdViewPeriod");
                 Assert.Subset(new HashSet<string>(Column(view, "Name")), new HashSet<string> { "1406", "1407" });
@@ -115,7 +108,7 @@ namespace SelraRio.Tests
         [Fact]
         public void EmailSettingReadsBackWhatItSaved()
         {
-            using (var form = Open(new EmailSetting(), "CMDEmailSetting"))
+            using (var form = Session.Open(new EmailSetting(), "CMDEmailSetting"))
             {
                 Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("ایمیل وارد نشده است"));
                 Enter(form, "txtEmail", "store@example.com");
@@ -124,7 +117,7 @@ namespace SelraRio.Tests
                 Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsSendMailWarehouseInOut").Checked = true;
                 Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("با موفقیت ثبت شد"));
             }
-            using (var form = Open(new EmailSetting(), "CMDEmailSetting"))
+            using (var form = Session.Open(new EmailSetting(), "CMDEmailSetting"))
             {
                 Assert.Equal(("store@example.com", "سند انبار", "boss@example.com", true), (Session.Get<Control>(form, "txtEmail").Text, Session.Get<Control>(form, "txtSubject").Text,
                     Session.Get<Control>(form, "txtCC").Text, Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsSendMailWarehouseInOut").Checked));
@@ -135,7 +128,7 @@ namespace SelraRio.Tests
         [Fact]
         public void BackupDatabaseSendsTheRequestToTheServer()
         {
-            using (var form = Open(new BackupDatabase(), "CMDBackupDatabase"))
+            using (var form = Session.Open(new BackupDatabase(), "CMDBackupDatabase"))
             {
                 Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("نام بانک اطلاعات وارد نشده است"));
                 Enter(form, "txtDatabaseName", "SelraRio");
@@ -152,7 +145,7 @@ namespace SelraRio.Tests
         [Fact]
         public void DistributionSettingSavesEachSettingByName()
         {
-            using (var form = Open(new BaseDefinitionDistribitionSetting(), "BaseDefinitionDistribitionSetting"))
+            using (var form = Session.Open(new BaseDefinitionDistribitionSetting(), "BaseDefinitionDistribitionSetting"))
             {
                 Enter(form, "txtIsActiveAutoFillLowerLevelForPermissionExit", "18");
                 Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsActivePermissionMidLevel").Checked = true;
@@ -171,7 +164,7 @@ namespace SelraRio.Tests
         public void DocTypesXPermissionsLinksPermitsToADocumentType()
         {
             void Pick(Form form, int permit) => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbPermission").EditValue = permit;
-            using (var form = Open(new DocTypesXPermissions(false), "CMDDocTypesXPermissions"))
+            using (var form = Session.Open(new DocTypesXPermissions(false), "CMDDocTypesXPermissions"))
             {
                 Focus(Session.Get<GridView>(form, "grdViewDocType"), "Name", "حواله");
                 foreach (var permit in new[] { 41, 42 })
@@ -184,7 +177,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Press(form, "btnSave"), d => d.Contains("مجوز انتخاب نشده است"));
                 Press(form, "btnCancel");
             }
-            using (var form = Open(new DocTypesXPermissions(false), "CMDDocTypesXPermissions"))
+            using (var form = Session.Open(new DocTypesXPermissions(false), "CMDDocTypesXPermissions"))
             {
                 Focus(Session.Get<GridView>(form, "grdViewDocType"), "Name", "حواله");
                 var view = Session.Get<GridView>(form, "grdViewDocTypeXPermission");
@@ -211,7 +204,7 @@ namespace SelraRio.Tests
             var types = new BusinessLogic.TypesManager();
             var ids = new[] { ("R", "قرمز"), ("B", "آبی") }.Select(t => types.SaveTypes("-1", t.Item1, t.Item2, t.Item1, "77", true, false)[0]).ToList();
             BusinessLogic.TypesManager.TypesList = null;
-            using (var form = Open(new PackingUI.TypesHaveNotFeature(SharedLibrary.Enum.enumTypesHaveNotFeature.AssemblyGood), "CMDAssemblyGoodSetting"))
+            using (var form = Session.Open(new PackingUI.TypesHaveNotFeature(SharedLibrary.Enum.enumTypesHaveNotFeature.AssemblyGood), "CMDAssemblyGoodSetting"))
             {
                 Assert.Contains(Session.Click(form, "btnNew"), d => d.Contains("سطری انتخاب نشده است"));
                 Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbProperty").EditValue = 77);
@@ -239,7 +232,7 @@ namespace SelraRio.Tests
             Utility.General.IsCriticalAdminMode = true;
             try
             {
-                using (var form = Open(new ParentChildTypes(88), "_mnuSize"))
+                using (var form = Session.Open(new ParentChildTypes(88), "_mnuSize"))
                 {
                     Assert.Contains(Press(form, "btnNew"), d => d.Contains("را انتخاب کنید"));
                     Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbParent").EditValue = 5);

@@ -16,15 +16,6 @@ namespace SelraRio.Tests
     {
         public LocationInvoiceScreensTests(ServerFixture server) { Session.LogIn(server); }
 
-        /// <summary>Shows the screen under the menu item's name, as Main opens it.</summary>
-        static T Open<T>(T form, string name) where T : Form
-        {
-            form.Name = name;
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         /// <summary>Presses a button of the screen's New/Edit/Save/Delete bar.</summary>
         static List<string> Press(Form form, string bar, string button)
         {
@@ -41,7 +32,7 @@ namespace SelraRio.Tests
         [Fact]
         public void InvoiceSettingKeepsDescriptions()
         {
-            using (var form = Open(new WarehouseUI.Invoice.InvoiceSetting(), "CMDInvoiceSetting"))
+            using (var form = Session.Open(new WarehouseUI.Invoice.InvoiceSetting(), "CMDInvoiceSetting"))
             {
                 Press(form, "btnActions", "btnNew");
                 Assert.Contains(Press(form, "btnActions", "btnSave"), m => m.Contains("عنوان شرح وارد نشده است"));
@@ -53,7 +44,7 @@ namespace SelraRio.Tests
                     Assert.Empty(Press(form, "btnActions", "btnSave"));
                 }
             }
-            using (var form = Open(new WarehouseUI.Invoice.InvoiceSetting(), "CMDInvoiceSetting"))
+            using (var form = Session.Open(new WarehouseUI.Invoice.InvoiceSetting(), "CMDInvoiceSetting"))
             {
                 var view = Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewDescription");
                 Assert.Equal(new[] { "شرح یک", "شرح دو" }, Column(view, "DescriptionTitle").Where(t => t.StartsWith("شرح ")));
@@ -73,7 +64,7 @@ namespace SelraRio.Tests
         public void RealWeightOfAPickedReceipt()
         {
             API.Api.POST("WarehouseInOut/SaveWarehouseInOut", new Dictionary<string, object> { ["ID"] = "-1", ["DocTypeID"] = "1", ["DocNo"] = "7001" });
-            using (var form = Open(new PackingUI.CalcRealWeight(), "CMDCalcRealWeight"))
+            using (var form = Session.Open(new PackingUI.CalcRealWeight(), "CMDCalcRealWeight"))
             {
                 Assert.Contains(Session.Click(form, "btnCalc"), m => m.Contains("شماره سند را وارد کنید"));
                 var docType = Session.Get<ComboBox>(form, "cmbDocType");
@@ -93,7 +84,7 @@ namespace SelraRio.Tests
             var type = API.Api.POST("Invoice/SaveInvoiceType", new Dictionary<string, object> { ["ID"] = "-1", ["InvoiceTypename"] = "فروش" }).Rows[0]["ID"].ToString();
             foreach (var no in new[] { "801", "802" })
                 API.Api.POST("Invoice/SaveInvoice", new Dictionary<string, object> { ["ID"] = "-1", ["InvoiceTypeID"] = type, ["InvoiceNo"] = no });
-            using (var form = Open(new WarehouseUI.Invoice.InvoiceDocument(), "CMDListOfInvoiceDocument"))
+            using (var form = Session.Open(new WarehouseUI.Invoice.InvoiceDocument(), "CMDListOfInvoiceDocument"))
             {
                 Assert.Contains(Session.Click(form, "btnSearch"), m => m.Contains("لطفا نوع فاکتور را انتخاب کنید"));
                 Session.Get<ComboBox>(form, "cmbInvoiceType").SelectedValue = Convert.ToInt32(type);
@@ -118,7 +109,7 @@ namespace SelraRio.Tests
         public void LocationShowListsTheStoresLocations()
         {
             var ids = TwoLocations(1, "A");
-            using (var form = Open(new WarehouseUI.LocationShow(), "CMDShowLocation"))
+            using (var form = Session.Open(new WarehouseUI.LocationShow(), "CMDShowLocation"))
             {
                 Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
                 var view = Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewLocation");
@@ -139,7 +130,7 @@ namespace SelraRio.Tests
             var manager = new BusinessLogic.LocationManager();
             foreach (var id in ids)
                 manager.SaveLocationXGood("5", null, id.ToString(), "3", "1", "false");
-            using (var form = Open(new WarehouseUI.StuffLocationShow(), "CMDStuffShowLocation"))
+            using (var form = Session.Open(new WarehouseUI.StuffLocationShow(), "CMDStuffShowLocation"))
             {
                 var view = Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewStuffLocation");
                 Assert.Equal(ids.Select(i => i.ToString()), Column(view, "LocationID"));
@@ -157,7 +148,7 @@ namespace SelraRio.Tests
         public void LocationByRecOffersTheStoresLocations()
         {
             TwoLocations(1, "C");
-            using (var form = Open(new WarehouseUI.LocationByRec(), "CMDLocationByRec"))
+            using (var form = Session.Open(new WarehouseUI.LocationByRec(), "CMDLocationByRec"))
             {
                 Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
                 Assert.True(Session.Get<ComboBox>(form, "cmbLocation").Items.Count >= 2);

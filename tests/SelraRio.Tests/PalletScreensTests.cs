@@ -21,13 +21,6 @@ namespace SelraRio.Tests
         // The property list is cached for the process: other classes read it from their own server.
         public void Dispose() => BusinessLogic.GoodPropertyManager.PropertyList = null;
 
-        static T Open<T>(string item) where T : Form, new()
-        {
-            var form = new T { Name = item };
-            Assert.Empty(Session.Dialogs(() => { form.Show(); Application.DoEvents(); }));
-            return form;
-        }
-
         static void Type(Form form, string box, string text, bool enter = true)
         {
             var c = Session.Get<Control>(form, box);
@@ -41,7 +34,7 @@ namespace SelraRio.Tests
         [Fact]
         public void SerialsArePackedOnAPalletPalletsIntoAPalletAndThePalletIsEmptied()
         {
-            using (var form = Open<PackingUI.PaletPacking>("CMDPaletPacking"))
+            using (var form = Session.Open<PackingUI.PaletPacking>("CMDPaletPacking"))
             {
                 Assert.True(Session.Get<DevExpress.XtraTab.XtraTabPage>(form, "tabPalet").PageVisible);
                 Type(form, "txtSerial", "S1001");
@@ -57,7 +50,7 @@ namespace SelraRio.Tests
                 Type(form, "txtChildPalet", "P100002");
                 Assert.Contains("ثبت با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnSavePaletInPalet")));
             }
-            using (var form = Open<PackingUI.DeletePaletPacking>("CMDDeletePaletPacking"))
+            using (var form = Session.Open<PackingUI.DeletePaletPacking>("CMDDeletePaletPacking"))
             {
                 Assert.Contains("شماره پالت وارد نشده است", string.Join("|", Session.Click(form, "btnDelete")));
                 Type(form, "txtPalet", "P100001");
@@ -73,7 +66,7 @@ namespace SelraRio.Tests
             // A packed good, as packing stores it.
             API.Api.POST("Good/InsertGood", new System.Collections.Generic.Dictionary<string, object> { ["ID"] = "", ["Barcode"] = "B7001", ["Serial"] = "B7001", ["GoodCodeID"] = "1", ["GoodCode"] = "1001", ["TotalQty"] = "1" }, "root");
             var dialogs = new System.Collections.Generic.List<string>();
-            using (var form = Open<PackingUI.AssemblyGoodGroup>("CMDAssemblyGoodGroup"))
+            using (var form = Session.Open<PackingUI.AssemblyGoodGroup>("CMDAssemblyGoodGroup"))
             {
                 Type(form, "txtBarcode", "B7001");
                 Assert.True(Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewScanned").RowCount > 0);
@@ -82,7 +75,7 @@ namespace SelraRio.Tests
                 dialogs = Session.Click(form, "btnSave");
                 Assert.Contains(dialogs, d => d.StartsWith("AssemblyGood:"));
             }
-            using (var form = Open<PackingUI.AssemblyGoodGroup>("CMDAssemblyGoodGroup"))
+            using (var form = Session.Open<PackingUI.AssemblyGoodGroup>("CMDAssemblyGoodGroup"))
             {
                 var list = (System.Data.DataTable)Session.Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource;
                 Assert.Contains(list.Rows.Cast<System.Data.DataRow>(), r => r["Name"].ToString() == "گروه یک");
@@ -108,7 +101,7 @@ namespace SelraRio.Tests
             // A part property, as the property screen saves it.
             new BusinessLogic.GoodPropertyManager().SaveProp("", "قطعه الف", "PartA", Utility.General.ProductID.ToString(), "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
             BusinessLogic.GoodPropertyManager.PropertyList = null;
-            using (var form = Open<PackingUI.PartsLabling>("CMDPartsLabling"))
+            using (var form = Session.Open<PackingUI.PartsLabling>("CMDPartsLabling"))
             {
                 Assert.Contains("ویژگی انتخاب نشده است", string.Join("|", Session.Click(form, "btnPrint")));
                 var prop = Session.Get<ComboBox>(form, "cmbProp");
@@ -133,14 +126,14 @@ namespace SelraRio.Tests
         [Fact]
         public void PaletSavesScannedSerialsAndSequenceLevelsAskForALevel()
         {
-            using (var form = Open<PackingUI.Palet>("CMDSavePalet"))
+            using (var form = Session.Open<PackingUI.Palet>("CMDSavePalet"))
             {
                 Type(form, "txtSerial", "S3001");
                 Assert.Contains("شماره پالت وارد نشده است", string.Join("|", Session.Click(form, "btnSave")));
                 Type(form, "txtPalet", "P300001", false);
                 Assert.Contains("ثبت با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnSave")));
             }
-            using (var form = Open<PackingUI.SequanceLevels>("CMDSeqLevels"))
+            using (var form = Session.Open<PackingUI.SequanceLevels>("CMDSeqLevels"))
                 Assert.Contains("سطح توالی انتخاب نشده است", string.Join("|", Session.Click(form, "btnOpen")));
         }
 

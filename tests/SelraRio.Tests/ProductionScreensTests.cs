@@ -20,15 +20,6 @@ namespace SelraRio.Tests
 
         public ProductionScreensTests(ServerFixture server) { this.server = server; Session.LogIn(server); }
 
-        /// <summary>Opens the screen as Main's menu does: named after its menu item.</summary>
-        static T Open<T>(T form, string name) where T : Form
-        {
-            form.Name = name;
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         static T Get<T>(Form form, string name) => Session.Get<T>(form, name);
 
         static void Set(Form form, string name, object value)
@@ -86,7 +77,7 @@ namespace SelraRio.Tests
         public void PerformanceTypesProcessAndTeamReachThePerformanceScreen()
         {
             int station;
-            using (var form = Open(new Station(), "CMDStation"))
+            using (var form = Session.Open(new Station(), "CMDStation"))
             {
                 station = SaveType(form, "S1", "ایستگاه برش");
                 SaveType(form, "S2", "ایستگاه رنگ");
@@ -94,7 +85,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Act(form, "btnSave"), d => d.Contains("نام وارد نشده است"));
                 Act(form, "btnCancel");
             }
-            using (var form = Open(new Station(), "CMDStation"))
+            using (var form = Session.Open(new Station(), "CMDStation"))
             {
                 Assert.Equal(new[] { "ایستگاه برش", "ایستگاه رنگ" }, Column(form, "grdTypes", "Name").OrderBy(x => x));
                 Focus(form, "grdTypes", "Name", "ایستگاه رنگ");
@@ -106,12 +97,12 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "ایستگاه پرس" }, Column(form, "grdTypes", "Name"));
             }
             int zone, person;
-            using (var form = Open(new Zone(), "CMDZone")) zone = SaveType(form, "Z1", "سالن یک");
-            using (var form = Open(new Person(), "CMDPerson")) { person = SaveType(form, "P1", "علی"); Assert.Single(Column(form, "grdTypes", "Name")); }
-            using (var form = Open(new Device(), "CMDDevice")) SaveType(form, "D1", "پرس ۱");
-            using (var form = Open(new ReasonStopping(), "CMDReasonStopping")) SaveType(form, "R1", "خرابی");
+            using (var form = Session.Open(new Zone(), "CMDZone")) zone = SaveType(form, "Z1", "سالن یک");
+            using (var form = Session.Open(new Person(), "CMDPerson")) { person = SaveType(form, "P1", "علی"); Assert.Single(Column(form, "grdTypes", "Name")); }
+            using (var form = Session.Open(new Device(), "CMDDevice")) SaveType(form, "D1", "پرس ۱");
+            using (var form = Session.Open(new ReasonStopping(), "CMDReasonStopping")) SaveType(form, "R1", "خرابی");
 
-            using (var form = Open(new Process(), "CMDProcess"))
+            using (var form = Session.Open(new Process(), "CMDProcess"))
             {
                 Act(form, "btnNew");
                 Set(form, "txtName", "مونتاژ");
@@ -122,7 +113,7 @@ namespace SelraRio.Tests
                 Press(form, "btnAddLine");
                 Assert.Equal(new[] { zone + " " + station }, Get<DataGridView>(form, "grdLines").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ZoneID"].Value + " " + r.Cells["StationID"].Value));
             }
-            using (var form = Open(new Teams(), "CMDTeams"))
+            using (var form = Session.Open(new Teams(), "CMDTeams"))
             {
                 Act(form, "btnNew");
                 Set(form, "txtName", "تیم صبح");
@@ -134,7 +125,7 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { person.ToString() }, Column(form, "grdLines", "TypesChildID"));
             }
 
-            using (var form = Open(new PerformanceOfOperatorsDevices(), "CMDPerformanceOfOperatorDevices"))
+            using (var form = Session.Open(new PerformanceOfOperatorsDevices(), "CMDPerformanceOfOperatorDevices"))
             {
                 IEnumerable<string> Names(string combo, string member) =>
                     ((System.Collections.IEnumerable)Get<DevExpress.XtraEditors.LookUpEdit>(form, combo).Properties.DataSource).Cast<object>()
@@ -163,7 +154,7 @@ namespace SelraRio.Tests
                 Get<Control[,]>(form, "txtColor")[1, 7].Text = color + "8";
                 Assert.Empty(Act(form, "btnSave"));
             }
-            using (var form = Open(new MachinePlan(), "CMDMachinePlan"))
+            using (var form = Session.Open(new MachinePlan(), "CMDMachinePlan"))
             {
                 SavePlan(form, "M1", "Red");
                 SavePlan(form, "M2", "Blue");
@@ -173,7 +164,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Act(form, "btnSave"), d => d.Contains("کد ماشین وارد نشده است"));
                 Act(form, "btnCancel");
             }
-            using (var form = Open(new MachinePlan(), "CMDMachinePlan"))
+            using (var form = Session.Open(new MachinePlan(), "CMDMachinePlan"))
             {
                 Assert.Equal(new[] { "M1", "M2" }, Column(form, "grdMachinePlan", "MachineID").OrderBy(x => x));
                 Focus(form, "grdMachinePlan", "MachineID", "M1");
@@ -194,7 +185,7 @@ namespace SelraRio.Tests
         [Fact]
         public void GamePieceFallsMovesAndLands()
         {
-            using (var form = Open(new GameTetris(), "CMDGameTetris"))
+            using (var form = Session.Open(new GameTetris(), "CMDGameTetris"))
             {
                 int Field(string name) => Get<int>(form, name);
                 void Key(Keys key) => Handler(form, "GameTetris_KeyDown").Invoke(form, new object[] { form, new KeyEventArgs(key) });
@@ -227,7 +218,7 @@ namespace SelraRio.Tests
                 Get<Panel>(form, "pnlColor").BackColor = color;
                 Assert.Empty(Act(form, "btnSave"));
             }
-            using (var form = Open(new ColorSysSubject(colour.FieldNameID), "CMDSubjectColor"))
+            using (var form = Session.Open(new ColorSysSubject(colour.FieldNameID), "CMDSubjectColor"))
             {
                 SaveColour(form, "قرمز", "R", System.Drawing.Color.Red);
                 SaveColour(form, "آبی", "B", System.Drawing.Color.Blue);
@@ -236,7 +227,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Act(form, "btnSave"), d => d.Contains("Code"));
                 Act(form, "btnCancel");
             }
-            using (var form = Open(new ColorSysSubject(colour.FieldNameID), "CMDSubjectColor"))
+            using (var form = Session.Open(new ColorSysSubject(colour.FieldNameID), "CMDSubjectColor"))
             {
                 Assert.Equal(new[] { "B", "R" }, Column(form, "grdMain", "Code").Intersect(new[] { "B", "R" }).OrderBy(x => x));
                 Assert.DoesNotContain("سبز", Column(form, "grdMain", "Name"));
@@ -262,7 +253,7 @@ namespace SelraRio.Tests
             int Colour(string subject, string code)
             {
                 var field = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.First(f => f.FormTypeID == 2 && f.SubjectName == subject);
-                using (var form = Open(new ColorSysSubject(field.FieldNameID), "CMD" + subject))
+                using (var form = Session.Open(new ColorSysSubject(field.FieldNameID), "CMD" + subject))
                 {
                     Act(form, "btnNew");
                     Set(form, "txtName", code);
@@ -272,7 +263,7 @@ namespace SelraRio.Tests
                 }
             }
             int colour = Colour("SubjectColor", "C1"), baseColour = Colour("SubjectBaseColor", "B1");
-            using (var form = Open(new ColorSystem(), "CMDColorSystemAdd"))
+            using (var form = Session.Open(new ColorSystem(), "CMDColorSystemAdd"))
             {
                 Act(form, "btnNew");
                 Assert.Contains(Act(form, "btnSave"), d => d.Contains("کد رشته وارد نشده است"));
@@ -288,7 +279,7 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "P1" }, Column(form, "grdLines", "ColorPartCode"));
                 Assert.Equal(new[] { baseColour + " 2.5" }, Get<DataGridView>(form, "grdLineColors").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SubjectBaseColorID"].Value + " " + r.Cells["ColorQty"].Value));
             }
-            using (var form = Open(new ColorSysWeighing(), "CMDColorSysWeighing"))
+            using (var form = Session.Open(new ColorSysWeighing(), "CMDColorSysWeighing"))
             {
                 Assert.Contains(Press(form, "btnShow"), d => d.Contains("کد قطعه وارد نشده است"));
             }
@@ -310,7 +301,7 @@ namespace SelraRio.Tests
         public void SequenceTrackingIsEnteredForASerialAndConfirmed()
         {
             int seq = Sequence("Cut", false, 101);
-            using (var form = Open(new SequenceTracking(seq), "_mnuSeqCut"))
+            using (var form = Session.Open(new SequenceTracking(seq), "_mnuSeqCut"))
             {
                 var grid = Get<DataGridView>(form, "grdValues");
                 Assert.Equal(new[] { "101" }, Column(form, "grdValues", "PropID"));
@@ -320,7 +311,7 @@ namespace SelraRio.Tests
                 Assert.Empty(Press(form, "btnSave"));
                 Assert.Equal("ثبت شده", Get<Label>(form, "lblState").Text);
             }
-            using (var form = Open(new SequenceTracking(seq), "_mnuSeqCut"))
+            using (var form = Session.Open(new SequenceTracking(seq), "_mnuSeqCut"))
             {
                 Set(form, "txtPreSerial", "SN1");
                 Assert.Empty(Press(form, "btnShow"));
@@ -337,7 +328,7 @@ namespace SelraRio.Tests
         public void AssemblyTrackingAsksForItsSequence()
         {
             Sequence("Assemble", true, 102);
-            using (var form = Open(new AssemblyTracking(), "_mnuAssembleSeqAssemble"))
+            using (var form = Session.Open(new AssemblyTracking(), "_mnuAssembleSeqAssemble"))
             {
                 Set(form, "txtPreSerial", "ASM1");
                 Set(form, "txtPartSerial", "PART1");

@@ -17,20 +17,13 @@ namespace SelraRio.Tests
     {
         public ReportTemplatesTests(ServerFixture server) { LogIn(server); }
 
-        static T Open<T>(T form) where T : Form
-        {
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         [Fact]
         public void SupplyReportOfTheMenuLoadsItsStimulsoftTemplate()
         {
             // The step Main passes (SupplieReqGood) names the request-for-goods template.
             using (var form = new SelraRio.ReportViewer.SupplieStepReportStimul(SharedLibrary.Enum.SuppliesSysFormType.SupplieReqGood))
             {
-                Assert.Empty(Dialogs(() => Open(form)));
+                Open(form);
                 Assert.Empty(Click(form, "btnRefresh_Report"));
                 var report = Get<Stimulsoft.Report.StiReport>(form, "stiReport1");
                 Assert.Equal("SupplieRequestGoodReport", report.ReportName);
@@ -43,7 +36,7 @@ namespace SelraRio.Tests
         {
             using (var form = new SelraRio.ReportViewer.ProductionDividedReport())
             {
-                Assert.Empty(Dialogs(() => Open(form)));
+                Open(form);
                 var report = Get<Microsoft.Reporting.WinForms.ReportViewer>(form, "reportViewer1").LocalReport;
                 Assert.Equal(Get<Control>(form, "FromDate").Text, report.GetParameters()["FromDate"].Values[0]);
                 Assert.Equal("-1", report.GetParameters()["ReportReferSerial"].Values[0]);
@@ -55,7 +48,7 @@ namespace SelraRio.Tests
         {
             using (var form = new SelraRio.ReportViewer.TrackingReport())
             {
-                Assert.Empty(Dialogs(() => Open(form)));
+                Open(form);
                 var report = Get<CrystalDecisions.CrystalReports.Engine.ReportDocument>(form, "objCrystalReport");
                 Assert.Equal("Tracking", report.Database.Tables[0].Name);
             }
@@ -69,7 +62,7 @@ namespace SelraRio.Tests
                 new SelraRio.ReportViewer.RequestReport(), new SelraRio.ReportViewer.RequestReport("PrintRequest", "1") })
                 using (form)
                 {
-                    Assert.Empty(Dialogs(() => Open(form)));
+                    Open(form);
                     var report = Get<Microsoft.Reporting.WinForms.ReportViewer>(form, "reportViewer1").LocalReport;
                     Assert.Equal(today, report.GetParameters()["ReportDate"].Values[0]);
                     Assert.NotNull(report.DataSources["objReportDataSource"].Value);
@@ -77,7 +70,7 @@ namespace SelraRio.Tests
             foreach (var form in new Form[] { new SelraRio.ReportViewer.WarehouseDocReportStimul(), new SelraRio.ReportViewer.WarehouseDocPriceReportStimul() })
                 using (form)
                 {
-                    Assert.Empty(Dialogs(() => Open(form)));
+                    Open(form);
                     Assert.Equal(today, Get<Stimulsoft.Report.StiReport>(form, "stiReport1")["ReportDate"]);
                 }
         }
@@ -98,7 +91,7 @@ namespace SelraRio.Tests
             }
             using (var form = new Reports.DashboardViewer.DashboardView(id))
             {
-                Assert.Empty(Dialogs(() => Open(form)));
+                Open(form);
                 Assert.Equal("داشبورد انبار", form.Text);
                 Assert.Equal("Dashboard", Get<Stimulsoft.Dashboard.Viewer.StiDashboardViewerControl>(form, "DashboardViewer").Report.ReportName);
             }
@@ -111,7 +104,7 @@ namespace SelraRio.Tests
             var before = Directory.Exists(folder) ? Directory.GetFiles(folder).ToList() : new System.Collections.Generic.List<string>();
             using (var form = new SelraRio.PrintPreSerial())
             {
-                Assert.Empty(Dialogs(() => Open(form)));
+                Open(form);
                 var printer = Get<ComboBox>(form, "cmbPrinter");
                 Assert.Equal("PDF", printer.SelectedItem);
                 Get<CheckBox>(form, "chkPreview").Checked = false;

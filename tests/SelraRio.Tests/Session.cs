@@ -50,6 +50,20 @@ namespace SelraRio.Tests
             BusinessLogic.TypesManager.TypesList = null;
         }
 
+        /// <summary>Opens a screen as Main opens a menu item's: named after the item (whose permission rows it reads), shown,
+        /// and no message raised on the way.</summary>
+        public static T Open<T>(T form, string item = null) where T : Form
+        {
+            form.Name = item ?? form.Name;
+            Quiet(Dialogs(form.Show));
+            return form;
+        }
+
+        public static T Open<T>(string item = null) where T : Form, new() => Open(new T(), item);
+
+        /// <summary>Fails with the texts said when any message was raised.</summary>
+        public static void Quiet(List<string> said) => Assert.True(said.Count == 0, string.Join("\n", said));
+
         /// <summary>Runs the action and returns the texts of the modal windows it raised (message boxes, dialogs),
         /// each answered with its accept button where it has one, else closed.</summary>
         public static List<string> Dialogs(Action action)

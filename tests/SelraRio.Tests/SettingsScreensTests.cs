@@ -22,14 +22,6 @@ namespace SelraRio.Tests
             Session.LogIn(server);
         }
 
-        /// <summary>Opens the screen as Main's menu item does (named after the item, whose button rights it reads).</summary>
-        static T Open<T>(T form, string item) where T : Form
-        {
-            form.Name = item;
-            Assert.Empty(Session.Dialogs(form.Show));
-            return form;
-        }
-
         /// <summary>Presses the rdsButtons strip's buttons in turn (a delete without its question) and returns the messages raised.</summary>
         static List<string> Press(Form form, params string[] buttons)
         {
@@ -59,7 +51,7 @@ namespace SelraRio.Tests
         [Fact]
         public void ShiftSupervisorsAreDefinedWithAHashedPassword()
         {
-            using (var form = Open(new ShiftSupervisor(), "CMDShiftSupervisor"))
+            using (var form = Session.Open(new ShiftSupervisor(), "CMDShiftSupervisor"))
             {
                 foreach (var (code, name) in new[] { ("S1", "Ali"), ("S2", "Reza") })
                 {
@@ -72,7 +64,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام سرپرست را وارد نمایید"));
                 Press(form, "btnCancel");
             }
-            using (var form = Open(new ShiftSupervisor(), "CMDShiftSupervisor"))
+            using (var form = Session.Open(new ShiftSupervisor(), "CMDShiftSupervisor"))
             {
                 Assert.Equal(new[] { "Ali", "Reza" }, Column(form, "grdViewShiftSupervisor", "ShiftSupervisorName"));
                 Focus(form, "grdViewShiftSupervisor", "ShiftSupervisorCode", "S1");
@@ -91,7 +83,7 @@ namespace SelraRio.Tests
         [Fact]
         public void LoadingTypesAreDefinedEditedAndDeleted()
         {
-            using (var form = Open(new WarehouseUI.LoadingType(), "CMDLoadingType"))
+            using (var form = Session.Open(new WarehouseUI.LoadingType(), "CMDLoadingType"))
             {
                 foreach (var (code, name) in new[] { ("L1", "فله"), ("L2", "پالت") })
                 {
@@ -104,7 +96,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Press(form, "btnSave"), d => d.Contains("کد نوع بارگیری را وارد نمایید"));
                 Press(form, "btnCancel");
             }
-            using (var form = Open(new WarehouseUI.LoadingType(), "CMDLoadingType"))
+            using (var form = Session.Open(new WarehouseUI.LoadingType(), "CMDLoadingType"))
             {
                 Assert.Equal(new[] { "فله", "پالت" }, Column(form, "grdViewLoadingType", "LoadingName"));
                 Focus(form, "grdViewLoadingType", "LoadingCode", "L2");
@@ -121,7 +113,7 @@ namespace SelraRio.Tests
         public void CountiesAreDefinedUnderTheChosenProvince()
         {
             void State(Form form) { Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbState").EditValue = 1; Application.DoEvents(); }
-            using (var form = Open(new WarehouseUI.CountyCity(), "CMDCountyCity"))
+            using (var form = Session.Open(new WarehouseUI.CountyCity(), "CMDCountyCity"))
             {
                 State(form);
                 foreach (var name in new[] { "کرج", "شمیرانات" })
@@ -135,7 +127,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام شهرستان وارد نشده است"));
                 Press(form, "btnCancel");
             }
-            using (var form = Open(new WarehouseUI.CountyCity(), "CMDCountyCity"))
+            using (var form = Session.Open(new WarehouseUI.CountyCity(), "CMDCountyCity"))
             {
                 State(form);
                 Assert.Equal(new[] { "تهران", "شمیرانات", "کرج" }, Column(form, "grdViewCountyCity", "CountCity"));
@@ -167,7 +159,7 @@ namespace SelraRio.Tests
                 var id = errors.InsertErrorException(message, "Null", "at X", "10.0.0.9", "Linux", "Null", null, "tester", "True");
                 errors.UpdateErrorException(id, "desc " + message, shot, "False");
             }
-            using (var form = Open(new ManageSubmittedErrorEx(), "CMDManageSubmittedErrorEx"))
+            using (var form = Session.Open(new ManageSubmittedErrorEx(), "CMDManageSubmittedErrorEx"))
             {
                 Type(form, ("txtUserName", "tester"));
                 Assert.Empty(Session.Click(form, "btnSearch"));
@@ -190,7 +182,7 @@ namespace SelraRio.Tests
             string first = types.SaveTypes("-1", "F1", "اول", "First", "900", true, null)[0];
             types.SaveTypes("-1", "F2", "دوم", "Second", "900", true, null);
             BusinessLogic.TypesManager.TypesAllList = null;
-            using (var form = Open(new WarehouseUI.MakeFiFoSerial(900), "CMDMakeFiFoSerial"))
+            using (var form = Session.Open(new WarehouseUI.MakeFiFoSerial(900), "CMDMakeFiFoSerial"))
             {
                 var cmbTypes = Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbTypes");
                 Assert.Equal(2, ((System.Data.DataTable)cmbTypes.Properties.DataSource).Rows.Count);
@@ -210,7 +202,7 @@ namespace SelraRio.Tests
             void Good(Form form, int id) => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbGoodCode").EditValue = id;
             List<string> Stored() => API.Api.POST<List<Model.Table.GoodCodeXAccountCode.GoodCodeXAccountCodeRow>>("GoodCodeXAccountCode/GetGoodCodeXAccountCode",
                 new SharedLibrary.GoodCodeXAccountCode.QueryModel()).Data.Select(r => r.GoodCodeID + " " + r.SLAccountCode).ToList();
-            using (var form = Open(new WarehouseUI.ConfigSLAccountCode(), "CMDConfigSLAccountCode"))
+            using (var form = Session.Open(new WarehouseUI.ConfigSLAccountCode(), "CMDConfigSLAccountCode"))
             {
                 foreach (var (good, code) in new[] { (5, "1101"), (6, "1102") })
                 {
@@ -232,7 +224,7 @@ namespace SelraRio.Tests
         public void DivideAndMergePropertiesAreKeptForTheProduct()
         {
             void Prop(Form form, string box, int id) => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, box).EditValue = id;
-            using (var form = Open(new BaseDefinitionDivideMergeConfig(1), "BaseDefinitionDivideMergeConfig"))
+            using (var form = Session.Open(new BaseDefinitionDivideMergeConfig(1), "BaseDefinitionDivideMergeConfig"))
             {
                 Assert.Contains(Session.Click(form, "btnAddSplit"), d => d.Contains("ویژگی انتخاب نشده است"));
                 Assert.False(form.ReLoadSetting);
@@ -246,7 +238,7 @@ namespace SelraRio.Tests
                 Assert.Empty(Session.Click(form, "btnAddMerge"));
                 Assert.True(form.ReLoadSetting);
             }
-            using (var form = Open(new BaseDefinitionDivideMergeConfig(1), "BaseDefinitionDivideMergeConfig"))
+            using (var form = Session.Open(new BaseDefinitionDivideMergeConfig(1), "BaseDefinitionDivideMergeConfig"))
             {
                 // The stand-in keeps the split and merge rows in one store, so each list may show the other's rows too.
                 Assert.Superset(new HashSet<string> { "11", "12" }, new HashSet<string>(Column(form, "grdViewSplit", "PropID")));

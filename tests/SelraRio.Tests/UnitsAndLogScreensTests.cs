@@ -12,18 +12,6 @@ namespace SelraRio.Tests
     {
         public UnitsAndLogScreensTests(ServerFixture server) { LogIn(server); }
 
-        static void Quiet(System.Collections.Generic.List<string> said) => Assert.True(said.Count == 0, string.Join("\n", said));
-
-        // As Main opens a menu item's screen: named after the item, whose permission rows it reads.
-        static T Open<T>(string item = null) where T : Form, new() => Open(new T(), item);
-
-        static T Open<T>(T form, string item = null) where T : Form
-        {
-            form.Name = item ?? form.Name;
-            Quiet(Dialogs(form.Show));
-            return form;
-        }
-
         // Two units are added (an empty name is refused with the screen's message), listed again on reopening, one edited, one deleted.
         [Fact]
         public void GoodCodeUnitsAreAddedEditedAndDeleted()
