@@ -28,18 +28,7 @@ namespace SelraRio.Tests
                 server.Use();
                 GeneralClass.GeneralMethod.GetConfiguration();
                 new BusinessLogic.CultureManager().PreparationCultures(null);
-                var cached = typeof(PackingUI.FormProvider).GetField("_loginM", BindingFlags.Static | BindingFlags.NonPublic);
-                if ((cached.GetValue(null) as Form)?.IsDisposed == true) cached.SetValue(null, null);
-                Dialogs(() =>
-                {
-                    var login = PackingUI.FormProvider.LoginM;
-                    login.Show();
-                    Application.DoEvents();
-                    Get<Control>(login, "txtUserName").Text = "admin";
-                    Get<Control>(login, "txtPassword").Text = "admin";
-                    Click(login, "btnAccept");
-                });
-                foreach (var main in Application.OpenForms.OfType<Main>().ToList()) main.Dispose();
+                LogInAs("admin", "admin");
                 Assert.Equal(1, Utility.General.CurrentUserID);
                 loggedIn = true;
             }
@@ -48,6 +37,23 @@ namespace SelraRio.Tests
             BusinessLogic.GoodPropertyManager.PropertyList = null;
             BusinessLogic.TypesManager.TypesAllList = null;
             BusinessLogic.TypesManager.TypesList = null;
+        }
+
+        /// <summary>Logs in through the Login form, shown again as Main's logout shows it; the Main it opens is closed again.</summary>
+        public static void LogInAs(string user, string password)
+        {
+            var cached = typeof(PackingUI.FormProvider).GetField("_loginM", BindingFlags.Static | BindingFlags.NonPublic);
+            if ((cached.GetValue(null) as Form)?.IsDisposed == true) cached.SetValue(null, null);
+            Dialogs(() =>
+            {
+                var login = PackingUI.FormProvider.LoginM;
+                login.Show();
+                Application.DoEvents();
+                Get<Control>(login, "txtUserName").Text = user;
+                Get<Control>(login, "txtPassword").Text = password;
+                Click(login, "btnAccept");
+            });
+            foreach (var main in Application.OpenForms.OfType<Main>().ToList()) main.Dispose();
         }
 
         /// <summary>Opens a screen as Main opens a menu item's: named after the item (whose permission rows it reads), shown,

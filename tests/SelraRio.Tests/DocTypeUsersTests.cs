@@ -1,0 +1,114 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using static SelraRio.Tests.Session;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The document types screen through its own buttons, and a right granted in the Users screen
+    /// reaching a new user who logs in through the Login form.
+    /// </summary>
+    [Collection("Api")]
+    public class DocTypeUsersTests : IClassFixture<ServerFixture>
+    {
+        public DocTypeUsersTests(ServerFixture server) { LogIn(server); }
+
+        /// <summary>Presses a button of the screen's rdsButtons bar (a delete without its question); returns the messages raised.</summary>
+        static List<string> Press(Form form, string bar, string button)
+        {
+            var strip = Get<CustomControls.rdsButtons>(form, bar);
+            strip.HideQuestions = true;
+            return Dialogs(() => Get<DevExpress.XtraEditors.SimpleButton>(strip, button).PerformClick());
+        }
+
+        static void Type(Form form, params (string box, string text)[] values)
+        {
+            foreach (var (box, text) in values) Get<Control>(form, box).Text = text;
+        }
+
+        static DataGridViewRow Row(Form form, string name) =>
+            Get<DataGridView>(form, "grdBaseData").Rows.Cast<DataGridViewRow>().SingleOrDefault(r => r.Cells["Name"].Value.ToString() == name);
+
+        static void Select(Form form, string name)
+        {
+            Get<DataGridView>(form, "grdBaseData").CurrentCell = Row(form, name).Cells["Code"];
+            Application.DoEvents();
+        }
+
+        // Two types saved (an empty code refused with the screen's message), listed on reopening with
+        // the action saved, one edited and one deleted.
+        [Fact]
+        public void DocumentTypesAreDefinedListedEditedAndDeleted()
+        {
+            using (var form = Open(new WarehouseUI.DocType(Utility.General.ProductID), "CMDDocType"))
+            {
+                foreach (var (code, name, decrease) in new[] { ("71", "رسید تولید", false), ("72", "حواله فروش", true) })
+                {
+                    Press(form, "rdsButtons1", "btnNew");
+                    Type(form, ("txtCode", code), ("txtName", name), ("txtNameEng", "T" + code));
+                    Get<RadioButton>(form, decrease ? "rdoDecrease" : "rdoReduce").Checked = true;
+                    Quiet(Press(form, "rdsButtons1", "btnSave"));
+                }
+                Press(form, "rdsButtons1", "btnNew");
+                Type(form, ("txtName", "بی کد"));
+                Assert.Contains(Press(form, "rdsButtons1", "btnSave"), d => d.Contains("کد نوع سند را وارد نمایید"));
+                Press(form, "rdsButtons1", "btnCancel");
+            }
+            using (var form = Open(new WarehouseUI.DocType(Utility.General.ProductID), "CMDDocType"))
+            {
+                Select(form, "حواله فروش");
+                Assert.True(Get<RadioButton>(form, "rdoDecrease").Checked);
+                Press(form, "rdsButtons1", "btnEdit");
+                Type(form, ("txtName", "حواله فروش داخلی"));
+                Quiet(Press(form, "rdsButtons1", "btnSave"));
+                Select(form, "رسید تولید");
+                Quiet(Press(form, "rdsButtons1", "btnDelete"));
+                Assert.Null(Row(form, "رسید تولید"));
+                Assert.Equal("72", Row(form, "حواله فروش داخلی").Cells["Code"].Value.ToString());
+            }
+        }
+
+        // Admin makes a user in Users and grants him New and Save of the loading types screen; logged
+        // in through the Login form, he saves a loading type there and is refused Delete.
+        [Fact]
+        public void ARightGrantedInUsersReachesTheUserAtHisNextLogin()
+        {
+            using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
+            {
+                Press(form, "btnActions", "btnNew");
+                Type(form, ("txtUserName", "clerk"), ("txtPassword", "pw1"), ("txtRePassword", "pw1"), ("txtFirstName", "علی"), ("txtLastName", "کاری"), ("txtPersonnelCode", "12"));
+                Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsActive").Checked = true;
+                Quiet(Press(form, "btnActions", "btnSave"));
+                var users = Get<GridView>(form, "grdViewUsers");
+                users.FocusedRowHandle = users.LocateByValue("UserName", "clerk");
+                Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "tabPermission");
+                Application.DoEvents();
+                var tree = Get<DevExpress.XtraTreeList.TreeList>(form, "ObjectsTree");
+                foreach (var node in tree.GetNodeList().Where(n => n.ParentNode?.GetValue("ObjectNameEng").ToString() == "CMDLoadingType"
+                                                                  && new[] { "btnNew", "btnSave" }.Contains(n.GetValue("ObjectNameEng").ToString())))
+                    node.Checked = true;
+                Dialogs(() => Get<DevExpress.XtraEditors.SimpleButton>(form, "btnSaveAccess").PerformClick());
+            }
+            try
+            {
+                LogInAs("clerk", "pw1");
+                Assert.Equal("clerk", Utility.General.CurrentUserName);
+                using (var form = Open(new WarehouseUI.LoadingType(), "CMDLoadingType"))
+                {
+                    Quiet(Press(form, "btnActions", "btnNew"));
+                    Type(form, ("txtCode", "L9"), ("txtName", "فله"));
+                    Quiet(Press(form, "btnActions", "btnSave"));
+                    Assert.Contains(Press(form, "btnActions", "btnDelete"), d => d.Contains("عدم دسترسی"));
+                }
+            }
+            finally
+            {
+                LogInAs("admin", "admin");
+            }
+            Assert.Equal(1, Utility.General.CurrentUserID);
+        }
+    }
+}
