@@ -1,22 +1,27 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
+using Model.View;
+using SharedLibrary;
 using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {
 	/// <summary>
-	/// The tracking sequences of the current product.
+	/// The KDC collector's tracking records of a sequence: the sequence is chosen from the product's
+	/// sequences, the collector's records are given one a line (the serial, then the value of each of
+	/// the sequence's properties in the order shown), and Save stores each as the serial's tracking of
+	/// that sequence (its master and one tracking line a property); the lines that cannot be saved are
+	/// listed with the reason.
 	/// </summary>
-	public class SequenceTrackingKDC : DevExpress.XtraEditors.XtraForm
+	public partial class SequenceTrackingKDC : DevExpress.XtraEditors.XtraForm
 	{
-		private System.ComponentModel.IContainer components = null;
-		private DevExpress.XtraGrid.GridControl grdMain;
-		private DevExpress.XtraGrid.Views.Grid.GridView grdViewMain;
-		private System.Windows.Forms.Panel pnlButtons;
-		private System.Windows.Forms.rdsButton btnRefresh;
-
 		SequenceManager objSequence = new SequenceManager();
+		TrackingManager objTracking = new TrackingManager();
+		private List<ButtonPermission> lstButtonPermission;
+		private List<PropertiesNameEng> lstProps = new List<PropertiesNameEng>();
 
 		public SequenceTrackingKDC()
 		{
@@ -25,6 +30,14 @@ namespace SelraRio.PackingUI
 
 		private void SequenceTrackingKDC_Load(object sender, EventArgs e)
 		{
+			try
+			{
+				lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(General.CurrentUserID, General.ProductID, Name);
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 			this.GetData();
 		}
 
@@ -33,6 +46,27 @@ namespace SelraRio.PackingUI
 			try
 			{
 				this.grdMain.DataSource = this.objSequence.GetSeqByProductID(General.ProductID);
+				this.ShowFormat();
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
+		}
+
+		/// <summary>The chosen sequence's properties, in the order the record gives their values.</summary>
+		private void ShowFormat()
+		{
+			lstProps = this.grdViewMain.GetFocusedRow() == null ? new List<PropertiesNameEng>()
+				: this.objTracking.GetPropertiesNameEngBySequenceID(this.grdViewMain.GetFocusedRowCellValue("SequenceID").ToInt32());
+			lblFormat.Text = "PreSerial" + string.Concat(lstProps.Select(p => " , " + p.NameEng));
+		}
+
+		private void grdViewMain_FocusedRowChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				this.ShowFormat();
 			}
 			catch (Exception ex)
 			{
@@ -45,49 +79,59 @@ namespace SelraRio.PackingUI
 			this.GetData();
 		}
 
-		protected override void Dispose(bool disposing)
+		private void btnSave_Click(object sender, EventArgs e)
 		{
-			if (disposing && (components != null))
+			try
 			{
-				components.Dispose();
+				if (!General.Instance.GetButtonPermission(lstButtonPermission, btnSave.Name))
+				{
+					rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				if (this.grdViewMain.GetFocusedRow() == null)
+				{
+					rdsMessageBox.Show("مرحله انتخاب نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				var lines = txtRecords.Lines.Where(l => l.Trim() != "").ToList();
+				if (lines.Count == 0)
+				{
+					rdsMessageBox.Show("اطلاعاتی وارد نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				int sequenceID = this.grdViewMain.GetFocusedRowCellValue("SequenceID").ToInt32();
+				this.ShowFormat();
+				grdErrors.Rows.Clear();
+				int saved = 0;
+				foreach (var line in lines)
+				{
+					var fields = line.Split(new[] { ',', '\t', ';' }).Select(f => f.Trim()).ToArray();
+					try
+					{
+						if (fields.Length != lstProps.Count + 1 || fields[0] == "")
+							throw new Exception("تعداد مقادیر با ویژگی های مرحله برابر نیست");
+						var propIDs = lstProps.Select(p => GoodPropertyManager.GetPropertiesByNameEngAndProductID(p.NameEng)?.ID).ToList();
+						if (propIDs.Contains(null))
+							throw new Exception("ویژگی مرحله یافت نشد");
+						if (this.objTracking.GetTrackingMasterByPreSerial_SeqID(fields[0], sequenceID).Rows.Count > 0)
+							this.objTracking.DeleteTrackingMasterAndTrackingByPreSerial_SeqID(fields[0], sequenceID);
+						int masterID = this.objTracking.InsertTrackingMaster(sequenceID, General.CurrentUserID, fields[0], General.SolarDateNow(), "", "", "");
+						for (int i = 0; i < propIDs.Count; i++)
+							if (fields[i + 1] != "")
+								this.objTracking.InsertTracking(masterID, propIDs[i].Value, fields[i + 1], null, "", "", "", false, General.CurrentUserID, false);
+						saved++;
+					}
+					catch (Exception ex)
+					{
+						grdErrors.Rows.Add(line, ex.Message);
+					}
+				}
+				rdsMessageBox.Show(saved + " رکورد با موفقیت ثبت شد" + (grdErrors.Rows.Count > 0 ? "\n" + grdErrors.Rows.Count + " رکورد خطا دارد" : ""), "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
 			}
-			base.Dispose(disposing);
-		}
-
-		private void InitializeComponent()
-		{
-			this.grdMain = new DevExpress.XtraGrid.GridControl();
-			this.grdViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
-			this.pnlButtons = new System.Windows.Forms.Panel();
-			this.btnRefresh = new System.Windows.Forms.rdsButton();
-			this.SuspendLayout();
-			// grdMain
-			this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.grdMain.MainView = this.grdViewMain;
-			this.grdMain.Name = "grdMain";
-			this.grdMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.grdViewMain });
-			this.grdViewMain.GridControl = this.grdMain;
-			this.grdViewMain.Name = "grdViewMain";
-			this.grdViewMain.OptionsBehavior.Editable = false;
-			// pnlButtons
-			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
-			this.pnlButtons.Height = 40;
-			this.pnlButtons.Name = "pnlButtons";
-			this.btnRefresh.Dock = System.Windows.Forms.DockStyle.Right;
-			this.btnRefresh.Name = "btnRefresh";
-			this.btnRefresh.Text = "بروزرسانی";
-			this.btnRefresh.Width = 100;
-			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
-			this.pnlButtons.Controls.Add(this.btnRefresh);
-			// SequenceTrackingKDC
-			this.ClientSize = new System.Drawing.Size(800, 500);
-			this.Controls.Add(this.grdMain);
-			this.Controls.Add(this.pnlButtons);
-			this.Name = "SequenceTrackingKDC";
-			this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-			this.Text = "توالی ردیابی";
-			this.Load += new System.EventHandler(this.SequenceTrackingKDC_Load);
-			this.ResumeLayout(false);
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 		}
 	}
 }
