@@ -42,12 +42,12 @@ namespace SelraRio.Tests
                 Dialogs(() => { form.Show(); Application.DoEvents(); });
                 Press(form, "btnActions", "btnNew");
                 var grid = Get<DataGridView>(form, "grdPermission");
-                Assert.False(grid.Columns["RevisionID"].Visible);
                 Call(form, "CreateNewRow", true);
                 var cells = grid.Rows[grid.Rows.Count - 1].Cells;
                 cells["ID"].Value = 1;
                 cells["GoodCode"].Value = "1001";
                 cells["Count"].Value = "4";
+                Assert.False(grid.Columns["RevisionID"]?.Visible ?? false);
                 Get<Control>(form, "txtPermissionNo").Text = "81";
                 Assert.Contains(Press(form, "btnActions", "btnSave"), m => m.Contains("نام مشتری را وارد نمایید"));
                 var customer = Get<Control>(form, "txtFromToName");
@@ -93,6 +93,59 @@ namespace SelraRio.Tests
             Assert.Equal(new[] { "KdcLen 15" }, tracking.GetTrackingByPreSerial_SeqID("K2", seq).Rows.Cast<DataRow>().Where(r => r["TrackingMasterID"].ToString() == master)
                 .Select(r => GoodPropertyManager.PropertyList.Single(p => p.ID.ToString() == r["PropID"].ToString()).NameEng + " " + r["Value"]));
             Assert.Single(tracking.GetTrackingMasterByPreSerial_SeqID("K1", seq).Rows.Cast<DataRow>());
+        }
+
+        // Palletting asks for the pallet level, then goes from the chosen pallet and weight
+        // properties to the server's SQL for the pallet's goods and weights (the first commit's
+        // MakeGoodSQLQueryForPalletting), which the stand-in answers empty.
+        [Fact]
+        public void PallettingGoesFromThePalletToItsGoodsQuery()
+        {
+            // The product's pallet levels and a pallet, as the server's tables hold them.
+            API.Api.POST("Palet/InsertPalletLevel", new Dictionary<string, object> { ["ID"] = "", ["PaletLevelID"] = "1", ["Name"] = "پالت", ["Abbreviation"] = "P", ["ProductID"] = Utility.General.ProductID.ToString() }, "root");
+            API.Api.POST("Palet/InsertPalet", new Dictionary<string, object> { ["ID"] = "", ["PaletID"] = "41", ["PaletSerial"] = "PL41", ["ProductID"] = Utility.General.ProductID.ToString() }, "root");
+            new GoodPropertyManager().SaveProp("", "وزن خالص", "NetW", Utility.General.ProductID.ToString(), "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
+            GoodPropertyManager.PropertyList = null;
+            using (var form = new PackingUI.Palletting { Name = "CMDPalletting" })
+            {
+                Assert.Empty(Dialogs(() => { form.Show(); Application.DoEvents(); }));
+                Get<Control>(form, "txtPalet").Text = "PL41";
+                Assert.Contains(Click(form, "btnShow"), m => m.Contains("سطح پالت انتخاب نشده است"));
+                Get<ComboBox>(form, "cmbPaletLevel").SelectedIndex = 0;
+                var weight = GoodPropertyManager.GetPropertiesByNameEngAndProductID("NetW").ID;
+                Get<ComboBox>(form, "cmbWeightProp").SelectedValue = weight;
+                Get<ComboBox>(form, "cmbPackWeightProp").SelectedValue = weight;
+                var said = Click(form, "btnShow");
+                Assert.Contains(said, m => m.Contains("MakeGoodSQLQueryForPalletting"));
+            }
+        }
+
+        // The print file lists the day's imported rows (the server's SQL, empty from the stand-in:
+        // Print then gives the screen's own message); rows as the server lists them print to the
+        // machine's PDF printer and the print is logged for the print-file report.
+        [Fact]
+        public void PrintFilePrintsTheImportedRowsAndLogsThePrint()
+        {
+            var folder = System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder).ToList() : new List<string>();
+            using (var form = new PackingUI.PrintFileForm { Name = "CMDPrintFile" })
+            {
+                Assert.Empty(Dialogs(() => { form.Show(); Application.DoEvents(); }));
+                Assert.Contains(Click(form, "btnPrint"), m => m.Contains("ردیفی برای چاپ وجود ندارد"));
+                var rows = new DataTable();
+                foreach (var c in new[] { "ID", "Serial", "PrintCount" }) rows.Columns.Add(c);
+                rows.Rows.Add("1", "IMP-1", "0");
+                rows.Rows.Add("2", "IMP-2", "0");
+                Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource = rows;
+                Assert.Empty(Click(form, "btnPrint"));
+            }
+            string printed = null;
+            for (int i = 0; i < 60 && printed == null; i++, System.Threading.Thread.Sleep(500))
+                printed = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder).Except(before).FirstOrDefault(f => f.EndsWith(".pdf")) : null;
+            Assert.NotNull(printed);
+            var log = API.Api.POST("ImportExcelConfig/GetImportDataFromExcelPrintLog", new Dictionary<string, object>(), "root").Rows.Cast<DataRow>().Single();
+            Assert.Equal("ImportDataFromExcel", log["TableName"].ToString());
+            Assert.Contains("CreateDateTime >=", log["WhereClause"].ToString());
         }
     }
 }

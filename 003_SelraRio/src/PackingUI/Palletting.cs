@@ -1,22 +1,21 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
+using SharedLibrary;
 using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {
 	/// <summary>
-	/// The pallet levels used in palletting.
+	/// Palletting: the goods of a pallet at a pallet level with their net, pack and pallet weights
+	/// (GoodManager.MakeGoodSQLQueryForPalletting, as the server's SQL gives them). The weight and
+	/// pack-weight properties start from the product's palletting settings.
 	/// </summary>
-	public class Palletting : DevExpress.XtraEditors.XtraForm
+	public partial class Palletting : DevExpress.XtraEditors.XtraForm
 	{
-		private System.ComponentModel.IContainer components = null;
-		private DevExpress.XtraGrid.GridControl grdMain;
-		private DevExpress.XtraGrid.Views.Grid.GridView grdViewMain;
-		private System.Windows.Forms.Panel pnlButtons;
-		private System.Windows.Forms.rdsButton btnRefresh;
-
 		PaletManager objPalet = new PaletManager();
+		GoodManager objGood = new GoodManager();
 
 		public Palletting()
 		{
@@ -25,14 +24,25 @@ namespace SelraRio.PackingUI
 
 		private void Palletting_Load(object sender, EventArgs e)
 		{
-			this.GetData();
-		}
-
-		private void GetData()
-		{
 			try
 			{
-				this.grdMain.DataSource = this.objPalet.GetListPalletLevel();
+				cmbPaletLevel.DataSource = this.objPalet.GetListPalletLevel();
+				cmbPaletLevel.DisplayMember = "Name";
+				cmbPaletLevel.ValueMember = "PaletLevelID";
+				cmbPaletLevel.SelectedIndex = -1;
+				var props = GoodPropertyManager.PropertyList.Where(p => p.ProductID == General.ProductID).ToList();
+				cmbWeightProp.DataSource = props.ToList();
+				cmbPackWeightProp.DataSource = props.ToList();
+				foreach (var cmb in new[] { cmbWeightProp, cmbPackWeightProp })
+				{
+					cmb.DisplayMember = "Name";
+					cmb.ValueMember = "ID";
+				}
+				var product = ProductManager.Product;
+				cmbWeightProp.SelectedValue = product?.PropIDForWeightPalletting ?? -1;
+				cmbPackWeightProp.SelectedValue = product?.PropIDForPackWeight ?? -1;
+				if (product?.PropIDForWeightPalletting == null) cmbWeightProp.SelectedIndex = -1;
+				if (product?.PropIDForPackWeight == null) cmbPackWeightProp.SelectedIndex = -1;
 			}
 			catch (Exception ex)
 			{
@@ -40,54 +50,47 @@ namespace SelraRio.PackingUI
 			}
 		}
 
-		private void btnRefresh_Click(object sender, EventArgs e)
+		private void txtPalet_KeyDown(object sender, KeyEventArgs e)
 		{
-			this.GetData();
+			if (e.KeyCode == Keys.Enter)
+				this.btnShow_Click(sender, e);
 		}
 
-		protected override void Dispose(bool disposing)
+		private void btnShow_Click(object sender, EventArgs e)
 		{
-			if (disposing && (components != null))
+			try
 			{
-				components.Dispose();
+				if (cmbPaletLevel.SelectedIndex == -1)
+				{
+					rdsMessageBox.Show("سطح پالت انتخاب نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				if (txtPalet.Text.Trim() == "")
+				{
+					rdsMessageBox.Show("شماره پالت وارد نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				if (cmbWeightProp.SelectedIndex == -1 || cmbPackWeightProp.SelectedIndex == -1)
+				{
+					rdsMessageBox.Show("ویژگی وزن انتخاب نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				var dtPalet = this.objPalet.GetPaletByFilter($" PaletSerial = '{txtPalet.Text.Trim().Replace("'", "''")}'");
+				if (dtPalet.Rows.Count == 0)
+				{
+					rdsMessageBox.Show("پالت یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+					return;
+				}
+				string weightField = GoodPropertyManager.GetPropertiesByID(cmbWeightProp.SelectedValue.ToInt32()).NameEng;
+				string packWeightField = GoodPropertyManager.GetPropertiesByID(cmbPackWeightProp.SelectedValue.ToInt32()).NameEng;
+				string query = this.objGood.MakeGoodSQLQueryForPalletting(dtPalet.Rows[0]["PaletID"].ToInt32(), cmbPaletLevel.SelectedValue.ToInt32(), weightField, packWeightField, General.ProductID, "Farsi");
+				query = "DECLARE @json NVARCHAR(MAX);\nSELECT @json = (SELECT * FROM( \n" + query + "\n)AS tbl FOR json PATH,INCLUDE_NULL_VALUES,ROOT('root'))\nSELECT @json ";
+				this.grdMain.DataSource = TransactionManager.ExecuteQuery(query, false);
 			}
-			base.Dispose(disposing);
-		}
-
-		private void InitializeComponent()
-		{
-			this.grdMain = new DevExpress.XtraGrid.GridControl();
-			this.grdViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
-			this.pnlButtons = new System.Windows.Forms.Panel();
-			this.btnRefresh = new System.Windows.Forms.rdsButton();
-			this.SuspendLayout();
-			// grdMain
-			this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.grdMain.MainView = this.grdViewMain;
-			this.grdMain.Name = "grdMain";
-			this.grdMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.grdViewMain });
-			this.grdViewMain.GridControl = this.grdMain;
-			this.grdViewMain.Name = "grdViewMain";
-			this.grdViewMain.OptionsBehavior.Editable = false;
-			// pnlButtons
-			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
-			this.pnlButtons.Height = 40;
-			this.pnlButtons.Name = "pnlButtons";
-			this.btnRefresh.Dock = System.Windows.Forms.DockStyle.Right;
-			this.btnRefresh.Name = "btnRefresh";
-			this.btnRefresh.Text = "بروزرسانی";
-			this.btnRefresh.Width = 100;
-			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
-			this.pnlButtons.Controls.Add(this.btnRefresh);
-			// Palletting
-			this.ClientSize = new System.Drawing.Size(800, 500);
-			this.Controls.Add(this.grdMain);
-			this.Controls.Add(this.pnlButtons);
-			this.Name = "Palletting";
-			this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-			this.Text = "پالت گذاری";
-			this.Load += new System.EventHandler(this.Palletting_Load);
-			this.ResumeLayout(false);
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 		}
 	}
 }

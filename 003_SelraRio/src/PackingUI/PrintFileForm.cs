@@ -1,23 +1,25 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
+using Model.View;
+using SharedLibrary;
 using General = Utility.General;
 
 namespace SelraRio.PackingUI
 {
 	/// <summary>
-	/// The serial print files of the good codes, with a delete of the focused row.
+	/// The print of the rows imported from Excel (table ImportDataFromExcel): the rows imported in a
+	/// date range are listed with their print counts (ImportFileFromExcelManager.LoadData), Print
+	/// sends them to the printer and logs the print (SaveImportDataFromExcelPrintLog), which the
+	/// print-file report (PrintFileFormReportStimul) reports.
 	/// </summary>
-	public class PrintFileForm : DevExpress.XtraEditors.XtraForm
+	public partial class PrintFileForm : DevExpress.XtraEditors.XtraForm
 	{
-		private System.ComponentModel.IContainer components = null;
-		private DevExpress.XtraGrid.GridControl grdMain;
-		private DevExpress.XtraGrid.Views.Grid.GridView grdViewMain;
-		private System.Windows.Forms.Panel pnlButtons;
-		private System.Windows.Forms.rdsButton btnRefresh;
-		private System.Windows.Forms.rdsButton btnDelete;
-
-		PrintSerialGoodCodeManager objPrintSerialGoodCode = new PrintSerialGoodCodeManager();
+		ImportFileFromExcelManager objImportFileFromExcel = new ImportFileFromExcelManager();
+		string TableName = "ImportDataFromExcel";
+		private List<ButtonPermission> lstButtonPermission;
 
 		public PrintFileForm()
 		{
@@ -26,14 +28,31 @@ namespace SelraRio.PackingUI
 
 		private void PrintFileForm_Load(object sender, EventArgs e)
 		{
+			try
+			{
+				lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(General.CurrentUserID, General.ProductID, Name);
+				FromDate.Value = System.DateTime.Now;
+				ToDate.Value = System.DateTime.Now;
+			}
+			catch (Exception ex)
+			{
+				HandleException.GetError(ex);
+			}
 			this.GetData();
+		}
+
+		/// <summary>The rows imported from the From date's start to the To date's end.</summary>
+		private string WhereClause()
+		{
+			return TableName + ".CreateDateTime >= '" + FromDate.Value?.ToEnglishDate("yyyy/MM/dd") + " 00:00:00' AND "
+				+ TableName + ".CreateDateTime <= '" + ToDate.Value?.ToEnglishDate("yyyy/MM/dd") + " 23:59:59' ";
 		}
 
 		private void GetData()
 		{
 			try
 			{
-				this.grdMain.DataSource = this.objPrintSerialGoodCode.GetPrintSerialGoodCode();
+				this.grdMain.DataSource = this.objImportFileFromExcel.LoadData(WhereClause(), false, TableName, true);
 			}
 			catch (Exception ex)
 			{
@@ -41,78 +60,33 @@ namespace SelraRio.PackingUI
 			}
 		}
 
-		private void btnRefresh_Click(object sender, EventArgs e)
+		private void btnShow_Click(object sender, EventArgs e)
 		{
 			this.GetData();
 		}
 
-		private void btnDelete_Click(object sender, EventArgs e)
+		private void btnPrint_Click(object sender, EventArgs e)
 		{
 			try
 			{
-				if (this.grdViewMain.GetFocusedRow() == null)
+				if (!General.Instance.GetButtonPermission(lstButtonPermission, btnPrint.Name))
+				{
+					rdsMessageBox.Show("عدم دسترسی", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 					return;
-				if (rdsMessageBox.Show("آیا از حذف اطمینان دارید؟", "توجه", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+				}
+				if (this.grdViewMain.RowCount == 0)
+				{
+					rdsMessageBox.Show("ردیفی برای چاپ وجود ندارد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 					return;
-				this.objPrintSerialGoodCode.DeletePrintSerialGoodCodeByID(this.grdViewMain.GetFocusedRowCellValue("ID").ToString());
+				}
+				this.grdMain.Print();
+				this.objImportFileFromExcel.SaveImportDataFromExcelPrintLog(WhereClause(), TableName);
 				this.GetData();
 			}
 			catch (Exception ex)
 			{
 				HandleException.GetError(ex);
 			}
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		private void InitializeComponent()
-		{
-			this.grdMain = new DevExpress.XtraGrid.GridControl();
-			this.grdViewMain = new DevExpress.XtraGrid.Views.Grid.GridView();
-			this.pnlButtons = new System.Windows.Forms.Panel();
-			this.btnRefresh = new System.Windows.Forms.rdsButton();
-			this.btnDelete = new System.Windows.Forms.rdsButton();
-			this.SuspendLayout();
-			// grdMain
-			this.grdMain.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.grdMain.MainView = this.grdViewMain;
-			this.grdMain.Name = "grdMain";
-			this.grdMain.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.grdViewMain });
-			this.grdViewMain.GridControl = this.grdMain;
-			this.grdViewMain.Name = "grdViewMain";
-			this.grdViewMain.OptionsBehavior.Editable = false;
-			// pnlButtons
-			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Top;
-			this.pnlButtons.Height = 40;
-			this.pnlButtons.Name = "pnlButtons";
-			this.btnRefresh.Dock = System.Windows.Forms.DockStyle.Right;
-			this.btnRefresh.Name = "btnRefresh";
-			this.btnRefresh.Text = "بروزرسانی";
-			this.btnRefresh.Width = 100;
-			this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
-			this.pnlButtons.Controls.Add(this.btnRefresh);
-			this.btnDelete.Dock = System.Windows.Forms.DockStyle.Right;
-			this.btnDelete.Name = "btnDelete";
-			this.btnDelete.Text = "حذف";
-			this.btnDelete.Width = 100;
-			this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
-			this.pnlButtons.Controls.Add(this.btnDelete);
-			// PrintFileForm
-			this.ClientSize = new System.Drawing.Size(800, 500);
-			this.Controls.Add(this.grdMain);
-			this.Controls.Add(this.pnlButtons);
-			this.Name = "PrintFileForm";
-			this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
-			this.Text = "فایل های چاپ";
-			this.Load += new System.EventHandler(this.PrintFileForm_Load);
-			this.ResumeLayout(false);
 		}
 	}
 }
