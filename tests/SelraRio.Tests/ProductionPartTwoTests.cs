@@ -76,9 +76,8 @@ namespace SelraRio.Tests
             sequences.InsertSeqXProp(prop, seq, "False");
             // The sequence's property by its Latin name, as the server's reader gives it.
             API.Api.POST("Tracking/InsertPropertiesNameEng", new Dictionary<string, object> { ["ID"] = "", ["NameEng"] = "KdcLen", ["SequenceID"] = seq.ToString() }, "root");
-            using (var form = new PackingUI.SequenceTrackingKDC { Name = "CMDsyncKDC" })
+            using (var form = Open(new PackingUI.SequenceTrackingKDC(), "CMDsyncKDC"))
             {
-                Assert.Empty(Dialogs(() => { form.Show(); Application.DoEvents(); }));
                 var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewMain");
                 var rows = ((DataTable)Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource).Rows.Cast<DataRow>().ToList();
                 view.FocusedRowHandle = rows.FindIndex(r => r["SequenceNameEng"].ToString() == "Kdc");
@@ -106,9 +105,8 @@ namespace SelraRio.Tests
             API.Api.POST("Palet/InsertPalet", new Dictionary<string, object> { ["ID"] = "", ["PaletID"] = "41", ["PaletSerial"] = "PL41", ["ProductID"] = Utility.General.ProductID.ToString() }, "root");
             new GoodPropertyManager().SaveProp("", "وزن خالص", "NetW", Utility.General.ProductID.ToString(), "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
             GoodPropertyManager.PropertyList = null;
-            using (var form = new PackingUI.Palletting { Name = "CMDPalletting" })
+            using (var form = Open(new PackingUI.Palletting(), "CMDPalletting"))
             {
-                Assert.Empty(Dialogs(() => { form.Show(); Application.DoEvents(); }));
                 Get<Control>(form, "txtPalet").Text = "PL41";
                 Assert.Contains(Click(form, "btnShow"), m => m.Contains("سطح پالت انتخاب نشده است"));
                 Get<ComboBox>(form, "cmbPaletLevel").SelectedIndex = 0;
@@ -128,9 +126,8 @@ namespace SelraRio.Tests
         {
             var folder = System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
             var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder).ToList() : new List<string>();
-            using (var form = new PackingUI.PrintFileForm { Name = "CMDPrintFile" })
+            using (var form = Open(new PackingUI.PrintFileForm(), "CMDPrintFile"))
             {
-                Assert.Empty(Dialogs(() => { form.Show(); Application.DoEvents(); }));
                 Assert.Contains(Click(form, "btnPrint"), m => m.Contains("ردیفی برای چاپ وجود ندارد"));
                 var rows = new DataTable();
                 foreach (var c in new[] { "ID", "Serial", "PrintCount" }) rows.Columns.Add(c);
