@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using SharedLibrary;
+using Xunit;
+using static SelraRio.Tests.Session;
+
+namespace SelraRio.Tests
+{
+    /// <summary>The handheld file load and sync and the asset label and import, through their own buttons against the server stand-in.</summary>
+    [Collection("Api")]
+    public class PdaTransferTests : IClassFixture<ServerFixture>
+    {
+        public PdaTransferTests(ServerFixture server) { LogIn(server); }
+
+        static void Quiet(List<string> said) => Assert.True(said.Count == 0, string.Join("\n", said));
+
+        // As Main opens a menu item's screen: named after the item, whose permission rows it reads.
+        static T Open<T>(T form, string item) where T : Form
+        {
+            form.Name = item;
+            Quiet(Dialogs(form.Show));
+            return form;
+        }
+
+        // The device's receipt file of two serials is read into the list and loaded into the chosen store
+        // (a save without a store is refused).
+        [Fact]
+        public void DeviceFileSerialsAreLoadedIntoAStore()
+        {
+            string device = Path.Combine(Path.GetTempPath(), "pda-" + Guid.NewGuid().ToString("N"));
+            string temp = Environment.GetEnvironmentVariable("temp");
+            var formats = BusinessLogic.SerialFormatManager.SerialFormatList;
+            Directory.CreateDirectory(device);
+            File.WriteAllLines(Path.Combine(device, "Rec.txt"), new[] { "10000001" + "00750", "10000002" + "01250" });
+            try
+            {
+                Environment.SetEnvironmentVariable("SELRARIO_PDA_FOLDER", device);
+                Environment.SetEnvironmentVariable("temp", Path.GetTempPath());
+                BusinessLogic.SerialFormatManager.SerialFormatList = new List<global::SerialFormatClass>
+                    { new global::SerialFormatClass { ItemNameEng = "Serial", LabelGroup = "Packing", ItemLenght = 8 } };
+                using (var form = Open(new PackingUI.LoadPDAFile(), "CMDLoadPDAFile"))
+                {
+                    Assert.Contains("خواندن اطلاعات با موفقیت انجام شد", string.Join("", Click(form, "btnGetRec")));
+                    var grid = Get<DataGridView>(form, "grdSerial");
+                    Assert.Equal(new[] { "10000001", "10000002" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Serial"].Value.ToString()));
+                    Assert.Contains("انبار را انتخاب کنید", string.Join("", Click(form, "btnSave")));
+                    var store = Get<ComboBox>(form, "cmbStore");
+                    store.SelectedIndex = store.Items.Count - 1;
+                    Assert.Contains("2 سریال در انبار " + store.Text + " ثبت شد", string.Join("", Click(form, "btnSave")));
+                    var posted = API.Api.POST("Good/GetPDASerials", new Dictionary<string, object> { { "StoreID", store.SelectedValue.ToString() } }, "root");
+                    Assert.Equal(1, posted.Rows.Count);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SELRARIO_PDA_FOLDER", null);
+                Environment.SetEnvironmentVariable("temp", temp);
+                BusinessLogic.SerialFormatManager.SerialFormatList = null;
+                Directory.Delete(device, true);
+            }
+        }
+
+        // Two devices' archives are listed; one gets its device name (an empty name is refused) and is
+        // synced, which shows on reopening.
+        [Fact]
+        public void PdaArchivesAreListedAndSynced()
+        {
+            var pda = new BusinessLogic.PdaManagerWin();
+            pda.SavePdaArchive("", "7", "2026-12-13T10:00:00", "1", "", "False");
+            pda.SavePdaArchive("", "8", "2026-12-13T11:00:00", "1", "", "False");
+            using (var form = Open(new SyncPDA(), "CMDSyncPDA"))
+            {
+                var grid = Get<DataGridView>(form, "grdArchive");
+                Assert.Equal(2, grid.Rows.Count);
+                grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Get<TextBox>(form, "txtDevice").Text = "";
+                Assert.Contains("نام دستگاه را وارد کنید", string.Join("", Click(form, "btnEdit")));
+                Get<TextBox>(form, "txtDevice").Text = "انبار ۱";
+                Quiet(Click(form, "btnEdit"));
+                grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Quiet(Click(form, "btnSave"));
+            }
+            using (var form = Open(new SyncPDA(), "CMDSyncPDA"))
+            {
+                var rows = Get<DataGridView>(form, "grdArchive").Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells["PdaInfoID"].Value.ToString(), r => r.Cells["IsSynced"].Value.ToString());
+                Assert.Equal(new Dictionary<string, string> { ["7"] = "False", ["8"] = "True" }, rows);
+            }
+        }
+
+        static int SaveAsset(BusinessLogic.AssetManager manager, string pelak) =>
+            manager.SaveAsset(new SharedLibrary.Asset.Asset.SaveModel { Pelak = pelak, AssetTypeID = 1 });
+
+        // Two assets' label goes to the PDF printer (none chosen is refused).
+        [Fact]
+        public void AssetLabelsPrintToThePdfPrinter()
+        {
+            var manager = new BusinessLogic.AssetManager();
+            SaveAsset(manager, "2001");
+            SaveAsset(manager, "2002");
+            var folder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+            var before = Directory.Exists(folder) ? Directory.GetFiles(folder).ToList() : new List<string>();
+            using (var form = Open(new Asset.AssetPrint(), "CMDAssetPrint"))
+            {
+                var grid = Get<DataGridView>(form, "grdAsset");
+                grid.ClearSelection();
+                Assert.Contains("اموالی انتخاب نشده است", string.Join("", Click(form, "btnPrint")));
+                Assert.Equal("PDF", Get<ComboBox>(form, "cmbPrinter").SelectedItem);
+                foreach (DataGridViewRow row in grid.Rows) row.Selected = true;
+                Quiet(Click(form, "btnPrint"));
+            }
+            string printed = null;
+            for (int i = 0; i < 60 && printed == null; i++, Thread.Sleep(500))
+                printed = Directory.Exists(folder) ? Directory.GetFiles(folder).Except(before).FirstOrDefault(f => f.EndsWith(".pdf")) : null;
+            Assert.NotNull(printed);
+        }
+
+        // A sheet moving two assets to a person, location and cost centre is saved as their next place
+        // (a save before a sheet is read is refused). The sheet itself is read through OleDb, which Mono lacks.
+        [Fact]
+        public void AssetMovesAreImportedFromASheet()
+        {
+            var manager = new BusinessLogic.AssetManager();
+            manager.SaveLocation("-1", "اتاق ۲", "L9", null);
+            manager.SaveCostCenter("-1", "مالی", "C9");
+            manager.SavePerson(new SharedLibrary.Asset.Person.SaveModel { Code = "P9", FName = "رضا", LName = "نوری" });
+            int a = SaveAsset(manager, "3001"), b = SaveAsset(manager, "3002");
+            using (var form = Open(new Asset.ImportAssetMng(), "CMDImportAssetMng"))
+            {
+                Assert.Contains("ابتدا فایل اکسل را انتخاب کنید", string.Join("", Click(form, "btnSave")));
+                var sheet = new DataTable();
+                foreach (var column in new[] { "Pelak", "PersonCode", "LocationCode", "CostCenterCode" }) sheet.Columns.Add(column);
+                sheet.Rows.Add("3001", "P9", "L9", "C9");
+                sheet.Rows.Add("3002", "P9", "L9", "C9");
+                typeof(Asset.ImportAssetMng).GetField("dtExcel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, sheet);
+                Assert.Contains("2 ردیف ثبت شد", string.Join("", Click(form, "btnSave")));
+            }
+            int person = manager.GetPerson().Rows.Cast<DataRow>().Single(r => r["Code"].ToString() == "P9")["ID"].ToInt32();
+            int location = manager.GetLocationTree().Rows.Cast<DataRow>().Single(r => r["Code"].ToString() == "L9")["ID"].ToInt32();
+            foreach (var asset in new[] { a, b })
+            {
+                var place = manager.GetAssetMngByAssetID(asset).Rows.Cast<DataRow>().Last();
+                Assert.Equal((person, location), (place["PersonID"].ToInt32(), place["LocationID"].ToInt32()));
+            }
+        }
+    }
+}
