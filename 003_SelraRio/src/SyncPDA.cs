@@ -70,12 +70,15 @@ namespace SelraRio
         private object Cell(string name) =>
             grdArchive.CurrentRow != null && grdArchive.Columns.Contains(name) ? grdArchive.CurrentRow.Cells[name].Value : null;
 
+        // The archive's key: pdaID in the archive view (Model.View.pdaArchiveView), else ID.
+        private string ArchiveID() => (Cell("pdaID") ?? Cell("ID")).ToString();
+
         private void ShowLines()
         {
             try
             {
                 txtDevice.Text = Cell("Device")?.ToString();
-                grdLine.DataSource = grdArchive.CurrentRow == null ? null : objPda.GetPdaArchiveLineByPdaArchiveID(Cell("ID").ToString());
+                grdLine.DataSource = grdArchive.CurrentRow == null ? null : objPda.GetPdaArchiveLineByPdaArchiveID(ArchiveID());
             }
             catch (Exception ex)
             {
@@ -105,7 +108,7 @@ namespace SelraRio
                     return;
                 }
                 int index = grdArchive.CurrentRow.Index;
-                objPda.SavePdaArchive(Cell("ID").ToString(), Cell("PdaInfoID")?.ToString(), Cell("SendDate")?.ToString(),
+                objPda.SavePdaArchive(ArchiveID(), Cell("PdaInfoID")?.ToString(), Cell("SendDate")?.ToString(),
                     General.CurrentUserID.ToString(), DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"), "True");
                 FillGrid();
                 General.SetGridSelectedIndex(grdArchive, index);
