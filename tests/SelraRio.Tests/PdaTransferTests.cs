@@ -17,16 +17,6 @@ namespace SelraRio.Tests
     {
         public PdaTransferTests(ServerFixture server) { LogIn(server); }
 
-        static void Quiet(List<string> said) => Assert.True(said.Count == 0, string.Join("\n", said));
-
-        // As Main opens a menu item's screen: named after the item, whose permission rows it reads.
-        static T Open<T>(T form, string item) where T : Form
-        {
-            form.Name = item;
-            Quiet(Dialogs(form.Show));
-            return form;
-        }
-
         // The device's receipt file of two serials is read into the list and loaded into the chosen store
         // (a save without a store is refused).
         [Fact]
