@@ -51,9 +51,9 @@ namespace SelraRio.Asset
             this.txtCount.Name = "txtCount";
             this.txtCount.Size = new System.Drawing.Size(50, 21);
             this.txtCount.Text = "1";
-            this.chkPreview.Location = new System.Drawing.Point(92, 322);
+            this.chkPreview.Location = new System.Drawing.Point(86, 322);
             this.chkPreview.Name = "chkPreview";
-            this.chkPreview.Size = new System.Drawing.Size(70, 21);
+            this.chkPreview.Size = new System.Drawing.Size(82, 21);
             this.chkPreview.Text = "پیش نمایش";
             this.btnPrint.Location = new System.Drawing.Point(12, 320);
             this.btnPrint.Name = "btnPrint";
