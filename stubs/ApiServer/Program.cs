@@ -132,6 +132,7 @@ namespace ApiServer
             int total = 0;
             if (verb == "Add") verb = "Insert";
             string entity = m.Success ? Entity(m.Groups[2].Value, controller, verb, n > 2 ? segs[n - 3] : "") : null;
+            Area = n > 2 ? segs[n - 3] : "";
             var changed = ChangePassword(action, controller, keys);
             // A wrong old password answers as no content: the client's only IsSuccess=false that
             // returns rather than throws, so the screen shows its own message.
@@ -183,6 +184,7 @@ namespace ApiServer
         static string Entity(string rest, string controller, string verb, string area = "")
         {
             rest = Regex.Replace(rest, "^((All|Any|Visible|Active|IsActive)(?=[A-Z]))+", "");
+            if (OwnArea(area)) { if (rest.Length > 0 && !rest.StartsWith(area)) rest = area + rest; if (!controller.StartsWith(area)) controller = area + controller; }
             // POD/Types/GetPODTypes: a name led by its area's name is the controller's entity.
             if (area.Length > 0 && rest.StartsWith(area) && rest.Length > area.Length && Key(rest.Substring(area.Length)) == Key(controller)) rest = controller;
             var by = Regex.Match(rest, "(By|For)[A-Z]");
@@ -338,8 +340,8 @@ namespace ApiServer
             if (!rows.Any(r => r["ID"] != null)) cols.Remove("ID");
             // A column holding text in some rows and numbers in others goes out as text, since the
             // client types each column by its first value; so does one holding objects (a typed
-            // model's nested settings), which a DataTable cannot hold.
-            var text = cols.Where(c => rows.Select(r => r[c]?.Type).Where(t => t != null && t != JTokenType.Null).Distinct().Count() > 1 || rows.Any(r => r[c] is JContainer)).ToList();
+            // model's nested settings), which a DataTable cannot hold; a nested table (an array of rows) stays one.
+            var text = cols.Where(c => rows.Select(r => r[c]?.Type).Where(t => t != null && t != JTokenType.Null).Distinct().Count() > 1 || rows.Any(r => r[c] is JContainer && !(r[c] is JArray a && a.Count > 0 && a.All(x => x is JObject)))).ToList();
             return new JArray(rows.Select(r => new JObject(cols.Select(c => new JProperty(c,
                 r[c] == null ? JValue.CreateNull() : text.Contains(c) && r[c].Type != JTokenType.Null ? (JToken)Text(r[c]) : r[c])))));
         }

@@ -15,6 +15,7 @@ namespace ApiServer
         // null when it is none of them.
         static List<JObject> Step(string action, string controller, JObject keys)
         {
+            if (SettingsStep(action, controller, keys) is List<JObject> settings) return settings;
             // GetLast<X>No: the next number of <X> among the rows of the posted keys (the period, the type).
             var last = Regex.Match(action, "^GetLast([A-Z]\\w*)No$");
             if (last.Success)
@@ -117,7 +118,7 @@ namespace ApiServer
             id == null || !store.ContainsKey(entity) ? null : store[entity].FirstOrDefault(r => Text(r["ID"]) == id);
 
         // A stored row as the real server's view gives it: for each <X>ID naming a stored row of
-        // entity X, the <X>Name and <X>Code it lacks (a permit's FromToName and FromToCode).
+        // entity X, the <X>Name, <X>Code and <X>NameEng it lacks (a permit's FromToName and FromToCode).
         static JObject Joined(JObject row)
         {
             JObject copy = null;
@@ -127,7 +128,7 @@ namespace ApiServer
                 string x = p.Name.Substring(0, p.Name.Length - 2);
                 var other = Row(Key(x), Text(p.Value));
                 if (other == null || other == row) continue;
-                foreach (var (col, value) in new[] { ("Name", NameOf(other, x)), ("Code", Text((Find(other, "Code") ?? Find(other, x + "Code"))?.Value)) })
+                foreach (var (col, value) in new[] { ("Name", NameOf(other, x)), ("Code", Text((Find(other, "Code") ?? Find(other, x + "Code"))?.Value)), ("NameEng", Text((Find(other, "NameEng") ?? Find(other, x + "NameEng"))?.Value)) })
                     if (value != null && Find(row, x + col) == null) (copy = copy ?? new JObject(row))[x + col] = value;
             }
             return copy ?? row;
@@ -254,7 +255,7 @@ namespace ApiServer
         // N'x' WHERE ID = 1, or WHERE ID IN (1, 2)) changes the stored rows; false for any other SQL.
         static bool RawUpdate(string sql)
         {
-            var m = Regex.Match(sql ?? "", @"^\s*update\s+(?:dbo\.)?\[?(\w+)\]?\s+set\s+(.+?)\s+where\s+\[?ID\]?\s*(?:=\s*(-?\d+)|in\s*\(([\d,\s]+)\))\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            var m = Regex.Match(sql ?? "", @"^\s*update\s+(?:dbo\.)?\[?(\w+)\]?\s+set\s+(.+?)\s+where\s+\(?\s*\[?ID\]?\s*(?:=\s*(-?\d+)|in\s*\(([\d,\s]+)\))\s*\)?\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (!m.Success) return false;
             var sets = new List<(string, string)>();
             foreach (Match a in Regex.Matches(m.Groups[2].Value, @"\G\s*\[?(\w+)\]?\s*=\s*((?:N?'(?:[^']|'')*'|[^,'])+?)\s*(?:,|$)"))

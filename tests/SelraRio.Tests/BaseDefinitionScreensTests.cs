@@ -118,10 +118,12 @@ namespace SelraRio.Tests
             using (var form = Open(new EmailSetting(), "CMDEmailSetting"))
             {
                 Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("ایمیل وارد نشده است"));
-                Enter(form, "txtEmail", "store@example.com");
+                Enter(form, "txtEmail", "old@example.com");
                 Enter(form, "txtSubject", "سند انبار");
                 Enter(form, "txtCC", "boss@example.com");
                 Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsSendMailWarehouseInOut").Checked = true;
+                Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("با موفقیت ثبت شد"));
+                Enter(form, "txtEmail", "store@example.com");
                 Assert.Contains(Session.Click(form, "btnSave"), d => d.Contains("با موفقیت ثبت شد"));
             }
             using (var form = Open(new EmailSetting(), "CMDEmailSetting"))
@@ -147,8 +149,7 @@ namespace SelraRio.Tests
         }
 
         // Distribution settings (a dialog of BaseDefinition): each setting is saved as a property
-        // name and value. (The stand-in keeps them as rows; reading them back as one object on
-        // reopening, Permission/GetDistributionConfig, is the server's part.)
+        // name and value, once per name, and read back on reopening.
         [Fact]
         public void DistributionSettingSavesEachSettingByName()
         {
@@ -157,6 +158,12 @@ namespace SelraRio.Tests
                 Enter(form, "txtIsActiveAutoFillLowerLevelForPermissionExit", "18");
                 Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsActivePermissionMidLevel").Checked = true;
                 Assert.Empty(Session.Click(form, "btnSave"));
+                Assert.Empty(Session.Click(form, "btnSave"));
+            }
+            using (var form = Open(new BaseDefinitionDistribitionSetting(), "BaseDefinitionDistribitionSetting"))
+            {
+                Assert.Equal("18", Session.Get<Control>(form, "txtIsActiveAutoFillLowerLevelForPermissionExit").Text);
+                Assert.True(Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsActivePermissionMidLevel").Checked);
             }
             var saved = API.Api.POST("Permission/GetAllDistributionConfig", new Dictionary<string, object>(), "root").Rows.Cast<System.Data.DataRow>()
                 .ToDictionary(r => r["PropertyName"].ToString(), r => r["PropertyValue"].ToString());
@@ -203,8 +210,7 @@ namespace SelraRio.Tests
             API.Api.POST(url, keys, "root").Rows.Cast<System.Data.DataRow>().ToList();
 
         // Types without a feature (assembly): a type must be chosen; two types of a property are
-        // added to the list with the feature off. (Listing them back needs the server to give each
-        // row its type's Code/Name/NameEng.)
+        // added to the list with the feature off, listed with their names; one is switched on.
         [Fact]
         public void TypesHaveNotFeatureAddsChosenTypesWithTheFeatureOff()
         {
@@ -224,10 +230,15 @@ namespace SelraRio.Tests
                     var said = Session.Click(form, "btnNew");
                     Assert.True(said.All(d => !d.Contains("سطری انتخاب نشده است")), string.Join("|", said));
                 }
+                var listed = Session.Get<DataGridView>(form, "GridTypesHaveNotFeature");
+                Assert.Equal(new[] { "آبی", "قرمز" }, listed.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()).OrderBy(n => n));
+                listed.ClearSelection();
+                listed.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Name"].Value.ToString() == "قرمز").Selected = true;
+                Session.Click(form, "btnEdit");
             }
             var saved = Stored("TypesHaveNotFeature/GetTypesHaveNotFeature", new Dictionary<string, object> { ["FeatureFormName"] = "AssemblyGood" });
             Assert.Equal(ids.OrderBy(x => x), saved.Select(r => r["TypesID"].ToString()).OrderBy(x => x));
-            Assert.All(saved, r => Assert.Equal("False", r["IsActiveFeature"].ToString()));
+            Assert.Equal(new[] { "False", "True" }, saved.Select(r => r["IsActiveFeature"].ToString()).OrderBy(x => x));
         }
 
         // One-to-one items: New needs the parent item; an item is saved as a type of the property

@@ -150,7 +150,7 @@ namespace SelraRio.Tests
         }
 
         // Error reports the program posted and users sent (ReportError: description, screenshot) are found by user;
-        // marking one as dealt with needs a row.
+        // one marked as dealt with leaves the list; marking needs a row.
         [Fact]
         public void SubmittedErrorReportsAreFoundAndMarked()
         {
@@ -176,6 +176,7 @@ namespace SelraRio.Tests
                 Assert.Equal("desc E2", Session.Get<Control>(form, "txtDescription").Text);
                 Assert.NotNull(Session.Get<PictureBox>(form, "picScreenShot").Image);
                 Assert.Empty(Session.Click(form, "btnSetIsSendReport"));
+                Assert.Equal(new[] { "E1" }, Column(form, "grdViewErrorEx", "Message"));
                 Type(form, ("txtUserName", "nobody"));
                 Session.Click(form, "btnSearch");
                 Assert.Contains(Session.Click(form, "btnSetIsSendReport"), d => d.Contains("ابتدا یک سطر را انتخاب کنید"));

@@ -66,9 +66,9 @@ namespace SelraRio.Tests
                 Dialogs(() => actions.btnNew.PerformClick());
                 Get<TextBox>(form, "txtShiftID").Text = "1";
                 Assert.Contains("شماره و نام شیفت را وارد کنید", string.Join("", Dialogs(() => actions.btnSave.PerformClick())));
-                foreach (var (id, name, start) in new[] { ("1", "صبح", "06:00:00"), ("2", "عصر", "14:00:00") })
+                foreach (var (id, name, start) in new[] { ("5", "صبح", "06:00:00"), ("7", "عصر", "14:00:00") })
                 {
-                    if (id == "2") Dialogs(() => actions.btnNew.PerformClick());
+                    if (id == "7") Dialogs(() => actions.btnNew.PerformClick());
                     Get<TextBox>(form, "txtShiftID").Text = id;
                     Get<TextBox>(form, "txtShiftName").Text = name;
                     times.Rows[0].Cells["StartTime"].Value = start;

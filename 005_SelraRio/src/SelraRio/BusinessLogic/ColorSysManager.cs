@@ -150,11 +150,11 @@ namespace SelraRio.BusinessLogic
                     foreach (DataRow row in dt.Rows)
                         ElementList.Add(new ColorSysLineRow()
                         {
-                            ID = (int)row["ID"],
-                            ColorSysHeaderID = (int)row["ColorSysHeaderID"],
+                            ID = row["ID"].ToInt32(),
+                            ColorSysHeaderID = row["ColorSysHeaderID"].ToInt32(),
                             ColorPartCode = row["ColorPartCode"].ToString(),
                             CreateDateTime = ((DateTime)row["CreateDateTime"]).ToPersianDate(false),
-                            PartNo = row["PartNo"].GetType() == typeof(DBNull) ? null : (int?)row["PartNo"],
+                            PartNo = row["PartNo"].GetType() == typeof(DBNull) ? null : (int?)row["PartNo"].ToInt32(),
                             Subject1 = row["Subject1"].ToString(),
                             Subject2 = row["Subject2"].ToString(),
                             Subject3 = row["Subject3"].ToString(),

@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SelraRio.PerformanceOfOperatorDevices;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// What the server stand-in answers for the settings, performance and colour-system screens,
+    /// driven through the screens' own buttons: the rows read back with the columns each screen reads.
+    /// </summary>
+    [Collection("Api")]
+    public class ServerSettingsTests : IClassFixture<ServerFixture>
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public ServerSettingsTests(ServerFixture server) => Session.LogIn(server);
+
+        static T Open<T>(T form, string name) where T : Form
+        {
+            form.Name = name;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static T Get<T>(Form form, string name) => Session.Get<T>(form, name);
+
+        static List<string> Act(Form form, string button)
+        {
+            var btn = typeof(CustomControls.rdsButtons).GetField(button).GetValue(Get<CustomControls.rdsButtons>(form, "btnActions"));
+            return Session.Dialogs(() => Handler(form, "btn_Click").Invoke(form, new[] { btn, EventArgs.Empty }));
+        }
+
+        static List<string> Press(Form form, string button) => Session.Dialogs(() =>
+            Handler(form, button + "_Click").Invoke(form, new[] { Get<object>(form, button), EventArgs.Empty }));
+
+        static MethodInfo Handler(Form form, string name)
+        {
+            for (var t = form.GetType(); ; t = t.BaseType)
+                if (t.GetMethod(name, Own | BindingFlags.DeclaredOnly) is MethodInfo m) return m;
+        }
+
+        static List<string> Column(Form form, string grid, string column) =>
+            Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value?.ToString()).ToList();
+
+        static void Focus(Form form, string grid, string column, string value)
+        {
+            var g = Get<DataGridView>(form, grid);
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value?.ToString() == value).Cells[column];
+            Application.DoEvents();
+        }
+
+        // A zone's station link lists the station's name; the sheets the handheld made for a
+        // reference at a zone's station are found with their persons' and station's names, all
+        // started at once (start time and status), then all ended keeping their start time.
+        [Fact]
+        public void PerformanceSheetsAreFoundByReferenceStartedAndEndedTogether()
+        {
+            var pod = new Logic.BusinessLogic.PerformanceOfOperatorsDevicesManager();
+            int zone = pod.SaveTypes(null, 4, "سالن دو", "Z2", true), station = pod.SaveTypes(null, 3, "ایستگاه جوش", "S9", true);
+            var persons = new[] { "رضا", "مینا" }.Select(n => pod.SaveTypes(null, 1, n, n, true)).ToList();
+            pod.SaveLink(null, zone, station);
+            using (var form = Open(new Zone(), "CMDZone"))
+            {
+                Focus(form, "grdTypes", "Name", "سالن دو");
+                Assert.Equal(new[] { "ایستگاه جوش" }, Column(form, "grdStations", "ChildName"));
+            }
+            int header = pod.SavePODHeader(null, zone, station, 0, "REF-7");
+            foreach (var person in persons) pod.SaveTimeSheet(null, pod.SavePODLine(null, header, person, null), null, null, null);
+            using (var form = Open(new PerformanceOfOperatorsDevices(), "CMDPerformanceOfOperatorDevices"))
+            {
+                List<SharedLibrary.POD.TimeSheet.ViewModel> Sheets() => Get<List<SharedLibrary.POD.TimeSheet.ViewModel>>(form, "lstTimeSheet");
+                Session.Dialogs(() => Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbZone").EditValue = zone);
+                Session.Dialogs(() => Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbStation").EditValue = station);
+                Get<TextBox>(form, "txtReferenceNo").Text = "REF-7";
+                Assert.Empty(Press(form, "btnSearch"));
+                Assert.Equal(new[] { "رضا", "مینا" }, Sheets().Select(s => s.ChildName).OrderBy(n => n));
+                Assert.All(Sheets(), s => Assert.Equal("ایستگاه جوش " + header + " 0", s.StationName + " " + s.HeaderID + " " + s.Status));
+                Assert.Empty(Press(form, "btnStartAll"));
+                Assert.All(Sheets(), s => Assert.True(s.Status == 1 && s.StartDateTime != null && s.StartDateTimePersian.StartsWith("14"), s.Status + " " + s.StartDateTimePersian));
+                var started = Sheets().Select(s => s.StartDateTime).ToList();
+                System.Threading.Thread.Sleep(1100);
+                Assert.Empty(Press(form, "btnEndAll"));
+                Assert.All(Sheets(), s => Assert.True(s.Status == 2 && s.EndDateTime > s.StartDateTime));
+                Assert.Equal(started, Sheets().Select(s => s.StartDateTime).ToList());
+            }
+        }
+
+        // Colour systems: two composed of a part and its base colour, listed on reopening and read
+        // back with their parts and colours; one deleted. Weighing finds a part's colour by the
+        // part's code with the colour's name and marks it weighed by the user.
+        [Fact]
+        public void ColourSystemsAreReadBackWeighedAndDeleted()
+        {
+            int Colour(string subject, string code)
+            {
+                var field = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.First(f => f.FormTypeID == 2 && f.SubjectName == subject);
+                using (var form = Open(new ColorSysSubject(field.FieldNameID), "CMD" + subject))
+                {
+                    Act(form, "btnNew");
+                    Get<Control>(form, "txtName").Text = "رنگ " + code;
+                    Get<Control>(form, "txtCode").Text = code;
+                    Assert.Empty(Act(form, "btnSave"));
+                    return Convert.ToInt32(Get<DataGridView>(form, "grdMain").Rows.Cast<DataGridViewRow>().First(r => r.Cells["Code"].Value.ToString() == code).Cells["ID"].Value);
+                }
+            }
+            int colour = Colour("SubjectColor", "W1"), baseColour = Colour("SubjectBaseColor", "WB");
+            void Compose(ColorSystem form, string code, string part)
+            {
+                Act(form, "btnNew");
+                Get<Control>(form, "txtStringCode").Text = code;
+                Get<Control>(form, "txtWeightPerPart").Text = "7";
+                Get<ComboBox>(form, "cmbSubjectColor").SelectedValue = colour;
+                Get<Control>(form, "txtColorPartCode").Text = part;
+                Get<Control>(form, "txtPartNo").Text = "4";
+                Press(form, "btnAddLine");
+                Get<ComboBox>(form, "cmbBaseColor").SelectedValue = baseColour;
+                Get<Control>(form, "txtColorQty").Text = "3";
+                Press(form, "btnAddColor");
+                Assert.Empty(Act(form, "btnSave"));
+            }
+            using (var form = Open(new ColorSystem(), "CMDColorSystemAdd"))
+            {
+                Compose(form, "SYS-1", "PA");
+                Compose(form, "SYS-2", "PB");
+            }
+            using (var form = Open(new ColorSystem(), "CMDColorSystemAdd"))
+            {
+                Assert.Equal(new[] { "SYS-1", "SYS-2" }, Column(form, "grdHeaders", "StringCode"));
+                Focus(form, "grdHeaders", "StringCode", "SYS-2");
+                Assert.Equal("7", Get<Control>(form, "txtWeightPerPart").Text);
+                Assert.Equal(new[] { "PB 4" }, Get<DataGridView>(form, "grdLines").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColorPartCode"].Value + " " + r.Cells["PartNo"].Value));
+                Assert.Equal(new[] { baseColour + " 3" }, Get<DataGridView>(form, "grdLineColors").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SubjectBaseColorID"].Value + " " + Convert.ToDecimal(r.Cells["ColorQty"].Value)));
+                Assert.Empty(Act(form, "btnDelete"));
+                Assert.Equal(new[] { "SYS-1" }, Column(form, "grdHeaders", "StringCode"));
+            }
+            using (var form = Open(new ColorSysWeighing(), "CMDColorSysWeighing"))
+            {
+                Get<Control>(form, "txtLineCode").Text = "PA";
+                Assert.Empty(Press(form, "btnShow"));
+                Assert.Equal(new[] { "رنگ WB" }, Column(form, "grdColors", "ColorName"));
+                Assert.Equal("تعداد قطعه : 4", Get<Label>(form, "lblPartNo").Text);
+                Assert.Empty(Press(form, "btnWeighed"));
+                Assert.Equal(new[] { "True 1" }, Get<DataGridView>(form, "grdColors").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Weighed"].Value + " " + r.Cells["WeighedPartNo"].Value));
+                Assert.Contains(Press(form, "btnWeighed"), d => d.Contains("قبلا توزین شده است"));
+            }
+        }
+    }
+}
