@@ -21,6 +21,34 @@ namespace ApiServer
         {
             if (Area == "POD") return PodStep(action, controller, keys);
             if (controller == "ColorSys") return ColorSysStep(action, keys);
+            // <Verb><X>sFor<Purpose> (GoodProperty/InsertPropsForSplitSerials): X's rows kept for a purpose, a list
+            // apart from X's own rows and from another purpose's, keyed by <X>ID and read with the X row's columns
+            // (a merge property's NameEng and SelectionMode).
+            var purpose = Regex.Match(action, "^(Insert|Get|Delete)([A-Z][a-z]+s)For([A-Z]\\w*?)s?$");
+            if (purpose.Success)
+            {
+                string x = Singular(purpose.Groups[2].Value), e = Key(purpose.Groups[2].Value + "For" + purpose.Groups[3].Value), verb = purpose.Groups[1].Value;
+                if (verb == "Get" && !store.ContainsKey(e)) return null;
+                if (!store.ContainsKey(e)) { store[e] = new List<JObject>(); names[e] = x + "For" + purpose.Groups[3].Value; }
+                if (verb == "Insert") return new List<JObject> { Upsert(e, new JObject(keys) { ["ID"] = Find(keys, x + "ID")?.Value }) };
+                if (verb == "Delete") { var gone = Filter(e, keys, out bool some).ToList(); if (some) store[e].RemoveAll(gone.Contains); return gone; }
+                return Filter(e, keys, out _).Select(r =>
+                {
+                    var v = new JObject(r);
+                    var own = Row(Key(x), Text(r["ID"]));
+                    if (own != null) foreach (var q in own.Properties().Where(q => v[q.Name] == null)) v[q.Name] = q.Value.DeepClone();
+                    return View(e, v);
+                }).ToList();
+            }
+            // Remove<X>By<Y> (Public/Common/RemoveClientByIP) removes as Delete<X>By<Y> does.
+            var remove = Regex.Match(action, "^Remove([A-Z]\\w*?)By[A-Z]");
+            if (remove.Success)
+            {
+                string e = Entity(remove.Groups[1].Value, controller, "Delete", Area);
+                var gone = Filter(e, keys, out bool some).ToList();
+                if (some) store[e].RemoveAll(gone.Contains);
+                return gone;
+            }
             // Delete<X>ByID posting Delete<X>ID (ShiftPersonnel) deletes by <X>ID.
             foreach (var p in keys.Properties().Where(p => Regex.IsMatch(p.Name, "^Delete[A-Z]\\w*ID$")).ToList())
                 if (Find(keys, p.Name.Substring(6)) == null) { p.Remove(); keys[p.Name.Substring(6)] = p.Value; }

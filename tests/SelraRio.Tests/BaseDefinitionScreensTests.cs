@@ -42,7 +42,7 @@ namespace SelraRio.Tests
         static void Focus(GridView view, string field, string value) =>
             view.FocusedRowHandle = Column(view, field).IndexOf(value);
 
-        // Shift personnel: two saved, listed on reopening, one renamed; a nameless one is refused.
+        // Shift personnel: two saved, listed on reopening, one renamed and deleted; a nameless one is refused.
         [Fact]
         public void ShiftPersonnelDefinesListsEditsAndNeedsAName()
         {
@@ -69,6 +69,10 @@ namespace SelraRio.Tests
                 Assert.Empty(Press(form, "btnSave"));
                 Assert.Contains("شیفت ج", Column(view, "ShiftPersonnelName"));
                 Assert.DoesNotContain("شیفت ب", Column(view, "ShiftPersonnelName"));
+                Focus(view, "ShiftPersonnelName", "شیفت ج");
+                Press(form, "btnDelete");
+                Assert.DoesNotContain("شیفت ج", Column(view, "ShiftPersonnelName"));
+                Assert.Contains("شیفت الف", Column(view, "ShiftPersonnelName"));
             }
         }
             // Periods: two defined for a store, listed on reopening; btnActive locks one and opens it
@@ -241,9 +245,8 @@ namespace SelraRio.Tests
             Assert.Equal(new[] { "False", "True" }, saved.Select(r => r["IsActiveFeature"].ToString()).OrderBy(x => x));
         }
 
-        // One-to-one items: New needs the parent item; an item is saved as a type of the property
-        // and linked to the chosen parent item. (Listing them back by parent needs the server's
-        // Public/Stable/GetAllTypes to give each type its ParentID from the saved links.)
+        // One-to-one items: New needs the parent item; an item is saved as a type of the property,
+        // linked to the chosen parent item and listed under it on reopening.
         [Fact]
         public void ParentChildTypesSavesAnItemUnderItsParentItem()
         {
@@ -259,6 +262,11 @@ namespace SelraRio.Tests
                     Enter(form, "txtCode", "L");
                     Enter(form, "txtName", "بزرگ");
                     Press(form, "btnSave");
+                }
+                using (var form = Open(new ParentChildTypes(88), "_mnuSize"))
+                {
+                    Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbParent").EditValue = 5);
+                    Assert.Equal(new[] { "بزرگ" }, Session.Get<DataGridView>(form, "GridTypes").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()));
                 }
                 var saved = Stored("Types/GetTypes", new Dictionary<string, object> { ["PropID"] = "88" });
                 var id = Assert.Single(saved)["ID"].ToString();

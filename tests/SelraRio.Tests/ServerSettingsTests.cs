@@ -22,8 +22,7 @@ namespace SelraRio.Tests
         static T Open<T>(T form, string name) where T : Form
         {
             form.Name = name;
-            form.Show();
-            Application.DoEvents();
+            Session.Dialogs(() => form.Show());
             return form;
         }
 
@@ -148,6 +147,41 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "True 1" }, Get<DataGridView>(form, "grdColors").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Weighed"].Value + " " + r.Cells["WeighedPartNo"].Value));
                 Assert.Contains(Press(form, "btnWeighed"), d => d.Contains("قبلا توزین شده است"));
             }
+        }
+
+        // The clients using the program (each login's row) are listed by address with their user;
+        // one removed leaves the list.
+        [Fact]
+        public void ClientsUsingTheProgramAreListedAndRemoved()
+        {
+            var clients = new BusinessLogic.ClientChangeDataManager();
+            clients.InsertClientChangeData("10.0.0.21", 1, false, false, false);
+            clients.InsertClientChangeData("10.0.0.22", 1, false, false, false);
+            using (var form = Open(new PackingUI.UserIPList(), "CMDUserIPList"))
+            {
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewIPList");
+                var ips = Get<System.Data.DataTable>(form, "dtIPs");
+                Assert.Superset(new HashSet<string> { "10.0.0.21", "10.0.0.22" }, new HashSet<string>(ips.Rows.Cast<System.Data.DataRow>().Select(r => r["IP"].ToString())));
+                view.FocusedRowHandle = ips.Rows.Cast<System.Data.DataRow>().ToList().FindIndex(r => r["IP"].ToString() == "10.0.0.21");
+                Assert.Empty(Session.Dialogs(() => Handler(form, "repositoryItembtnDelete_ButtonClick").Invoke(form, new object[] { form, null })));
+                var left = Get<System.Data.DataTable>(form, "dtIPs").Rows.Cast<System.Data.DataRow>().Select(r => r["IP"].ToString()).ToList();
+                Assert.DoesNotContain("10.0.0.21", left);
+                Assert.Contains("10.0.0.22", left);
+            }
+        }
+
+        // Automatic documents offer the product's receipt and draft types that neither begin nor
+        // finish a chain (their document lists need documents), and keep the chosen ones on closing.
+        [Fact]
+        public void AutomaticDocumentOffersTheMiddleDocumentTypes()
+        {
+            var form = Open(new WarehouseUI.AutomaticDoc(), "CMDAutomaticDoc");
+            IEnumerable<string> Names(string combo) => ((System.Data.DataTable)Get<ComboBox>(form, combo).DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["Name"].ToString());
+            Assert.Contains("رسید", Names("cmbReceipt"));
+            Assert.Contains("حواله", Names("cmbDraft"));
+            Assert.DoesNotContain("رسید", Names("cmbDraft"));
+            Assert.Empty(Session.Dialogs(() => form.Close()));
+            form.Dispose();
         }
     }
 }

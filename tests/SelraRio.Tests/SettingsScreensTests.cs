@@ -249,9 +249,8 @@ namespace SelraRio.Tests
             }
             using (var form = Open(new BaseDefinitionDivideMergeConfig(1), "BaseDefinitionDivideMergeConfig"))
             {
-                // The stand-in keeps the split and merge rows in one store, so each list may show the other's rows too.
-                Assert.Superset(new HashSet<string> { "11", "12" }, new HashSet<string>(Column(form, "grdViewSplit", "PropID")));
-                Assert.Contains("13", Column(form, "grdViewMerge", "PropID"));
+                Assert.Equal(new[] { "11", "12" }, Column(form, "grdViewSplit", "PropID").OrderBy(x => x));
+                Assert.Equal(new[] { "13" }, Column(form, "grdViewMerge", "PropID"));
                 Focus(form, "grdViewSplit", "PropID", "11");
                 Assert.Empty(Session.Click(form, "btnDeleteSplit"));
                 Assert.DoesNotContain("11", Column(form, "grdViewSplit", "PropID"));

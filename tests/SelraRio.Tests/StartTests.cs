@@ -40,7 +40,7 @@ namespace SelraRio.Tests
             ["CMDSerialCardexReport"] = "the stand-in answers WarehouseInOut/GetStoreNameBySerial with no row, which the serial cardex query reads",
             ["CMDSerialCardexReportStimul"] = "the stand-in answers WarehouseInOut/GetStoreNameBySerial with no row, which the serial cardex query reads",
             ["CMDInOutReport"] = "its period list takes the one active period (SingleOrDefault); the seed has one per store",
-            ["CMDAutomaticDoc"] = "its closing reads the chosen document types; the stand-in has no non-finisher type list to choose from",
+            ["CMDAutomaticDoc"] = "with no receipt or draft of the chosen type its document list comes back without columns and the screen says so",
         };
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly ServerFixture server;
