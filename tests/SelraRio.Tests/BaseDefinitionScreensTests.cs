@@ -157,7 +157,7 @@ namespace SelraRio.Tests
                 Assert.Empty(Session.Click(form, "btnSave"));
                 Assert.Empty(Session.Click(form, "btnSave"));
             }
-            using (var form = Open(new BaseDefinitionDistribitionSetting(), "BaseDefinitionDistribitionSetting"))
+            using (var form = Session.Open(new BaseDefinitionDistribitionSetting(), "BaseDefinitionDistribitionSetting"))
             {
                 Assert.Equal("18", Session.Get<Control>(form, "txtIsActiveAutoFillLowerLevelForPermissionExit").Text);
                 Assert.True(Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsActivePermissionMidLevel").Checked);
@@ -256,7 +256,7 @@ namespace SelraRio.Tests
                     Enter(form, "txtName", "بزرگ");
                     Press(form, "btnSave");
                 }
-                using (var form = Open(new ParentChildTypes(88), "_mnuSize"))
+                using (var form = Session.Open(new ParentChildTypes(88), "_mnuSize"))
                 {
                     Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbParent").EditValue = 5);
                     Assert.Equal(new[] { "بزرگ" }, Session.Get<DataGridView>(form, "GridTypes").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()));
