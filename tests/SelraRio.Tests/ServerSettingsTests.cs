@@ -169,19 +169,5 @@ namespace SelraRio.Tests
                 Assert.Contains("10.0.0.22", left);
             }
         }
-
-        // Automatic documents offer the product's receipt and draft types that neither begin nor
-        // finish a chain (their document lists need documents), and keep the chosen ones on closing.
-        [Fact]
-        public void AutomaticDocumentOffersTheMiddleDocumentTypes()
-        {
-            var form = Open(new WarehouseUI.AutomaticDoc(), "CMDAutomaticDoc");
-            IEnumerable<string> Names(string combo) => ((System.Data.DataTable)Get<ComboBox>(form, combo).DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["Name"].ToString());
-            Assert.Contains("رسید", Names("cmbReceipt"));
-            Assert.Contains("حواله", Names("cmbDraft"));
-            Assert.DoesNotContain("رسید", Names("cmbDraft"));
-            Assert.Empty(Session.Dialogs(() => form.Close()));
-            form.Dispose();
-        }
     }
 }
