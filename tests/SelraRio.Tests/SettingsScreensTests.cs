@@ -142,7 +142,7 @@ namespace SelraRio.Tests
         }
 
         // Error reports the program posted and users sent (ReportError: description, screenshot) are found by user;
-        // marking one as dealt with needs a row.
+        // one marked as dealt with leaves the list; marking needs a row.
         [Fact]
         public void SubmittedErrorReportsAreFoundAndMarked()
         {
@@ -168,6 +168,7 @@ namespace SelraRio.Tests
                 Assert.Equal("desc E2", Session.Get<Control>(form, "txtDescription").Text);
                 Assert.NotNull(Session.Get<PictureBox>(form, "picScreenShot").Image);
                 Assert.Empty(Session.Click(form, "btnSetIsSendReport"));
+                Assert.Equal(new[] { "E1" }, Column(form, "grdViewErrorEx", "Message"));
                 Type(form, ("txtUserName", "nobody"));
                 Session.Click(form, "btnSearch");
                 Assert.Contains(Session.Click(form, "btnSetIsSendReport"), d => d.Contains("ابتدا یک سطر را انتخاب کنید"));
@@ -240,9 +241,8 @@ namespace SelraRio.Tests
             }
             using (var form = Session.Open(new BaseDefinitionDivideMergeConfig(1), "BaseDefinitionDivideMergeConfig"))
             {
-                // The stand-in keeps the split and merge rows in one store, so each list may show the other's rows too.
-                Assert.Superset(new HashSet<string> { "11", "12" }, new HashSet<string>(Column(form, "grdViewSplit", "PropID")));
-                Assert.Contains("13", Column(form, "grdViewMerge", "PropID"));
+                Assert.Equal(new[] { "11", "12" }, Column(form, "grdViewSplit", "PropID").OrderBy(x => x));
+                Assert.Equal(new[] { "13" }, Column(form, "grdViewMerge", "PropID"));
                 Focus(form, "grdViewSplit", "PropID", "11");
                 Assert.Empty(Session.Click(form, "btnDeleteSplit"));
                 Assert.DoesNotContain("11", Column(form, "grdViewSplit", "PropID"));
