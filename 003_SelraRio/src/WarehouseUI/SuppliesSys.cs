@@ -77,7 +77,159 @@ namespace SelraRio.WarehouseUI
                 txtFromToName.Focus();
                 return false;
             }
+            // The save walks every grid row: the row for typing a new line goes first.
+            grdSuppliesSys.EndEdit();
+            grdSuppliesSys.AllowUserToAddRows = false;
             return true;
+        }
+
+        /// <summary>The step whose documents this step's documents are based on (null: the first step).</summary>
+        private SuppliesSysFormType? PreviousStep
+        {
+            get
+            {
+                var steps = new[] { SuppliesSysFormType.ReqGood, SuppliesSysFormType.ReqGoodAccept, SuppliesSysFormType.ReqBuy, SuppliesSysFormType.ReqBuyAccept,
+                                    SuppliesSysFormType.Inquiry, SuppliesSysFormType.InquiryAccept, SuppliesSysFormType.OrderBuy };
+                int i = Array.IndexOf(steps, SuppliesSysFormType);
+                return i > 0 ? steps[i - 1] : (SuppliesSysFormType?)null;
+            }
+        }
+
+        private void btnFromTo_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                FromToFilter frm = new FromToFilter(true);
+                frm.Name = "mnuFromTo";
+                frm.Text = "طرف حساب";
+                frm.txtFilter.Text = txtFromToName.Text;
+                frm.Expander1.Collapse = true;
+                frm.ShowDialog();
+                if (frm.SelectedItem != null)
+                {
+                    txtFromToName.Tag = frm.SelectedItem.ID;
+                    txtFromToName.Text = frm.SelectedItem.Name;
+                }
+                frm.Dispose();
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex, "", "", false);
+            }
+        }
+
+        /// <summary>
+        /// In a new document: picks the earlier step's document it is based on and takes its
+        /// counterparty and lines. Otherwise: picks a document of this step to show, edit or delete.
+        /// </summary>
+        private void btnFindSupplies_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                bool baseDoc = txtComment.Enabled;
+                if (baseDoc && PreviousStep == null)
+                    return;
+                DataRow dr = PickSupplies(baseDoc ? objSuppliesSys.GetSupplies(null, (int)PreviousStep, 1) : objSuppliesSys.GetSupplies(null, (int)SuppliesSysFormType));
+                if (dr == null)
+                    return;
+                grdSuppliesSys.Rows.Clear();
+                if (baseDoc)
+                {
+                    txtBaseDocNo.Tag = dr["ID"].ToString();
+                    txtBaseDocNo.Text = dr["SuppliesNo"].ToString();
+                }
+                else
+                {
+                    ClearScreen();
+                    SuppliesSysID = dr["ID"].ToInt32();
+                    DraftedSuppliesSys = dr["DraftedSupplies"].ToBoolean() ? 1 : 0;
+                    txtSuppliesSysNo.Text = dr["SuppliesNo"].ToString();
+                    DateTimeSelectorSupplies.Value = dr["SuppliesDate"].ToDateTime();
+                    txtComment.Text = dr["Comment"].ToString();
+                    txtBaseDocNo.Tag = dr["BaseDocID"].IsNullOrDBNullOrEmpty() ? null : dr["BaseDocID"].ToString();
+                    txtBaseDocNo.Text = ValueOf(dr, "BaseDocNo");
+                    txtUser.Tag = dr["UserID"].ToString();
+                    txtUser.Text = ValueOf(dr, "UserFullName");
+                }
+                txtFromToName.Tag = dr["FromToID"].ToString();
+                txtFromToName.Text = dr["FromToName"].ToString();
+                DataTable dtLines = objSuppliesSys.GetSuppliesLineBySuppliesID(dr["ID"].ToString(), baseDoc ? "1" : "0");
+                foreach (DataRow line in dtLines.Rows)
+                {
+                    DataGridViewRow row = grdSuppliesSys.Rows[grdSuppliesSys.Rows.Add()];
+                    SetLineDefaults(row);
+                    foreach (DataGridViewColumn col in grdSuppliesSys.Columns)
+                    {
+                        string name = col.Name == "SuppliesLineID" && dtLines.Columns.Contains("SupplieLineID") ? "SupplieLineID" : col.Name;
+                        if (dtLines.Columns.Contains(name) && !line[name].IsNullOrDBNullOrEmpty())
+                            row.Cells[col.Name].Value = line[name];
+                    }
+                    // A line taken from the base document is a new line of this one; a shown line keeps its user.
+                    row.Cells["RowStatus"].Value = baseDoc ? 1 : 0;
+                    if (baseDoc)
+                        row.Cells["SuppliesLineID"].Value = null;
+                }
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex, "", "", false);
+            }
+        }
+
+        private static string ValueOf(DataRow dr, string name) => dr.Table.Columns.Contains(name) ? dr[name].ToString() : "";
+
+        /// <summary>The document list to pick from; null when none is picked.</summary>
+        private DataRow PickSupplies(DataTable dt)
+        {
+            using (var frm = new Form { Name = "SuppliesFind", Text = "جستجو", RightToLeft = RightToLeft.Yes, RightToLeftLayout = true, StartPosition = FormStartPosition.CenterParent, Size = new System.Drawing.Size(700, 400) })
+            {
+                var grd = new DataGridView { Name = "grdFind", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, DataSource = dt };
+                var btnOk = new rdsButton { Name = "btnOk", Text = "انتخاب", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
+                grd.CellDoubleClick += (s, a) => { if (a.RowIndex >= 0) frm.DialogResult = DialogResult.OK; };
+                frm.Controls.Add(grd);
+                frm.Controls.Add(btnOk);
+                frm.AcceptButton = btnOk;
+                if (frm.ShowDialog(this) != DialogResult.OK || grd.CurrentRow == null)
+                    return null;
+                return ((DataRowView)grd.CurrentRow.DataBoundItem).Row;
+            }
+        }
+
+        /// <summary>A code typed on a line finds its good.</summary>
+        private void grdSuppliesSys_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if (grdSuppliesSys.Columns[e.ColumnIndex].Name != "GoodCode")
+                    return;
+                DataGridViewRow row = grdSuppliesSys.Rows[e.RowIndex];
+                DataTable dt = row.Cells["GoodCode"].Value.IsNullOrEmpty() ? new DataTable() : new GoodCodeManager().GetGoodCodeByGoodCodeOrSecGoodCode(row.Cells["GoodCode"].Value.ToString());
+                if (dt.Rows.Count == 0)
+                {
+                    row.Cells["GoodCodeID"].Value = null;
+                    row.Cells["GoodCodeName"].Value = null;
+                    rdsMessageBox.Show("کالا یافت نشد", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                row.Cells["GoodCodeID"].Value = dt.Rows[0]["ID"];
+                row.Cells["GoodCodeName"].Value = dt.Rows[0]["GoodCodeName"];
+                if (row.Cells["RowStatus"].Value == null)
+                    SetLineDefaults(row);
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex, "", "", false);
+            }
+        }
+
+        /// <summary>A new line: first priority, first status, no cost center; the current user's.</summary>
+        private static void SetLineDefaults(DataGridViewRow row)
+        {
+            row.Cells["RequestPriorityID"].Value = 1;
+            row.Cells["SuppliesLineStatusID"].Value = 1;
+            row.Cells["CostCenterID"].Value = -1;
+            row.Cells["RowStatus"].Value = 1;
+            row.Cells["CanEdit"].Value = true;
         }
 
         private void ClearScreen()
@@ -94,14 +246,17 @@ namespace SelraRio.WarehouseUI
             txtUser.Tag = null;
             DateTimeSelectorSupplies.Value = DateTime.Now;
             grdSuppliesSys.DataSource = null;
+            grdSuppliesSys.Rows.Clear();
         }
 
         private void EnableHeader(bool enabled)
         {
-            foreach (Control c in new Control[] { txtSuppliesSysNo, txtBaseDocNo, txtFromToName, txtComment, DateTimeSelectorSupplies })
+            foreach (Control c in new Control[] { txtSuppliesSysNo, txtBaseDocNo, txtFromToName, btnFromTo, txtComment, DateTimeSelectorSupplies })
                 c.Enabled = enabled;
             grdSuppliesSys.ReadOnly = !enabled;
-            btnFindSupplies.Enabled = !enabled;
+            grdSuppliesSys.AllowUserToAddRows = enabled;
+            // Not while editing a saved document; in a new one it finds the document it is based on.
+            btnFindSupplies.Enabled = !EditBool;
         }
 
         private void DefaultMode()
@@ -138,6 +293,7 @@ namespace SelraRio.WarehouseUI
         private CustomControls.rdsButtons btnActions;
         private System.Windows.Forms.rdsButton btnPrint;
         private System.Windows.Forms.rdsButton btnFindSupplies;
+        private System.Windows.Forms.rdsButton btnFromTo;
         private System.Windows.Forms.rdsTextBox txtSuppliesSysNo;
         private System.Windows.Forms.rdsTextBox txtBaseDocNo;
         private System.Windows.Forms.rdsTextBox txtFromToName;
@@ -159,6 +315,7 @@ namespace SelraRio.WarehouseUI
             this.components = new System.ComponentModel.Container();
             this.btnActions = new CustomControls.rdsButtons();
             this.btnFindSupplies = new System.Windows.Forms.rdsButton();
+            this.btnFromTo = new System.Windows.Forms.rdsButton();
             this.txtSuppliesSysNo = new System.Windows.Forms.rdsTextBox();
             this.txtBaseDocNo = new System.Windows.Forms.rdsTextBox();
             this.txtFromToName = new System.Windows.Forms.rdsTextBox();
@@ -182,6 +339,11 @@ namespace SelraRio.WarehouseUI
             // btnFindSupplies
             this.btnFindSupplies.Name = "btnFindSupplies";
             this.btnFindSupplies.Text = "جستجو";
+            this.btnFindSupplies.Click += new System.EventHandler(this.btnFindSupplies_Click);
+            // btnFromTo
+            this.btnFromTo.Name = "btnFromTo";
+            this.btnFromTo.Text = "...";
+            this.btnFromTo.Click += new System.EventHandler(this.btnFromTo_Click);
             // header
             this.tblHeader.ColumnCount = 4;
             this.tblHeader.Dock = System.Windows.Forms.DockStyle.Top;
@@ -195,10 +357,18 @@ namespace SelraRio.WarehouseUI
             AddField("توضیحات", this.txtComment, "txtComment");
             this.txtUser.ReadOnly = true;
             this.tblHeader.Controls.Add(this.btnFindSupplies);
+            this.tblHeader.Controls.Add(this.btnFromTo);
             // grdSuppliesSys
             this.grdSuppliesSys.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdSuppliesSys.Name = "grdSuppliesSys";
             this.grdSuppliesSys.AllowUserToAddRows = false;
+            this.grdSuppliesSys.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            foreach (var (name, caption) in new[] { ("GoodCode", "کد کالا"), ("GoodCodeName", "نام کالا"), ("Qty1", "مقدار"), ("Qty2", "مقدار 2"), ("SuppliesLineComment", "توضیحات"),
+                                                    ("GoodCodeID", ""), ("CorrectionQty1", ""), ("CorrectionQty2", ""), ("RequestPriorityID", ""), ("SuppliesLineStatusID", ""),
+                                                    ("CostCenterID", ""), ("StoreID", ""), ("FromToID", ""), ("ExitPermissionQty", ""), ("PermissionID", ""), ("PermissionLineID", ""),
+                                                    ("Price", ""), ("SuppliesLineID", ""), ("RowStatus", ""), ("UserID", ""), ("CanEdit", "") })
+                this.grdSuppliesSys.Columns.Add(new System.Windows.Forms.DataGridViewTextBoxColumn { Name = name, HeaderText = caption, Visible = caption != "", ReadOnly = name == "GoodCodeName" });
+            this.grdSuppliesSys.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdSuppliesSys_CellEndEdit);
             // SuppliesSys
             this.ClientSize = new System.Drawing.Size(900, 520);
             this.Controls.Add(this.grdSuppliesSys);
