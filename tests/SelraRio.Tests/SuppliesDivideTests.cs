@@ -140,5 +140,33 @@ namespace SelraRio.Tests
                 previous = type;
             }
         }
+
+        // The divide screen, opened as the menu opens it, asks for the product's split settings first;
+        // with a split property set it asks for a serial before dividing, and a scanned serial is
+        // looked up by the server's raw SQL (which the stand-in answers empty: no such serial).
+        [Fact]
+        public void DivideScreenNeedsItsSettingsAndASerial()
+        {
+            Func<List<string>> open = () =>
+            {
+                var said = new List<string>();
+                using (var form = new WarehouseInOutDivide("", 0, null) { Name = "CMDDivideSerial" })
+                {
+                    said.AddRange(Dialogs(() => { form.Show(); Application.DoEvents(); }));
+                    said.AddRange(Click(form, "btnDivide"));
+                    Get<Control>(form, "txtBarcode").Text = "X-1";
+                    said.AddRange(Dialogs(() => Call(form, "txtBarcode_KeyDown", Get<Control>(form, "txtBarcode"), new KeyEventArgs(Keys.Return))));
+                }
+                return said;
+            };
+            Assert.Contains(open(), m => m.Contains("تنظیمات مربوط به این فرم انجام نشده است"));
+            var manager = new GoodPropertyManager();
+            int prop = manager.SaveProp("", "طول", "Length", Utility.General.ProductID.ToString(), "", "0", "0", "", "0", false, 1, 0, 0, null, 0, false, false, "");
+            manager.InsertPropsForSplitSerials(prop, Utility.General.ProductID, true, "");
+            var said2 = open();
+            Assert.DoesNotContain(said2, m => m.Contains("تنظیمات مربوط به این فرم انجام نشده است"));
+            Assert.Contains(said2, m => m.Contains("ابتدا سریال را وارد کنید"));
+            Assert.Contains(said2, m => m.Contains("سریال وجود ندارد"));
+        }
     }
 }
