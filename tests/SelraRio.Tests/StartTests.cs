@@ -35,6 +35,7 @@ namespace SelraRio.Tests
             ["CMDTrackingCodeReport"] = "needs a defined sequence",
             ["CMDSerialSetting"] = "says so when no good code is defined",
             ["CMDMergeGood"] = "says so when its merge settings are not made",
+            ["CMDDivideSerial"] = "says so when its split settings are not made",
             ["CMDFixWarehouseInOut"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDFixStuffWarehouse"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDSerialCardexReport"] = "the stand-in answers WarehouseInOut/GetStoreNameBySerial with no row, which the serial cardex query reads",
