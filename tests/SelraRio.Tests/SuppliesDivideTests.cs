@@ -81,9 +81,8 @@ namespace SelraRio.Tests
                 .SingleOrDefault(r => r["SuppliesNo"].ToString() == no && r["SuppliesTypeID"].ToString() == ((int)type).ToString());
             Func<SuppliesSysFormType, string, Func<DataRow, bool>> doc = (type, no) => r => r["SuppliesNo"].ToString() == no && r["SuppliesTypeID"].ToString() == ((int)type).ToString();
 
-            using (var form = new SuppliesSys(SuppliesSysFormType.ReqGood) { Name = "CMDSuppliesReqGood" })
+            using (var form = Open(new SuppliesSys(SuppliesSysFormType.ReqGood), "CMDSuppliesReqGood"))
             {
-                Dialogs(() => { form.Show(); Application.DoEvents(); });
                 var grid = Get<DataGridView>(form, "grdSuppliesSys");
                 foreach (var (no, codes) in new[] { ("601", new[] { "SP-2" }), ("602", new[] { "SP-1", "SP-2" }) })
                 {
@@ -101,9 +100,8 @@ namespace SelraRio.Tests
                     Assert.Contains(Press(form, "btnSave"), m => m.Contains("با موفقیت ثبت گردید"));
                 }
             }
-            using (var form = new SuppliesSys(SuppliesSysFormType.ReqGood) { Name = "CMDSuppliesReqGood" })
+            using (var form = Open(new SuppliesSys(SuppliesSysFormType.ReqGood), "CMDSuppliesReqGood"))
             {
-                Dialogs(() => { form.Show(); Application.DoEvents(); });
                 var grid = Get<DataGridView>(form, "grdSuppliesSys");
                 Find(form, doc(SuppliesSysFormType.ReqGood, "601"));
                 Assert.Equal(new[] { "SP-2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => new GoodCodeManager().GetGoodCodeByID(Convert.ToInt32(r.Cells["GoodCodeID"].Value)).Rows[0]["GoodCode"].ToString()));
@@ -124,9 +122,8 @@ namespace SelraRio.Tests
             var previous = SuppliesSysFormType.ReqGood;
             foreach (var (menu, type) in steps)
             {
-                using (var form = new SuppliesSys(type) { Name = menu })
+                using (var form = Open(new SuppliesSys(type), menu))
                 {
-                    Dialogs(() => { form.Show(); Application.DoEvents(); });
                     Press(form, "btnNew");
                     Find(form, doc(previous, "602"));
                     Assert.Equal(2, Get<DataGridView>(form, "grdSuppliesSys").Rows.Cast<DataGridViewRow>().Count(r => r.Cells["GoodCodeID"].Value != null));
