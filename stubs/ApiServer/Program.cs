@@ -227,8 +227,8 @@ namespace ApiServer
             return null;
         }
 
-        // Rows whose columns equal every posted key that names a column (nulls and empty strings do
-        // not filter; an array or a comma list on …IDs matches any of its values). In a tree (rows
+        // Rows whose columns equal every posted key that names a column (a stored bool equals 1 or 0;
+        // nulls and empty strings do not filter; an array or a comma list on …IDs matches any of its values). In a tree (rows
         // with ParentID) a Get by a row's name gives its subtree: the row's descendants match too.
         static IEnumerable<JObject> Filter(string entity, JObject keys, out bool filtered, bool subtree = false)
         {
@@ -241,7 +241,7 @@ namespace ApiServer
                     values = values[0]?.Split(',').Select(s => s.Trim()).ToList() ?? values;
                 values.RemoveAll(string.IsNullOrEmpty);
                 if (col == null || values.Count == 0) continue;
-                Func<JObject, bool> test = r => values.Contains(Text(Find(r, col)?.Value), StringComparer.OrdinalIgnoreCase);
+                Func<JObject, bool> test = r => values.Contains(Text(Find(r, col)?.Value), StringComparer.OrdinalIgnoreCase) || values.Contains(Bit(Find(r, col)?.Value));
                 if (subtree && col != "ID" && !col.Equals("ParentID", StringComparison.OrdinalIgnoreCase) && store[entity].Any(r => r["ParentID"] != null))
                 {
                     Func<JObject, bool> named = r => Find(r, col)?.Value.Type == JTokenType.String && test(r);

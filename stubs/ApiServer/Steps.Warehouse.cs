@@ -1,0 +1,267 @@
+// Stand-in for the program's web API server: the warehouse steps computed from the stored rows:
+// goods in locations and stuff batches in the locations of a stuff store, goods on pallets and
+// pallets in pallets, a serial's tracking of a sequence.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json.Linq;
+
+namespace ApiServer
+{
+    static partial class Program
+    {
+        // A warehouse action whose answer follows from the stored rows; null when it is none of them.
+        static List<JObject> WarehouseStep(string action, string controller, JObject keys)
+        {
+            string K(string name) => Text(Find(keys, name)?.Value);
+            var goods = Rows("Good");
+            switch (controller + "/" + action)
+            {
+                // Pallets: a Palet row per pallet serial (PaletSerial, ParentID: the pallet it is in);
+                // a good on a pallet holds its PaletID and Palet (the serial), as packing stores it.
+                case "Good/UpdateGoodPaletBySerial":
+                    {
+                        var pallet = Pallet(K("Palet"), keys);
+                        foreach (var g in goods.Where(g => InList(K("Serials")).Contains(Text(g["Serial"])))) PutOn(g, pallet);
+                        return new List<JObject>();
+                    }
+                case "Good/InsertPaletSerialInPalet4PaletInPalet":
+                    Pallet(K("PaletSerial"), keys);
+                    return new List<JObject>();
+                // The listed pallets (and goods of those serials) are put on the pallet PaletSerial.
+                case "Good/EditGoodPaletIDByPaletSerial":
+                    {
+                        var parent = Pallet(K("PaletSerial"), keys);
+                        var serials = InList(K("PaletSerialsGood"));
+                        foreach (var p in Rows("Palet").Where(p => p != parent && serials.Contains(Text(p["PaletSerial"])))) p["ParentID"] = parent["ID"];
+                        foreach (var g in goods.Where(g => serials.Contains(Text(g["Serial"])))) PutOn(g, parent);
+                        return new List<JObject>();
+                    }
+                // The pallet is emptied: its goods and the pallets in it leave it.
+                case "Good/DeletGoodPaletToNull":
+                    {
+                        var pallet = Rows("Palet").FirstOrDefault(p => Text(p["PaletSerial"]) == K("Palet"));
+                        if (pallet == null) return new List<JObject>();
+                        foreach (var g in goods.Where(g => Text(g["PaletID"]) == Text(pallet["ID"]))) PutOn(g, null);
+                        foreach (var p in Rows("Palet").Where(p => Text(p["ParentID"]) == Text(pallet["ID"]))) p["ParentID"] = null;
+                        return new List<JObject>();
+                    }
+                // The next pallet serial: P and the number after the largest stored, Len long.
+                case "Good/GetMaxPaletSerialMinorLevel":
+                    {
+                        long next = Rows("Palet").Select(p => long.TryParse(Regex.Match(Text(p["PaletSerial"]) ?? "", "[0-9]+$").Value, out long v) ? v : 0).DefaultIfEmpty(0).Max() + 1;
+                        int.TryParse(K("Len"), out int len);
+                        return One("PaletSerial", "P" + next.ToString().PadLeft(Math.Max(len - 1, 0), '0'));
+                    }
+                // The goods on a pallet and on the pallets in it.
+                case "Good/GetPaletGoodInfoByPaletSerialGood":
+                    return OnPallets(Rows("Palet").Where(p => Text(p["PaletSerial"]) == K("PaletSerialGood")));
+                case "Good/GetGoodInfoByPaletID":
+                    return OnPallets(Rows("Palet").Where(p => Text(p["ID"]) == K("PaletID")));
+                // The scanned barcodes (a good's barcode or serial, or a pallet's serial: its goods).
+                case "Good/GetGoodByBarcodeAndPalletForAssemblyGoodGroup":
+                    {
+                        var codes = InList(K("BarcodeWhereClause"));
+                        return goods.Where(g => codes.Contains(Text(g["Barcode"])) || codes.Contains(Text(g["Serial"])))
+                            .Select(GoodView).Concat(OnPallets(Rows("Palet").Where(p => codes.Contains(Text(p["PaletSerial"]))))).ToList();
+                    }
+                case "Good/GetGoodIDByBarcode":
+                    return goods.Where(g => Text(g["Barcode"]) == K("ID") || Text(g["Barcode"]) == K("Barcode")).Take(1).Select(g => new JObject { ["ID"] = g["ID"] }).ToList();
+                case "Good/GetGoodInfoByBarcode":
+                    return goods.Where(g => Text(g["Barcode"]) == K("Barcode")).Select(GoodView).ToList();
+
+                // Locations: a good in a location holds its LocationID; LocationXGoodCode names the good
+                // codes kept in a location; LocationXGood holds the stuff batches put into one, with a quantity.
+                case "Location/GetGoodByLocationID":
+                    return goods.Where(g => Text(g["LocationID"]) == K("ID")).Select(GoodView).ToList();
+                // A location takes the goods unless it keeps one good code only and holds another, or
+                // they would pass its capacity.
+                case "Location/CheckIsGoodCanInsertInLocation":
+                    {
+                        var location = Row(Key("Location"), K("LocationID"));
+                        var ids = (K("GoodIDs") ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
+                        var held = goods.Where(g => Text(g["LocationID"]) == K("LocationID") && !ids.Contains(Text(g["ID"]))).ToList();
+                        bool can = location != null
+                            && !(Text(location["IsLocationForOnlyOneGoodCode"]) == "True" && held.Any(g => Text(g["GoodCodeID"]) != K("GoodCodeID")))
+                            && !(long.TryParse(Text(location["CapacityLoc"]), out long cap) && cap > 0 && held.Count + ids.Count > cap);
+                        return One("Result", can);
+                    }
+                case "Location/InsertDeleteLocationXGoodCode":
+                case "Location/InsertDeleteLocationXGoodCodeWithoutIsAuto":
+                    {
+                        var links = Rows("LocationXGoodCode");
+                        if (!NewID(Find(keys, "ID")?.Value)) { links.RemoveAll(l => Text(l["ID"]) == K("ID")); return new List<JObject>(); }
+                        if (!links.Any(l => Text(l["LocationID"]) == K("LocationID") && Text(l["GoodCodeID"]) == K("GoodCodeID")))
+                            Upsert(Key("LocationXGoodCode"), new JObject { ["LocationID"] = K("LocationID"), ["GoodCodeID"] = long.Parse(K("GoodCodeID")), ["IsAuto"] = !action.EndsWith("WithoutIsAuto") });
+                        return new List<JObject>();
+                    }
+                case "Location/GetAllGoodCodeByLocationID":
+                    {
+                        var ids = (Find(keys, "LocationID")?.Value as JArray)?.Select(Text).ToList() ?? new List<string> { K("LocationID") };
+                        return Rows("LocationXGoodCode").Where(l => ids.Contains(Text(l["LocationID"]), StringComparer.OrdinalIgnoreCase)).Select(l =>
+                        {
+                            var row = new JObject(View(Key("GoodCode"), Row(Key("GoodCode"), Text(l["GoodCodeID"])) ?? new JObject()));
+                            row["ID"] = l["GoodCodeID"];
+                            row["LocationID"] = l["LocationID"];
+                            row["LocXGCID"] = l["ID"];
+                            if (row["UnitName"] == null) row["UnitName"] = row["GoodUnitName"];
+                            return row;
+                        }).ToList();
+                    }
+                case "StuffBatch/GetLocationXGoodForLocatedStuffs":
+                    return Rows("LocationXGood").Where(l => Text(Row(Key("Location"), Text(l["LocationID"]))?["StoreID"]) == K("StoreID")).Select(Located).ToList();
+                // A batch's stock in the store (its receipts less its issues) beyond what its locations hold.
+                case "StuffBatch/GetNotLocatedStuffs":
+                    {
+                        var docs = Rows("StuffWarehouseInOut").Where(d => Text(d["StoreID"]) == K("StoreID")).ToDictionary(d => Text(d["ID"]), d => Text(Row(Key("DocType"), Text(d["DocTypeID"]))?["DocAction"]) == "-1" ? -1m : 1m);
+                        return Rows("StuffWarehouseInOutLine").Where(l => docs.ContainsKey(Text(l["IOHeaderID"]) ?? "")).GroupBy(l => Text(l["StuffBatchID"])).Select(b =>
+                        {
+                            decimal qty = b.Sum(l => Num(l["Qty"]) * docs[Text(l["IOHeaderID"])]) - Rows("LocationXGood").Where(x => Text(x["StuffBatchID"]) == b.Key && Text(Row(Key("Location"), Text(x["LocationID"]))?["StoreID"]) == K("StoreID")).Sum(x => Num(x["Qty"]));
+                            var row = Joined(new JObject { ["StuffBatchID"] = long.TryParse(b.Key, out long id) ? (JToken)id : b.Key, ["GoodCodeID"] = Row(Key("StuffBatch"), b.Key)?["GoodCodeID"], ["Qty"] = qty });
+                            return qty > 0 ? row : null;
+                        }).Where(r => r != null).ToList();
+                    }
+                case "StuffBatch/GetNullLocations":
+                    return Rows("Location").Where(l => Text(Row(Key("Store"), Text(l["StoreID"]))?["IsStuffStore"]) == "True" && Held(l) == 0).Select(LocationView).ToList();
+                case "StuffBatch/GetFullLocations":
+                    return Rows("Location").Where(l => Text(l["StoreID"]) == K("StoreID") && Num(l["CapacityLoc"]) > 0 && Held(l) >= Num(l["CapacityLoc"])).Select(LocationView).ToList();
+
+                // Tracking: a TrackingMaster row per serial (PreSerial) and sequence, its Tracking rows
+                // the values of the sequence's properties (or the parts of an assembly).
+                case "Tracking/GetTrackingMasterByPreSerialSeqID":
+                    return Masters(keys).Select(m => View(Key("TrackingMaster"), m)).ToList();
+                case "Tracking/GetTrackingByPreSerialSeqID":
+                case "Tracking/GetTrackingByPreSerial":
+                    return Masters(keys).SelectMany(m => Rows("Tracking").Where(t => Text(t["TrackingMasterID"]) == Text(m["ID"])).Select(t => Tracked(m, t))).ToList();
+                case "Tracking/DeleteTrackingByPreSerialSeqID":
+                case "Tracking/DeleteTrackingMasterAndTrackingByPreSerialSeqID":
+                    {
+                        var masters = Masters(keys).Select(m => Text(m["ID"])).ToList();
+                        Rows("Tracking").RemoveAll(t => masters.Contains(Text(t["TrackingMasterID"])));
+                        if (action.StartsWith("DeleteTrackingMaster")) Rows("TrackingMaster").RemoveAll(m => masters.Contains(Text(m["ID"])));
+                        return new List<JObject>();
+                    }
+                // The parts assembled into a serial, and the assemblies a part is in.
+                case "Tracking/GetSeqAssemblyByPreSerial":
+                    return Masters(new JObject { ["PreSerial"] = K("Serial") }).SelectMany(m => Rows("Tracking").Where(t => Text(t["TrackingMasterID"]) == Text(m["ID"]) && Text(t["PropID"]) == K("PropID")).Select(t => Tracked(m, t))).ToList();
+                case "Tracking/GetSeqAssemblyByPreSerialForIsAssemble":
+                    return Rows("Tracking").Where(t => Text(t["SerialNo"]) == K("Serial") && Text(t["PropID"]) == K("PropID")).Select(t => new { t, m = Row(Key("TrackingMaster"), Text(t["TrackingMasterID"])) })
+                        .Where(x => x.m != null && Text(Row(Key("Sequence"), Text(x.m["SequenceID"]))?["IsAssemble"]) == "True").Select(x => Tracked(x.m, x.t)).ToList();
+                case "Tracking/GetShamsiDate":
+                    {
+                        var pc = new PersianCalendar();
+                        var now = DateTime.Now;
+                        return One("ShamsiDate", string.Format("{0:0000}/{1:00}/{2:00}", pc.GetYear(now), pc.GetMonth(now), pc.GetDayOfMonth(now)));
+                    }
+            }
+            return null;
+        }
+
+        static List<JObject> Rows(string name)
+        {
+            string k = Key(name);
+            if (!store.ContainsKey(k)) store[k] = new List<JObject>();
+            if (!names.ContainsKey(k)) names[k] = Singular(name);
+            return store[k];
+        }
+
+        // A stored bool as the DataTable channel posts it for a bit column ("1", "0").
+        static string Bit(JToken t) => t?.Type == JTokenType.Boolean ? ((bool)t ? "1" : "0") : null;
+
+        static decimal Num(JToken t) => decimal.TryParse(Text(t), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal v) ? v : 0;
+
+        // The values of an IN list as the client writes it ('a','b'), or a plain comma list.
+        static List<string> InList(string list)
+        {
+            var quoted = Regex.Matches(list ?? "", "'((?:[^']|'')*)'").Cast<Match>().Select(m => m.Groups[1].Value.Replace("''", "'")).ToList();
+            return quoted.Count > 0 ? quoted : (list ?? "").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
+        }
+
+        // The pallet of a serial, made when it is new.
+        static JObject Pallet(string serial, JObject keys)
+        {
+            var pallet = Rows("Palet").FirstOrDefault(p => Text(p["PaletSerial"]) == serial);
+            if (pallet != null) return pallet;
+            var row = new JObject { ["PaletSerial"] = serial, ["ParentID"] = null };
+            foreach (var c in new[] { "ProductID", "UserID" }) if (Find(keys, c) != null) row[c] = Value(Find(keys, c).Value, Rows("Palet"), c);
+            return Upsert(Key("Palet"), row);
+        }
+
+        static void PutOn(JObject good, JObject pallet)
+        {
+            good["PaletID"] = pallet?["ID"];
+            good["Palet"] = pallet?["PaletSerial"];
+        }
+
+        // The goods on the pallets and on the pallets within them.
+        static List<JObject> OnPallets(IEnumerable<JObject> pallets)
+        {
+            var ids = new HashSet<string>(pallets.Select(p => Text(p["ID"])));
+            for (int n = 0; n != ids.Count;)
+            {
+                n = ids.Count;
+                foreach (var p in Rows("Palet").Where(p => ids.Contains(Text(p["ParentID"]) ?? ""))) ids.Add(Text(p["ID"]));
+            }
+            return Rows("Good").Where(g => ids.Contains(Text(g["PaletID"]) ?? "")).Select(GoodView).ToList();
+        }
+
+        // A good as the server's good views give it: with its good code's columns, its pallet's
+        // serial and its location's name.
+        static JObject GoodView(JObject good)
+        {
+            var row = new JObject(View(Key("Good"), good));
+            var code = Row(Key("GoodCode"), Text(good["GoodCodeID"]));
+            if (code != null)
+                foreach (var p in View(Key("GoodCode"), code).Properties().Where(p => p.Name != "ID" && row[p.Name] == null)) row[p.Name] = p.Value.DeepClone();
+            if (row["GoodID"] == null) row["GoodID"] = good["ID"];
+            if (row["Palet"] == null) row["Palet"] = Row(Key("Palet"), Text(good["PaletID"]))?["PaletSerial"];
+            var location = Row(Key("Location"), Text(good["LocationID"]));
+            if (location != null) row["LocationName"] = LocationName(location);
+            return row;
+        }
+
+        static string LocationName(JObject l) =>
+            string.Join(".", new[] { "X", "Y", "Z", "T" }.Select(c => Text(l[c])).Where(v => !string.IsNullOrEmpty(v)));
+
+        static JObject LocationView(JObject l)
+        {
+            var row = new JObject(View(Key("Location"), l));
+            row["LocationID"] = l["ID"];
+            row["LocationName"] = LocationName(l);
+            row["StoredQty"] = Held(l);
+            return row;
+        }
+
+        // What a location holds: its stuff batches' quantities and its goods.
+        static decimal Held(JObject location) =>
+            Rows("LocationXGood").Where(x => Text(x["LocationID"]) == Text(location["ID"])).Sum(x => Num(x["Qty"])) + Rows("Good").Count(g => Text(g["LocationID"]) == Text(location["ID"]));
+
+        static JObject Located(JObject link)
+        {
+            var row = new JObject(View(Key("LocationXGood"), link));
+            var batch = Row(Key("StuffBatch"), Text(link["StuffBatchID"]));
+            if (batch != null && row["GoodCodeID"] == null) row["GoodCodeID"] = batch["GoodCodeID"];
+            var location = Row(Key("Location"), Text(link["LocationID"]));
+            if (location != null) row["LocationName"] = LocationName(location);
+            return Joined(row);
+        }
+
+        // The tracking masters of the posted serial (PreSerial) and sequence (SequenceID).
+        static List<JObject> Masters(JObject keys)
+        {
+            var match = new JObject(keys.Properties().Where(p => p.Name == "PreSerial" || p.Name == "SequenceID"));
+            if (!match.HasValues) return new List<JObject>();
+            return Rows("TrackingMaster").Where(m => match.Properties().All(p => Text(m[p.Name]) == Text(p.Value))).ToList();
+        }
+
+        static JObject Tracked(JObject master, JObject tracking)
+        {
+            var row = new JObject(View(Key("Tracking"), tracking));
+            foreach (var c in new[] { "PreSerial", "SequenceID", "ProductDate", "ConfirmationID", "TrackingProcessID" })
+                if (row[c] == null) row[c] = master[c];
+            return Joined(row);
+        }
+    }
+}
