@@ -34,9 +34,9 @@ namespace SelraRio
         {
             try
             {
-                cmbSequence.DataSource = objSeq.GetSeqByProductIDAndIsAssembly(General.ProductID, 1);
                 cmbSequence.DisplayMember = "SequenceName";
                 cmbSequence.ValueMember = "SequenceID";
+                cmbSequence.DataSource = objSeq.GetSeqByProductIDAndIsAssembly(General.ProductID, 1);
                 grdParts.DataSource = dtAssembly;
                 grdParts.Columns["TypesID"].Visible = false;
                 grdParts.Columns["RecNo"].Visible = false;

@@ -74,6 +74,13 @@ namespace ApiServer
 
                 // Locations: a good in a location holds its LocationID; LocationXGoodCode names the good
                 // codes kept in a location; LocationXGood holds the stuff batches put into one, with a quantity.
+                case "Good/UpdateLocationIDbyGoodIDs":
+                case "Good/UpdateLocationIDbyGoodID":
+                    {
+                        var ids = (K("GoodIDs") ?? K("GoodID") ?? "").Split(',').Select(s => s.Trim()).ToList();
+                        foreach (var g in goods.Where(g => ids.Contains(Text(g["ID"])))) g["LocationID"] = K("LocationID");
+                        return new List<JObject>();
+                    }
                 case "Location/GetGoodByLocationID":
                     return goods.Where(g => Text(g["LocationID"]) == K("ID")).Select(GoodView).ToList();
                 // A location takes the goods unless it keeps one good code only and holds another, or
@@ -116,9 +123,10 @@ namespace ApiServer
                 case "StuffBatch/GetNotLocatedStuffs":
                     {
                         var docs = Rows("StuffWarehouseInOut").Where(d => Text(d["StoreID"]) == K("StoreID")).ToDictionary(d => Text(d["ID"]), d => Text(Row(Key("DocType"), Text(d["DocTypeID"]))?["DocAction"]) == "-1" ? -1m : 1m);
-                        return Rows("StuffWarehouseInOutLine").Where(l => docs.ContainsKey(Text(l["IOHeaderID"]) ?? "")).GroupBy(l => Text(l["StuffBatchID"])).Select(b =>
+                        string Header(JObject l) => Text(l["IOHeaderID"] ?? l["StuffWarehouseInOutID"]) ?? "";
+                        return Rows("StuffWarehouseInOutLine").Where(l => docs.ContainsKey(Header(l))).GroupBy(l => Text(l["StuffBatchID"])).Select(b =>
                         {
-                            decimal qty = b.Sum(l => Num(l["Qty"]) * docs[Text(l["IOHeaderID"])]) - Rows("LocationXGood").Where(x => Text(x["StuffBatchID"]) == b.Key && Text(Row(Key("Location"), Text(x["LocationID"]))?["StoreID"]) == K("StoreID")).Sum(x => Num(x["Qty"]));
+                            decimal qty = b.Sum(l => Num(l["Qty"]) * docs[Header(l)]) - Rows("LocationXGood").Where(x => Text(x["StuffBatchID"]) == b.Key && Text(Row(Key("Location"), Text(x["LocationID"]))?["StoreID"]) == K("StoreID")).Sum(x => Num(x["Qty"]));
                             var row = Joined(new JObject { ["StuffBatchID"] = long.TryParse(b.Key, out long id) ? (JToken)id : b.Key, ["GoodCodeID"] = Row(Key("StuffBatch"), b.Key)?["GoodCodeID"], ["Qty"] = qty });
                             return qty > 0 ? row : null;
                         }).Where(r => r != null).ToList();

@@ -88,5 +88,139 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "1001" }, Column(View(form, "grdViewScanned"), "GoodCode"));
             }
         }
+
+        /// <summary>A location of a store, as LocationManager.SaveLocation defines it.</summary>
+        static Guid Location(int store, string x, string capacity, bool oneGoodCode = false)
+        {
+            var id = Guid.NewGuid();
+            new BusinessLogic.LocationManager().SaveLocation(id, 1, capacity, x, "1", "1", "", store.ToString(), oneGoodCode);
+            return id;
+        }
+
+        // Goods of a receipt put into two locations by LocationByRec (its goods, raw SQL, given as
+        // the server's query would); a location for one good code refuses another; LocationShow
+        // lists each location's goods and the good codes kept in them.
+        [Fact]
+        public void GoodsPutIntoLocationsAreShownThere()
+        {
+            var loc = new[] { Location(1, "L", "10", true), Location(1, "M", "10") };
+            var ids = new[] { "L101", "L102", "L201" }.Select((s, i) => Good(s, i < 2 ? "1" : "2")).ToList();
+            var receipt = new DataTable();
+            foreach (var c in new[] { "GoodCodeID", "GoodCode", "IDs" }) receipt.Columns.Add(c);
+            receipt.Rows.Add("1", "1001", ids[0] + "," + ids[1]);
+            receipt.Rows.Add("2", "1002", ids[2]);
+            using (var form = Open(new WarehouseUI.LocationByRec(), "CMDLocationByRec"))
+            {
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
+                List<string> Put(int row, Guid location)
+                {
+                    Session.Get<DevExpress.XtraGrid.GridControl>(form, "grdGoods").DataSource = receipt;
+                    View(form, "grdViewGoods").FocusedRowHandle = row;
+                    Session.Get<ComboBox>(form, "cmbLocation").SelectedValue = location;
+                    return Session.Click(form, "btnSave");
+                }
+                Assert.Contains(Put(0, loc[0]), m => m.Contains("ثبت با موفقیت انجام شد"));
+                Assert.Contains(Put(1, loc[0]), m => m.Contains("امکان درج کالا در این موقعیت وجود ندارد"));
+                Assert.Contains(Put(1, loc[1]), m => m.Contains("ثبت با موفقیت انجام شد"));
+            }
+            using (var form = Open(new WarehouseUI.LocationShow(), "CMDShowLocation"))
+            {
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
+                var locations = View(form, "grdViewLocation");
+                var listed = Column(locations, "LocationID");
+                Session.Dialogs(() => locations.FocusedRowHandle = listed.IndexOf(loc[0].ToString()));
+                Assert.Equal(new[] { "L101", "L102" }, Column(View(form, "grdViewGood"), "Serial"));
+                Session.Dialogs(() => locations.FocusedRowHandle = listed.IndexOf(loc[1].ToString()));
+                Assert.Equal(new[] { "L201" }, Column(View(form, "grdViewGood"), "Serial"));
+                Assert.Empty(Session.Click(form, "btnAllGoodCodes"));
+                Assert.Equal(new[] { "1", "2" }, Column(View(form, "grdViewGoodCode"), "ID"));
+            }
+        }
+
+        // Stuff received into the stuff store is listed as not located; part of it is put into a
+        // location, which is then full; the other location is listed as empty.
+        [Fact]
+        public void StuffIsLocatedUntilItsLocationIsFull()
+        {
+            var loc = new[] { Location(2, "S", "4"), Location(2, "T", "4") };
+            int batch = new BusinessLogic.StuffBatchManager().InsertUpdateStuffBatch("-1", "1", "بچ ۱", "", null, "", "", "True");
+            var header = API.Api.POST("StuffWarehouseInOut/SaveStuffWarehouseInOut", new Dictionary<string, object> { ["ID"] = "-1", ["DocTypeID"] = "4", ["StoreID"] = "2", ["PeriodID"] = "2" }).Rows[0]["ID"].ToString();
+            API.Api.POST("StuffWarehouseInOut/InsertUpdateStuffWarehouseInOutLine", new Dictionary<string, object> { ["ID"] = "-1", ["IOHeaderID"] = header, ["StuffBatchID"] = batch.ToString(), ["Qty"] = "10" });
+            using (var form = Open(new WarehouseUI.StuffLocationShow(), "CMDStuffShowLocation"))
+            {
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 2;
+                var grid = View(form, "grdViewStuffLocation");
+                Session.Get<RadioButton>(form, "rdoNotLocated").Checked = true;
+                Assert.Equal(new[] { "10" }, Column(grid, "Qty"));
+                Session.Get<ComboBox>(form, "cmbLocation").SelectedValue = loc[0];
+                Session.Get<Control>(form, "txtQty").Text = "4";
+                Assert.Empty(Session.Click(form, "btnAdd"));
+                Assert.Equal(new[] { "6" }, Column(grid, "Qty"));
+                Session.Get<RadioButton>(form, "rdoLocated").Checked = true;
+                Assert.Equal(new[] { loc[0].ToString() }, Column(grid, "LocationID"));
+                Session.Get<RadioButton>(form, "rdoFullLocations").Checked = true;
+                Assert.Equal(new[] { loc[0].ToString() }, Column(grid, "LocationID"));
+                Session.Get<RadioButton>(form, "rdoNullLocations").Checked = true;
+                Assert.Contains(loc[1].ToString(), Column(grid, "LocationID"));
+                Assert.DoesNotContain(loc[0].ToString(), Column(grid, "LocationID"));
+            }
+        }
+
+        // Sequences, as the sequence definition saves them, with a property each: the levels screen
+        // opens a level's tracking, where a serial's value is saved, read back, confirmed and
+        // deleted; the assembly tracking offers only the assembly sequence and refuses a part
+        // already assembled into another serial.
+        [Fact]
+        public void ASerialsTrackingIsEnteredConfirmedAndDeleted()
+        {
+            var seq = new BusinessLogic.SequenceManager();
+            int prop = new BusinessLogic.GoodPropertyManager().SaveProp("", "طول", "Len", "1", "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
+            BusinessLogic.GoodPropertyManager.PropertyList = null;
+            seq.InsertSquence(1, "برش", "Cut", false, null, true, false);
+            seq.InsertSquence(1, "مونتاژ", "Mount", false, null, true, true);
+            var ids = seq.GetSeqByProductID(1).Rows.Cast<DataRow>().ToDictionary(r => r["SequenceName"].ToString(), r => Convert.ToInt32(r["SequenceID"]));
+            foreach (var id in ids.Values) seq.InsertSeqXProp(prop, id, "0");
+            SequenceTracking tracking;
+            using (var form = Open(new PackingUI.SequanceLevels(), "CMDSeqLevels"))
+            {
+                var levels = View(form, "grdViewMain");
+                levels.FocusedRowHandle = Column(levels, "SequenceName").IndexOf("برش");
+                Session.Click(form, "btnOpen");
+                tracking = Application.OpenForms.OfType<SequenceTracking>().Single();
+            }
+            using (tracking)
+            {
+                var state = Session.Get<Control>(tracking, "lblState");
+                Assert.Contains(Session.Click(tracking, "btnSave"), m => m.Contains("سریال وارد نشده است"));
+                Session.Get<Control>(tracking, "txtPreSerial").Text = "T100";
+                Session.Get<DataGridView>(tracking, "grdValues").Rows[0].Cells["Value"].Value = "25";
+                Assert.Empty(Session.Click(tracking, "btnSave"));
+                Assert.Equal("ثبت شده", state.Text);
+                Assert.Empty(Session.Click(tracking, "btnConfirm"));
+                Assert.Equal("تایید شده", state.Text);
+            }
+            using (var form = Open(new SequenceTracking(ids["برش"]), "SequenceTracking"))
+            {
+                Enter(form, "txtPreSerial", "T100");
+                Assert.Equal("25", Session.Get<DataGridView>(form, "grdValues").Rows[0].Cells["Value"].Value);
+                Assert.Empty(Session.Click(form, "btnDelete"));
+                Assert.Equal("ثبت نشده", Session.Get<Control>(form, "lblState").Text);
+                Assert.Equal("", Session.Get<DataGridView>(form, "grdValues").Rows[0].Cells["Value"].Value);
+            }
+            using (var form = Open(new AssemblyTracking(), "CMDAssemblyTracking"))
+            {
+                var sequences = Session.Get<ComboBox>(form, "cmbSequence");
+                Assert.Equal(new[] { ids["مونتاژ"] }, ((DataTable)sequences.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["SequenceID"])));
+                Assert.Equal(prop, Convert.ToInt32(Session.Get<ComboBox>(form, "cmbProp").SelectedValue));
+                Enter(form, "txtPreSerial", "A100");
+                Session.Get<Control>(form, "txtPartSerial").Text = "PART1";
+                Session.Click(form, "btnAddPart");
+                Assert.Empty(Session.Click(form, "btnSave"));
+                Assert.Equal(new[] { "PART1" }, Session.Get<DataGridView>(form, "grdAssembled").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SerialNo"].Value.ToString()));
+                Enter(form, "txtPreSerial", "A200");
+                Session.Get<Control>(form, "txtPartSerial").Text = "PART1";
+                Assert.Contains(Session.Click(form, "btnAddPart"), m => m.Contains("این قطعه قبلا مونتاژ شده است"));
+            }
+        }
     }
 }
