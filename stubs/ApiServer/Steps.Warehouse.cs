@@ -17,6 +17,14 @@ namespace ApiServer
         {
             string K(string name) => Text(Find(keys, name)?.Value);
             var goods = Rows("Good");
+            // <X>Update<Column> (TrackingProcess/TrackingProcessUpdateIsActive): the row <X>ID takes the posted column.
+            var set = Regex.Match(action, "^([A-Z]\\w*?)Update([A-Z]\\w*)$");
+            if (set.Success && Key(set.Groups[1].Value) == Key(controller) && Find(keys, set.Groups[1].Value + "ID") != null)
+            {
+                var row = Row(Key(controller), K(set.Groups[1].Value + "ID"));
+                if (row != null) Write(Key(controller), row, keys, new[] { set.Groups[1].Value + "ID" }, true);
+                return new List<JObject>();
+            }
             switch (controller + "/" + action)
             {
                 // Pallets: a Palet row per pallet serial (PaletSerial, ParentID: the pallet it is in);

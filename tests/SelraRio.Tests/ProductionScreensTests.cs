@@ -331,17 +331,16 @@ namespace SelraRio.Tests
             }
         }
 
-        // Assembly tracking asks for its assembly sequence and part property before any part is
-        // scanned (the stand-in lists no assembly sequence yet; see the README).
+        // Assembly tracking, on its assembly sequence and part property, asks for the assembled
+        // serial before any part is scanned.
         [Fact]
         public void AssemblyTrackingAsksForItsSequence()
         {
             Sequence("Assemble", true, 102);
             using (var form = Open(new AssemblyTracking(), "_mnuAssembleSeqAssemble"))
             {
-                Set(form, "txtPreSerial", "ASM1");
                 Set(form, "txtPartSerial", "PART1");
-                Assert.Contains(Press(form, "btnAddPart"), d => d.Contains("سکانس و ویژگی قطعه را انتخاب کنید"));
+                Assert.Contains(Press(form, "btnAddPart"), d => d.Contains("سریال وارد نشده است"));
                 Assert.Empty(Column(form, "grdParts", "SerialNo"));
             }
         }

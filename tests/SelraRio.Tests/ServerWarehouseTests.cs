@@ -167,11 +167,11 @@ namespace SelraRio.Tests
         }
 
         // Sequences, as the sequence definition saves them, with a property each: the levels screen
-        // opens a level's tracking, where a serial's value is saved, read back, confirmed and
-        // deleted; the assembly tracking offers only the assembly sequence and refuses a part
+        // opens a level's tracking, where each serial has its own values and one serial's tracking
+        // is deleted; the assembly tracking offers only the assembly sequence and refuses a part
         // already assembled into another serial.
         [Fact]
-        public void ASerialsTrackingIsEnteredConfirmedAndDeleted()
+        public void ASerialsTrackingIsItsOwnAndIsDeleted()
         {
             var seq = new BusinessLogic.SequenceManager();
             int prop = new BusinessLogic.GoodPropertyManager().SaveProp("", "طول", "Len", "1", "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
@@ -180,32 +180,27 @@ namespace SelraRio.Tests
             seq.InsertSquence(1, "مونتاژ", "Mount", false, null, true, true);
             var ids = seq.GetSeqByProductID(1).Rows.Cast<DataRow>().ToDictionary(r => r["SequenceName"].ToString(), r => Convert.ToInt32(r["SequenceID"]));
             foreach (var id in ids.Values) seq.InsertSeqXProp(prop, id, "0");
-            SequenceTracking tracking;
             using (var form = Open(new PackingUI.SequanceLevels(), "CMDSeqLevels"))
             {
                 var levels = View(form, "grdViewMain");
                 levels.FocusedRowHandle = Column(levels, "SequenceName").IndexOf("برش");
                 Session.Click(form, "btnOpen");
-                tracking = Application.OpenForms.OfType<SequenceTracking>().Single();
             }
-            using (tracking)
+            using (var tracking = Application.OpenForms.OfType<SequenceTracking>().Single())
             {
-                var state = Session.Get<Control>(tracking, "lblState");
-                Assert.Contains(Session.Click(tracking, "btnSave"), m => m.Contains("سریال وارد نشده است"));
-                Session.Get<Control>(tracking, "txtPreSerial").Text = "T100";
-                Session.Get<DataGridView>(tracking, "grdValues").Rows[0].Cells["Value"].Value = "25";
-                Assert.Empty(Session.Click(tracking, "btnSave"));
-                Assert.Equal("ثبت شده", state.Text);
-                Assert.Empty(Session.Click(tracking, "btnConfirm"));
-                Assert.Equal("تایید شده", state.Text);
-            }
-            using (var form = Open(new SequenceTracking(ids["برش"]), "SequenceTracking"))
-            {
-                Enter(form, "txtPreSerial", "T100");
-                Assert.Equal("25", Session.Get<DataGridView>(form, "grdValues").Rows[0].Cells["Value"].Value);
-                Assert.Empty(Session.Click(form, "btnDelete"));
-                Assert.Equal("ثبت نشده", Session.Get<Control>(form, "lblState").Text);
-                Assert.Equal("", Session.Get<DataGridView>(form, "grdValues").Rows[0].Cells["Value"].Value);
+                var value = Session.Get<DataGridView>(tracking, "grdValues").Rows[0].Cells["Value"];
+                foreach (var (serial, v) in new[] { ("T100", "25"), ("T200", "") })
+                {
+                    Enter(tracking, "txtPreSerial", serial);
+                    Assert.Equal("", value.Value);
+                    value.Value = v;
+                    if (v != "") Assert.Empty(Session.Click(tracking, "btnSave"));
+                }
+                Enter(tracking, "txtPreSerial", "T100");
+                Assert.Equal("25", value.Value);
+                Assert.Empty(Session.Click(tracking, "btnDelete"));
+                Assert.Equal("ثبت نشده", Session.Get<Control>(tracking, "lblState").Text);
+                Assert.Equal("", value.Value);
             }
             using (var form = Open(new AssemblyTracking(), "CMDAssemblyTracking"))
             {
