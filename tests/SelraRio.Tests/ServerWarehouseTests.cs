@@ -19,13 +19,6 @@ namespace SelraRio.Tests
 
         public ServerWarehouseTests(ServerFixture server) { Session.LogIn(server); }
 
-        static T Open<T>(T form, string name) where T : Form
-        {
-            form.Name = name;
-            Session.Dialogs(() => { form.Show(); Application.DoEvents(); });
-            return form;
-        }
-
         static void Enter(Form form, string box, string text)
         {
             var c = Session.Get<Control>(form, box);
@@ -49,7 +42,7 @@ namespace SelraRio.Tests
         public void PalletsHoldTheirGoodsUntilEmptied()
         {
             foreach (var s in new[] { "W101", "W102", "W201" }) Good(s);
-            using (var form = Open(new PackingUI.PaletPacking(), "CMDPaletPacking"))
+            using (var form = Session.Open(new PackingUI.PaletPacking(), "CMDPaletPacking"))
             {
                 foreach (var (pallet, serials) in new[] { ("PW1", new[] { "W101", "W102" }), ("PW2", new[] { "W201" }) })
                 {
@@ -66,7 +59,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Session.Click(form, "btnSavePaletInPalet"), m => m.Contains("ثبت با موفقیت انجام شد"));
                 Assert.Equal(new[] { "W101", "W102", "W201" }, Column(View(form, "grdViewPalets"), "Serial"));
             }
-            using (var form = Open(new PackingUI.Palet(), "CMDSavePalet"))
+            using (var form = Session.Open(new PackingUI.Palet(), "CMDSavePalet"))
             {
                 var pallets = View(form, "grdViewMain");
                 var listed = Column(pallets, "PaletSerial");
@@ -74,14 +67,14 @@ namespace SelraRio.Tests
                 pallets.FocusedRowHandle = listed.IndexOf("PW2");
                 Assert.Equal(new[] { "W201" }, Column(View(form, "grdViewGoods"), "Serial"));
             }
-            using (var form = Open(new PackingUI.DeletePaletPacking(), "CMDDeletePaletPacking"))
+            using (var form = Session.Open(new PackingUI.DeletePaletPacking(), "CMDDeletePaletPacking"))
             {
                 Enter(form, "txtPalet", "PW1");
                 Assert.Equal(new[] { "W101", "W102" }, Column(View(form, "grdViewMain"), "Serial"));
                 Assert.Contains(Session.Click(form, "btnDelete"), m => m.Contains("حذف  با موفقیت انجام شد"));
                 Assert.Equal(0, View(form, "grdViewMain").RowCount);
             }
-            using (var form = Open(new PackingUI.AssemblyGoodGroup(), "CMDAssemblyGoodGroup"))
+            using (var form = Session.Open(new PackingUI.AssemblyGoodGroup(), "CMDAssemblyGoodGroup"))
             {
                 Enter(form, "txtBarcode", "PW2");
                 Assert.Equal(new[] { "W201" }, Column(View(form, "grdViewScanned"), "Barcode"));
@@ -109,7 +102,7 @@ namespace SelraRio.Tests
             foreach (var c in new[] { "GoodCodeID", "GoodCode", "IDs" }) receipt.Columns.Add(c);
             receipt.Rows.Add("1", "1001", ids[0] + "," + ids[1]);
             receipt.Rows.Add("2", "1002", ids[2]);
-            using (var form = Open(new WarehouseUI.LocationByRec(), "CMDLocationByRec"))
+            using (var form = Session.Open(new WarehouseUI.LocationByRec(), "CMDLocationByRec"))
             {
                 Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
                 List<string> Put(int row, Guid location)
@@ -123,7 +116,7 @@ namespace SelraRio.Tests
                 Assert.Contains(Put(1, loc[0]), m => m.Contains("امکان درج کالا در این موقعیت وجود ندارد"));
                 Assert.Contains(Put(1, loc[1]), m => m.Contains("ثبت با موفقیت انجام شد"));
             }
-            using (var form = Open(new WarehouseUI.LocationShow(), "CMDShowLocation"))
+            using (var form = Session.Open(new WarehouseUI.LocationShow(), "CMDShowLocation"))
             {
                 Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
                 var locations = View(form, "grdViewLocation");
@@ -146,7 +139,7 @@ namespace SelraRio.Tests
             int batch = new BusinessLogic.StuffBatchManager().InsertUpdateStuffBatch("-1", "1", "بچ ۱", "", null, "", "", "True");
             var header = API.Api.POST("StuffWarehouseInOut/SaveStuffWarehouseInOut", new Dictionary<string, object> { ["ID"] = "-1", ["DocTypeID"] = "4", ["StoreID"] = "2", ["PeriodID"] = "2" }).Rows[0]["ID"].ToString();
             API.Api.POST("StuffWarehouseInOut/InsertUpdateStuffWarehouseInOutLine", new Dictionary<string, object> { ["ID"] = "-1", ["IOHeaderID"] = header, ["StuffBatchID"] = batch.ToString(), ["Qty"] = "10" });
-            using (var form = Open(new WarehouseUI.StuffLocationShow(), "CMDStuffShowLocation"))
+            using (var form = Session.Open(new WarehouseUI.StuffLocationShow(), "CMDStuffShowLocation"))
             {
                 Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 2;
                 var grid = View(form, "grdViewStuffLocation");
@@ -180,7 +173,7 @@ namespace SelraRio.Tests
             seq.InsertSquence(1, "مونتاژ", "Mount", false, null, true, true);
             var ids = seq.GetSeqByProductID(1).Rows.Cast<DataRow>().ToDictionary(r => r["SequenceName"].ToString(), r => Convert.ToInt32(r["SequenceID"]));
             foreach (var id in ids.Values) seq.InsertSeqXProp(prop, id, "0");
-            using (var form = Open(new PackingUI.SequanceLevels(), "CMDSeqLevels"))
+            using (var form = Session.Open(new PackingUI.SequanceLevels(), "CMDSeqLevels"))
             {
                 var levels = View(form, "grdViewMain");
                 levels.FocusedRowHandle = Column(levels, "SequenceName").IndexOf("برش");
@@ -202,7 +195,7 @@ namespace SelraRio.Tests
                 Assert.Equal("ثبت نشده", Session.Get<Control>(tracking, "lblState").Text);
                 Assert.Equal("", value.Value);
             }
-            using (var form = Open(new AssemblyTracking(), "CMDAssemblyTracking"))
+            using (var form = Session.Open(new AssemblyTracking(), "CMDAssemblyTracking"))
             {
                 var sequences = Session.Get<ComboBox>(form, "cmbSequence");
                 Assert.Equal(new[] { ids["مونتاژ"] }, ((DataTable)sequences.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["SequenceID"])));
