@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The warehouse jobs that reach the server stand-in's computed answers (goods in locations,
+    /// goods on pallets, a serial's tracking), through the screens' own buttons.
+    /// </summary>
+    [Collection("Api")]
+    public class ServerWarehouseTests : IClassFixture<ServerFixture>
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public ServerWarehouseTests(ServerFixture server) { Session.LogIn(server); }
+
+        static void Enter(Form form, string box, string text)
+        {
+            var c = Session.Get<Control>(form, box);
+            c.Text = text;
+            Session.Dialogs(() => form.GetType().GetMethod(box + "_KeyDown", Own).Invoke(form, new object[] { c, new KeyEventArgs(Keys.Enter) }));
+        }
+
+        static List<string> Column(DevExpress.XtraGrid.Views.Grid.GridView view, string field) =>
+            Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToList();
+
+        static DevExpress.XtraGrid.Views.Grid.GridView View(Form form, string name) => Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, name);
+
+        /// <summary>A packed good, as packing stores it.</summary>
+        static string Good(string serial, string goodCodeID = "1") =>
+            API.Api.POST("Good/InsertGood", new Dictionary<string, object> { ["ID"] = "", ["Serial"] = serial, ["Barcode"] = serial, ["GoodCodeID"] = goodCodeID, ["GoodCode"] = "100" + goodCodeID, ["TotalQty"] = "1" }).Rows[0]["ID"].ToString();
+
+        // Serials packed onto two pallets, both put into a parent pallet made with the next pallet
+        // number; the pallet screen lists them with their goods; one pallet is emptied again; an
+        // assembly group scans a pallet and gets its goods.
+        [Fact]
+        public void PalletsHoldTheirGoodsUntilEmptied()
+        {
+            foreach (var s in new[] { "W101", "W102", "W201" }) Good(s);
+            using (var form = Session.Open(new PackingUI.PaletPacking(), "CMDPaletPacking"))
+            {
+                foreach (var (pallet, serials) in new[] { ("PW1", new[] { "W101", "W102" }), ("PW2", new[] { "W201" }) })
+                {
+                    Session.Get<Control>(form, "txtPalet").Text = pallet;
+                    foreach (var s in serials) Enter(form, "txtSerial", s);
+                    Assert.Contains(Session.Click(form, "btnSavePalet"), m => m.Contains("ثبت با موفقیت انجام شد"));
+                    Assert.Equal(serials, Column(View(form, "grdViewSerials"), "Serial"));
+                }
+                Session.Click(form, "btnNewParentPalet");
+                string parent = Session.Get<Control>(form, "txtParentPalet").Text;
+                Assert.StartsWith("P", parent);
+                Enter(form, "txtChildPalet", "PW1");
+                Enter(form, "txtChildPalet", "PW2");
+                Assert.Contains(Session.Click(form, "btnSavePaletInPalet"), m => m.Contains("ثبت با موفقیت انجام شد"));
+                Assert.Equal(new[] { "W101", "W102", "W201" }, Column(View(form, "grdViewPalets"), "Serial"));
+            }
+            using (var form = Session.Open(new PackingUI.Palet(), "CMDSavePalet"))
+            {
+                var pallets = View(form, "grdViewMain");
+                var listed = Column(pallets, "PaletSerial");
+                Assert.Contains("PW1", listed);
+                pallets.FocusedRowHandle = listed.IndexOf("PW2");
+                Assert.Equal(new[] { "W201" }, Column(View(form, "grdViewGoods"), "Serial"));
+            }
+            using (var form = Session.Open(new PackingUI.DeletePaletPacking(), "CMDDeletePaletPacking"))
+            {
+                Enter(form, "txtPalet", "PW1");
+                Assert.Equal(new[] { "W101", "W102" }, Column(View(form, "grdViewMain"), "Serial"));
+                Assert.Contains(Session.Click(form, "btnDelete"), m => m.Contains("حذف  با موفقیت انجام شد"));
+                Assert.Equal(0, View(form, "grdViewMain").RowCount);
+            }
+            using (var form = Session.Open(new PackingUI.AssemblyGoodGroup(), "CMDAssemblyGoodGroup"))
+            {
+                Enter(form, "txtBarcode", "PW2");
+                Assert.Equal(new[] { "W201" }, Column(View(form, "grdViewScanned"), "Barcode"));
+                Assert.Equal(new[] { "1001" }, Column(View(form, "grdViewScanned"), "GoodCode"));
+            }
+        }
+
+        /// <summary>A location of a store, as LocationManager.SaveLocation defines it.</summary>
+        static Guid Location(int store, string x, string capacity, bool oneGoodCode = false)
+        {
+            var id = Guid.NewGuid();
+            new BusinessLogic.LocationManager().SaveLocation(id, 1, capacity, x, "1", "1", "", store.ToString(), oneGoodCode);
+            return id;
+        }
+
+        // Goods of a receipt put into two locations by LocationByRec (its goods, raw SQL, given as
+        // the server's query would); a location for one good code refuses another; LocationShow
+        // lists each location's goods and the good codes kept in them.
+        [Fact]
+        public void GoodsPutIntoLocationsAreShownThere()
+        {
+            var loc = new[] { Location(1, "L", "10", true), Location(1, "M", "10") };
+            var ids = new[] { "L101", "L102", "L201" }.Select((s, i) => Good(s, i < 2 ? "1" : "2")).ToList();
+            var receipt = new DataTable();
+            foreach (var c in new[] { "GoodCodeID", "GoodCode", "IDs" }) receipt.Columns.Add(c);
+            receipt.Rows.Add("1", "1001", ids[0] + "," + ids[1]);
+            receipt.Rows.Add("2", "1002", ids[2]);
+            using (var form = Session.Open(new WarehouseUI.LocationByRec(), "CMDLocationByRec"))
+            {
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
+                List<string> Put(int row, Guid location)
+                {
+                    Session.Get<DevExpress.XtraGrid.GridControl>(form, "grdGoods").DataSource = receipt;
+                    View(form, "grdViewGoods").FocusedRowHandle = row;
+                    Session.Get<ComboBox>(form, "cmbLocation").SelectedValue = location;
+                    return Session.Click(form, "btnSave");
+                }
+                Assert.Contains(Put(0, loc[0]), m => m.Contains("ثبت با موفقیت انجام شد"));
+                Assert.Contains(Put(1, loc[0]), m => m.Contains("امکان درج کالا در این موقعیت وجود ندارد"));
+                Assert.Contains(Put(1, loc[1]), m => m.Contains("ثبت با موفقیت انجام شد"));
+            }
+            using (var form = Session.Open(new WarehouseUI.LocationShow(), "CMDShowLocation"))
+            {
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
+                var locations = View(form, "grdViewLocation");
+                var listed = Column(locations, "LocationID");
+                Session.Dialogs(() => locations.FocusedRowHandle = listed.IndexOf(loc[0].ToString()));
+                Assert.Equal(new[] { "L101", "L102" }, Column(View(form, "grdViewGood"), "Serial"));
+                Session.Dialogs(() => locations.FocusedRowHandle = listed.IndexOf(loc[1].ToString()));
+                Assert.Equal(new[] { "L201" }, Column(View(form, "grdViewGood"), "Serial"));
+                Assert.Empty(Session.Click(form, "btnAllGoodCodes"));
+                Assert.Equal(new[] { "1", "2" }, Column(View(form, "grdViewGoodCode"), "ID"));
+            }
+        }
+
+        // Stuff received into the stuff store is listed as not located; part of it is put into a
+        // location, which is then full; the other location is listed as empty.
+        [Fact]
+        public void StuffIsLocatedUntilItsLocationIsFull()
+        {
+            var loc = new[] { Location(2, "S", "4"), Location(2, "T", "4") };
+            int batch = new BusinessLogic.StuffBatchManager().InsertUpdateStuffBatch("-1", "1", "بچ ۱", "", null, "", "", "True");
+            var header = API.Api.POST("StuffWarehouseInOut/SaveStuffWarehouseInOut", new Dictionary<string, object> { ["ID"] = "-1", ["DocTypeID"] = "4", ["StoreID"] = "2", ["PeriodID"] = "2" }).Rows[0]["ID"].ToString();
+            API.Api.POST("StuffWarehouseInOut/InsertUpdateStuffWarehouseInOutLine", new Dictionary<string, object> { ["ID"] = "-1", ["IOHeaderID"] = header, ["StuffBatchID"] = batch.ToString(), ["Qty"] = "10" });
+            using (var form = Session.Open(new WarehouseUI.StuffLocationShow(), "CMDStuffShowLocation"))
+            {
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 2;
+                var grid = View(form, "grdViewStuffLocation");
+                Session.Get<RadioButton>(form, "rdoNotLocated").Checked = true;
+                Assert.Equal(new[] { "10" }, Column(grid, "Qty"));
+                Session.Get<ComboBox>(form, "cmbLocation").SelectedValue = loc[0];
+                Session.Get<Control>(form, "txtQty").Text = "4";
+                Assert.Empty(Session.Click(form, "btnAdd"));
+                Assert.Equal(new[] { "6" }, Column(grid, "Qty"));
+                Session.Get<RadioButton>(form, "rdoLocated").Checked = true;
+                Assert.Equal(new[] { loc[0].ToString() }, Column(grid, "LocationID"));
+                Session.Get<RadioButton>(form, "rdoFullLocations").Checked = true;
+                Assert.Equal(new[] { loc[0].ToString() }, Column(grid, "LocationID"));
+                Session.Get<RadioButton>(form, "rdoNullLocations").Checked = true;
+                Assert.Contains(loc[1].ToString(), Column(grid, "LocationID"));
+                Assert.DoesNotContain(loc[0].ToString(), Column(grid, "LocationID"));
+            }
+        }
+
+        // Sequences, as the sequence definition saves them, with a property each: the levels screen
+        // opens a level's tracking, where each serial has its own values and one serial's tracking
+        // is deleted; the assembly tracking offers only the assembly sequence and refuses a part
+        // already assembled into another serial.
+        [Fact]
+        public void ASerialsTrackingIsItsOwnAndIsDeleted()
+        {
+            var seq = new BusinessLogic.SequenceManager();
+            int prop = new BusinessLogic.GoodPropertyManager().SaveProp("", "طول", "Len", "1", "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
+            BusinessLogic.GoodPropertyManager.PropertyList = null;
+            seq.InsertSquence(1, "برش", "Cut", false, null, true, false);
+            seq.InsertSquence(1, "مونتاژ", "Mount", false, null, true, true);
+            var ids = seq.GetSeqByProductID(1).Rows.Cast<DataRow>().ToDictionary(r => r["SequenceName"].ToString(), r => Convert.ToInt32(r["SequenceID"]));
+            foreach (var id in ids.Values) seq.InsertSeqXProp(prop, id, "0");
+            using (var form = Session.Open(new PackingUI.SequanceLevels(), "CMDSeqLevels"))
+            {
+                var levels = View(form, "grdViewMain");
+                levels.FocusedRowHandle = Column(levels, "SequenceName").IndexOf("برش");
+                Session.Click(form, "btnOpen");
+            }
+            using (var tracking = Application.OpenForms.OfType<SequenceTracking>().Single())
+            {
+                var value = Session.Get<DataGridView>(tracking, "grdValues").Rows[0].Cells["Value"];
+                foreach (var (serial, v) in new[] { ("T100", "25"), ("T200", "") })
+                {
+                    Enter(tracking, "txtPreSerial", serial);
+                    Assert.Equal("", value.Value);
+                    value.Value = v;
+                    if (v != "") Assert.Empty(Session.Click(tracking, "btnSave"));
+                }
+                Enter(tracking, "txtPreSerial", "T100");
+                Assert.Equal("25", value.Value);
+                Assert.Empty(Session.Click(tracking, "btnDelete"));
+                Assert.Equal("ثبت نشده", Session.Get<Control>(tracking, "lblState").Text);
+                Assert.Equal("", value.Value);
+            }
+            using (var form = Session.Open(new AssemblyTracking(), "CMDAssemblyTracking"))
+            {
+                var sequences = Session.Get<ComboBox>(form, "cmbSequence");
+                Assert.Equal(new[] { ids["مونتاژ"] }, ((DataTable)sequences.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["SequenceID"])));
+                Assert.Equal(prop, Convert.ToInt32(Session.Get<ComboBox>(form, "cmbProp").SelectedValue));
+                Enter(form, "txtPreSerial", "A100");
+                Session.Get<Control>(form, "txtPartSerial").Text = "PART1";
+                Session.Click(form, "btnAddPart");
+                Assert.Empty(Session.Click(form, "btnSave"));
+                Assert.Equal(new[] { "PART1" }, Session.Get<DataGridView>(form, "grdAssembled").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SerialNo"].Value.ToString()));
+                Enter(form, "txtPreSerial", "A200");
+                Session.Get<Control>(form, "txtPartSerial").Text = "PART1";
+                Assert.Contains(Session.Click(form, "btnAddPart"), m => m.Contains("این قطعه قبلا مونتاژ شده است"));
+            }
+        }
+    }
+}
