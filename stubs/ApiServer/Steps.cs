@@ -15,6 +15,7 @@ namespace ApiServer
         // null when it is none of them.
         static List<JObject> Step(string action, string controller, JObject keys)
         {
+            if (DocumentStep(action, controller, keys) is List<JObject> document) return document;
             // GetLast<X>No: the next number of <X> among the rows of the posted keys (the period, the type).
             var last = Regex.Match(action, "^GetLast([A-Z]\\w*)No$");
             if (last.Success)

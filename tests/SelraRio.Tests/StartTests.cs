@@ -37,8 +37,6 @@ namespace SelraRio.Tests
             ["CMDMergeGood"] = "says so when its merge settings are not made",
             ["CMDFixWarehouseInOut"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDFixStuffWarehouse"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
-            ["CMDSerialCardexReport"] = "the stand-in answers WarehouseInOut/GetStoreNameBySerial with no row, which the serial cardex query reads",
-            ["CMDSerialCardexReportStimul"] = "the stand-in answers WarehouseInOut/GetStoreNameBySerial with no row, which the serial cardex query reads",
             ["CMDInOutReport"] = "its period list takes the one active period (SingleOrDefault); the seed has one per store",
             ["CMDAutomaticDoc"] = "its closing reads the chosen document types; the stand-in has no non-finisher type list to choose from",
         };

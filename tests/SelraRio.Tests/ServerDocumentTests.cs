@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static SelraRio.Tests.Session;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The document jobs that go through the server stand-in's document steps (invoices and their
+    /// lines, counts, a user's stores, scalar look-ups), through the screens' own buttons.
+    /// </summary>
+    [Collection("Api")]
+    public class ServerDocumentTests : IClassFixture<ServerFixture>
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public ServerDocumentTests(ServerFixture server) { LogIn(server); }
+
+        static T Open<T>(T form, string name) where T : Form
+        {
+            form.Name = name;
+            Assert.Empty(Dialogs(() => { form.Show(); Application.DoEvents(); }));
+            return form;
+        }
+
+        static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Own).Invoke(o, args);
+
+        static void Set(object o, string field, object value) => o.GetType().GetField(field, Own).SetValue(o, value);
+
+        static List<string> Column(DevExpress.XtraGrid.Views.Grid.GridView view, string field) =>
+            Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToList();
+
+        // Pre-invoices saved in the invoice screen take consecutive numbers; the invoice document
+        // list pages them by their type and shows the focused one's lines; one reopens in the
+        // invoice screen with its customer's name and its line. No customer: the screen's message.
+        [Fact]
+        public void PreInvoicesAreNumberedListedWithTheirLinesAndReopened()
+        {
+            int good = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("INV-1", 1, "").Rows[0][0]);
+            var numbers = new List<string>();
+            foreach (var qty in new[] { 2m, 5m })
+                using (var form = Open(new WarehouseUI.InvoiceForm(SharedLibrary.Enum.InvoiceTypeItems.PreInvoice), "CMDPreInvoice"))
+                {
+                    var save = Get<object>(form, "btnSave");
+                    if (qty == 2m) Assert.Contains(Dialogs(() => form.btn_Click(save, EventArgs.Empty)), m => m.Contains("طرف حساب انتخاب نشده است"));
+                    Set(form, "myFromToID", 1);
+                    Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs").Add(new Model.Table.Invoice.InvoiceLine { GoodCodeID = good, Qty = qty, Price = 10, ActionOfItem = Model.Table.Invoice.ActionItems.NewInsert });
+                    Assert.Contains(Dialogs(() => form.btn_Click(save, EventArgs.Empty)), m => m.Contains("با موفقیت ثبت شد"));
+                    numbers.Add(Get<Control>(form, "txtInvoiceNo").Text);
+                }
+            Assert.Equal(new[] { "1", "2" }, numbers);
+
+            int first;
+            using (var form = Open(new WarehouseUI.Invoice.InvoiceDocument(), "CMDListOfInvoiceDocument"))
+            {
+                Get<ComboBox>(form, "cmbInvoiceType").SelectedValue = (int)SharedLibrary.Enum.InvoiceTypeItems.PreInvoice;
+                Assert.Empty(Click(form, "btnSearch"));
+                var invoices = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewInvoice");
+                Assert.Equal(new[] { "1", "2" }, Column(invoices, "InvoiceNo"));
+                Assert.Equal("1 / 1", Get<Control>(form, "lblPage").Text);
+                var lines = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewLines");
+                Assert.Equal(new[] { good + " 2" }, Enumerable.Range(0, lines.RowCount).Select(i => lines.GetRowCellValue(i, "GoodCodeID") + " " + Convert.ToDecimal(lines.GetRowCellValue(i, "Qty"))));
+                first = Convert.ToInt32(invoices.GetRowCellValue(0, "InvoiceHeaderID"));
+            }
+            using (var form = Open(new WarehouseUI.InvoiceForm(SharedLibrary.Enum.InvoiceTypeItems.PreInvoice), "CMDPreInvoice"))
+            {
+                Assert.Empty(Dialogs(() => Call(form, "LoadInvoice", first)));
+                Assert.Equal("شرکت نمونه", Get<Control>(form, "txtFromToName").Text);
+                Assert.Equal(new[] { good }, Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs").Select(l => l.GoodCodeID));
+            }
+        }
+            // A user's stores: the access tab lists every store; the ticked ones are saved with their
+        // access and come back linked when the tab opens again; a change updates the same link.
+        [Fact]
+        public void UsersStoresAreSavedAndListedAgain()
+        {
+            int id = new BusinessLogic.UsersManager().InsertUpdateUsers(null, "storeclerk", "HASH", "a", "b", "", "", "", "", Utility.General.ProductID, 1, true, "78", null);
+            using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
+            {
+                Set(form, "UserID", id);
+                List<Model.Table.Store.StoreRow> Stores()
+                {
+                    var tabs = Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                    tabs.SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "tabUser");
+                    tabs.SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "tabPermission");
+                    return (List<Model.Table.Store.StoreRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdStore").DataSource;
+                }
+                var stores = Stores();
+                Assert.Equal(new[] { 1, 2, 3, 4 }, stores.Select(r => r.StoreID));
+                Assert.All(stores, r => Assert.Equal(-1, r.UserXStoreID));
+                foreach (var r in stores.Where(r => r.StoreID == 2 || r.StoreID == 3)) { r.IsSelect = true; r.HasFullAccess = true; }
+                Assert.Empty(Dialogs(() => Call(form, "btn_Click", Get<object>(form, "btnSaveAccess"), EventArgs.Empty)).Where(m => !m.Contains("آيا مايل به ويرايش هستيد")));
+                stores = Stores();
+                Assert.Equal(new[] { 2, 3 }, stores.Where(r => r.UserXStoreID > 0 && r.HasFullAccess).Select(r => r.StoreID));
+                var two = stores.Single(r => r.StoreID == 2);
+                two.IsSelect = true; two.HasFullAccess = false; two.HasSourceAccess = true;
+                Dialogs(() => Call(form, "btn_Click", Get<object>(form, "btnSaveAccess"), EventArgs.Empty));
+                stores = Stores();
+                Assert.Equal(new[] { "2 False True", "3 True False" }, stores.Where(r => r.UserXStoreID > 0).Select(r => r.StoreID + " " + r.HasFullAccess + " " + r.HasSourceAccess));
+            }
+        }
+    }
+}
