@@ -116,7 +116,87 @@ namespace ApiServer
                 foreach (var p in store["period"].Where(p => Text(p["StoreID"]) == storeID)) p["IsActive"] = Text(p["ID"]) == periodID;
                 return new List<JObject>();
             }
+            // Get<Q><X>LineBy… where <Q><X>Line holds no rows, <X>Line does and Q names no entity
+            // (WarehouseInOut/GetElvaRioWarehouseInOutLineByInOutID): the <X>Line rows of the posted
+            // header, the key a shortening of <X>ID (InOutID of WarehouseInOutID).
+            var qualified = Regex.Match(action, "^Get([A-Z]\\w*Line)By([A-Z]\\w*)ID$");
+            string lineName = qualified.Success ? qualified.Groups[1].Value : null;
+            string inner = lineName == null || (store.TryGetValue(Key(lineName), out var own) && own.Count > 0) ? null
+                : Regex.Matches(lineName, "(?<=.)[A-Z]").Cast<Match>().Select(c => lineName.Substring(c.Index)).FirstOrDefault(t => store.TryGetValue(Key(t), out var r) && r.Count > 0 && !store.ContainsKey(Key(lineName.Substring(0, lineName.Length - t.Length))));
+            if (inner != null)
+            {
+                string e = Key(inner), x = inner.Substring(0, inner.Length - 4), by = qualified.Groups[2].Value;
+                string id = Text(Find(keys, by + "ID")?.Value), col = x.EndsWith(by) ? x + "ID" : by + "ID";
+                return store[e].Where(l => Text(Find(l, col)?.Value) == id).Select(l => View(e, l)).ToList();
+            }
+            // Get<X>ToCreate<Y><X> (Permission/GetPermissionToCreateBasePermission): the X rows of the
+            // posted keys that no <Y><X> joins yet (their <Y><X>ID empty).
+            var free = Regex.Match(action, "^Get([A-Z]\\w*?)ToCreate([A-Z][a-z]*)\\1$");
+            if (free.Success)
+            {
+                string x = free.Groups[1].Value, e = Entity(x, controller, "Get"), joins = free.Groups[2].Value + x + "ID";
+                var all = Filter(e, keys, out _).Where(r => Regex.IsMatch(Text(Find(r, joins)?.Value) ?? "", "^(-1|0|)$")).ToList();
+                return Page(all, keys).Select(r => View(e, r)).ToList();
+            }
+            // Get<X>4HavPricing (StuffWarehouseInOut/GetStuffWareHouseInOut4HavPricing and
+            // WarehouseInOut/GetWareHouseInOut4HavPricing): the issue lines (document type of action -1)
+            // of the posted store and period, each with its header's columns and its good.
+            var pricing = Regex.Match(action, "^Get([A-Z]\\w*)4HavPricing$");
+            if (pricing.Success)
+                return IssueLines(Key(pricing.Groups[1].Value), keys).Select(p => p.Item1).ToList();
+            // UpdatePrice<X> posting a store, a period and GoodCodeID (a list; empty for all)
+            // (StuffWarehouseInOut/UpdatePriceStuffWarehouseInOut): each issue line of those goods takes
+            // the average price of the goods' receipts in that store and period, weighted by quantity.
+            var price = Regex.Match(action, "^UpdatePrice([A-Z]\\w*?)$");
+            if (price.Success && Find(keys, "StoreID") != null && Find(keys, "PeriodID") != null)
+            {
+                string e = Key(price.Groups[1].Value);
+                var goods = (Text(Find(keys, "GoodCodeID")?.Value) ?? "").Split(',').Select(g => g.Trim()).Where(g => g.Length > 0).ToList();
+                var receipts = IssueLines(e, keys, 1).ToList();
+                foreach (var (row, line) in IssueLines(e, keys))
+                {
+                    string good = Text(row["GoodCodeID"]);
+                    if (goods.Count > 0 && !goods.Contains(good)) continue;
+                    var same = receipts.Where(r => Text(r.Item1["GoodCodeID"]) == good && Decimal(r.Item1["Qty"]) > 0).ToList();
+                    decimal qty = same.Sum(r => Decimal(r.Item1["Qty"]));
+                    if (qty > 0) line[Find(line, "UnitPrice")?.Name ?? "Price"] = Math.Round(same.Sum(r => Decimal(r.Item1["Qty"]) * Decimal(r.Item1["Price"])) / qty, 4);
+                }
+                return new List<JObject>();
+            }
             return null;
+        }
+
+        static decimal Decimal(JToken t) => decimal.TryParse(Text(t), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out decimal d) ? d : 0;
+
+        // The lines of <header> documents of the posted StoreID and PeriodID whose document type has
+        // the given action (-1 issue, 1 receipt), each as (shown row, stored line): the header's
+        // columns, the line's, its good's GoodCodeID, GoodCode and GoodCodeName (through its batch
+        // or serial where the line names no good), Price (or UnitPrice), Qty and Qty2.
+        static IEnumerable<(JObject, JObject)> IssueLines(string header, JObject keys, int action = -1)
+        {
+            if (!store.TryGetValue(header, out var heads) || !store.TryGetValue(header + "line", out var lines)) yield break;
+            var select = new JObject(keys.Properties().Where(p => p.Name == "StoreID" || p.Name == "PeriodID"));
+            string name = names.TryGetValue(header, out string n) ? n : header;
+            foreach (var head in Filter(header, select, out _).ToList())
+            {
+                var type = Row("doctype", Text(Find(head, "DocTypeID")?.Value));
+                if (type == null || Decimal(Find(type, "DocAction")?.Value) != action) continue;
+                foreach (var line in lines.Where(l => Text((Find(l, name + "ID") ?? Find(l, "IOHeaderID"))?.Value) == Text(head["ID"])))
+                {
+                    var row = View(header, head);
+                    foreach (var p in Joined(line).Properties()) row[p.Name] = p.Value.DeepClone();
+                    row[name + "ID"] = head["ID"];
+                    row[name + "LineID"] = line["ID"];
+                    if (row["GoodCodeID"] == null)
+                        foreach (var via in new[] { ("StuffBatchID", "stuffbatch"), ("GoodID", "good") })
+                            if (Row(via.Item2, Text(Find(line, via.Item1)?.Value)) is JObject r && Find(r, "GoodCodeID") != null) { row["GoodCodeID"] = Find(r, "GoodCodeID").Value; break; }
+                    if (Row("goodcode", Text(row["GoodCodeID"])) is JObject good)
+                        foreach (var c in new[] { "GoodCode", "GoodCodeName" }) row[c] = Find(good, c)?.Value.DeepClone();
+                    row["Price"] = Find(line, "Price")?.Value.DeepClone() ?? Find(line, "UnitPrice")?.Value.DeepClone();
+                    foreach (var c in new[] { "Qty", "Qty2" }) if (row[c] == null) row[c] = JValue.CreateNull();
+                    yield return (row, line);
+                }
+            }
         }
 
         // A name's words, each singular, in lower case (Users2XStore and UserXStore are "user x store").

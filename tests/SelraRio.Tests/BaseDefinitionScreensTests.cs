@@ -101,6 +101,15 @@ namespace SelraRio.Tests
                 Focus(view, "Name", "1406");
                 Session.Click(form, "btnActive");
                 Assert.Equal("False", Locked("1406"));
+                // Opened again it is the store's period; opening the store's first period again makes that one the store's period.
+                string Active(string name) => view.GetRowCellValue(Column(view, "Name").IndexOf(name), "IsActive").ToString();
+                Assert.Equal(("True", "False"), (Active("1406"), Active("1405")));
+                for (int i = 0; i < 2; i++)
+                {
+                    Focus(view, "Name", "1405");
+                    Session.Click(form, "btnActive");
+                }
+                Assert.Equal(("False", "True"), (Active("1406"), Active("1405")));
                 foreach (var name in new[] { "1407", "1406" })
                 {
                     Focus(view, "Name", name);

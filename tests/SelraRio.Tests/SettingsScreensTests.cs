@@ -201,15 +201,12 @@ namespace SelraRio.Tests
             }
         }
 
-        // The screen lists with GetGoodCodeXAccountCode(-1, -1) (every link), which the stand-in reads as ID -1 and
-        // answers empty; the stored links are read here with that URL's open query (null keys). Edit and delete need
-        // the list.
+        // Two goods get their ledger codes and are listed (GetGoodCodeXAccountCode(-1, -1) lists every link);
+        // one is edited, the other deleted; a good without a code gives the screen's message.
         [Fact]
         public void GoodsGetTheirLedgerAccountCode()
         {
             void Good(Form form, int id) => Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbGoodCode").EditValue = id;
-            List<string> Stored() => API.Api.POST<List<Model.Table.GoodCodeXAccountCode.GoodCodeXAccountCodeRow>>("GoodCodeXAccountCode/GetGoodCodeXAccountCode",
-                new SharedLibrary.GoodCodeXAccountCode.QueryModel()).Data.Select(r => r.GoodCodeID + " " + r.SLAccountCode).ToList();
             using (var form = Open(new WarehouseUI.ConfigSLAccountCode(), "CMDConfigSLAccountCode"))
             {
                 foreach (var (good, code) in new[] { (5, "1101"), (6, "1102") })
@@ -223,7 +220,14 @@ namespace SelraRio.Tests
                 Good(form, 7);
                 Assert.Contains(Press(form, "btnSave"), d => d.Contains("کد معین وارد نشده است"));
                 Press(form, "btnCancel");
-                Assert.Equal(new[] { "5 1101", "6 1102" }, Stored());
+                Assert.Equal(new[] { "1101", "1102" }, Column(form, "grdViewSLAccountCode", "SLAccountCode"));
+                Focus(form, "grdViewSLAccountCode", "SLAccountCode", "1101");
+                Press(form, "btnEdit");
+                Type(form, ("txtSLAccountCode", "1201"));
+                Assert.Empty(Press(form, "btnSave"));
+                Focus(form, "grdViewSLAccountCode", "SLAccountCode", "1102");
+                Press(form, "btnDelete");
+                Assert.Equal(new[] { "1201" }, Column(form, "grdViewSLAccountCode", "SLAccountCode"));
             }
         }
 
