@@ -126,8 +126,17 @@ namespace ApiServer
             if (inner != null)
             {
                 string e = Key(inner), x = inner.Substring(0, inner.Length - 4), by = qualified.Groups[2].Value;
-                string id = Text(Find(keys, by + "ID")?.Value), col = x.EndsWith(by) ? x + "ID" : by + "ID";
+                string col = x.EndsWith(by) ? x + "ID" : by + "ID", id = Text((Find(keys, by + "ID") ?? Find(keys, col))?.Value);
                 return store[e].Where(l => Text(Find(l, col)?.Value) == id).Select(l => View(e, l)).ToList();
+            }
+            // Get<X>By<Keys>Full (StuffPermission/GetStuffPermissionByPermissionIDFull): the X rows of
+            // the By keys; the call's other keys (WhichQty, WithoutStuffBatch) choose the view's shape.
+            var full = Regex.Match(action, "^Get([A-Z]\\w*?)By([A-Z]\\w*?)Full$");
+            if (full.Success)
+            {
+                string e = Entity(full.Groups[1].Value, controller, "Get");
+                var by = full.Groups[2].Value.Split(new[] { "And" }, StringSplitOptions.RemoveEmptyEntries);
+                return Filter(e, new JObject(keys.Properties().Where(p => by.Contains(p.Name))), out _).Select(r => View(e, r)).ToList();
             }
             // Get<X>ToCreate<Y><X> (Permission/GetPermissionToCreateBasePermission): the X rows of the
             // posted keys that no <Y><X> joins yet (their <Y><X>ID empty).
@@ -193,7 +202,7 @@ namespace ApiServer
                     if (Row("goodcode", Text(row["GoodCodeID"])) is JObject good)
                         foreach (var c in new[] { "GoodCode", "GoodCodeName" }) row[c] = Find(good, c)?.Value.DeepClone();
                     row["Price"] = Find(line, "Price")?.Value.DeepClone() ?? Find(line, "UnitPrice")?.Value.DeepClone();
-                    foreach (var c in new[] { "Qty", "Qty2" }) if (row[c] == null) row[c] = JValue.CreateNull();
+                    foreach (var c in new[] { "Price", "Qty", "Qty2" }) if (row[c] == null || Text(row[c]) == "") row[c] = JValue.CreateNull();
                     yield return (row, line);
                 }
             }

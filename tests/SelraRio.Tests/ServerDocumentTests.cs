@@ -103,5 +103,101 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "2 False True", "3 True False" }, stores.Where(r => r.UserXStoreID > 0).Select(r => r.StoreID + " " + r.HasFullAccess + " " + r.HasSourceAccess));
             }
         }
+            // Stuff issues are priced at the average of the stuff's receipts in the store and period,
+        // weighted by quantity: the pricing screen lists the store's issue line and prices it.
+        [Fact]
+        public void StuffIssueIsPricedAtItsReceiptsAverage()
+        {
+            int good = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("PRC-1", 1, "").Rows[0][0]);
+            int batch = Convert.ToInt32(API.Api.POST("StuffBatch/InsertUpdateStuffBatch", new Dictionary<string, object> { { "StuffBatchID", "-1" }, { "GoodCodeID", good.ToString() }, { "StuffBatchName", "P1" } }, "root").Rows[0][0]);
+            var manager = new BusinessLogic.StuffWarehouseInOutManager();
+            int Doc(string type, string no) => Convert.ToInt32(manager.SaveStuffWarehouseInOut(-1, "1", no, "1405/02/01", type, "1", "", "2", "", "", "", "", "", "", "", "", "", "", "", "", 2, "", "", "", "").Rows[0][0]);
+            int receipt = Doc("4", "601"), issue = Doc("5", "602");
+            manager.InsertUpdateStuffWarehouseInOutLine(-1, receipt, batch, "2", "", "100", "", "");
+            manager.InsertUpdateStuffWarehouseInOutLine(-1, receipt, batch, "6", "", "120", "", "");
+            manager.InsertUpdateStuffWarehouseInOutLine(-1, issue, batch, "3", "", "", "", "");
+            using (var form = Open(new WarehouseUI.StuffWarehouseHavPricing(), "CMDStuffWarehouseHavPricing"))
+            {
+                Get<DevExpress.XtraEditors.SearchLookUpEdit>(form, "cmbStore").EditValue = 2;
+                Assert.Empty(Click(form, "btnSearch"));
+                DataTable Lines() => (DataTable)Get<DevExpress.XtraGrid.GridControl>(form, "grdStuffLine").DataSource;
+                Assert.Equal(new[] { "602 PRC-1 3 " }, Lines().Rows.Cast<DataRow>().Select(r => r["DocNo"] + " " + r["GoodCode"] + " " + r["Qty"] + " " + r["Price"]));
+                Assert.Contains(Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("قیمت گذاری حواله ها انجام شد"));
+                Assert.Equal(new[] { 115m }, Lines().Rows.Cast<DataRow>().Select(r => (decimal)r["Price"]));
+            }
+        }
+
+        // Permits of a type in the store's period are offered for a total permit until one takes
+        // them: two ticked make a total permit that lists them, and they are offered no more.
+        [Fact]
+        public void TotalPermitTakesTheOfferedPermits()
+        {
+            var permits = new BusinessLogic.PermissionManager(SharedLibrary.Enum.PermissionFormType.Exit);
+            foreach (var no in new[] { "501", "502" })
+                permits.SavePermission("-1", no, "1", "1", "1405/02/01", "", "1", "0", "1", "-1", ((short)SharedLibrary.Enum.PermissionFormType.Exit).ToString(), "0");
+            using (var form = Open(new BasePermission(), "CMDCreateTotalPermission"))
+            {
+                Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
+                Assert.Empty(Click(form, "btnSearch"));
+                var grid = Get<DataGridView>(form, "grdPermission");
+                List<string> Offered() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PermissionNo"].Value.ToString()).ToList();
+                Assert.Equal(new[] { "501", "502" }, Offered());
+                foreach (DataGridViewRow r in grid.Rows) r.Cells["Select"].Value = true;
+                Assert.Contains(Dialogs(() => Call(form, "btn_Click", Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("با موفقیت ثبت شد"));
+                Assert.Empty(Offered());
+                var joined = (DataTable)Get<DataGridView>(form, "grdBase").DataSource;
+                Assert.Equal(new[] { "501", "502" }, joined.Rows.Cast<DataRow>().Select(r => r["PermissionNo"].ToString()));
+            }
+        }
+            // Quantities read against a stuff permit's line are listed under the permit and one is taken back.
+        [Fact]
+        public void StuffPermitReadsAreListedAndTakenBack()
+        {
+            new BusinessLogic.GoodCodeManager().InsertGoodCode("RD-1", 1, "");
+            using (var form = new StuffPermission(false, SharedLibrary.Enum.PermissionFormType.ReciptStuff) { Name = "CMDStuffPermissionRecipt" })
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                var bar = Get<CustomControls.rdsButtons>(form, "btnActions");
+                void Press(string b) => Dialogs(() => Call(bar, "Button_Click", Get<object>(bar, b), EventArgs.Empty));
+                Press("btnNew");
+                Get<Control>(form, "txtPermissionNo").Text = "93";
+                var grid = Get<DataGridView>(form, "grdPermission");
+                int i = grid.Rows.Add();
+                grid.Rows[i].Cells["GoodCode"].Value = "RD-1";
+                grid.Rows[i].Cells["Count"].Value = "10";
+                Get<ComboBox>(form, "cmbFromTo").SelectedIndex = 0;
+                Press("btnSave");
+                grid.CurrentCell = grid.Rows[0].Cells["GoodCode"];
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdReadedView");
+                foreach (var qty in new[] { "4", "3" })
+                {
+                    Get<Control>(form, "txtReadQty").Text = qty;
+                    Assert.Empty(Dialogs(() => Call(form, "btnRead_Click", null, EventArgs.Empty)));
+                }
+                Assert.Equal(new[] { "4", "3" }, Column(view, "Qty"));
+                view.FocusedRowHandle = 0;
+                Assert.Empty(Dialogs(() => Call(form, "btnDeleteRead_Click", null, EventArgs.Empty)));
+                Assert.Equal(new[] { "3" }, Column(view, "Qty"));
+            }
+        }
+
+        // A receipt's lines are shown when it is picked for its real weight.
+        [Fact]
+        public void RealWeightShowsThePickedReceiptsLines()
+        {
+            var manager = new BusinessLogic.WarehouseInOutManager();
+            int id = int.Parse(manager.SaveWarehouseInOut(-1, "1", "7101", "1405/02/01", "1", "1", "1", "", "", "", "", "", "", "", "", "", null, null, "", "", null, "", null, "", "",
+                "", "", "", "", null, null, "", null, 1).Rows[0][0].ToString());
+            manager.SaveWarehouseInOutLine("-1", "21", id, null, null, null, 2);
+            manager.SaveWarehouseInOutLine("-1", "22", id, null, null, null, 3);
+            using (var form = Open(new PackingUI.CalcRealWeight(), "CMDCalcRealWeight"))
+            {
+                Get<ComboBox>(form, "cmbDocType").SelectedValue = 1;
+                var docs = Get<ComboBox>(form, "txtDocID");
+                docs.SelectedIndex = ((DataTable)docs.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => r["DocNo"].ToString() == "7101");
+                var lines = (DataTable)Get<DataGridView>(form, "grdLines").DataSource;
+                Assert.Equal(new[] { "21", "22" }, lines.Rows.Cast<DataRow>().Select(r => r["GoodID"].ToString()));
+            }
+        }
     }
 }

@@ -48,6 +48,8 @@ namespace SelraRio.Tests
             BusinessLogic.GoodPropertyManager.PropertyList = null;
             BusinessLogic.TypesManager.TypesAllList = null;
             BusinessLogic.TypesManager.TypesList = null;
+            // The active periods are read again from this server (another class may have opened a period or begun a count on its own).
+            BusinessLogic.PeriodManager.PeriodsAllList = null;
         }
 
         /// <summary>Runs the action and returns the texts of the modal windows it raised (message boxes, dialogs),
