@@ -199,5 +199,21 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "21", "22" }, lines.Rows.Cast<DataRow>().Select(r => r["GoodID"].ToString()));
             }
         }
+            // A good picked in the goods browser of a request carries the code and name the request's line shows.
+        [Fact]
+        public void GoodPickedForARequestCarriesItsCodeAndName()
+        {
+            new BusinessLogic.GoodCodeManager().InsertGoodCode("REQ-1", 1, "");
+            using (var browser = new WarehouseUI.GoodsBrowser(-1, SharedLibrary.Enum.PermissionFormType.Request))
+            {
+                Assert.Empty(Dialogs(() => { browser.Show(); Application.DoEvents(); }));
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(browser, "grdViewGoods");
+                view.FocusedRowHandle = Column(view, "GoodCode").IndexOf("REQ-1");
+                view.SelectRow(view.FocusedRowHandle);
+                Click(browser, "btnSelect");
+                Assert.Equal("REQ-1", browser.Parameters[0]["ObjectFullCode"]);
+                Assert.True(browser.Parameters[0].ContainsKey("ObjectFullName") && browser.Parameters[0].ContainsKey("Unit"));
+            }
+        }
     }
 }
