@@ -124,6 +124,14 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "602 PRC-1 3 " }, Lines().Rows.Cast<DataRow>().Select(r => r["DocNo"] + " " + r["GoodCode"] + " " + r["Qty"] + " " + r["Price"]));
                 Assert.Contains(Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("قیمت گذاری حواله ها انجام شد"));
                 Assert.Equal(new[] { 115m }, Lines().Rows.Cast<DataRow>().Select(r => (decimal)r["Price"]));
+                // A serial store lists its issue lines with their unit price.
+                var serial = new BusinessLogic.WarehouseInOutManager();
+                int id = int.Parse(serial.SaveWarehouseInOut(-1, "1", "603", "1405/02/01", "3", "1", "1", "", "", "", "", "", "", "", "", "", null, null, "", "", null, "", null, "", "",
+                    "", "", "", "", null, null, "", null, 1).Rows[0][0].ToString());
+                serial.SaveWarehouseInOutLine("-1", "31", id, 50m, 100m, null, 2);
+                Get<DevExpress.XtraEditors.SearchLookUpEdit>(form, "cmbStore").EditValue = 1;
+                Assert.Empty(Click(form, "btnSearch"));
+                Assert.Equal(new[] { "603 50" }, Lines().Rows.Cast<DataRow>().Select(r => r["DocNo"] + " " + Convert.ToInt32(r["Price"])));
             }
         }
 
