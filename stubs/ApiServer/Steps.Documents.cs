@@ -72,10 +72,10 @@ namespace ApiServer
                 string e = Entity(action.Substring(3), controller, "Get");
                 return store[e].Select(r => View(e, r)).ToList();
             }
-            // Get<A>X<B> posting an A's ID (User2/GetUsers2XStore): every B row, with the A's link row to
+            // Get<A>X<B> posting only an A's ID (User2/GetUsers2XStore): every B row, with the A's link row to
             // it where there is one (its ID and flags; S<B>ID, <B>Code and <B>Name are the B row's own).
             var link = Regex.Match(action, "^Get([A-Z][a-z0-9]*)X([A-Z][a-z]*)$");
-            if (link.Success && store.TryGetValue(Key(link.Groups[1].Value), out var owners) && owners.Count > 0 && store.TryGetValue(Key(link.Groups[2].Value), out var targets) && targets.Count > 0)
+            if (link.Success && keys.Count == 1 && Find(keys, "ID") != null && store.TryGetValue(Key(link.Groups[1].Value), out var owners) && owners.Count > 0 && store.TryGetValue(Key(link.Groups[2].Value), out var targets) && targets.Count > 0)
             {
                 string a = Singular(Regex.Replace(link.Groups[1].Value, "[0-9]+$", "")), b = link.Groups[2].Value;
                 string e = Entity(link.Groups[1].Value + "X" + b, controller, "Get"), owner = Text(Find(keys, "ID")?.Value);
