@@ -20,13 +20,6 @@ namespace SelraRio.Tests
 
         public ServerDocumentTests(ServerFixture server) { LogIn(server); }
 
-        static T Open<T>(T form, string name) where T : Form
-        {
-            form.Name = name;
-            Assert.Empty(Dialogs(() => { form.Show(); Application.DoEvents(); }));
-            return form;
-        }
-
         static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Own).Invoke(o, args);
 
         static void Set(object o, string field, object value) => o.GetType().GetField(field, Own).SetValue(o, value);
