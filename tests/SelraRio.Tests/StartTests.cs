@@ -35,10 +35,11 @@ namespace SelraRio.Tests
             ["CMDTrackingCodeReport"] = "needs a defined sequence",
             ["CMDSerialSetting"] = "says so when no good code is defined",
             ["CMDMergeGood"] = "says so when its merge settings are not made",
+            ["CMDDivideSerial"] = "says so when its split settings are not made",
             ["CMDFixWarehouseInOut"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDFixStuffWarehouse"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDInOutReport"] = "its period list takes the one active period (SingleOrDefault); the seed has one per store",
-            ["CMDAutomaticDoc"] = "its closing reads the chosen document types; the stand-in has no non-finisher type list to choose from",
+            ["CMDAutomaticDoc"] = "with no receipt or draft of the chosen type its document list comes back without columns and the screen says so",
         };
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly ServerFixture server;
