@@ -16,6 +16,7 @@ namespace ApiServer
         static List<JObject> Step(string action, string controller, JObject keys)
         {
             if (DocumentStep(action, controller, keys) is List<JObject> document) return document;
+            if (WarehouseStep(action, controller, keys) is List<JObject> warehouse) return warehouse;
             if (SettingsStep(action, controller, keys) is List<JObject> settings) return settings;
             // GetLast<X>No: the next number of <X> among the rows of the posted keys (the period, the type).
             var last = Regex.Match(action, "^GetLast([A-Z]\\w*)No$");
