@@ -38,8 +38,6 @@ namespace SelraRio.Tests
             ["CMDDivideSerial"] = "says so when its split settings are not made",
             ["CMDFixWarehouseInOut"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDFixStuffWarehouse"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
-            ["CMDSerialCardexReport"] = "the stand-in answers WarehouseInOut/GetStoreNameBySerial with no row, which the serial cardex query reads",
-            ["CMDSerialCardexReportStimul"] = "the stand-in answers WarehouseInOut/GetStoreNameBySerial with no row, which the serial cardex query reads",
             ["CMDInOutReport"] = "its period list takes the one active period (SingleOrDefault); the seed has one per store",
             ["CMDAutomaticDoc"] = "with no receipt or draft of the chosen type its document list comes back without columns and the screen says so",
         };

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using static SelraRio.Tests.Session;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The document jobs that go through the server stand-in's document steps (invoices and their
+    /// lines, counts, a user's stores, scalar look-ups), through the screens' own buttons.
+    /// </summary>
+    [Collection("Api")]
+    public class ServerDocumentTests : IClassFixture<ServerFixture>
+    {
+        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public ServerDocumentTests(ServerFixture server) { LogIn(server); }
+
+        static object Call(object o, string method, params object[] args) => o.GetType().GetMethod(method, Own).Invoke(o, args);
+
+        static void Set(object o, string field, object value) => o.GetType().GetField(field, Own).SetValue(o, value);
+
+        static List<string> Column(DevExpress.XtraGrid.Views.Grid.GridView view, string field) =>
+            Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToList();
+
+        // Pre-invoices saved in the invoice screen take consecutive numbers; the invoice document
+        // list pages them by their type and shows the focused one's lines; one reopens in the
+        // invoice screen with its customer's name and its line. No customer: the screen's message.
+        [Fact]
+        public void PreInvoicesAreNumberedListedWithTheirLinesAndReopened()
+        {
+            int good = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("INV-1", 1, "").Rows[0][0]);
+            var numbers = new List<string>();
+            foreach (var qty in new[] { 2m, 5m })
+                using (var form = Open(new WarehouseUI.InvoiceForm(SharedLibrary.Enum.InvoiceTypeItems.PreInvoice), "CMDPreInvoice"))
+                {
+                    var save = Get<object>(form, "btnSave");
+                    if (qty == 2m) Assert.Contains(Dialogs(() => form.btn_Click(save, EventArgs.Empty)), m => m.Contains("طرف حساب انتخاب نشده است"));
+                    Set(form, "myFromToID", 1);
+                    Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs").Add(new Model.Table.Invoice.InvoiceLine { GoodCodeID = good, Qty = qty, Price = 10, ActionOfItem = Model.Table.Invoice.ActionItems.NewInsert });
+                    Assert.Contains(Dialogs(() => form.btn_Click(save, EventArgs.Empty)), m => m.Contains("با موفقیت ثبت شد"));
+                    numbers.Add(Get<Control>(form, "txtInvoiceNo").Text);
+                }
+            Assert.Equal(new[] { "1", "2" }, numbers);
+
+            int first;
+            using (var form = Open(new WarehouseUI.Invoice.InvoiceDocument(), "CMDListOfInvoiceDocument"))
+            {
+                Get<ComboBox>(form, "cmbInvoiceType").SelectedValue = (int)SharedLibrary.Enum.InvoiceTypeItems.PreInvoice;
+                Assert.Empty(Click(form, "btnSearch"));
+                var invoices = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewInvoice");
+                Assert.Equal(new[] { "1", "2" }, Column(invoices, "InvoiceNo"));
+                Assert.Equal("1 / 1", Get<Control>(form, "lblPage").Text);
+                var lines = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewLines");
+                Assert.Equal(new[] { good + " 2" }, Enumerable.Range(0, lines.RowCount).Select(i => lines.GetRowCellValue(i, "GoodCodeID") + " " + Convert.ToDecimal(lines.GetRowCellValue(i, "Qty"))));
+                first = Convert.ToInt32(invoices.GetRowCellValue(0, "InvoiceHeaderID"));
+            }
+            using (var form = Open(new WarehouseUI.InvoiceForm(SharedLibrary.Enum.InvoiceTypeItems.PreInvoice), "CMDPreInvoice"))
+            {
+                Assert.Empty(Dialogs(() => Call(form, "LoadInvoice", first)));
+                Assert.Equal("شرکت نمونه", Get<Control>(form, "txtFromToName").Text);
+                Assert.Equal(new[] { good }, Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs").Select(l => l.GoodCodeID));
+            }
+        }
+            // A user's stores: the access tab lists every store; the ticked ones are saved with their
+        // access and come back linked when the tab opens again; a change updates the same link.
+        [Fact]
+        public void UsersStoresAreSavedAndListedAgain()
+        {
+            int id = new BusinessLogic.UsersManager().InsertUpdateUsers(null, "storeclerk", "HASH", "a", "b", "", "", "", "", Utility.General.ProductID, 1, true, "78", null);
+            using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
+            {
+                Set(form, "UserID", id);
+                List<Model.Table.Store.StoreRow> Stores()
+                {
+                    var tabs = Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1");
+                    tabs.SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "tabUser");
+                    tabs.SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "tabPermission");
+                    return (List<Model.Table.Store.StoreRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdStore").DataSource;
+                }
+                var stores = Stores();
+                Assert.Equal(new[] { 1, 2, 3, 4 }, stores.Select(r => r.StoreID));
+                Assert.All(stores, r => Assert.Equal(-1, r.UserXStoreID));
+                foreach (var r in stores.Where(r => r.StoreID == 2 || r.StoreID == 3)) { r.IsSelect = true; r.HasFullAccess = true; }
+                Assert.Empty(Dialogs(() => Call(form, "btn_Click", Get<object>(form, "btnSaveAccess"), EventArgs.Empty)).Where(m => !m.Contains("آيا مايل به ويرايش هستيد")));
+                stores = Stores();
+                Assert.Equal(new[] { 2, 3 }, stores.Where(r => r.UserXStoreID > 0 && r.HasFullAccess).Select(r => r.StoreID));
+                var two = stores.Single(r => r.StoreID == 2);
+                two.IsSelect = true; two.HasFullAccess = false; two.HasSourceAccess = true;
+                Dialogs(() => Call(form, "btn_Click", Get<object>(form, "btnSaveAccess"), EventArgs.Empty));
+                stores = Stores();
+                Assert.Equal(new[] { "2 False True", "3 True False" }, stores.Where(r => r.UserXStoreID > 0).Select(r => r.StoreID + " " + r.HasFullAccess + " " + r.HasSourceAccess));
+            }
+        }
+            // Stuff issues are priced at the average of the stuff's receipts in the store and period,
+        // weighted by quantity: the pricing screen lists the store's issue line and prices it.
+        [Fact]
+        public void StuffIssueIsPricedAtItsReceiptsAverage()
+        {
+            int good = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("PRC-1", 1, "").Rows[0][0]);
+            int batch = Convert.ToInt32(API.Api.POST("StuffBatch/InsertUpdateStuffBatch", new Dictionary<string, object> { { "StuffBatchID", "-1" }, { "GoodCodeID", good.ToString() }, { "StuffBatchName", "P1" } }, "root").Rows[0][0]);
+            var manager = new BusinessLogic.StuffWarehouseInOutManager();
+            int Doc(string type, string no) => Convert.ToInt32(manager.SaveStuffWarehouseInOut(-1, "1", no, "1405/02/01", type, "1", "", "2", "", "", "", "", "", "", "", "", "", "", "", "", 2, "", "", "", "").Rows[0][0]);
+            int receipt = Doc("4", "601"), issue = Doc("5", "602");
+            manager.InsertUpdateStuffWarehouseInOutLine(-1, receipt, batch, "2", "", "100", "", "");
+            manager.InsertUpdateStuffWarehouseInOutLine(-1, receipt, batch, "6", "", "120", "", "");
+            manager.InsertUpdateStuffWarehouseInOutLine(-1, issue, batch, "3", "", "", "", "");
+            using (var form = Open(new WarehouseUI.StuffWarehouseHavPricing(), "CMDStuffWarehouseHavPricing"))
+            {
+                Get<DevExpress.XtraEditors.SearchLookUpEdit>(form, "cmbStore").EditValue = 2;
+                Assert.Empty(Click(form, "btnSearch"));
+                DataTable Lines() => (DataTable)Get<DevExpress.XtraGrid.GridControl>(form, "grdStuffLine").DataSource;
+                Assert.Equal(new[] { "602 PRC-1 3 " }, Lines().Rows.Cast<DataRow>().Select(r => r["DocNo"] + " " + r["GoodCode"] + " " + r["Qty"] + " " + r["Price"]));
+                Assert.Contains(Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("قیمت گذاری حواله ها انجام شد"));
+                Assert.Equal(new[] { 115m }, Lines().Rows.Cast<DataRow>().Select(r => (decimal)r["Price"]));
+                // A serial store lists its issue lines with their unit price.
+                var serial = new BusinessLogic.WarehouseInOutManager();
+                int id = int.Parse(serial.SaveWarehouseInOut(-1, "1", "603", "1405/02/01", "3", "1", "1", "", "", "", "", "", "", "", "", "", null, null, "", "", null, "", null, "", "",
+                    "", "", "", "", null, null, "", null, 1).Rows[0][0].ToString());
+                serial.SaveWarehouseInOutLine("-1", "31", id, 50m, 100m, null, 2);
+                Get<DevExpress.XtraEditors.SearchLookUpEdit>(form, "cmbStore").EditValue = 1;
+                Assert.Empty(Click(form, "btnSearch"));
+                Assert.Equal(new[] { "603 50" }, Lines().Rows.Cast<DataRow>().Select(r => r["DocNo"] + " " + Convert.ToInt32(r["Price"])));
+            }
+        }
+
+        // Permits of a type in the store's period are offered for a total permit until one takes
+        // them: two ticked make a total permit that lists them, and they are offered no more.
+        [Fact]
+        public void TotalPermitTakesTheOfferedPermits()
+        {
+            var permits = new BusinessLogic.PermissionManager(SharedLibrary.Enum.PermissionFormType.Exit);
+            foreach (var no in new[] { "501", "502" })
+                permits.SavePermission("-1", no, "1", "1", "1405/02/01", "", "1", "0", "1", "-1", ((short)SharedLibrary.Enum.PermissionFormType.Exit).ToString(), "0");
+            using (var form = Open(new BasePermission(), "CMDCreateTotalPermission"))
+            {
+                Get<ComboBox>(form, "cmbStore").SelectedValue = 1;
+                Assert.Empty(Click(form, "btnSearch"));
+                var grid = Get<DataGridView>(form, "grdPermission");
+                List<string> Offered() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PermissionNo"].Value.ToString()).ToList();
+                Assert.Equal(new[] { "501", "502" }, Offered());
+                foreach (DataGridViewRow r in grid.Rows) r.Cells["Select"].Value = true;
+                Assert.Contains(Dialogs(() => Call(form, "btn_Click", Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("با موفقیت ثبت شد"));
+                Assert.Empty(Offered());
+                var joined = (DataTable)Get<DataGridView>(form, "grdBase").DataSource;
+                Assert.Equal(new[] { "501", "502" }, joined.Rows.Cast<DataRow>().Select(r => r["PermissionNo"].ToString()));
+            }
+        }
+            // Quantities read against a stuff permit's line are listed under the permit and one is taken back.
+        [Fact]
+        public void StuffPermitReadsAreListedAndTakenBack()
+        {
+            new BusinessLogic.GoodCodeManager().InsertGoodCode("RD-1", 1, "");
+            using (var form = new StuffPermission(false, SharedLibrary.Enum.PermissionFormType.ReciptStuff) { Name = "CMDStuffPermissionRecipt" })
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                var bar = Get<CustomControls.rdsButtons>(form, "btnActions");
+                void Press(string b) => Dialogs(() => Call(bar, "Button_Click", Get<object>(bar, b), EventArgs.Empty));
+                Press("btnNew");
+                Get<Control>(form, "txtPermissionNo").Text = "93";
+                var grid = Get<DataGridView>(form, "grdPermission");
+                int i = grid.Rows.Add();
+                grid.Rows[i].Cells["GoodCode"].Value = "RD-1";
+                grid.Rows[i].Cells["Count"].Value = "10";
+                Get<ComboBox>(form, "cmbFromTo").SelectedIndex = 0;
+                Press("btnSave");
+                grid.CurrentCell = grid.Rows[0].Cells["GoodCode"];
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdReadedView");
+                foreach (var qty in new[] { "4", "3" })
+                {
+                    Get<Control>(form, "txtReadQty").Text = qty;
+                    Assert.Empty(Dialogs(() => Call(form, "btnRead_Click", null, EventArgs.Empty)));
+                }
+                Assert.Equal(new[] { "4", "3" }, Column(view, "Qty"));
+                view.FocusedRowHandle = 0;
+                Assert.Empty(Dialogs(() => Call(form, "btnDeleteRead_Click", null, EventArgs.Empty)));
+                Assert.Equal(new[] { "3" }, Column(view, "Qty"));
+            }
+        }
+
+        // A receipt's lines are shown when it is picked for its real weight.
+        [Fact]
+        public void RealWeightShowsThePickedReceiptsLines()
+        {
+            var manager = new BusinessLogic.WarehouseInOutManager();
+            int id = int.Parse(manager.SaveWarehouseInOut(-1, "1", "7101", "1405/02/01", "1", "1", "1", "", "", "", "", "", "", "", "", "", null, null, "", "", null, "", null, "", "",
+                "", "", "", "", null, null, "", null, 1).Rows[0][0].ToString());
+            manager.SaveWarehouseInOutLine("-1", "21", id, null, null, null, 2);
+            manager.SaveWarehouseInOutLine("-1", "22", id, null, null, null, 3);
+            using (var form = Open(new PackingUI.CalcRealWeight(), "CMDCalcRealWeight"))
+            {
+                Get<ComboBox>(form, "cmbDocType").SelectedValue = 1;
+                var docs = Get<ComboBox>(form, "txtDocID");
+                docs.SelectedIndex = ((DataTable)docs.DataSource).Rows.Cast<DataRow>().ToList().FindIndex(r => r["DocNo"].ToString() == "7101");
+                var lines = (DataTable)Get<DataGridView>(form, "grdLines").DataSource;
+                Assert.Equal(new[] { "21", "22" }, lines.Rows.Cast<DataRow>().Select(r => r["GoodID"].ToString()));
+            }
+        }
+            // A good picked in the goods browser of a request carries the code and name the request's line shows.
+        [Fact]
+        public void GoodPickedForARequestCarriesItsCodeAndName()
+        {
+            new BusinessLogic.GoodCodeManager().InsertGoodCode("REQ-1", 1, "");
+            using (var browser = new WarehouseUI.GoodsBrowser(-1, SharedLibrary.Enum.PermissionFormType.Request))
+            {
+                Assert.Empty(Dialogs(() => { browser.Show(); Application.DoEvents(); }));
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(browser, "grdViewGoods");
+                view.FocusedRowHandle = Column(view, "GoodCode").IndexOf("REQ-1");
+                view.SelectRow(view.FocusedRowHandle);
+                Click(browser, "btnSelect");
+                Assert.Equal("REQ-1", browser.Parameters[0]["ObjectFullCode"]);
+                Assert.True(browser.Parameters[0].ContainsKey("ObjectFullName") && browser.Parameters[0].ContainsKey("Unit"));
+            }
+        }
+    }
+}
