@@ -94,6 +94,34 @@ namespace SelraRio.Tests
             Assert.Single(tracking.GetTrackingMasterByPreSerial_SeqID("K1", seq).Rows.Cast<DataRow>());
         }
 
+        // A sequence defined on the base definitions' tracking tab gets its own tracking item in
+        // Main at the next login, which opens the sequence's tracking; its Latin name is required.
+        [Fact]
+        public void MainOpensTheTrackingOfADefinedSequence()
+        {
+            // (Not shown: Mono's grid cannot show the product's background image, StartTests' Known.)
+            using (var form = new BaseDefinition { ProductID = Utility.General.ProductID })
+            {
+                Dialogs(() => Call(form, "btnNewTracking_Click", form, EventArgs.Empty));
+                Get<Control>(form, "txtSequenceName").Text = "برش";
+                Assert.Contains(Dialogs(() => Call(form, "btnSaveTracking_Click", form, EventArgs.Empty)), m => m.Contains("نام لاتین مرحله وارد نشده است"));
+                Get<Control>(form, "txtSequenceNameEng").Text = "Slice";
+                Quiet(Dialogs(() => Call(form, "btnSaveTracking_Click", form, EventArgs.Empty)));
+            }
+            var product = ProductManager.Product.NameEng;
+            int id = Convert.ToInt32(new SequenceManager().GetSeqByProductID(Utility.General.ProductID).Rows.Cast<DataRow>().Single(r => r["SequenceNameEng"].ToString() == "Slice")["SequenceID"]);
+            // The item shown, as the base definitions' menu tab saves it.
+            new MenuManager().InsertUpdateMenu("-1", Utility.General.ProductID.ToString(), "_mnuSeqSlice" + product, true);
+            LogInAs("admin", "admin", main =>
+            {
+                var item = Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(main, "ribG_TrackingAction").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()
+                    .Single(l => l.Item.Name == "_mnuSeqSlice" + product);
+                Assert.True(item.Visible);
+                Quiet(Dialogs(() => item.Item.PerformClick()));
+                Assert.Equal(id, Get<int>(main.MdiChildren.OfType<SequenceTracking>().Single(), "SequenceID"));
+            });
+        }
+
         // Palletting asks for the pallet level, then goes from the chosen pallet and weight
         // properties to the server's SQL for the pallet's goods and weights (the first commit's
         // MakeGoodSQLQueryForPalletting), which the stand-in answers empty.

@@ -41,8 +41,9 @@ namespace SelraRio.Tests
             BusinessLogic.PeriodManager.PeriodsAllList = null;
         }
 
-        /// <summary>Logs in through the Login form, shown again as Main's logout shows it; the Main it opens is closed again.</summary>
-        public static void LogInAs(string user, string password)
+        /// <summary>Logs in through the Login form, shown again as Main's logout shows it; the Main it opens is closed again
+        /// (after <paramref name="inMain"/>, when given, has run on it).</summary>
+        public static void LogInAs(string user, string password, Action<Main> inMain = null)
         {
             var cached = typeof(PackingUI.FormProvider).GetField("_loginM", BindingFlags.Static | BindingFlags.NonPublic);
             if ((cached.GetValue(null) as Form)?.IsDisposed == true) cached.SetValue(null, null);
@@ -55,7 +56,14 @@ namespace SelraRio.Tests
                 Get<Control>(login, "txtPassword").Text = password;
                 Click(login, "btnAccept");
             });
-            foreach (var main in Application.OpenForms.OfType<Main>().ToList()) main.Dispose();
+            try
+            {
+                if (inMain != null) inMain(Application.OpenForms.OfType<Main>().Single());
+            }
+            finally
+            {
+                foreach (var main in Application.OpenForms.OfType<Main>().ToList()) main.Dispose();
+            }
         }
 
         /// <summary>Opens a screen as Main opens a menu item's: named after the item (whose permission rows it reads), shown,
