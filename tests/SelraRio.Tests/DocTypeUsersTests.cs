@@ -39,7 +39,7 @@ namespace SelraRio.Tests
         }
 
         // Two types saved (an empty code refused with the screen's message), listed on reopening with
-        // the action saved, one edited and one deleted.
+        // the action, store and reference-document check saved, one edited and one deleted.
         [Fact]
         public void DocumentTypesAreDefinedListedEditedAndDeleted()
         {
@@ -50,6 +50,8 @@ namespace SelraRio.Tests
                     Press(form, "rdsButtons1", "btnNew");
                     Type(form, ("txtCode", code), ("txtName", name), ("txtNameEng", "T" + code));
                     Get<RadioButton>(form, decrease ? "rdoDecrease" : "rdoReduce").Checked = true;
+                    Get<CheckedListBox>(form, "clbStores").SetItemChecked(decrease ? 1 : 0, true);
+                    Get<ComboBox>(form, "cmbRefDoc").SelectedValue = decrease ? 2 : 1;
                     Quiet(Press(form, "rdsButtons1", "btnSave"));
                 }
                 Press(form, "rdsButtons1", "btnNew");
@@ -61,6 +63,10 @@ namespace SelraRio.Tests
             {
                 Select(form, "حواله فروش");
                 Assert.True(Get<RadioButton>(form, "rdoDecrease").Checked);
+                // Its store and reference-document check, as saved.
+                var stores = Get<CheckedListBox>(form, "clbStores");
+                Assert.Equal(new[] { ((Model.Table.Store.StoreRow)stores.Items[1]).Name }, stores.CheckedItems.Cast<Model.Table.Store.StoreRow>().Select(st => st.Name));
+                Assert.Equal(2, Get<ComboBox>(form, "cmbRefDoc").SelectedValue);
                 Press(form, "rdsButtons1", "btnEdit");
                 Type(form, ("txtName", "حواله فروش داخلی"));
                 Quiet(Press(form, "rdsButtons1", "btnSave"));

@@ -74,8 +74,6 @@ namespace SelraRio.Tests
             int seq = Convert.ToInt32(sequences.GetSeqByProductID(Utility.General.ProductID).Rows.Cast<DataRow>().Single(r => r["SequenceNameEng"].ToString() == "Kdc")["SequenceID"]);
             int prop = GoodPropertyManager.GetPropertiesByNameEngAndProductID("KdcLen").ID;
             sequences.InsertSeqXProp(prop, seq, "False");
-            // The sequence's property by its Latin name, as the server's reader gives it.
-            API.Api.POST("Tracking/InsertPropertiesNameEng", new Dictionary<string, object> { ["ID"] = "", ["NameEng"] = "KdcLen", ["SequenceID"] = seq.ToString() }, "root");
             using (var form = Open(new PackingUI.SequenceTrackingKDC(), "CMDsyncKDC"))
             {
                 var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewMain");
@@ -122,14 +120,13 @@ namespace SelraRio.Tests
             });
         }
 
-        // Palletting asks for the pallet level, then goes from the chosen pallet and weight
-        // properties to the server's SQL for the pallet's goods and weights (the first commit's
-        // MakeGoodSQLQueryForPalletting), which the stand-in answers empty.
+        // Palletting asks for the pallet level, says so for a pallet that is not there, then goes
+        // from the chosen pallet and weight properties to the server's SQL for the pallet's goods
+        // and weights (the first commit's MakeGoodSQLQueryForPalletting), which the stand-in answers empty.
         [Fact]
         public void PallettingGoesFromThePalletToItsGoodsQuery()
         {
-            // The product's pallet levels and a pallet, as the server's tables hold them.
-            API.Api.POST("Palet/InsertPalletLevel", new Dictionary<string, object> { ["ID"] = "", ["PaletLevelID"] = "1", ["Name"] = "پالت", ["Abbreviation"] = "P", ["ProductID"] = Utility.General.ProductID.ToString() }, "root");
+            // A pallet, as the server's table holds it (the product's pallet level is seeded).
             API.Api.POST("Palet/InsertPalet", new Dictionary<string, object> { ["ID"] = "", ["PaletID"] = "41", ["PaletSerial"] = "PL41", ["ProductID"] = Utility.General.ProductID.ToString() }, "root");
             new GoodPropertyManager().SaveProp("", "وزن خالص", "NetW", Utility.General.ProductID.ToString(), "", "0", "1", "", "0", false, 1, 0, 0, null, 0, false, false, "");
             GoodPropertyManager.PropertyList = null;
@@ -141,6 +138,9 @@ namespace SelraRio.Tests
                 var weight = GoodPropertyManager.GetPropertiesByNameEngAndProductID("NetW").ID;
                 Get<ComboBox>(form, "cmbWeightProp").SelectedValue = weight;
                 Get<ComboBox>(form, "cmbPackWeightProp").SelectedValue = weight;
+                Get<Control>(form, "txtPalet").Text = "PL40";
+                Assert.Contains(Click(form, "btnShow"), m => m.Contains("پالت یافت نشد"));
+                Get<Control>(form, "txtPalet").Text = "PL41";
                 var said = Click(form, "btnShow");
                 Assert.Contains(said, m => m.Contains("MakeGoodSQLQueryForPalletting"));
             }
