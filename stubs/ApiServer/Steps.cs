@@ -18,6 +18,7 @@ namespace ApiServer
             if (DocumentStep(action, controller, keys) is List<JObject> document) return document;
             if (WarehouseStep(action, controller, keys) is List<JObject> warehouse) return warehouse;
             if (SettingsStep(action, controller, keys) is List<JObject> settings) return settings;
+            if (SuppliesStep(action, controller, keys) is List<JObject> supplies) return supplies;
             // GetLast<X>No: the next number of <X> among the rows of the posted keys (the period, the type).
             var last = Regex.Match(action, "^GetLast([A-Z]\\w*)No$");
             if (last.Success)
@@ -146,12 +147,14 @@ namespace ApiServer
             return name.Length > 0 ? name : Text(row.Properties().FirstOrDefault(p => p.Name.EndsWith("Name") && !p.Name.EndsWith("EngName") && p.Value.Type == JTokenType.String)?.Value);
         }
 
-        // A deleted header takes its lines (<X>Line rows whose <X>ID was deleted).
+        // A deleted header takes its lines (<X>Line rows whose <X>ID was deleted; X spelt as the
+        // lines' writer spells it: SuppliesLine rows by SuppliesID are a Supply's).
         static void DeleteLines(string entity, List<JObject> removed)
         {
             string lines = Key((names.TryGetValue(entity, out string n) ? n : entity) + "Line");
+            if (!store.ContainsKey(lines) || store[lines].Count == 0) lines = store.Keys.FirstOrDefault(e => e.EndsWith("line") && store[e].Count > 0 && Key(e.Substring(0, e.Length - 4)) == entity) ?? lines;
             if (!store.ContainsKey(lines) || removed.Count == 0) return;
-            string col = (names.TryGetValue(entity, out n) ? n : entity) + "ID";
+            string col = (names.TryGetValue(lines, out n) && n.Length > 4 ? n.Substring(0, n.Length - 4) : names.TryGetValue(entity, out n) ? n : entity) + "ID";
             var ids = removed.Select(r => Text(r["ID"])).ToList();
             store[lines].RemoveAll(l => ids.Contains(Text(Find(l, col)?.Value)));
         }

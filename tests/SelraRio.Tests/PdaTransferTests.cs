@@ -26,6 +26,10 @@ namespace SelraRio.Tests
             string temp = Environment.GetEnvironmentVariable("temp");
             var formats = BusinessLogic.SerialFormatManager.SerialFormatList;
             Directory.CreateDirectory(device);
+            // The handheld also sends what it scanned to the server, as an archive of barcodes.
+            new BusinessLogic.PdaManagerWin().SavePdaArchive("50", "9", "2026-12-13T09:00:00", "1", "", "False");
+            foreach (var serial in new[] { "10000001", "10000002" })
+                API.Api.POST("pda/InsertPdaArchiveLine", new Dictionary<string, object> { { "PdaArchiveID", "50" }, { "Barcode", serial } }, "root");
             File.WriteAllLines(Path.Combine(device, "Rec.txt"), new[] { "10000001" + "00750", "10000002" + "01250" });
             try
             {
@@ -42,8 +46,11 @@ namespace SelraRio.Tests
                     var store = Get<ComboBox>(form, "cmbStore");
                     store.SelectedIndex = store.Items.Count - 1;
                     Assert.Contains("2 سریال در انبار " + store.Text + " ثبت شد", string.Join("", Click(form, "btnSave")));
-                    var posted = API.Api.POST("Good/GetPDASerials", new Dictionary<string, object> { { "StoreID", store.SelectedValue.ToString() } }, "root");
-                    Assert.Equal(1, posted.Rows.Count);
+                    foreach (var serial in new[] { "10000001", "10000002" })
+                    {
+                        Assert.Equal(store.Text, new BusinessLogic.WarehouseInOutManager().GetStoreNameBySerial(serial, Utility.General.ProductID));
+                        Assert.Equal(1, new BusinessLogic.GoodManager(Utility.General.ProductID).GetGoodBySerial(serial, Utility.General.ProductID, 1).Rows.Count);
+                    }
                 }
             }
             finally
@@ -55,30 +62,35 @@ namespace SelraRio.Tests
             }
         }
 
-        // Two devices' archives are listed; one gets its device name (an empty name is refused) and is
-        // synced, which shows on reopening.
+        // Two devices' archives are listed with their barcodes; one gets its device name (an empty name
+        // is refused) and is synced, which shows on reopening.
         [Fact]
         public void PdaArchivesAreListedAndSynced()
         {
             var pda = new BusinessLogic.PdaManagerWin();
-            pda.SavePdaArchive("", "7", "2026-12-13T10:00:00", "1", "", "False");
-            pda.SavePdaArchive("", "8", "2026-12-13T11:00:00", "1", "", "False");
+            pda.SavePdaArchive("70", "7", "2026-12-13T10:00:00", "1", "", "False");
+            pda.SavePdaArchive("80", "8", "2026-12-13T11:00:00", "1", "", "False");
+            foreach (var barcode in new[] { "B-81", "B-82" })
+                API.Api.POST("pda/InsertPdaArchiveLine", new Dictionary<string, object> { { "PdaArchiveID", "80" }, { "Barcode", barcode } }, "root");
+            Func<DataGridView, string, DataGridViewRow> of = (grid, info) => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PdaInfoID"].Value.ToString() == info);
             using (var form = Open(new SyncPDA(), "CMDSyncPDA"))
             {
                 var grid = Get<DataGridView>(form, "grdArchive");
-                Assert.Equal(2, grid.Rows.Count);
-                grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                of(grid, "7");
+                grid.CurrentCell = of(grid, "8").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Assert.Equal(new[] { "B-81", "B-82" }, Get<DataGridView>(form, "grdLine").Rows.Cast<DataGridViewRow>().Select(r => ((SharedLibrary.PdaArchive.PdaArchiveViewLine)r.DataBoundItem).Barcode));
                 Get<TextBox>(form, "txtDevice").Text = "";
                 Assert.Contains("نام دستگاه را وارد کنید", string.Join("", Click(form, "btnEdit")));
                 Get<TextBox>(form, "txtDevice").Text = "انبار ۱";
                 Quiet(Click(form, "btnEdit"));
-                grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                grid.CurrentCell = of(grid, "8").Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Quiet(Click(form, "btnSave"));
             }
             using (var form = Open(new SyncPDA(), "CMDSyncPDA"))
             {
-                var rows = Get<DataGridView>(form, "grdArchive").Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells["PdaInfoID"].Value.ToString(), r => r.Cells["IsSynced"].Value.ToString());
-                Assert.Equal(new Dictionary<string, string> { ["7"] = "False", ["8"] = "True" }, rows);
+                var grid = Get<DataGridView>(form, "grdArchive");
+                Assert.Equal(new[] { "False", "True" }, new[] { "7", "8" }.Select(i => of(grid, i).Cells["IsSynced"].Value.ToString()));
+                Assert.Equal(new[] { "انبار ۱", "مدیر سیستم", "2" }, new[] { "Device", "User", "Count" }.Select(c => of(grid, "8").Cells[c].Value.ToString()));
             }
         }
 

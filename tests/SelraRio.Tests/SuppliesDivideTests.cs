@@ -104,9 +104,11 @@ namespace SelraRio.Tests
             {
                 var grid = Get<DataGridView>(form, "grdSuppliesSys");
                 Find(form, doc(SuppliesSysFormType.ReqGood, "601"));
-                Assert.Equal(new[] { "SP-2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => new GoodCodeManager().GetGoodCodeByID(Convert.ToInt32(r.Cells["GoodCodeID"].Value)).Rows[0]["GoodCode"].ToString()));
+                Assert.Equal(new[] { "SP-2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["GoodCode"].Value.ToString()));
+                string deleted = stored(SuppliesSysFormType.ReqGood, "601")["ID"].ToString();
                 Assert.Contains(Press(form, "btnDelete"), m => m.Contains("حذف با موفقیت انجام شد"));
                 Assert.Null(stored(SuppliesSysFormType.ReqGood, "601"));
+                Assert.Equal(0, manager.GetSuppliesLineBySuppliesID(deleted, "0").Rows.Count);
                 Find(form, doc(SuppliesSysFormType.ReqGood, "602"));
                 Assert.Equal("شرکت نمونه", Get<Control>(form, "txtFromToName").Text);
                 Assert.Equal(2, grid.Rows.Count);
@@ -135,6 +137,16 @@ namespace SelraRio.Tests
                 Assert.Equal("1", saved["FromToID"].ToString());
                 Assert.Equal(2, manager.GetSuppliesLineBySuppliesID(saved["ID"].ToString(), "0").Rows.Count);
                 previous = type;
+            }
+            // Each step lists only its own documents; a later step's document shows its base and user,
+            // and a document that another is based on cannot be deleted.
+            Assert.All(manager.GetSupplies(null, (int)SuppliesSysFormType.ReqBuy).Rows.Cast<DataRow>(), r => Assert.Equal("3", r["SuppliesTypeID"].ToString()));
+            using (var form = Open(new SuppliesSys(SuppliesSysFormType.ReqBuy), "CMDSuppliesReqBuy"))
+            {
+                Find(form, doc(SuppliesSysFormType.ReqBuy, "602"));
+                Assert.Equal(("602", "مدیر سیستم"), (Get<Control>(form, "txtBaseDocNo").Text, Get<Control>(form, "txtUser").Text));
+                Assert.Contains(Press(form, "btnDelete"), m => m.Contains("قابل حذف نمی باشد"));
+                Assert.NotNull(stored(SuppliesSysFormType.ReqBuy, "602"));
             }
         }
 
