@@ -18,6 +18,7 @@ namespace ApiServer
             if (DocumentStep(action, controller, keys) is List<JObject> document) return document;
             if (WarehouseStep(action, controller, keys) is List<JObject> warehouse) return warehouse;
             if (SettingsStep(action, controller, keys) is List<JObject> settings) return settings;
+            if (ReportsStep(action, controller, keys) is List<JObject> reports) return reports;
             // GetLast<X>No: the next number of <X> among the rows of the posted keys (the period, the type).
             var last = Regex.Match(action, "^GetLast([A-Z]\\w*)No$");
             if (last.Success)

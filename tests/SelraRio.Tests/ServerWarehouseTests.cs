@@ -210,5 +210,44 @@ namespace SelraRio.Tests
                 Assert.Contains(Session.Click(form, "btnAddPart"), m => m.Contains("این قطعه قبلا مونتاژ شده است"));
             }
         }
+
+        // Documents of the automatic issue: a draft of three serials and a receipt bringing one of
+        // them back with a serial the draft never had; the draft's serials are gathered, the receipt
+        // takes its serial out and lists the other as foreign, and the draft button opens a new
+        // draft with the two serials left.
+        [Fact]
+        public void AutomaticDocHandsTheSerialsNotReturnedToANewDocument()
+        {
+            var manager = new BusinessLogic.WarehouseInOutManager();
+            var goods = new[] { "A101", "A102", "A103", "A104" }.ToDictionary(s => s, s => Good(s));
+            foreach (var (type, docNo, serials) in new[] { ("3", "901", new[] { "A101", "A102", "A103" }), ("1", "902", new[] { "A101", "A104" }) })
+            {
+                int id = int.Parse(manager.SaveWarehouseInOut(-1, "1", docNo, "1405/02/01", type, "1", "1", "", "", "", "", "", "", "", "", "", null, null, "", "", null, "", null, "", "",
+                    "", "", "", "", null, null, "", null, 1).Rows[0][0].ToString());
+                foreach (var s in serials) manager.SaveWarehouseInOutLine("-1", goods[s], id, null, null, null, 1);
+            }
+            using (var form = Session.Open(new WarehouseUI.AutomaticDoc(), "CMDAutomaticDoc"))
+            {
+                DataGridView Grid(string name) => Session.Get<DataGridView>(form, name);
+                List<string> Cells(string grid, string column) => Grid(grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+                Session.Quiet(Session.Dialogs(() => Session.Get<ComboBox>(form, "cmbReceipt").SelectedIndex = 0));
+                Session.Quiet(Session.Dialogs(() => Session.Get<ComboBox>(form, "cmbDraft").SelectedIndex = 0));
+                Assert.Equal(new[] { "901" }, Cells("grdDraft", "DocNo"));
+                Assert.Equal(new[] { "902" }, Cells("grdReceipt", "DocNo"));
+                Assert.Equal(new[] { "3" }, Cells("grdDraft", "CountSerial"));
+                Grid("grdDraft").Rows[0].Selected = true;
+                Assert.Empty(Session.Click(form, "btnDraftInlstSerial"));
+                Assert.Equal(new[] { "A101", "A102", "A103" }, Cells("grdSerial", "Serial"));
+                Grid("grdReceipt").Rows[0].Selected = true;
+                Assert.Empty(Session.Click(form, "btnReceiptOutlstSerial"));
+                Assert.Equal(new[] { "A102", "A103" }, Cells("grdSerial", "Serial"));
+                Assert.Equal(new[] { "A104" }, Cells("grdMissSerial", "Serial"));
+                Assert.Equal("2", Session.Get<Control>(form, "lblCountShow").Text);
+                var before = Application.OpenForms.Cast<Form>().ToList();
+                Session.Dialogs(Session.Get<Control>(form, "grpActionButton").Controls.Cast<Button>().Single(b => b.Name == "btnDraft").PerformClick);
+                using (var draft = Application.OpenForms.OfType<WarehouseUI.WarehouseInOut>().Except(before).Single())
+                    Assert.Equal(new[] { "A102", "A103" }, ((System.Collections.IEnumerable)Session.Get<object>(draft, "lstSerials")).Cast<object>().Select(l => (string)l.GetType().GetProperty("Serial").GetValue(l)));
+            }
+        }
     }
 }

@@ -38,8 +38,7 @@ namespace SelraRio.Tests
             ["CMDDivideSerial"] = "says so when its split settings are not made",
             ["CMDFixWarehouseInOut"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDFixStuffWarehouse"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
-            ["CMDInOutReport"] = "its period list takes the one active period (SingleOrDefault); the seed has one per store",
-            ["CMDAutomaticDoc"] = "with no receipt or draft of the chosen type its document list comes back without columns and the screen says so",
+            ["CMDAutomaticDoc"] = "needs a receipt and a draft of its first types: an empty list comes as a table without columns (JSON gives none without rows) and the screen says so",
         };
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly ServerFixture server;

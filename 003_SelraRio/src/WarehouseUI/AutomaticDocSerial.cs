@@ -10,6 +10,8 @@ namespace SelraRio.WarehouseUI
         public int DocNo { get; set; }
         public string DocTypeName { get; set; }
         public int DocID { get; set; }
+        // The serial grids hide this column as "Status" (Mono names a grid column after the display name and finds columns by exact case).
+        [System.ComponentModel.DisplayName("Status")]
         public int status { get; set; }
     }
 }
