@@ -82,6 +82,7 @@ namespace ApiServer
         static void Handle(HttpListenerContext ctx)
         {
             var req = ctx.Request;
+            memo.Clear();
             if (req.Headers["Authorization"] != "Bearer " + token)
             {
                 ctx.Response.AddHeader("EResult", "Invalid token");
@@ -156,16 +157,13 @@ namespace ApiServer
             else if (verb != null)
             {
                 var byFields = Regex.Match(m.Groups[2].Value, "By([A-Z].*)$").Groups[1].Value.Split(new[] { "And" }, StringSplitOptions.RemoveEmptyEntries);
-                if (verb == "Update" && byFields.Length > 0 && !byFields.Contains("ID") && Find(keys, "ID") == null)
+                // An Update…By<fields> changes the rows with the posted fields' values; one posting no key changes every
+                // stored row, as an UPDATE without WHERE (pda/UpdateSetting: a settings table holds one row).
+                if (verb == "Update" && (byFields.Length > 0 ? !byFields.Contains("ID") && Find(keys, "ID") == null : list == null && store[entity].Count > 0 && !keys.Properties().Any(p => Column(entity, p.Name) == "ID")))
                 {
-                    var match = new JObject(keys.Properties().Where(p => byFields.Contains(p.Name, StringComparer.OrdinalIgnoreCase)));
-                    rows = Filter(entity, match, out bool filtered).ToList();
-                    if (!filtered) rows.Clear();
+                    rows = Filter(entity, new JObject(keys.Properties().Where(p => byFields.Contains(p.Name, StringComparer.OrdinalIgnoreCase))), out bool filtered).Where(r => filtered || byFields.Length == 0).ToList();
                     foreach (var row in rows) Write(entity, row, keys, byFields, true);
                 }
-                // An Update posting no key changes every stored row, as an UPDATE without WHERE (pda/UpdateSetting: a settings table holds one row).
-                else if (verb == "Update" && byFields.Length == 0 && list == null && store[entity].Count > 0 && !keys.Properties().Any(p => Column(entity, p.Name) == "ID"))
-                    foreach (var row in rows = store[entity].ToList()) Write(entity, row, keys, new string[0], true);
                 else if (PostedTable(keys) is JProperty table)
                     foreach (var item in ((JArray)table.Value).Cast<JObject>()) rows.Add(Link(entity, keys, table.Name, item));
                 else foreach (var item in list?.Cast<JObject>() ?? new[] { keys }) rows.Add(Upsert(entity, item, verb == "Update"));
@@ -214,7 +212,8 @@ namespace ApiServer
         }
 
         // The column a posted key filters on: the same name, or ID for <Entity>ID (UserGroupID on UserGroups).
-        static string Column(string entity, string key)
+        static string Column(string entity, string key) => Memo("column\n" + entity + "\n" + key, () => ColumnOf(entity, key));
+        static string ColumnOf(string entity, string key)
         {
             if (key.Equals("ID", StringComparison.OrdinalIgnoreCase)) return "ID";
             var row = store[entity].FirstOrDefault(r => Find(r, key) != null);
@@ -284,9 +283,9 @@ namespace ApiServer
             if (row == null)
             {
                 JToken id;
-                if (idKey != null && !NewID(idKey.Value)) id = Value(idKey.Value, rows, "ID");
-                else if (rows.Any(r => Guid.TryParse(Text(r["ID"]), out _)) || (idKey != null && Text(idKey.Value) == Guid.Empty.ToString())) id = Guid.NewGuid().ToString();
-                else id = rows.Select(r => long.TryParse(Text(r["ID"]), out long v) ? v : 0).DefaultIfEmpty(0).Max() + 1;
+                if (idKey != null && !NewID(idKey.Value)) { id = Value(idKey.Value, rows, "ID"); memo.Remove("ID\n" + entity); }
+                else if ((idKey != null && Text(idKey.Value) == Guid.Empty.ToString()) || (!memo.ContainsKey("ID\n" + entity) && rows.Any(r => Guid.TryParse(Text(r["ID"]), out _)))) id = Guid.NewGuid().ToString();
+                else memo["ID\n" + entity] = id = (memo.TryGetValue("ID\n" + entity, out object last) ? (long)(JToken)last : rows.Select(r => long.TryParse(Text(r["ID"]), out long v) ? v : 0).DefaultIfEmpty(0).Max()) + 1;
                 row = new JObject { ["ID"] = id };
                 rows.Add(row);
                 Stamp(entity, row);

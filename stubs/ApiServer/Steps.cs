@@ -209,20 +209,40 @@ namespace ApiServer
         // A row of a posted table, with the call's other keys (ProductID). Without an ID of its own
         // it updates the row with the same <X>ID values (a user's right on an object); a new one
         // starts from a row with the same values but the first (the object's row for another user).
+        // The stored rows are looked up by those values in an index made once per request.
         static JObject Link(string entity, JObject keys, string table, JObject item)
         {
             var row = new JObject(item);
             foreach (var p in keys.Properties().Where(p => p.Name != table && p.Value is JValue && row[p.Name] == null)) row[p.Name] = p.Value;
             if (Find(row, "ID") != null && !NewID(Find(row, "ID").Value)) return Upsert(entity, row);
-            var ids = item.Properties().Where(p => p.Name.Length > 2 && p.Name.EndsWith("ID") && Column(entity, p.Name) != null && Column(entity, p.Name) != "ID").ToList();
-            bool Same(JObject r, JProperty p) => Text(Find(r, Column(entity, p.Name))?.Value) == Text(p.Value);
-            var found = ids.Count == 0 ? null : store[entity].FirstOrDefault(r => ids.All(p => Same(r, p)));
+            var ids = item.Properties().Where(p => p.Name.Length > 2 && p.Name.EndsWith("ID") && Column(entity, p.Name) != null && Column(entity, p.Name) != "ID").Select(p => (col: Column(entity, p.Name), value: Text(p.Value))).ToList();
+            string Stored(JObject r, int skip) => string.Join("\n", ids.Skip(skip).Select(c => Text(Find(r, c.col)?.Value)));
+            Dictionary<string, JObject> Index(int skip) => Memo("index\n" + entity + string.Concat(ids.Skip(skip).Select(c => "\n" + c.col)), () =>
+            {
+                var index = new Dictionary<string, JObject>();
+                foreach (var r in store[entity]) if (!index.ContainsKey(Stored(r, skip))) index[Stored(r, skip)] = r;
+                return index;
+            });
+            JObject Lookup(int skip) => Index(skip).TryGetValue(string.Join("\n", ids.Skip(skip).Select(c => c.value)), out var r) ? r : null;
+            var found = ids.Count == 0 ? null : Lookup(0);
             if (found != null) { Write(entity, found, row, new string[0]); return found; }
-            var like = ids.Count < 2 ? null : store[entity].FirstOrDefault(r => ids.Skip(1).All(p => Same(r, p)));
+            var like = ids.Count < 2 ? null : Lookup(1);
             var made = Upsert(entity, row);
             if (like != null) foreach (var p in like.Properties().Where(p => made[p.Name] == null)) made[p.Name] = p.Value.DeepClone();
+            for (int skip = 0; skip < Math.Min(ids.Count, 2); skip++) if (!Index(skip).ContainsKey(Stored(made, skip))) Index(skip)[Stored(made, skip)] = made;
             return made;
         }
+
+        // What a request works out once and asks again (a save of many rows, per row); emptied for each request.
+        static readonly Dictionary<string, object> memo = new Dictionary<string, object>();
+        static T Memo<T>(string key, Func<T> make) where T : class
+        {
+            if (memo.TryGetValue(key, out object known)) return (T)known;
+            var made = make();
+            if (made != null) memo[key] = made;
+            return made;
+        }
+
         // The columns the real server's view of an entity gives that a stored row may lack
         // (data.json "Columns"): "A" answers null, "A=B" answers the row's B under the name A
         // (UserIPList's IP is ClientChangeData's ClientIP; B may be a joined <X>Name), "A=false"
