@@ -70,5 +70,45 @@ namespace SelraRio.Tests
                 Assert.Equal("72", Row(form, "حواله فروش داخلی").Cells["Code"].Value.ToString());
             }
         }
+
+        // Admin makes a user in Users and grants him New and Save of the loading types screen; logged
+        // in through the Login form, he saves a loading type there and is refused Delete.
+        [Fact]
+        public void ARightGrantedInUsersReachesTheUserAtHisNextLogin()
+        {
+            using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
+            {
+                Press(form, "btnActions", "btnNew");
+                Type(form, ("txtUserName", "clerk"), ("txtPassword", "pw1"), ("txtRePassword", "pw1"), ("txtFirstName", "علی"), ("txtLastName", "کاری"), ("txtPersonnelCode", "12"));
+                Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsActive").Checked = true;
+                Quiet(Press(form, "btnActions", "btnSave"));
+                var users = Get<GridView>(form, "grdViewUsers");
+                users.FocusedRowHandle = users.LocateByValue("UserName", "clerk");
+                Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "tabPermission");
+                Application.DoEvents();
+                var tree = Get<DevExpress.XtraTreeList.TreeList>(form, "ObjectsTree");
+                foreach (var node in tree.GetNodeList().Where(n => n.ParentNode?.GetValue("ObjectNameEng").ToString() == "CMDLoadingType"
+                                                                  && new[] { "btnNew", "btnSave" }.Contains(n.GetValue("ObjectNameEng").ToString())))
+                    node.Checked = true;
+                Dialogs(() => Get<DevExpress.XtraEditors.SimpleButton>(form, "btnSaveAccess").PerformClick());
+            }
+            try
+            {
+                LogInAs("clerk", "pw1");
+                Assert.Equal("clerk", Utility.General.CurrentUserName);
+                using (var form = Open(new WarehouseUI.LoadingType(), "CMDLoadingType"))
+                {
+                    Quiet(Press(form, "btnActions", "btnNew"));
+                    Type(form, ("txtCode", "L9"), ("txtName", "فله"));
+                    Quiet(Press(form, "btnActions", "btnSave"));
+                    Assert.Contains(Press(form, "btnActions", "btnDelete"), d => d.Contains("عدم دسترسی"));
+                }
+            }
+            finally
+            {
+                LogInAs("admin", "admin");
+            }
+            Assert.Equal(1, Utility.General.CurrentUserID);
+        }
     }
 }
