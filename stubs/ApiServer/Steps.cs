@@ -20,6 +20,7 @@ namespace ApiServer
             if (SettingsStep(action, controller, keys) is List<JObject> settings) return settings;
             if (ProductionStep(action, controller, keys) is List<JObject> production) return production;
             if (SuppliesStep(action, controller, keys) is List<JObject> supplies) return supplies;
+            if (ReportsStep(action, controller, keys) is List<JObject> reports) return reports;
             // GetLast<X>No: the next number of <X> among the rows of the posted keys (the period, the type).
             var last = Regex.Match(action, "^GetLast([A-Z]\\w*)No$");
             if (last.Success)
