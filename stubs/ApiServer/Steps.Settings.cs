@@ -21,6 +21,15 @@ namespace ApiServer
         {
             if (Area == "POD") return PodStep(action, controller, keys);
             if (controller == "ColorSys") return ColorSysStep(action, keys);
+            // Objects/GetObjects: one row an object of the posted product and application, though the
+            // rights rows hold one a user and object; its ID is the ObjectID its children's ParentID names.
+            if (controller == "Objects" && action == "GetObjects")
+            {
+                string e = Key("ObjectPermission"), app = Text(Find(keys, "ApplicationID")?.Value);
+                return Filter(e, new JObject(keys.Properties().Where(p => p.Name != "ApplicationID")), out _).Select(r => View(e, r))
+                    .Where(r => app == null || Text(Find(r, "ApplicationID")?.Value) == app)
+                    .GroupBy(r => Text(Find(r, "ObjectID")?.Value)).Select(g => new JObject(g.First()) { ["ID"] = g.First()["ObjectID"] }).ToList();
+            }
             // <Verb><X>sFor<Purpose> (GoodProperty/InsertPropsForSplitSerials): X's rows kept for a purpose, a list
             // apart from X's own rows and from another purpose's, keyed by <X>ID and read with the X row's columns
             // (a merge property's NameEng and SelectionMode).

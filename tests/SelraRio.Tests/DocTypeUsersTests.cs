@@ -98,6 +98,9 @@ namespace SelraRio.Tests
                     node.Checked = true;
                 Dialogs(() => Get<DevExpress.XtraEditors.SimpleButton>(form, "btnSaveAccess").PerformClick());
             }
+            var objects = new BusinessLogic.ObjectsManager().GetObjects(Utility.General.ProductID);
+            Assert.Equal(objects.Count, objects.Select(o => o.ID).Distinct().Count());
+            Assert.All(objects.Where(o => o.ParentID != null), o => Assert.Contains(objects, p => p.ID == o.ParentID));
             try
             {
                 LogInAs("clerk", "pw1");
