@@ -254,5 +254,29 @@ namespace SelraRio.Tests
                 Assert.True(form.ReLoadSetting);
             }
         }
+
+        // The signed-in user's password: a repeat that differs is refused; the new one then opens Main at the next login.
+        [Fact]
+        public void ChangePasswordTakesEffectAtTheNextLogin()
+        {
+            using (var form = Session.Open<PackingUI.ChangePassword>("CMDChangePassword"))
+            {
+                Session.Get<DevExpress.XtraEditors.TextEdit>(form, "txtOldPassword").Text = "admin";
+                Session.Get<DevExpress.XtraEditors.TextEdit>(form, "txtNewPassword").Text = "next";
+                Assert.Contains("تکرار رمز عبور با رمز جدید یکسان نیست", string.Join("", Session.Click(form, "btnSave")));
+                Session.Get<DevExpress.XtraEditors.TextEdit>(form, "txtRepeatPassword").Text = "next";
+                Assert.Contains("رمز عبور تغییر کرد", string.Join("", Session.Click(form, "btnSave")));
+            }
+            try
+            {
+                bool opened = false;
+                Session.LogInAs("admin", "next", main => opened = true);
+                Assert.True(opened);
+            }
+            finally
+            {
+                new BusinessLogic.UsersManager().ChangeUserPassword(1, "next", "admin");
+            }
+        }
     }
 }
