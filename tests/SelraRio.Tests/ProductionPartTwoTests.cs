@@ -16,20 +16,12 @@ namespace SelraRio.Tests
     /// items, through their own buttons against the web API server stand-in.
     /// </summary>
     [Collection("Api")]
-    public class ProductionPartTwoTests : IClassFixture<ServerFixture>, IDisposable
+    public class ProductionPartTwoTests : IClassFixture<ServerFixture>
     {
         const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         readonly ServerFixture server;
 
         public ProductionPartTwoTests(ServerFixture server) { this.server = server; LogIn(server); }
-
-        // The lists cached for the process hold this server's properties and types: the next class reads its own.
-        public void Dispose()
-        {
-            GoodPropertyManager.PropertyList = null;
-            TypesManager.TypesAllList = null;
-            TypesManager.TypesList = null;
-        }
 
         static object Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Own).Invoke(form, args);
 

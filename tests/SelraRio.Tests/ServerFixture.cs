@@ -8,7 +8,7 @@ namespace SelraRio.Tests
 {
     /// <summary>
     /// Starts the web API server stand-in (stubs/ApiServer) on a free loopback port; Use() points
-    /// API.Api at it, with the token encrypted as Setting.cfg holds it. API.Api is static: test
+    /// API.Api at it, with the token encrypted as Setting.cfg holds it, and drops the lists cached from another server. API.Api is static: test
     /// classes that use it share [Collection("Api")] and call Use() in their constructor.
     /// </summary>
     public sealed class ServerFixture : IDisposable
@@ -44,6 +44,12 @@ namespace SelraRio.Tests
             API.Api.BaseUrl = BaseUrl;
             API.Api.Token = rdsControls.General.Encrypt(Token);
             API.Api.ClientConnectionId = null;
+            // Another server: the lists the program caches from the last one go (a property another test made).
+            BusinessLogic.GoodPropertyManager.PropertyList = null;
+            BusinessLogic.TypesManager.TypesAllList = null;
+            BusinessLogic.TypesManager.TypesList = null;
+            // The active periods are read again from this server (another class may have opened a period or begun a count on its own).
+            BusinessLogic.PeriodManager.PeriodsAllList = null;
         }
 
         public void Dispose()

@@ -33,12 +33,6 @@ namespace SelraRio.Tests
                 loggedIn = true;
             }
             server.Use();
-            // Another server: the lists the program caches from the last one go (a property another test made).
-            BusinessLogic.GoodPropertyManager.PropertyList = null;
-            BusinessLogic.TypesManager.TypesAllList = null;
-            BusinessLogic.TypesManager.TypesList = null;
-            // The active periods are read again from this server (another class may have opened a period or begun a count on its own).
-            BusinessLogic.PeriodManager.PeriodsAllList = null;
         }
 
         /// <summary>Logs in through the Login form, shown again as Main's logout shows it; the Main it opens is closed again
