@@ -32,7 +32,7 @@ namespace SelraRio.Tests
         }
 
         /// <summary>Clicks one button of the screen's action bar (btnNew, btnSave, ...): the screen's handler with that button.</summary>
-        static List<string> Act(Form form, string button)
+        internal static List<string> Act(Form form, string button)
         {
             var bar = Get<CustomControls.rdsButtons>(form, "btnActions");
             var btn = typeof(CustomControls.rdsButtons).GetField(button).GetValue(bar);
@@ -42,16 +42,16 @@ namespace SelraRio.Tests
         static List<string> Press(Form form, string button) => Session.Dialogs(() =>
             Handler(form, button + "_Click").Invoke(form, new[] { Get<object>(form, button), EventArgs.Empty }));
 
-        static MethodInfo Handler(Form form, string name)
+        internal static MethodInfo Handler(Form form, string name)
         {
             for (var t = form.GetType(); ; t = t.BaseType)
                 if (t.GetMethod(name, Own | BindingFlags.DeclaredOnly) is MethodInfo m) return m;
         }
 
-        static List<string> Column(Form form, string grid, string column) =>
+        internal static List<string> Column(Form form, string grid, string column) =>
             Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value?.ToString()).ToList();
 
-        static void Focus(Form form, string grid, string column, string value)
+        internal static void Focus(Form form, string grid, string column, string value)
         {
             var g = Get<DataGridView>(form, grid);
             g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value?.ToString() == value).Cells[column];

@@ -1,10 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SelraRio.PerformanceOfOperatorDevices;
 using Xunit;
+using static SelraRio.Tests.ProductionScreensTests;
+using static SelraRio.Tests.Session;
 
 namespace SelraRio.Tests
 {
@@ -15,43 +16,7 @@ namespace SelraRio.Tests
     [Collection("Api")]
     public class ServerSettingsTests : IClassFixture<ServerFixture>
     {
-        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
         public ServerSettingsTests(ServerFixture server) => Session.LogIn(server);
-
-        static T Open<T>(T form, string name) where T : Form
-        {
-            form.Name = name;
-            Session.Dialogs(() => form.Show());
-            return form;
-        }
-
-        static T Get<T>(Form form, string name) => Session.Get<T>(form, name);
-
-        static List<string> Act(Form form, string button)
-        {
-            var btn = typeof(CustomControls.rdsButtons).GetField(button).GetValue(Get<CustomControls.rdsButtons>(form, "btnActions"));
-            return Session.Dialogs(() => Handler(form, "btn_Click").Invoke(form, new[] { btn, EventArgs.Empty }));
-        }
-
-        static List<string> Press(Form form, string button) => Session.Dialogs(() =>
-            Handler(form, button + "_Click").Invoke(form, new[] { Get<object>(form, button), EventArgs.Empty }));
-
-        static MethodInfo Handler(Form form, string name)
-        {
-            for (var t = form.GetType(); ; t = t.BaseType)
-                if (t.GetMethod(name, Own | BindingFlags.DeclaredOnly) is MethodInfo m) return m;
-        }
-
-        static List<string> Column(Form form, string grid, string column) =>
-            Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value?.ToString()).ToList();
-
-        static void Focus(Form form, string grid, string column, string value)
-        {
-            var g = Get<DataGridView>(form, grid);
-            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value?.ToString() == value).Cells[column];
-            Application.DoEvents();
-        }
 
         // A zone's station link lists the station's name; the sheets the handheld made for a
         // reference at a zone's station are found with their persons' and station's names, all
@@ -76,14 +41,14 @@ namespace SelraRio.Tests
                 Session.Dialogs(() => Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbZone").EditValue = zone);
                 Session.Dialogs(() => Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbStation").EditValue = station);
                 Get<TextBox>(form, "txtReferenceNo").Text = "REF-7";
-                Assert.Empty(Press(form, "btnSearch"));
+                Assert.Empty(Click(form, "btnSearch"));
                 Assert.Equal(new[] { "رضا", "مینا" }, Sheets().Select(s => s.ChildName).OrderBy(n => n));
                 Assert.All(Sheets(), s => Assert.Equal("ایستگاه جوش " + header + " 0", s.StationName + " " + s.HeaderID + " " + s.Status));
-                Assert.Empty(Press(form, "btnStartAll"));
+                Assert.Empty(Click(form, "btnStartAll"));
                 Assert.All(Sheets(), s => Assert.True(s.Status == 1 && s.StartDateTime != null && s.StartDateTimePersian.StartsWith("14"), s.Status + " " + s.StartDateTimePersian));
                 var started = Sheets().Select(s => s.StartDateTime).ToList();
                 System.Threading.Thread.Sleep(1100);
-                Assert.Empty(Press(form, "btnEndAll"));
+                Assert.Empty(Click(form, "btnEndAll"));
                 Assert.All(Sheets(), s => Assert.True(s.Status == 2 && s.EndDateTime > s.StartDateTime));
                 Assert.Equal(started, Sheets().Select(s => s.StartDateTime).ToList());
             }
@@ -116,10 +81,10 @@ namespace SelraRio.Tests
                 Get<ComboBox>(form, "cmbSubjectColor").SelectedValue = colour;
                 Get<Control>(form, "txtColorPartCode").Text = part;
                 Get<Control>(form, "txtPartNo").Text = "4";
-                Press(form, "btnAddLine");
+                Click(form, "btnAddLine");
                 Get<ComboBox>(form, "cmbBaseColor").SelectedValue = baseColour;
                 Get<Control>(form, "txtColorQty").Text = "3";
-                Press(form, "btnAddColor");
+                Click(form, "btnAddColor");
                 Assert.Empty(Act(form, "btnSave"));
             }
             using (var form = Open(new ColorSystem(), "CMDColorSystemAdd"))
@@ -140,12 +105,12 @@ namespace SelraRio.Tests
             using (var form = Open(new ColorSysWeighing(), "CMDColorSysWeighing"))
             {
                 Get<Control>(form, "txtLineCode").Text = "PA";
-                Assert.Empty(Press(form, "btnShow"));
+                Assert.Empty(Click(form, "btnShow"));
                 Assert.Equal(new[] { "رنگ WB" }, Column(form, "grdColors", "ColorName"));
                 Assert.Equal("تعداد قطعه : 4", Get<Label>(form, "lblPartNo").Text);
-                Assert.Empty(Press(form, "btnWeighed"));
+                Assert.Empty(Click(form, "btnWeighed"));
                 Assert.Equal(new[] { "True 1" }, Get<DataGridView>(form, "grdColors").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Weighed"].Value + " " + r.Cells["WeighedPartNo"].Value));
-                Assert.Contains(Press(form, "btnWeighed"), d => d.Contains("قبلا توزین شده است"));
+                Assert.Contains(Click(form, "btnWeighed"), d => d.Contains("قبلا توزین شده است"));
             }
         }
 
