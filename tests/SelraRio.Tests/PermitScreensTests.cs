@@ -25,7 +25,7 @@ namespace SelraRio.Tests
         public PermitScreensTests(ServerFixture server) { this.server = server; LogIn(server); }
 
         /// <summary>Presses a button of the form's New/Edit/Save/Delete bar as a user does.</summary>
-        static System.Collections.Generic.List<string> Press(Form form, string bar, string button) => Dialogs(() =>
+        internal static System.Collections.Generic.List<string> Press(Form form, string bar, string button) => Dialogs(() =>
         {
             var buttons = Get<CustomControls.rdsButtons>(form, bar);
             typeof(CustomControls.rdsButtons).GetMethod("Button_Click", Own).Invoke(buttons, new[] { Get<object>(buttons, button), EventArgs.Empty });
@@ -34,7 +34,7 @@ namespace SelraRio.Tests
         /// <summary>Clicks a button whose screen handles all its buttons in btn_Click.</summary>
         static System.Collections.Generic.List<string> Btn(Form form, string button) => Dialogs(() => Call(form, "btn_Click", Get<object>(form, button), EventArgs.Empty));
 
-        static object Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Own).Invoke(form, args);
+        internal static object Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Own).Invoke(form, args);
 
         // The move permit asks for a destination store besides the source store, refuses the same
         // store as both, and saves a header to the other store with its two lines.

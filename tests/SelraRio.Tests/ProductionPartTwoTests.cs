@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SelraRio.BusinessLogic;
 using SharedLibrary.Enum;
 using Xunit;
+using static SelraRio.Tests.PermitScreensTests;
 using static SelraRio.Tests.Session;
 
 namespace SelraRio.Tests
@@ -18,18 +18,7 @@ namespace SelraRio.Tests
     [Collection("Api")]
     public class ProductionPartTwoTests : IClassFixture<ServerFixture>
     {
-        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-        readonly ServerFixture server;
-
-        public ProductionPartTwoTests(ServerFixture server) { this.server = server; LogIn(server); }
-
-        static object Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Own).Invoke(form, args);
-
-        static List<string> Press(Form form, string bar, string button) => Dialogs(() =>
-        {
-            var buttons = Get<CustomControls.rdsButtons>(form, bar);
-            typeof(CustomControls.rdsButtons).GetMethod("Button_Click", Own).Invoke(buttons, new[] { Get<object>(buttons, button), EventArgs.Empty });
-        });
+        public ProductionPartTwoTests(ServerFixture server) { LogIn(server); }
 
         // A production permit on a product without the auto-request option saves its header and
         // its lines; without a customer the screen gives its own message.
@@ -100,11 +89,11 @@ namespace SelraRio.Tests
             // (Not shown: Mono's grid cannot show the product's background image, StartTests' Known.)
             using (var form = new BaseDefinition { ProductID = Utility.General.ProductID })
             {
-                Dialogs(() => Call(form, "btnNewTracking_Click", form, EventArgs.Empty));
+                Click(form, "btnNewTracking");
                 Get<Control>(form, "txtSequenceName").Text = "برش";
-                Assert.Contains(Dialogs(() => Call(form, "btnSaveTracking_Click", form, EventArgs.Empty)), m => m.Contains("نام لاتین مرحله وارد نشده است"));
+                Assert.Contains(Click(form, "btnSaveTracking"), m => m.Contains("نام لاتین مرحله وارد نشده است"));
                 Get<Control>(form, "txtSequenceNameEng").Text = "Slice";
-                Quiet(Dialogs(() => Call(form, "btnSaveTracking_Click", form, EventArgs.Empty)));
+                Quiet(Click(form, "btnSaveTracking"));
             }
             var product = ProductManager.Product.NameEng;
             int id = Convert.ToInt32(new SequenceManager().GetSeqByProductID(Utility.General.ProductID).Rows.Cast<DataRow>().Single(r => r["SequenceNameEng"].ToString() == "Slice")["SequenceID"]);
