@@ -207,7 +207,7 @@ namespace SelraRio.Tests
             new BusinessLogic.GoodCodeManager().InsertGoodCode("REQ-1", 1, "");
             using (var browser = new WarehouseUI.GoodsBrowser(-1, SharedLibrary.Enum.PermissionFormType.Request))
             {
-                Assert.Empty(Dialogs(() => { browser.Show(); Application.DoEvents(); }));
+                Open(browser);
                 var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(browser, "grdViewGoods");
                 view.FocusedRowHandle = Column(view, "GoodCode").IndexOf("REQ-1");
                 view.SelectRow(view.FocusedRowHandle);
