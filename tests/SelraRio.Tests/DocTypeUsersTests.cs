@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using static SelraRio.Tests.Session;
+using static SelraRio.Tests.SettingsScreensTests;
 
 namespace SelraRio.Tests
 {
@@ -22,11 +23,6 @@ namespace SelraRio.Tests
             var strip = Get<CustomControls.rdsButtons>(form, bar);
             strip.HideQuestions = true;
             return Dialogs(() => Get<DevExpress.XtraEditors.SimpleButton>(strip, button).PerformClick());
-        }
-
-        static void Type(Form form, params (string box, string text)[] values)
-        {
-            foreach (var (box, text) in values) Get<Control>(form, box).Text = text;
         }
 
         static DataGridViewRow Row(Form form, string name) =>

@@ -30,7 +30,7 @@ namespace SelraRio.Tests
             return buttons.SelectMany(b => Session.Dialogs(() => Session.Get<Control>(strip, b).GetType().GetMethod("PerformClick").Invoke(Session.Get<Control>(strip, b), null))).ToList();
         }
 
-        static void Type(Form form, params (string box, string text)[] values)
+        internal static void Type(Form form, params (string box, string text)[] values)
         {
             foreach (var (box, text) in values) Session.Get<Control>(form, box).Text = text;
         }
