@@ -153,10 +153,9 @@ namespace ApiServer
         // lines' writer spells it: SuppliesLine rows by SuppliesID are a Supply's).
         static void DeleteLines(string entity, List<JObject> removed)
         {
-            string lines = Key((names.TryGetValue(entity, out string n) ? n : entity) + "Line");
-            if (!store.ContainsKey(lines) || store[lines].Count == 0) lines = store.Keys.FirstOrDefault(e => e.EndsWith("line") && store[e].Count > 0 && Key(e.Substring(0, e.Length - 4)) == entity) ?? lines;
-            if (!store.ContainsKey(lines) || removed.Count == 0) return;
-            string col = (names.TryGetValue(lines, out n) && n.Length > 4 ? n.Substring(0, n.Length - 4) : names.TryGetValue(entity, out n) ? n : entity) + "ID";
+            string lines = store.Keys.Where(e => e.EndsWith("line") && Key(e.Substring(0, e.Length - 4)) == entity).OrderByDescending(e => store[e].Count).FirstOrDefault();
+            if (lines == null || removed.Count == 0) return;
+            string col = (names.TryGetValue(lines, out string n) && n.Length > 4 ? n.Substring(0, n.Length - 4) : names.TryGetValue(entity, out n) ? n : entity) + "ID";
             var ids = removed.Select(r => Text(r["ID"])).ToList();
             store[lines].RemoveAll(l => ids.Contains(Text(Find(l, col)?.Value)));
         }
