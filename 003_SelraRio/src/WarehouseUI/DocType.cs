@@ -22,6 +22,8 @@ namespace SelraRio.WarehouseUI
         readonly DocTypeManager objDocTypeLogic = new DocTypeManager();
         List<ButtonPermission> lstButtonPermission;
         int _ProductID;
+        // The types' stores, read once with the grid (FillGrid) rather than on every row shown.
+        DataTable dtDocTypeXStore;
 
         public DocType(int ProductID)
         {
@@ -174,6 +176,7 @@ namespace SelraRio.WarehouseUI
         {
             try
             {
+                dtDocTypeXStore = objDocTypeLogic.GetDocTypeXStore();
                 grdBaseData.DataSource = objDocTypeLogic.GetDocType(ProductID.ToString(), Convert.ToString(cmbDocGroup.SelectedValue ?? 1));
                 foreach (DataGridViewColumn item in grdBaseData.Columns)
                     item.Visible = false;
@@ -233,8 +236,7 @@ namespace SelraRio.WarehouseUI
                 chk.Checked = grdBaseData.Columns.Contains(chk.Name.Substring(3)) && row.Cells[chk.Name.Substring(3)].Value is bool b && b;
             if (int.TryParse(Convert.ToString(row.Cells["IsCheckRefDoc"].Value), out int refDoc))
                 cmbRefDoc.SelectedValue = refDoc;
-            DataTable stores = objDocTypeLogic.GetDocTypeXStore();
-            var storeIDs = stores.Columns.Contains("DocTypeID") ? stores.AsEnumerable()
+            var storeIDs = dtDocTypeXStore.Columns.Contains("DocTypeID") ? dtDocTypeXStore.AsEnumerable()
                 .Where(r => Convert.ToString(r["DocTypeID"]) == row.Cells["ID"].Value.ToString()).Select(r => Convert.ToInt32(r["StoreID"])).ToList() : new List<int>();
             for (int i = 0; i < clbStores.Items.Count; i++)
                 clbStores.SetItemChecked(i, storeIDs.Contains(((Model.Table.Store.StoreRow)clbStores.Items[i]).StoreID));
