@@ -11,15 +11,12 @@ namespace SelraRio.Tests
     /// the server stand-in, opened under the ribbon item's name as Main opens them.
     /// </summary>
     [Collection("Api")]
-    public class PalletScreensTests : IClassFixture<ServerFixture>, IDisposable
+    public class PalletScreensTests : IClassFixture<ServerFixture>
     {
         const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         readonly ServerFixture server;
 
         public PalletScreensTests(ServerFixture server) { this.server = server; Session.LogIn(server); }
-
-        // The property list is cached for the process: other classes read it from their own server.
-        public void Dispose() => BusinessLogic.GoodPropertyManager.PropertyList = null;
 
         static void Type(Form form, string box, string text, bool enter = true)
         {
