@@ -77,9 +77,8 @@ namespace SelraRio.Tests
             foreach (var code in new[] { "SP-1", "SP-2" })
                 API.Api.POST("GoodCode/InsertGoodCode", new Dictionary<string, object> { { "GoodCode", code }, { "GoodCodeName", "کالای " + code } }, "root");
             var manager = new SuppliesManager();
-            Func<SuppliesSysFormType, string, DataRow> stored = (type, no) => manager.GetSupplies(null, (int)type).Rows.Cast<DataRow>()
-                .SingleOrDefault(r => r["SuppliesNo"].ToString() == no && r["SuppliesTypeID"].ToString() == ((int)type).ToString());
             Func<SuppliesSysFormType, string, Func<DataRow, bool>> doc = (type, no) => r => r["SuppliesNo"].ToString() == no && r["SuppliesTypeID"].ToString() == ((int)type).ToString();
+            Func<SuppliesSysFormType, string, DataRow> stored = (type, no) => manager.GetSupplies(null, (int)type).Rows.Cast<DataRow>().SingleOrDefault(doc(type, no));
 
             using (var form = Open(new SuppliesSys(SuppliesSysFormType.ReqGood), "CMDSuppliesReqGood"))
             {
