@@ -102,6 +102,13 @@ namespace SelraRio.Tests
         {
             var folder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
             var before = Directory.Exists(folder) ? Directory.GetFiles(folder).ToList() : new System.Collections.Generic.List<string>();
+            using (var form = Open(new SelraRio.PrintPreSerial()))
+            {
+                // The screen opens in the mode its last use left in the registry: the user picks plain packing and opens it again.
+                Get<CheckBox>(form, "chkPaletPrinting").Checked = false;
+                Get<RadioButton>(form, "rdoPacking").Checked = true;
+                form.Close();
+            }
             using (var form = new SelraRio.PrintPreSerial())
             {
                 Open(form);
