@@ -90,7 +90,7 @@ namespace SelraRio.Tests
             }
         }
 
-        // Part labels: the property is required; with one chosen and a count the screen goes on to
+        // Part labels: the property and the count are required; with one chosen and a count the screen goes on to
         // the print and stores the part's last serial (on a machine without a printer it stops there).
         [Fact]
         public void PartLabelsGoToThePrintForTheChosenPropertyAndCount()
@@ -104,6 +104,8 @@ namespace SelraRio.Tests
                 var prop = Session.Get<ComboBox>(form, "cmbProp");
                 Assert.True(prop.Items.Count > 0);
                 prop.SelectedIndex = 0;
+                Type(form, "txtCount", "", false);
+                Assert.Contains("مقداری وارد نشده است", string.Join("|", Session.Click(form, "btnPrint")));
                 Type(form, "txtCount", "2", false);
                 var said = string.Join("|", Session.Click(form, "btnPrint"));
                 Assert.DoesNotContain("ویژگی انتخاب نشده است", said);

@@ -83,7 +83,7 @@ namespace SelraRio.PackingUI
 					rdsMessageBox.Show("ویژگی انتخاب نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 					return;
 				}
-				if (txtCount.Text.ToInt32() <= 0)
+				if ((txtCount.Text.ToIntNull() ?? 0) <= 0)
 				{
 					rdsMessageBox.Show("مقداری وارد نشده است", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 					return;
