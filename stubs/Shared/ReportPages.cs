@@ -127,10 +127,11 @@ namespace StandIn.Reporting
     {
         sealed class Line
         {
-            public string Text; public string[] Cells; public bool Bold;
+            public string Text; public string[] Cells; public float[] Widths; public bool Bold;
         }
 
-        static List<Line> Lines(ReportContent c)
+        // A table wider than the page goes in bands of the columns that fit, each as wide as its longest value.
+        static List<Line> Lines(ReportContent c, Graphics g, float width)
         {
             var lines = new List<Line>();
             if (!string.IsNullOrEmpty(c.Title)) lines.Add(new Line { Text = c.Title, Bold = true });
@@ -138,11 +139,19 @@ namespace StandIn.Reporting
             foreach (var m in c.Messages) lines.Add(new Line { Text = m });
             foreach (var t in c.Tables)
             {
-                lines.Add(new Line { Text = "" });
-                lines.Add(new Line { Text = t.TableName, Bold = true });
-                lines.Add(new Line { Cells = t.Columns.Cast<DataColumn>().Select(col => col.ColumnName).ToArray(), Bold = true });
-                foreach (DataRow r in t.Rows)
-                    lines.Add(new Line { Cells = r.ItemArray.Select(v => Convert.ToString(v)).ToArray() });
+                if (t.TableName != "") lines.AddRange(new[] { new Line { Text = "" }, new Line { Text = t.TableName, Bold = true } });
+                var rows = new[] { t.Columns.Cast<DataColumn>().Select(col => col.Caption).ToArray() }
+                    .Concat(t.Rows.Cast<DataRow>().Select(r => r.ItemArray.Select(v => Convert.ToString(v)).ToArray())).ToList();
+                float[] need;
+                using (var bold = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold))
+                    need = Enumerable.Range(0, t.Columns.Count).Select(i => Math.Min(width, rows.Max(r => g.MeasureString(r[i], bold).Width) * 1.1f + 4)).ToArray();
+                for (int first = 0, last; first < need.Length; first = last)
+                {
+                    float used = 0;
+                    for (last = first; last < need.Length && (last == first || used + need[last] <= width); last++) used += need[last];
+                    var widths = need.Skip(first).Take(last - first).Select(w => w * width / used).ToArray();
+                    lines.AddRange(rows.Select((r, i) => new Line { Cells = r.Skip(first).Take(last - first).ToArray(), Widths = widths, Bold = i == 0 }));
+                }
             }
             return lines;
         }
@@ -171,12 +180,11 @@ namespace StandIn.Reporting
                         g.DrawString(Fit(g, line.Text, f, bounds.Width), f, Brushes.Black, bounds.Left, y);
                     else
                     {
-                        float w = bounds.Width / (float)Math.Max(1, line.Cells.Length);
-                        for (int i = 0; i < line.Cells.Length; i++)
+                        float x = bounds.Left;
+                        for (int i = 0; i < line.Cells.Length; x += line.Widths[i++])
                         {
-                            var cell = new RectangleF(bounds.Left + i * w, y, w, h);
-                            g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
-                            g.DrawString(Fit(g, line.Cells[i], f, w), f, Brushes.Black, cell.X, cell.Y);
+                            g.DrawRectangle(Pens.Gray, x, y, line.Widths[i], h);
+                            g.DrawString(Fit(g, line.Cells[i], f, line.Widths[i]), f, Brushes.Black, x, y);
                         }
                     }
                     y += h;
@@ -187,13 +195,18 @@ namespace StandIn.Reporting
 
         public static PrintDocument CreateDocument(ReportContent c)
         {
-            var lines = Lines(c);
+            List<Line> lines = null;
             int next = 0;
             var doc = new PrintDocument { DocumentName = string.IsNullOrEmpty(c.Title) ? "Report" : c.Title };
             doc.BeginPrint += (s, e) => next = 0;
             doc.PrintPage += (s, e) =>
             {
-                next = DrawPage(e.Graphics, e.MarginBounds, lines, next);
+                // Drawn in points: Mono's printer pages place and measure text in points whatever the page unit.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                var m = e.MarginBounds;
+                var bounds = new Rectangle(m.X * 72 / 100, m.Y * 72 / 100, m.Width * 72 / 100, m.Height * 72 / 100);
+                lines = lines ?? Lines(c, e.Graphics, bounds.Width);
+                next = DrawPage(e.Graphics, bounds, lines, next);
                 e.HasMorePages = next < lines.Count;
             };
             return doc;
@@ -216,7 +229,7 @@ namespace StandIn.Reporting
         // A4 pages at the given resolution.
         public static List<Bitmap> RenderPages(ReportContent c, float dpi)
         {
-            var lines = Lines(c);
+            List<Line> lines = null;
             var pages = new List<Bitmap>();
             int width = (int)(8.27f * dpi), height = (int)(11.69f * dpi), margin = (int)(0.5f * dpi), index = 0;
             do
@@ -229,6 +242,7 @@ namespace StandIn.Reporting
                     g.PageUnit = GraphicsUnit.Display;
                     g.PageScale = dpi / 100f;
                     var bounds = new Rectangle(50, 50, (int)(width * 100 / dpi) - 100, (int)(height * 100 / dpi) - 100);
+                    lines = lines ?? Lines(c, g, bounds.Width);
                     index = DrawPage(g, bounds, lines, index);
                 }
                 pages.Add(page);

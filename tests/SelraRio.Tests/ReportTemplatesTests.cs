@@ -97,11 +97,23 @@ namespace SelraRio.Tests
             }
         }
 
+        static readonly string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
+
+        static string[] Pdfs() => Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+
+        /// <summary>The PDF the printer wrote since <paramref name="before"/> (null when none came within half a minute).</summary>
+        static string Printed(string[] before)
+        {
+            string printed = null;
+            for (int i = 0; i < 60 && printed == null; i++, Thread.Sleep(500))
+                printed = Pdfs().Except(before).FirstOrDefault(f => f.EndsWith(".pdf"));
+            return printed;
+        }
+
         [Fact]
         public void PreSerialLabelsPrintToThePdfPrinter()
         {
-            var folder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
-            var before = Directory.Exists(folder) ? Directory.GetFiles(folder).ToList() : new System.Collections.Generic.List<string>();
+            var before = Pdfs();
             using (var form = Open(new SelraRio.PrintPreSerial()))
             {
                 // The screen opens in the mode its last use left in the registry: the user picks plain packing and opens it again.
@@ -118,10 +130,29 @@ namespace SelraRio.Tests
                 Get<Control>(form, "txtSerialCount").Text = "2";
                 Assert.Empty(Click(form, "btnSave"));
             }
-            string printed = null;
-            for (int i = 0; i < 60 && printed == null; i++, Thread.Sleep(500))
-                printed = Directory.Exists(folder) ? Directory.GetFiles(folder).Except(before).FirstOrDefault(f => f.EndsWith(".pdf")) : null;
+            Assert.NotNull(Printed(before));
+        }
+
+        // A grid's print (the users list, printed from its preview) reaches the PDF printer with the grid's values.
+        [Fact]
+        public void GridPrintHoldsItsValuesInThePdf()
+        {
+            new BusinessLogic.UsersManager().InsertUpdateUsers(null, "printed", "pw", "چاپ", "شده", "", "09120000077", "", "", Utility.General.ProductID, 1, true, "77", null);
+            var before = Pdfs();
+            using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
+                Quiet(InDialog<PrintPreviewDialog>(() => PermitScreensTests.Press(form, "btnActions", "btnPrint"), preview =>
+                {
+                    preview.Document.Print();
+                    preview.Close();
+                }));
+            var printed = Printed(before);
             Assert.NotNull(printed);
+            using (var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + printed + "\" -") { RedirectStandardOutput = true, UseShellExecute = false }))
+            {
+                var text = pdftotext.StandardOutput.ReadToEnd();
+                Assert.Contains("printed", text);
+                Assert.Contains("09120000077", text);
+            }
         }
     }
 }

@@ -17,6 +17,7 @@ namespace SelraRio.Tests
     {
         const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         static bool loggedIn;
+        static Func<Form, bool> answering;
 
         public static void LogIn(ServerFixture server)
         {
@@ -86,6 +87,7 @@ namespace SelraRio.Tests
                 {
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f) && f.GetType().Name != "Splash").ToList())
                     {
+                        if (answering != null && answering(f)) continue;
                         said.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", Texts(f).Concat(f.GetType().GetFields(Own).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)))));
                         if (f.AcceptButton != null) f.AcceptButton.PerformClick(); else f.Close();
                     }
@@ -95,6 +97,20 @@ namespace SelraRio.Tests
                 Application.DoEvents();
             }
             return said;
+        }
+
+        /// <summary>Runs the action and works in the first window of type T that it shows (a picker, a preview) as a user does,
+        /// instead of closing it; returns the texts of the other windows raised, as Dialogs does.</summary>
+        public static List<string> InDialog<T>(Action action, Action<T> work) where T : Form
+        {
+            answering = f =>
+            {
+                if (!(f is T t)) return false;
+                answering = null;
+                work(t);
+                return true;
+            };
+            try { return Dialogs(action); } finally { answering = null; }
         }
 
         /// <summary>Clicks a button of the form as a user does: its Click handler (name_Click) with the button as sender.</summary>

@@ -114,23 +114,17 @@ namespace DevExpress.XtraGrid
         }
 
         public static void Preview(ColumnView v, bool print) { var t = Table(v); Preview(t.head, t.rows, print); }
-        /// <summary>Prints the table, page by page, in a print preview (or straight to the printer).</summary>
+        /// <summary>Prints the table, page by page, in a print preview (or straight to the printer), through the report
+        /// stand-ins' page helper (stubs/Shared): it draws each value at a point, which Mono's printer pages keep.</summary>
         public static void Preview(string[] head, List<string[]> rows, bool print)
         {
-            int next = 0;
-            var doc = new PrintDocument();
-            doc.BeginPrint += (s, e) => next = 0;
-            doc.PrintPage += (s, e) =>
-            {
-                var g = e.Graphics; var font = SystemFonts.DefaultFont; var b = e.MarginBounds;
-                float w = head.Length == 0 ? b.Width : b.Width / (float)head.Length, h = font.GetHeight(g) + 4, y = b.Top;
-                var fmt = new StringFormat(StringFormatFlags.DirectionRightToLeft) { Trimming = StringTrimming.EllipsisCharacter };
-                void Row(string[] r, Font f) { for (int i = 0; i < r.Length; i++) { var rc = new RectangleF(b.Right - (i + 1) * w, y, w, h); g.DrawRectangle(Pens.Gray, rc.X, rc.Y, rc.Width, rc.Height); g.DrawString(r[i], f, Brushes.Black, rc, fmt); } y += h; }
-                using (var bold = new Font(font, FontStyle.Bold)) Row(head, bold);
-                while (next < rows.Count && y + h <= b.Bottom) Row(rows[next++], font);
-                e.HasMorePages = next < rows.Count;
-            };
-            if (print) { try { doc.Print(); } catch (Exception ex) { MessageBox.Show(ex.Message); } return; }
+            var content = new StandIn.Reporting.ReportContent();
+            var table = new System.Data.DataTable();
+            for (int i = 0; i < head.Length; i++) table.Columns.Add("c" + i).Caption = head[i];
+            foreach (var r in rows) table.Rows.Add(r);
+            content.Tables.Add(table);
+            if (print) { try { StandIn.Reporting.ReportPrinter.Print(content, null, false); } catch (Exception ex) { MessageBox.Show(ex.Message); } return; }
+            using (var doc = StandIn.Reporting.ReportPrinter.CreateDocument(content))
             using (var dlg = new PrintPreviewDialog { Document = doc, Width = 900, Height = 700 }) dlg.ShowDialog();
         }
     }
