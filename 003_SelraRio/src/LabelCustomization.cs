@@ -231,7 +231,7 @@ namespace SelraRio
                 {
                     case "CMDLocation":
                         // The screen is constructed only to read its controls; it is not shown.
-                        listOfLabel = GetAllLabel(new Asset.Location());
+                        listOfLabel = GetAllLabel(new WarehouseUI.Location(false));
                         break;
                     case "CMDLocationReport":
                         listOfLabel = GetAllLabel(new ReportViewer.LocationReportStimul(-1));

@@ -392,7 +392,7 @@ namespace SelraRio
             }
             else
             {
-                Location frm = new Location();
+                Asset.Location frm = new Asset.Location();
                 frm.Name = formName;
                 frm.MdiParent = this;
                 frm.Show();

@@ -10,7 +10,7 @@ namespace SelraRio
     {
         private void CMDAssetMNG_ItemClick(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.Asset.Asset());
 
-        private void CMDBalanceSetting_ItemClick(object sender, ItemClickEventArgs e) => OpenChild(e, () => new rdsControls.Forms.BalanceSetting(new List<rdsControls.Forms.BalanceSetting.RelatedPropertyClass>()));
+        private void CMDBalanceSetting_ItemClick(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.BalanceSettingPro());
 
         private void CMDColorSysMainReport_ItemClick(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.ColorSysMainReport());
 
@@ -196,7 +196,7 @@ namespace SelraRio
 
         private void mnuLoadingMouth_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.WarehouseUI.LoadingMouth());
 
-        private void mnuLocation_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.Asset.Location());
+        private void mnuLocation_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.WarehouseUI.Location(false, -1));
 
         private void mnuMachinePerformance_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.Efficiency.Eff_MachinePerformance());
 

@@ -125,7 +125,7 @@ namespace SelraRio
                         kls.FindButtonInForm(new WarehouseUI.MakeFiFoSerial(dtProduct.PropIDForFIFO ?? -1));
                         break;
                     case "CMDLocation":
-                        kls.FindButtonInForm(new Asset.Location());
+                        kls.FindButtonInForm(new WarehouseUI.Location(false, -1));
                         break;
                     case "CMDShowLocation":
                         kls.FindButtonInForm(new WarehouseUI.LocationShow());
@@ -449,7 +449,7 @@ namespace SelraRio
                         kls.FindButtonInForm(new ColorSystem());
                         break;
                     case "CMDBalanceSetting":
-                        kls.FindButtonInForm(new rdsControls.Forms.BalanceSetting(new List<BalanceSetting.RelatedPropertyClass>()));
+                        kls.FindButtonInForm(new BalanceSettingPro());
                         break;
 
                     case "CMDDivideSerial":

@@ -278,5 +278,82 @@ namespace SelraRio.Tests
                 new BusinessLogic.UsersManager().ChangeUserPassword(1, "next", "admin");
             }
         }
+
+        /// <summary>Opens the screen of one of Main's menu items as a user does.</summary>
+        static T FromMain<T>(Main main, string item) where T : Form
+        {
+            Session.Quiet(Session.Dialogs(() => Session.Get<DevExpress.XtraBars.BarItem>(main, item).PerformClick()));
+            return main.MdiChildren.OfType<T>().Single();
+        }
+
+        // CMDBalanceSetting: two scales of this client saved, listed when the item opens the screen again, one edited and
+        // one deleted; a stuff document of this client weighs with the one left; a scale needs its name and type.
+        [Fact]
+        public void ScalesOfThisClientAreDefinedAndWeighedWith()
+        {
+            Session.LogInAs("admin", "admin", main =>
+            {
+                var form = FromMain<BalanceSettingPro>(main, "CMDBalanceSetting");
+                foreach (var (name, type) in new[] { ("B1", "Pand"), ("B2", "A&D_EK") })
+                {
+                    Press(form, "btnNew");
+                    Type(form, ("txtBalanceName", name), ("cmbScaleType", type), ("cmbPortName", "COM3"));
+                    Assert.Empty(Press(form, "btnSave"));
+                }
+                Press(form, "btnNew");
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام و نوع ترازو را وارد نمایید"));
+                form.Close();
+                form = FromMain<BalanceSettingPro>(main, "CMDBalanceSetting");
+                Assert.Equal(new[] { "B1", "B2" }, Column(form, "grdViewBalanceSetting", "BalanceName"));
+                Focus(form, "grdViewBalanceSetting", "BalanceName", "B2");
+                Press(form, "btnEdit");
+                Type(form, ("txtNumberOfDecimal", "2"), ("cmbRoundUp", "به بالا"));
+                Assert.Empty(Press(form, "btnSave"));
+                Focus(form, "grdViewBalanceSetting", "BalanceName", "B1");
+                Assert.Empty(Press(form, "btnDelete"));
+                Assert.Equal(new[] { "B2" }, Column(form, "grdViewBalanceSetting", "BalanceName"));
+            });
+            using (var doc = Session.Open(new WarehouseUI.StuffWarehouseInOut(new Model.View.DocTypeView { ID = 4, DocAction = "1", RefDocID = "" }, 2), "CMDStuffReceipt"))
+            {
+                var scale = Session.Get<List<Model.Table.BalanceSettingProRow>>(doc, "lstBalanceSettings").Single();
+                Assert.Equal(("B2", Model.Table.BalanceScaleType.AandD_EK, (byte)2, (bool?)true), (scale.BalanceName, scale.ScaleType, scale.NumberOfDecimal, scale.RoundUp));
+            }
+        }
+
+        // CMDLocation: two locations of a store saved, listed when the item opens the screen again, one edited and one
+        // deleted; LocationShow lists the one left for that store; a location needs its X, Y and Z.
+        [Fact]
+        public void StoreLocationsAreDefinedAndShown()
+        {
+            Session.LogInAs("admin", "admin", main =>
+            {
+                var form = FromMain<WarehouseUI.Location>(main, "CMDLocation");
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 3;
+                foreach (var x in new[] { "P", "Q" })
+                {
+                    Press(form, "btnNew");
+                    Type(form, ("txtX", x), ("txtY", "1"), ("txtZ", "2"), ("txtCapacityLoc", "4"));
+                    Assert.Empty(Press(form, "btnSave"));
+                }
+                Press(form, "btnNew");
+                Type(form, ("txtX", "R"));
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("X و Y و Z موقعیت را وارد نمایید"));
+                form.Close();
+                form = FromMain<WarehouseUI.Location>(main, "CMDLocation");
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 3;
+                Assert.Equal(new[] { "P", "Q" }, Column(form, "grdViewLocation", "X"));
+                Focus(form, "grdViewLocation", "X", "Q");
+                Press(form, "btnEdit");
+                Type(form, ("txtZ", "5"));
+                Assert.Empty(Press(form, "btnSave"));
+                Focus(form, "grdViewLocation", "X", "P");
+                Assert.Empty(Press(form, "btnDelete"));
+            });
+            using (var form = Session.Open(new WarehouseUI.LocationShow(), "CMDShowLocation"))
+            {
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 3;
+                Assert.Equal(new[] { "Q 1 5" }, Column(form, "grdViewLocation", "X").Zip(Column(form, "grdViewLocation", "Y"), (x, y) => x + " " + y).Zip(Column(form, "grdViewLocation", "Z"), (xy, z) => xy + " " + z));
+            }
+        }
     }
 }
