@@ -4,7 +4,7 @@
 // Update store (a missing, empty, 0 or -1 ID inserts); Delete removes. Replies take the envelope
 // the client reads for the URL (endpoints.tsv: typed RdApiResultModel<T> or GET_JSON, otherwise a
 // DataSet {"root":[...]}). Steps.cs computes what follows from the stored rows (next numbers, a
-// header's lines, joined names, a plain UPDATE by ID); data.json's Aliases and Columns name the
+// header's lines, joined names, a plain UPDATE by one column); data.json's Aliases and Columns name the
 // entities and view columns readers take. Other URLs (raw SQL, reports, processes) answer
 // well-formed and empty.
 // Usage: mono ApiServer.exe PORT [TOKEN]
@@ -116,7 +116,7 @@ namespace ApiServer
             }
 
             if (segs[0] == "Public" && controller == "Transaction") { Transaction(ctx, action, req.Headers["ClientConnectionId"]); return; }
-            // Raw SQL answers empty, except a plain UPDATE by ID (RawUpdate) and the server clock: a select of FORMAT(GETDATE(), '<pattern>', '<culture>') AS <name>.
+            // Raw SQL answers empty, except a plain UPDATE by one column (RawUpdate) and the server clock: a select of FORMAT(GETDATE(), '<pattern>', '<culture>') AS <name>.
             var clock = Regex.Match(Text(Find(keys, "strSQL")?.Value) ?? "", @"^\s*(declare\s+@json\s+nvarchar\(max\)\s*=\s*\(\s*)?select\s+FORMAT\(\s*GETDATE\(\)\s*,\s*'([^']*)'\s*,\s*'([^']*)'\s*\)\s+as\s+(\w+)\s+for\s+json\b", RegexOptions.IgnoreCase);
             if (clock.Success)
             {
@@ -236,6 +236,8 @@ namespace ApiServer
             var tests = new List<Func<JObject, bool>>();
             foreach (var p in keys.Properties())
             {
+                // A posted WhereClause (Good/GetLogForms) selects as its conditions do.
+                if (p.Name == "WhereClause") { if (!string.IsNullOrWhiteSpace(Text(p.Value))) tests.Add(Where(entity, Text(p.Value))); continue; }
                 string col = Column(entity, p.Name);
                 var values = p.Value is JArray a ? a.Select(Text).ToList() : new List<string> { Text(p.Value) };
                 if (col == null && p.Name.EndsWith("IDs") && (col = Column(entity, p.Name.Substring(0, p.Name.Length - 1))) != null && values.Count == 1)

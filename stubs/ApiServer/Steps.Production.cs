@@ -28,10 +28,7 @@ namespace ApiServer
                     {
                         string e = Key("Palet");
                         Rows("Palet");
-                        var conditions = Regex.Split(K("Filter") ?? "", @"\s+and\s+", RegexOptions.IgnoreCase).Where(c => c.Trim().Length > 0)
-                            .Select(c => Regex.Match(c, @"^\s*\(?\s*(?:\[?\w+\]?\.)?\[?(\w+)\]?\s*=\s*(?:N?'((?:[^']|'')*)'|(-?[0-9.]+))\s*\)?\s*$"))
-                            .Where(m => m.Success).Select(m => (col: Column(e, m.Groups[1].Value) ?? m.Groups[1].Value, value: m.Groups[2].Success ? m.Groups[2].Value.Replace("''", "'") : m.Groups[3].Value)).ToList();
-                        return store[e].Where(p => conditions.All(c => string.Equals(Text(Find(p, c.col)?.Value) ?? "", c.value, StringComparison.OrdinalIgnoreCase) || Bit(Find(p, c.col)?.Value) == c.value))
+                        return store[e].Where(Where(e, K("Filter")))
                             .Select(p => { var row = View(e, p); row["PaletID"] = p["ID"]; return row; }).ToList();
                     }
                 // A document type saved whole: its row, and its stores (DTxS) as its DocTypeXStore rows in place of the old ones.

@@ -15,6 +15,7 @@ namespace ApiServer
         // null when it is none of them.
         static List<JObject> Step(string action, string controller, JObject keys)
         {
+            if (PlainStep(action, controller, keys) is List<JObject> plain) return plain;
             if (DocumentStep(action, controller, keys) is List<JObject> document) return document;
             if (WarehouseStep(action, controller, keys) is List<JObject> warehouse) return warehouse;
             if (SettingsStep(action, controller, keys) is List<JObject> settings) return settings;
@@ -277,20 +278,21 @@ namespace ApiServer
         // A posted key naming a view column "A=B" filters on B (Location's GroupLocationID on ParentID).
         static string ViewColumn(string entity, string key) =>
             viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(key, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^[A-Za-z]")).Select(ab => ab[1]).FirstOrDefault() : null;
-        // Raw SQL that is one plain UPDATE of one table by its ID (UPDATE Products SET a = 1, b =
-        // N'x' WHERE ID = 1, or WHERE ID IN (1, 2)) changes the stored rows; false for any other SQL.
+        // Raw SQL that is one plain UPDATE of one table by one column (UPDATE Products SET a = 1, b =
+        // N'x' WHERE ID = 1, WHERE ID IN (1, 2), or WHERE MenuName = 'CMDx') changes the stored rows; false for any other SQL.
         static bool RawUpdate(string sql)
         {
-            var m = Regex.Match(sql ?? "", @"^\s*update\s+(?:dbo\.)?\[?(\w+)\]?\s+set\s+(.+?)\s+where\s+\(?\s*\[?ID\]?\s*(?:=\s*(-?\d+)|in\s*\(([\d,\s]+)\))\s*\)?\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            var m = Regex.Match(sql ?? "", @"^\s*update\s+(?:dbo\.)?\[?(\w+)\]?\s+set\s+(.+?)\s+where\s+\(?\s*\[?(\w+)\]?\s*(?:=\s*(-?\d+|N?'(?:[^']|'')*')|in\s*\(([\d,\s]+)\))\s*\)?\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (!m.Success) return false;
             var sets = new List<(string, string)>();
             foreach (Match a in Regex.Matches(m.Groups[2].Value, @"\G\s*\[?(\w+)\]?\s*=\s*((?:N?'(?:[^']|'')*'|[^,'])+?)\s*(?:,|$)"))
                 sets.Add((a.Groups[1].Value, a.Groups[2].Value.Trim()));
             if (sets.Count == 0) return false;
-            var ids = (m.Groups[3].Success ? m.Groups[3].Value : m.Groups[4].Value).Split(',').Select(x => x.Trim()).ToList();
+            var ids = (m.Groups[4].Success ? Regex.Replace(m.Groups[4].Value, "^N?'(.*)'$", "$1").Replace("''", "'") : m.Groups[5].Value).Split(m.Groups[4].Success ? new char[0] : new[] { ',' }).Select(x => m.Groups[4].Success ? x : x.Trim()).ToList();
             string e = Key(m.Groups[1].Value);
             if (!store.ContainsKey(e)) return true;
-            foreach (var row in store[e].Where(r => ids.Contains(Text(r["ID"]))))
+            string key = Column(e, m.Groups[3].Value) ?? m.Groups[3].Value;
+            foreach (var row in store[e].Where(r => ids.Contains(Text(Find(r, key)?.Value), StringComparer.OrdinalIgnoreCase) || ids.Contains(Bit(Find(r, key)?.Value))))
                 foreach (var (col, sqlValue) in sets)
                 {
                     string name = Find(row, col)?.Name ?? col;

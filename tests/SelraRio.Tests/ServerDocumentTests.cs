@@ -129,7 +129,7 @@ namespace SelraRio.Tests
         }
 
         // Permits of a type in the store's period are offered for a total permit until one takes
-        // them: two ticked make a total permit that lists them, and they are offered no more.
+        // them: two ticked make a total permit that lists them, and they are offered no more until it is deleted.
         [Fact]
         public void TotalPermitTakesTheOfferedPermits()
         {
@@ -148,6 +148,11 @@ namespace SelraRio.Tests
                 Assert.Empty(Offered());
                 var joined = (DataTable)Get<DataGridView>(form, "grdBase").DataSource;
                 Assert.Equal(new[] { "501", "502" }, joined.Rows.Cast<DataRow>().Select(r => r["PermissionNo"].ToString()));
+                string no = Get<Control>(form, "txtBasePermissionNo").Text;
+                Assert.Empty(Dialogs(() => Call(form, "btn_Click", Get<object>(form, "btnDelete"), EventArgs.Empty)));
+                Assert.Equal(new[] { "501", "502" }, Offered());
+                Get<Control>(form, "txtBasePermissionNo").Text = no;
+                Assert.Contains(Dialogs(() => Call(form, "txtBasePermissionNo_KeyDown", Get<Control>(form, "txtBasePermissionNo"), new KeyEventArgs(Keys.Enter))), m => m.Contains("مجوز یافت نشد"));
             }
         }
             // Quantities read against a stuff permit's line are listed under the permit and one is taken back.
@@ -179,6 +184,27 @@ namespace SelraRio.Tests
                 view.FocusedRowHandle = 0;
                 Assert.Empty(Dialogs(() => Call(form, "btnDeleteRead_Click", null, EventArgs.Empty)));
                 Assert.Equal(new[] { "3" }, Column(view, "Qty"));
+            }
+        }
+
+        // A document checked against the one made from it (its WareHouseRefID): each serial read there,
+        // not read, and read beyond it.
+        [Fact]
+        public void HavControlSetsEachSerialOfADocumentAgainstTheDocumentMadeFromIt()
+        {
+            var manager = new BusinessLogic.WarehouseInOutManager();
+            int Doc(string no, string type, string refID) => int.Parse(manager.SaveWarehouseInOut(-1, "1", no, "1405/02/01", type, "1", "1", "", "", "", "", "", "", "", "", "", null, null, "", "", null, "", null, "", "",
+                "", "", "", "", null, null, "", null, 1, refID).Rows[0][0].ToString());
+            var goods = new[] { "HC1", "HC2", "HC3" }.Select(serial => API.Api.POST("Good/InsertGood", new Dictionary<string, object> { ["ID"] = "", ["Serial"] = serial, ["GoodCodeID"] = "1" }, "root").Rows[0]["ID"].ToString()).ToList();
+            int draft = Doc("8101", "3", null), reading = Doc("8102", "1", draft.ToString());
+            foreach (var (good, doc) in new[] { (goods[0], draft), (goods[1], draft), (goods[0], reading), (goods[2], reading) })
+                manager.SaveWarehouseInOutLine("-1", good, doc, null, null, null, 1);
+            using (var form = Open(new WarehouseUI.Report.WarehouseHavControlReport(), "CMDWarehouseHavControlReport"))
+            {
+                Set(form, "_warehouseInOutID", draft);
+                Quiet(Dialogs(() => Call(form, "FillGrid", true)));
+                var rows = ((DataTable)Get<DevExpress.XtraGrid.GridControl>(form, "grdControl").DataSource).Rows.Cast<DataRow>();
+                Assert.Equal(new[] { "HC1 8101 8102 1", "HC2 8101  0", "HC3  8102 2" }, rows.Select(r => r["Serial"] + " " + r["PDocNo"] + " " + r["CDocNo"] + " " + r["Status"]));
             }
         }
 

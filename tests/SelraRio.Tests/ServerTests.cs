@@ -231,15 +231,24 @@ namespace SelraRio.Tests
             Assert.Equal(SharedLibrary.Extension.ToPersianDate(DateTime.Now), log.DocDate);
         }
 
+        // A plain UPDATE by the ID, and by another column as BaseDefinition marks a menu by its name:
+        // LabelCustomization then lists that menu. Another SQL changes nothing.
         [Fact]
-        public void APlainUpdateOfOneTableByItsIDChangesTheStoredRow()
+        public void APlainUpdateOfOneTableByOneColumnChangesTheStoredRows()
         {
             TransactionManager.ExecuteQuery("Update Products Set Email = N'a@b, c''d' , CheckSeqPropIDInPacking_S = 4 Where ID = 1", false);
             var product = new ProductManager().GetProducts().Rows.Cast<System.Data.DataRow>().Single(r => r["ID"].ToString() == "1");
             Assert.Equal("a@b, c'd", product["Email"]);
             Assert.Equal("4", product["CheckSeqPropIDInPacking_S"].ToString());
-            Assert.Equal(0, TransactionManager.ExecuteQuery("Update Products Set Email = N'x' Where Code = 1", false).Rows.Count);
+            Assert.Equal(0, TransactionManager.ExecuteQuery("Update Products Set Email = N'x' Where Code = 1 And ID = 1", false).Rows.Count);
             Assert.Equal("a@b, c'd", new ProductManager().GetProducts().Rows[0]["Email"]);
+            Session.LogIn(server);
+            TransactionManager.ExecuteQuery("UPDATE dbo.Menu SET HasCustomization = 1 WHERE MenuName = 'CMDConfigSLAccountCode'", false);
+            Session.LogInAs("admin", "admin", main =>
+            {
+                using (var form = Session.Open(new LabelCustomization(), "CMDLabelCustomization"))
+                    Assert.NotNull(Session.Get<DevExpress.XtraTreeList.TreeList>(form, "MenuTree").FindNodeByFieldValue("MenuName", "CMDConfigSLAccountCode"));
+            });
         }
 
         [Fact]
@@ -327,6 +336,25 @@ namespace SelraRio.Tests
                 Assert.Equal("4", grid.Rows[0].Cells["Count"].Value.ToString());
                 Assert.Equal("P1", grid.Rows[0].Cells["GoodCode"].Value.ToString());
             }
+        }
+
+        // A party linked to a role in FormRole is stored by the save's bulk insert and listed on reopening.
+        [Fact]
+        public void APartyLinkedToARoleIsKeptAfterSaveAndReopening()
+        {
+            Session.LogIn(server);
+            DevExpress.XtraGrid.Views.Grid.GridView View(System.Windows.Forms.Form form, string name) => Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, name);
+            using (var form = Session.Open(new WarehouseUI.frmRole(), "CMDFormRole"))
+            {
+                var strip = Session.Get<CustomControls.rdsButtons>(form, "btnRoleActions");
+                void Press(string button) => Session.Quiet(Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.SimpleButton>(strip, button).PerformClick()));
+                Press("btnEdit");
+                View(form, "grdViewFromTo").SelectRow(0);
+                Session.Quiet(Session.Click(form, "btnAddFromToToRole"));
+                Press("btnSave");
+            }
+            using (var form = Session.Open(new WarehouseUI.frmRole(), "CMDFormRole"))
+                Assert.Equal("شرکت نمونه", View(form, "grdViewFromToXRole").GetRowCellValue(0, "FromToTitle"));
         }
 
         [Fact]

@@ -195,7 +195,7 @@ namespace SelraRio.Tests
         }
 
         // Two goods get their ledger codes and are listed (GetGoodCodeXAccountCode(-1, -1) lists every link);
-        // one is edited, the other deleted; a good without a code gives the screen's message.
+        // one is edited (its good kept), the other deleted; a good without a code gives the screen's message.
         [Fact]
         public void GoodsGetTheirLedgerAccountCode()
         {
@@ -221,6 +221,7 @@ namespace SelraRio.Tests
                 Focus(form, "grdViewSLAccountCode", "SLAccountCode", "1102");
                 Press(form, "btnDelete");
                 Assert.Equal(new[] { "1201" }, Column(form, "grdViewSLAccountCode", "SLAccountCode"));
+                Assert.Equal(new[] { "5" }, Column(form, "grdViewSLAccountCode", "GoodCodeID"));
             }
         }
 

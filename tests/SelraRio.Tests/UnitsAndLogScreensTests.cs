@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
@@ -79,7 +81,7 @@ namespace SelraRio.Tests
             }
         }
 
-        // The form log lists what the screens logged, with the user who did it; the document number narrows it.
+        // The form log lists what the screens logged, with the user who did it; the document number, form, state and date narrow it.
         [Fact]
         public void FormLogListsTheLoggedDocumentsByNumber()
         {
@@ -94,6 +96,19 @@ namespace SelraRio.Tests
                 Quiet(Click(form, "btnRefresh"));
                 var row = Assert.Single((System.Collections.Generic.List<Model.View.LogFormsRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource);
                 Assert.Equal(("حذف", "admin"), (row.DocStateName, row.User));
+                List<string> Listed(string box, object value)
+                {
+                    if (box.StartsWith("cmb")) Get<ComboBox>(form, box).SelectedValue = value; else Get<DateTimePicker>(form, box).Value = (DateTime)value;
+                    Quiet(Click(form, "btnRefresh"));
+                    return ((List<Model.View.LogFormsRow>)Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource).Select(r => r.DocNo).OrderBy(n => n).ToList();
+                }
+                Get<TextBox>(form, "txtDocNo").Text = "";
+                Assert.Equal(new[] { "L-1" }, Listed("cmbFormType", (int)SharedLibrary.Enum.FormType.GoodCode));
+                Assert.Empty(Listed("cmbDocState", (int)SharedLibrary.Enum.DocState.Delete));
+                Listed("cmbFormType", 0);
+                Assert.Equal(new[] { "L-2" }, Listed("cmbUser", 1));
+                Get<DateTimePicker>(form, "dtFrom").Checked = true;
+                Assert.Empty(Listed("dtFrom", DateTime.Today.AddDays(1)));
             }
         }
 
