@@ -357,6 +357,25 @@ namespace SelraRio.Tests
                 Assert.Equal("شرکت نمونه", View(form, "grdViewFromToXRole").GetRowCellValue(0, "FromToTitle"));
         }
 
+        // ProductBOM lists the goods; one focused gets a bill of materials (a version without lines) and is listed with it.
+        [Fact]
+        public void ProductBOMMakesABillOfMaterialsForAListedGood()
+        {
+            Session.LogIn(server);
+            new GoodCodeManager().InsertGoodCode("BOM-1", 1, "");
+            using (var form = Session.Open(new PackingUI.ProductBOM(), "CMDBillOfMaterial"))
+            {
+                var goods = Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewGoodCode");
+                var strip = Session.Get<CustomControls.rdsButtons>(form, "btnActions");
+                System.Collections.Generic.List<string> Press(string button) => Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.SimpleButton>(strip, button).PerformClick());
+                goods.FocusedRowHandle = goods.LocateByValue("GoodCode", "BOM-1");
+                Session.Quiet(Press("btnEdit"));
+                Session.Get<System.Windows.Forms.Control>(form, "txtBOMname").Text = "BOM یک";
+                Assert.Contains(Press("btnSave"), m => m.Contains("هیچ ورژنی وارد نشده است"));
+                Assert.Equal("BOM یک", goods.GetRowCellValue(goods.LocateByValue("GoodCode", "BOM-1"), "BillOfMaterialName"));
+            }
+        }
+
         [Fact]
         public void WrongTokenIsRejected()
         {

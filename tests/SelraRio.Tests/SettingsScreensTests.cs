@@ -225,6 +225,42 @@ namespace SelraRio.Tests
             }
         }
 
+        // The subjects of the chosen form type are offered, and one named is listed with its name.
+        [Fact]
+        public void AFormSubjectIsNamed()
+        {
+            using (var form = Session.Open(new WarehouseUI.FieldName(), "CMDFieldName"))
+            {
+                var strip = Session.Get<CustomControls.rdsButtons>(form, "btnAction");
+                List<string> Act(string button) => Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.SimpleButton>(strip, button).PerformClick());
+                Session.Get<ComboBox>(form, "cmbFormType").SelectedIndex = 2;
+                var subjects = Session.Get<ComboBox>(form, "cmbFormSubjects");
+                Assert.Equal(new[] { "Subject5", "Subject6" }, ((System.Data.DataTable)subjects.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["SubjectName"].ToString()));
+                Session.Quiet(Act("btnNew"));
+                subjects.SelectedIndex = 1;
+                Type(form, ("txtName", "موضوع دوم"));
+                Session.Quiet(Act("btnSave"));
+                Assert.Contains("موضوع دوم", Column(form, "grdViewBaseData", "Name"));
+            }
+        }
+
+        // The good codes are listed as having sub-serials; one moved to those without stays there on reopening.
+        [Fact]
+        public void SubSerialSettingsListTheGoodCodesAndKeepOnesWithout()
+        {
+            foreach (var code in new[] { "SS-1", "SS-2" }) new BusinessLogic.GoodCodeManager().InsertGoodCode(code, 1, "");
+            List<string> Codes(Form form, string grid) => ((System.Data.DataTable)Session.Get<Janus.Windows.GridEX.GridEX>(form, grid).DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["GoodCode"].ToString()).ToList();
+            using (var form = Session.Open(new SubSerialsSettings(BusinessLogic.SerialFormatManager.SerialFormatList), "CMDSerialSetting"))
+            {
+                Assert.Equal(new[] { "SS-1", "SS-2" }, Codes(form, "GridHave").Where(c => c.StartsWith("SS-")));
+                var rows = Session.Get<Janus.Windows.GridEX.GridEX>(form, "GridHave").Controls.OfType<DataGridView>().Single().Rows;
+                rows.Cast<DataGridViewRow>().Single(r => r.Cells["GoodCode"].Value.ToString() == "SS-1").Selected = true;
+                Session.Quiet(Session.Click(form, "btnNotSS"));
+            }
+            using (var form = Session.Open(new SubSerialsSettings(BusinessLogic.SerialFormatManager.SerialFormatList), "CMDSerialSetting"))
+                Assert.Equal(new[] { "SS-1" }, Codes(form, "GridNotHave"));
+        }
+
         // The product's properties for dividing and merging serials are kept and read back; a change tells BaseDefinition to reload.
         [Fact]
         public void DivideAndMergePropertiesAreKeptForTheProduct()
