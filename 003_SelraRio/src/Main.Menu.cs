@@ -62,7 +62,7 @@ namespace SelraRio
 
         private void CMDProductionDividedReport_ItemClick(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.ProductionDividedReport());
 
-        private void CMDPurchaseInvoice_ItemClick(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.WarehouseUI.InvoiceForm(InvoiceTypeItems.PurchaseInvoice));
+        private void CMDPurchaseInvoice_ItemClick(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.WarehouseUI.InvoiceForm(InvoiceTypeItems.PurchaseInvoice) { Text = e.Item.Caption });
 
         private void CMDReasonStopping_ItemClick(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.PerformanceOfOperatorDevices.ReasonStopping());
 

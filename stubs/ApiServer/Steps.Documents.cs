@@ -39,15 +39,15 @@ namespace ApiServer
                     return row;
                 }).ToList();
             }
-            // A new <X>Header saved with <X>No 0 or empty (Invoice/InserUpdateInvoiceHeader) takes the
-            // next number among the headers of its type.
+            // A new <X>Header saved with <X>No 0 or empty, or not as a version of the same number (Invoice/
+            // InserUpdateInvoiceHeader's SameNo False), takes the next number among the headers of its type.
             var save = Regex.Match(action, "^(InsertUpdate|InserUpdate|Insert|Save)([A-Z]\\w*)Header$");
             if (save.Success)
             {
                 string x = save.Groups[2].Value, e = Entity(x + "Header", controller, "Insert");
                 var no = Find(keys, x + "No");
                 var idKey = keys.Properties().FirstOrDefault(p => Column(e, p.Name) == "ID");
-                if (no != null && (idKey == null || NewID(idKey.Value)) && (Text(no.Value) ?? "0").Trim('0').Length == 0)
+                if (no != null && (idKey == null || NewID(idKey.Value)) && ((Text(no.Value) ?? "0").Trim('0').Length == 0 || Text(Find(keys, "SameNo")?.Value) == "False"))
                 {
                     var type = new JObject(keys.Properties().Where(p => p.Name.EndsWith("TypeID")));
                     no.Value = Numbers(Filter(e, type, out _), x + "No").DefaultIfEmpty(0).Max() + 1;

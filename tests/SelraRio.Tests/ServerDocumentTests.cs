@@ -66,6 +66,64 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { good }, Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs").Select(l => l.GoodCodeID));
             }
         }
+        // The sale, purchase and return items open the invoice screen under their own titles. A sale and a purchase
+        // invoice (the product's pricing type set, as the purchase asks) are saved; a return takes the saved sale
+        // invoice's lines by its number and is saved on it. Each is listed under its type and reopens by its number.
+        [Fact]
+        public void SalePurchaseAndReturnInvoicesAreSavedListedAndReopened()
+        {
+            int good = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("INV-2", 1, "").Rows[0][0]);
+            BusinessLogic.TransactionManager.ExecuteQuery("Update Products Set PricingType = 1 Where ID = " + Utility.General.ProductID, false);
+            BusinessLogic.ProductManager.Product = null;
+            var saved = new Dictionary<SharedLibrary.Enum.InvoiceTypeItems, string>();
+            try
+            {
+                LogInAs("admin", "admin", main =>
+                {
+                    WarehouseUI.InvoiceForm Item(string name, string title)
+                    {
+                        Quiet(Dialogs(() => Get<DevExpress.XtraBars.BarItem>(main, name).PerformClick()));
+                        var form = main.MdiChildren.OfType<WarehouseUI.InvoiceForm>().Single(f => f.Name == name);
+                        Assert.Equal(title, form.Text);
+                        return form;
+                    }
+                    List<string> Save(WarehouseUI.InvoiceForm form) => Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty));
+                    List<Model.Table.Invoice.InvoiceLine> Lines(WarehouseUI.InvoiceForm form) => Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs");
+                    foreach (var (name, title, type) in new[] { ("CMDInvoice", "فاکتور", SharedLibrary.Enum.InvoiceTypeItems.Invoice), ("CMDPurchaseInvoice", "فاکتور خرید", SharedLibrary.Enum.InvoiceTypeItems.PurchaseInvoice) })
+                    {
+                        var form = Item(name, title);
+                        Set(form, "myFromToID", 1);
+                        Lines(form).Add(new Model.Table.Invoice.InvoiceLine { GoodCodeID = good, Qty = 4, Price = 10, ActionOfItem = Model.Table.Invoice.ActionItems.NewInsert });
+                        Assert.Contains(Save(form), m => m.Contains("با موفقیت ثبت شد"));
+                        saved[type] = Get<Control>(form, "txtInvoiceNo").Text;
+                    }
+                    var ret = Item("CMDReturnInvoice", "فاکتور برگشتی");
+                    Get<Control>(ret, "txtPreInvoiceNo").Text = saved[SharedLibrary.Enum.InvoiceTypeItems.Invoice];
+                    Quiet(Dialogs(() => Call(ret, "txtPreInvoiceNo_KeyDown", ret, new KeyEventArgs(Keys.Enter))));
+                    int sale = Get<int>(ret, "InvoiceHeaderID");
+                    Quiet(Dialogs(() => Get<ToolStripButton>(ret, "toolStripBtnAddLine").PerformClick()));
+                    Assert.Contains(Save(ret), m => m.Contains("با موفقیت ثبت شد"));
+                    saved[SharedLibrary.Enum.InvoiceTypeItems.ReturnInvoice] = Get<Control>(ret, "txtInvoiceNo").Text;
+                    Assert.Equal(sale.ToString(), new BusinessLogic.InvoiceManager().GetInvoiceHeaderByInvoiceHeaderID(Get<int>(ret, "InvoiceHeaderID")).Rows[0]["ParentID"].ToString());
+
+                    Quiet(Dialogs(() => Get<DevExpress.XtraBars.BarItem>(main, "CMDListOfInvoiceDocument").PerformClick()));
+                    var list = main.MdiChildren.OfType<WarehouseUI.Invoice.InvoiceDocument>().Single();
+                    foreach (var doc in saved)
+                    {
+                        Get<ComboBox>(list, "cmbInvoiceType").SelectedValue = (int)doc.Key;
+                        Quiet(Click(list, "btnSearch"));
+                        Assert.Contains(doc.Value, Column(Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdViewInvoice"), "InvoiceNo"));
+                        var form = main.MdiChildren.OfType<WarehouseUI.InvoiceForm>().Single(f => Get<SharedLibrary.Enum.InvoiceTypeItems>(f, "InvoiceTypeID") == doc.Key);
+                        Quiet(Dialogs(() => form.btn_Click(Get<object>(form, "btnNew"), EventArgs.Empty)));
+                        Get<Control>(form, "txtInvoiceNo").Text = doc.Value;
+                        Quiet(Dialogs(() => Call(form, "txtInvoiceNo_KeyDown_1", form, new KeyEventArgs(Keys.Enter))));
+                        Assert.Equal(new[] { good + " 4" }, Lines(form).Select(l => l.GoodCodeID + " " + l.Qty));
+                    }
+                });
+            }
+            finally { BusinessLogic.ProductManager.Product = null; }
+        }
+
             // A user's stores: the access tab lists every store; the ticked ones are saved with their
         // access and come back linked when the tab opens again; a change updates the same link.
         [Fact]

@@ -131,16 +131,19 @@ namespace SelraRio.WarehouseUI
                         throw new Exception("مقدار وارد شده معتبر نمی باشد");
                     }
                     // The base document is looked up by the type and status this invoice is built
-                    // from: SentAndRequest reads Sent documents with Received status, and
-                    // SentStuffRequest reads SentStuff documents with ReceivedStuff status. Any
-                    // other type gets -1, which matches no listed type.
+                    // from: SentAndRequest reads Sent documents with Received status,
+                    // SentStuffRequest reads SentStuff documents with ReceivedStuff status, and a
+                    // return reads sale invoices with the status they are saved with (none: the
+                    // screen's status box is empty). Any other type gets -1, which matches no listed type.
                     var obj = objInvoice.GetInvoiceByInvoiceNo(new GetInvoiceByInvoiceNoQueryModel()
                     {
                         InvoiceNo = myNumber,
                         InvoiceTypeID = InvoiceTypeID == InvoiceTypeItems.SentAndRequest ? InvoiceTypeItems.Sent :
-                                        InvoiceTypeID == InvoiceTypeItems.SentStuffRequest ? InvoiceTypeItems.SentStuff : (InvoiceTypeItems)(-1),
+                                        InvoiceTypeID == InvoiceTypeItems.SentStuffRequest ? InvoiceTypeItems.SentStuff :
+                                        InvoiceTypeID == InvoiceTypeItems.ReturnInvoice ? InvoiceTypeItems.Invoice : (InvoiceTypeItems)(-1),
                         InvoiceStatusID = InvoiceTypeID == InvoiceTypeItems.SentAndRequest ? InvoiceStatusItems.Received :
-                                          InvoiceTypeID == InvoiceTypeItems.SentStuffRequest ? InvoiceStatusItems.ReceivedStuff : InvoiceStatusItems.Received
+                                          InvoiceTypeID == InvoiceTypeItems.SentStuffRequest ? InvoiceStatusItems.ReceivedStuff :
+                                          InvoiceTypeID == InvoiceTypeItems.ReturnInvoice ? default(InvoiceStatusItems) : InvoiceStatusItems.Received
                     });
                     // If several documents share the number, only the first one is loaded.
                     if (obj.Count > 0)

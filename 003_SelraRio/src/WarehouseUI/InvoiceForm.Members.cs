@@ -167,7 +167,7 @@ namespace SelraRio.WarehouseUI
                 FromToName = Get("FromToName").ToString(),
                 UserID = General.CurrentUserID,
                 InvoiceStatusID = Get("InvoiceStatusID").ToInt32(),
-                InvoiceTypeID = InvoiceTypeID,
+                InvoiceTypeID = cols.Contains("InvoiceTypeID") ? (InvoiceTypeItems)Get("InvoiceTypeID").ToInt32() : InvoiceTypeID,
                 Comment = Get("Comment").ToString(),
                 PrePay = Get("PrePay").ToDecimalNull(),
                 TransportPrice = Get("TransportPrice").ToDecimalNull(),
@@ -205,7 +205,8 @@ namespace SelraRio.WarehouseUI
             ShowDocInformation(invoiceHeaderID);
         }
 
-        /// <summary>A new invoice built on the given pre-invoice or base document: its header and lines, the document itself its parent.</summary>
+        /// <summary>A new invoice built on the given pre-invoice or base document: its header (its type the base's) and lines, the
+        /// document itself its parent and, until the new one is saved, the screen's document (a return's lines and parent read it).</summary>
         private void LoadForPreInvoice(int invoiceHeaderID)
         {
             NewDoc(true);
@@ -213,7 +214,7 @@ namespace SelraRio.WarehouseUI
             if (dtHeader.Rows.Count == 0)
                 return;
             SetHeaderFromDT(dtHeader.Rows[0], InvoiceLoadHeaderMode.Activate);
-            resultHeader.ParentID = invoiceHeaderID;
+            resultHeader.ParentID = InvoiceHeaderID = invoiceHeaderID;
             SetLineFromDTForParent(objInvoice.GetInvoiceLineByInvoiceHeaderID(invoiceHeaderID));
             SetgridViewStuffLineDataSource();
         }

@@ -18,7 +18,8 @@ namespace SharedLibrary.Enum
         SinicFactor = Invoice, NoSinicFactor = PurchaseInvoice,
         // The names the invoice screen's pieces use
         Sale = Invoice, Final = Invoice, ReturnSalesInvoice = ReturnInvoice, BuyInvoice = PurchaseInvoice,
-        WarehouseReceipt = 6, PartialFactor = 7, Postponed = 8, Recipt = 9, SentAndRequest = 10, SentStuffRequest = 11,
+        // Its save's branches: WarehouseReceipt makes the sale invoice (a return's base), Postponed the purchase invoice (type 4)
+        WarehouseReceipt = Invoice, PartialFactor = 7, Postponed = PurchaseInvoice, Recipt = 9, SentAndRequest = 10, SentStuffRequest = 11,
         SentAndRequestInSameProject = 12, Sent = 13, SentStuff = 14, Permission = 15, WarehouseInOut = 16
     }
 }
