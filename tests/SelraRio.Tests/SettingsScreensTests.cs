@@ -195,7 +195,7 @@ namespace SelraRio.Tests
         }
 
         // Two goods get their ledger codes and are listed (GetGoodCodeXAccountCode(-1, -1) lists every link);
-        // one is edited, the other deleted; a good without a code gives the screen's message.
+        // one is edited (its good kept), the other deleted; a good without a code gives the screen's message.
         [Fact]
         public void GoodsGetTheirLedgerAccountCode()
         {
@@ -221,7 +221,44 @@ namespace SelraRio.Tests
                 Focus(form, "grdViewSLAccountCode", "SLAccountCode", "1102");
                 Press(form, "btnDelete");
                 Assert.Equal(new[] { "1201" }, Column(form, "grdViewSLAccountCode", "SLAccountCode"));
+                Assert.Equal(new[] { "5" }, Column(form, "grdViewSLAccountCode", "GoodCodeID"));
             }
+        }
+
+        // The subjects of the chosen form type are offered, and one named is listed with its name.
+        [Fact]
+        public void AFormSubjectIsNamed()
+        {
+            using (var form = Session.Open(new WarehouseUI.FieldName(), "CMDFieldName"))
+            {
+                var strip = Session.Get<CustomControls.rdsButtons>(form, "btnAction");
+                List<string> Act(string button) => Session.Dialogs(() => Session.Get<DevExpress.XtraEditors.SimpleButton>(strip, button).PerformClick());
+                Session.Get<ComboBox>(form, "cmbFormType").SelectedIndex = 2;
+                var subjects = Session.Get<ComboBox>(form, "cmbFormSubjects");
+                Assert.Equal(new[] { "Subject5", "Subject6" }, ((System.Data.DataTable)subjects.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["SubjectName"].ToString()));
+                Session.Quiet(Act("btnNew"));
+                subjects.SelectedIndex = 1;
+                Type(form, ("txtName", "موضوع دوم"));
+                Session.Quiet(Act("btnSave"));
+                Assert.Contains("موضوع دوم", Column(form, "grdViewBaseData", "Name"));
+            }
+        }
+
+        // The good codes are listed as having sub-serials; one moved to those without stays there on reopening.
+        [Fact]
+        public void SubSerialSettingsListTheGoodCodesAndKeepOnesWithout()
+        {
+            foreach (var code in new[] { "SS-1", "SS-2" }) new BusinessLogic.GoodCodeManager().InsertGoodCode(code, 1, "");
+            List<string> Codes(Form form, string grid) => ((System.Data.DataTable)Session.Get<Janus.Windows.GridEX.GridEX>(form, grid).DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["GoodCode"].ToString()).ToList();
+            using (var form = Session.Open(new SubSerialsSettings(BusinessLogic.SerialFormatManager.SerialFormatList), "CMDSerialSetting"))
+            {
+                Assert.Equal(new[] { "SS-1", "SS-2" }, Codes(form, "GridHave").Where(c => c.StartsWith("SS-")));
+                var rows = Session.Get<Janus.Windows.GridEX.GridEX>(form, "GridHave").Controls.OfType<DataGridView>().Single().Rows;
+                rows.Cast<DataGridViewRow>().Single(r => r.Cells["GoodCode"].Value.ToString() == "SS-1").Selected = true;
+                Session.Quiet(Session.Click(form, "btnNotSS"));
+            }
+            using (var form = Session.Open(new SubSerialsSettings(BusinessLogic.SerialFormatManager.SerialFormatList), "CMDSerialSetting"))
+                Assert.Equal(new[] { "SS-1" }, Codes(form, "GridNotHave"));
         }
 
         // The product's properties for dividing and merging serials are kept and read back; a change tells BaseDefinition to reload.
@@ -276,6 +313,83 @@ namespace SelraRio.Tests
             finally
             {
                 new BusinessLogic.UsersManager().ChangeUserPassword(1, "next", "admin");
+            }
+        }
+
+        /// <summary>Opens the screen of one of Main's menu items as a user does.</summary>
+        static T FromMain<T>(Main main, string item) where T : Form
+        {
+            Session.Quiet(Session.Dialogs(() => Session.Get<DevExpress.XtraBars.BarItem>(main, item).PerformClick()));
+            return main.MdiChildren.OfType<T>().Single();
+        }
+
+        // CMDBalanceSetting: two scales of this client saved, listed when the item opens the screen again, one edited and
+        // one deleted; a stuff document of this client weighs with the one left; a scale needs its name and type.
+        [Fact]
+        public void ScalesOfThisClientAreDefinedAndWeighedWith()
+        {
+            Session.LogInAs("admin", "admin", main =>
+            {
+                var form = FromMain<BalanceSettingPro>(main, "CMDBalanceSetting");
+                foreach (var (name, type) in new[] { ("B1", "Pand"), ("B2", "A&D_EK") })
+                {
+                    Press(form, "btnNew");
+                    Type(form, ("txtBalanceName", name), ("cmbScaleType", type), ("cmbPortName", "COM3"));
+                    Assert.Empty(Press(form, "btnSave"));
+                }
+                Press(form, "btnNew");
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام و نوع ترازو را وارد نمایید"));
+                form.Close();
+                form = FromMain<BalanceSettingPro>(main, "CMDBalanceSetting");
+                Assert.Equal(new[] { "B1", "B2" }, Column(form, "grdViewBalanceSetting", "BalanceName"));
+                Focus(form, "grdViewBalanceSetting", "BalanceName", "B2");
+                Press(form, "btnEdit");
+                Type(form, ("txtNumberOfDecimal", "2"), ("cmbRoundUp", "به بالا"));
+                Assert.Empty(Press(form, "btnSave"));
+                Focus(form, "grdViewBalanceSetting", "BalanceName", "B1");
+                Assert.Empty(Press(form, "btnDelete"));
+                Assert.Equal(new[] { "B2" }, Column(form, "grdViewBalanceSetting", "BalanceName"));
+            });
+            using (var doc = Session.Open(new WarehouseUI.StuffWarehouseInOut(new Model.View.DocTypeView { ID = 4, DocAction = "1", RefDocID = "" }, 2), "CMDStuffReceipt"))
+            {
+                var scale = Session.Get<List<Model.Table.BalanceSettingProRow>>(doc, "lstBalanceSettings").Single();
+                Assert.Equal(("B2", Model.Table.BalanceScaleType.AandD_EK, (byte)2, (bool?)true), (scale.BalanceName, scale.ScaleType, scale.NumberOfDecimal, scale.RoundUp));
+            }
+        }
+
+        // CMDLocation: two locations of a store saved, listed when the item opens the screen again, one edited and one
+        // deleted; LocationShow lists the one left for that store; a location needs its X, Y and Z.
+        [Fact]
+        public void StoreLocationsAreDefinedAndShown()
+        {
+            Session.LogInAs("admin", "admin", main =>
+            {
+                var form = FromMain<WarehouseUI.Location>(main, "CMDLocation");
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 3;
+                foreach (var x in new[] { "P", "Q" })
+                {
+                    Press(form, "btnNew");
+                    Type(form, ("txtX", x), ("txtY", "1"), ("txtZ", "2"), ("txtCapacityLoc", "4"));
+                    Assert.Empty(Press(form, "btnSave"));
+                }
+                Press(form, "btnNew");
+                Type(form, ("txtX", "R"));
+                Assert.Contains(Press(form, "btnSave"), d => d.Contains("X و Y و Z موقعیت را وارد نمایید"));
+                form.Close();
+                form = FromMain<WarehouseUI.Location>(main, "CMDLocation");
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 3;
+                Assert.Equal(new[] { "P", "Q" }, Column(form, "grdViewLocation", "X"));
+                Focus(form, "grdViewLocation", "X", "Q");
+                Press(form, "btnEdit");
+                Type(form, ("txtZ", "5"));
+                Assert.Empty(Press(form, "btnSave"));
+                Focus(form, "grdViewLocation", "X", "P");
+                Assert.Empty(Press(form, "btnDelete"));
+            });
+            using (var form = Session.Open(new WarehouseUI.LocationShow(), "CMDShowLocation"))
+            {
+                Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 3;
+                Assert.Equal(new[] { "Q 1 5" }, Column(form, "grdViewLocation", "X").Zip(Column(form, "grdViewLocation", "Y"), (x, y) => x + " " + y).Zip(Column(form, "grdViewLocation", "Z"), (xy, z) => xy + " " + z));
             }
         }
     }
