@@ -284,20 +284,43 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "21", "22" }, lines.Rows.Cast<DataRow>().Select(r => r["GoodID"].ToString()));
             }
         }
-            // A good picked in the goods browser of a request carries the code and name the request's line shows.
+        // A new order (CMDRequest) takes the chosen store's period, a counterparty by its code and two goods picked in
+        // its lines' goods browser; it saves and is found again through its find button with its two lines.
         [Fact]
-        public void GoodPickedForARequestCarriesItsCodeAndName()
+        public void RequestWithTwoGoodsIsSavedAndFoundAgain()
         {
-            new BusinessLogic.GoodCodeManager().InsertGoodCode("REQ-1", 1, "");
-            using (var browser = new WarehouseUI.GoodsBrowser(-1, SharedLibrary.Enum.PermissionFormType.Request))
+            foreach (var code in new[] { "REQ-1", "REQ-2" }) new BusinessLogic.GoodCodeManager().InsertGoodCode(code, 1, "");
+            using (var form = new WarehouseUI.Request { Name = "CMDRequest" })
             {
-                Open(browser);
-                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(browser, "grdViewGoods");
-                view.FocusedRowHandle = Column(view, "GoodCode").IndexOf("REQ-1");
-                view.SelectRow(view.FocusedRowHandle);
-                Click(browser, "btnSelect");
-                Assert.Equal("REQ-1", browser.Parameters[0]["ObjectFullCode"]);
-                Assert.True(browser.Parameters[0].ContainsKey("ObjectFullName") && browser.Parameters[0].ContainsKey("Unit"));
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                PermitScreensTests.Press(form, "btnActions", "btnNew");
+                var number = Get<Control>(form, "txtRequestNo").Text;
+                var fromTo = Get<Control>(form, "txtFromToCode");
+                fromTo.Text = "1";
+                Call(form, "txtFromToCode_KeyDown", fromTo, new KeyEventArgs(Keys.Enter));
+                var grid = Get<DataGridView>(form, "grdRequestDetail");
+                foreach (var good in new[] { "REQ-1", "REQ-2" })
+                {
+                    if (good == "REQ-2") Click(form, "btnAdd");
+                    Quiet(InDialog<WarehouseUI.GoodsBrowser>(() => Call(form, "grdRequestDetail_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["ObjectBrowser"].Index, grid.Rows.Count - 1)), browser =>
+                    {
+                        var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(browser, "grdViewGoods");
+                        view.FocusedRowHandle = Column(view, "GoodCode").IndexOf(good);
+                        view.SelectRow(view.FocusedRowHandle);
+                        Click(browser, "btnSelect");
+                    }));
+                    grid.Rows[grid.Rows.Count - 1].Cells["Qty"].Value = good == "REQ-1" ? "2" : "3";
+                }
+                Assert.Empty(PermitScreensTests.Press(form, "btnActions", "btnSave"));
+                PermitScreensTests.Press(form, "btnActions", "btnNew");
+                Quiet(InDialog<WarehouseUI.RequestBrowser>(() => Click(form, "btnFindRequest"), browser =>
+                {
+                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(browser, "grdViewRequest");
+                    view.FocusedRowHandle = Column(view, "RequestNo").IndexOf(number);
+                    Click(browser, "btnSelect");
+                }));
+                Assert.Equal(number, Get<Control>(form, "txtRequestNo").Text);
+                Assert.Equal(new[] { "2", "3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Qty"].Value)));
             }
         }
     }

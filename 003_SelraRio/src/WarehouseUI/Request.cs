@@ -102,7 +102,6 @@ namespace SelraRio.WarehouseUI
                 this.Text = "سفارش " + General.ProductName.ToString();
 
                 Fillcmb(cmbPeriod);
-                cmbPeriod.SelectedValue = General.ActivePeriod.Values.FirstOrDefault(fd => fd.StoreID == StoreID) != null ? General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == StoreID).Key : -1;
                 cmbPeriod.Enabled = false;
             }
             catch (Exception ex)
@@ -687,6 +686,7 @@ namespace SelraRio.WarehouseUI
                             return;
                         }
                         StoreID = objSelect.StoreId.Value;
+                        cmbPeriod.SelectedValue = General.ActivePeriod.Values.FirstOrDefault(fd => fd.StoreID == StoreID) != null ? General.ActivePeriod.FirstOrDefault(fd => fd.Value.StoreID == StoreID).Key : -1;
                         objSelect.Dispose();
                         objSelect = null;
                     }
