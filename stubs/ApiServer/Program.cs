@@ -304,7 +304,9 @@ namespace ApiServer
             {
                 string col = Column(entity, p.Name) ?? p.Name;
                 if (col == "ID") continue;
-                row[col] = Value(p.Value, store[entity], col);
+                // A flag the view names "A=false" (data.json "Columns") is a bit column: a posted 0 or 1 is stored as false or true.
+                bool bit = viewColumns.TryGetValue(entity, out var cols) && cols.Any(c => Regex.IsMatch(c, "^" + col + "=(true|false)$", RegexOptions.IgnoreCase));
+                row[col] = bit && Regex.IsMatch(Text(p.Value) ?? "", "^[01]$") ? Text(p.Value) == "1" : Value(p.Value, store[entity], col);
             }
         }
 
