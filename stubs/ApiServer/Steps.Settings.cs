@@ -30,6 +30,13 @@ namespace ApiServer
                     .Where(r => app == null || Text(Find(r, "ApplicationID")?.Value) == app)
                     .GroupBy(r => Text(Find(r, "ObjectID")?.Value)).Select(g => new JObject(g.First()) { ["ID"] = g.First()["ObjectID"] }).ToList();
             }
+            // ObjectUser/GetObjectPermission: a user's rights as the view over Objects gives them, each under its object's ID
+            // (the node ID Users ticks), not the rights row's own.
+            if (controller == "ObjectUser" && action == "GetObjectPermission")
+            {
+                string e = Key("ObjectPermission");
+                return Filter(e, keys, out _, true).Select(r => new JObject(View(e, r)) { ["ID"] = r["ObjectID"] ?? r["ID"] }).ToList();
+            }
             // <Verb><X>sFor<Purpose> (GoodProperty/InsertPropsForSplitSerials): X's rows kept for a purpose, a list
             // apart from X's own rows and from another purpose's, keyed by <X>ID and read with the X row's columns
             // (a merge property's NameEng and SelectionMode).

@@ -274,9 +274,9 @@ namespace ApiServer
                 row[ab[0]] = DateTime.Now.ToString(ab[1] == "@now" ? "yyyy-MM-ddTHH:mm:ss" : "HH:mm:ss");
         }
 
-        // A posted key naming a view column "A=B" filters on B (Location's GroupLocationID on ParentID).
+        // A posted key naming a view column "A=B" filters on B (Location's GroupLocationID on ParentID); "A=false" names no column.
         static string ViewColumn(string entity, string key) =>
-            viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(key, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^[A-Za-z]")).Select(ab => ab[1]).FirstOrDefault() : null;
+            viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(key, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^[A-Za-z]") && !Regex.IsMatch(ab[1], "^(true|false)$")).Select(ab => ab[1]).FirstOrDefault() : null;
         // Raw SQL that is one plain UPDATE of one table by its ID (UPDATE Products SET a = 1, b =
         // N'x' WHERE ID = 1, or WHERE ID IN (1, 2)) changes the stored rows; false for any other SQL.
         static bool RawUpdate(string sql)
