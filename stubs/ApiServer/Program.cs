@@ -314,7 +314,8 @@ namespace ApiServer
             string s = (string)v;
             var sample = rows.Select(r => r[col]).FirstOrDefault(t => t != null && t.Type != JTokenType.Null);
             if (sample != null && sample.Type == JTokenType.String) return s;
-            if (s.Length == 0) return sample == null ? (JToken)s : JValue.CreateNull();
+            // An empty value is NULL in a typed column, and in a flag (Is…/Has…, a bit column) before any value is stored.
+            if (s.Length == 0) return sample == null && !Regex.IsMatch(col, "^(Is|Has)[A-Z]") ? (JToken)s : JValue.CreateNull();
             if (bool.TryParse(s, out bool b)) return b;
             if (Regex.IsMatch(s, @"^-?(0|[1-9][0-9]{0,17})$")) return long.Parse(s);
             if (Regex.IsMatch(s, @"^-?[0-9]+\.[0-9]+$")) return decimal.Parse(s, CultureInfo.InvariantCulture);

@@ -118,7 +118,7 @@ namespace ApiServer
             }
             // Get<Q><X>LineBy… where <Q><X>Line holds no rows, <X>Line does and Q names no entity
             // (WarehouseInOut/GetElvaRioWarehouseInOutLineByInOutID): the <X>Line rows of the posted
-            // header, the key a shortening of <X>ID (InOutID of WarehouseInOutID).
+            // header, the key a shortening of <X>ID (InOutID of WarehouseInOutID); each line's ID under <X>LineID too.
             var qualified = Regex.Match(action, "^Get([A-Z]\\w*Line)By([A-Z]\\w*)ID$");
             string lineName = qualified.Success ? qualified.Groups[1].Value : null;
             string inner = lineName == null || (store.TryGetValue(Key(lineName), out var own) && own.Count > 0) ? null
@@ -127,7 +127,7 @@ namespace ApiServer
             {
                 string e = Key(inner), x = inner.Substring(0, inner.Length - 4), by = qualified.Groups[2].Value;
                 string col = x.EndsWith(by) ? x + "ID" : by + "ID", id = Text((Find(keys, by + "ID") ?? Find(keys, col))?.Value);
-                return store[e].Where(l => Text(Find(l, col)?.Value) == id).Select(l => View(e, l)).ToList();
+                return store[e].Where(l => Text(Find(l, col)?.Value) == id).Select(l => View(e, Keyed(e, l))).ToList();
             }
             // Get<X>By<Keys>Full (StuffPermission/GetStuffPermissionByPermissionIDFull): the X rows of
             // the By keys; the call's other keys (WhichQty, WithoutStuffBatch) choose the view's shape.

@@ -123,7 +123,8 @@ namespace ApiServer
             id == null || !store.ContainsKey(entity) ? null : store[entity].FirstOrDefault(r => Text(r["ID"]) == id);
 
         // A stored row as the real server's view gives it: for each <X>ID naming a stored row of
-        // entity X, the <X>Name, <X>Code and <X>NameEng it lacks (a permit's FromToName and FromToCode).
+        // entity X, the <X>Name, <X>Code and <X>NameEng it lacks (a permit's FromToName and FromToCode; the code
+        // of a good is its column GoodCode).
         static JObject Joined(JObject row)
         {
             JObject copy = null;
@@ -133,7 +134,7 @@ namespace ApiServer
                 string x = p.Name.Substring(0, p.Name.Length - 2);
                 var other = Row(Key(x), Text(p.Value));
                 if (other == null || other == row) continue;
-                foreach (var (col, value) in new[] { ("Name", NameOf(other, x)), ("Code", Text((Find(other, "Code") ?? Find(other, x + "Code"))?.Value)), ("NameEng", Text((Find(other, "NameEng") ?? Find(other, x + "NameEng"))?.Value)) })
+                foreach (var (col, value) in new[] { ("Name", NameOf(other, x)), ("Code", Text((Find(other, "Code") ?? Find(other, x + "Code") ?? Find(other, x))?.Value)), ("NameEng", Text((Find(other, "NameEng") ?? Find(other, x + "NameEng"))?.Value)) })
                     if (value != null && Find(row, x + col) == null) (copy = copy ?? new JObject(row))[x + col] = value;
             }
             return copy ?? row;
@@ -248,18 +249,29 @@ namespace ApiServer
         }
 
         // The columns the real server's view of an entity gives that a stored row may lack
-        // (data.json "Columns"): "A" answers null, "A=B" answers the row's B under the name A
+        // (data.json "Columns"): "A" answers null where no joined column gives it, "A=B" answers the row's B under the name A
         // (UserIPList's IP is ClientChangeData's ClientIP; B may be a joined <X>Name), "A=false"
-        // or "A=0" that value, "A=@now" and "A=@time" the date and time the row was stored.
+        // or "A=0" that value, "A=@now" and "A=@time" the date and time the row was stored, "A=X.B" the B of the
+        // first X row whose <Entity>ID is the row's (a request's DocNo is its document's), "A=B+C" B and C with a space
+        // between (a party's Name of its first and last names).
         static JObject View(string entity, JObject row)
         {
             if (entity == null || !viewColumns.TryGetValue(entity, out var cols)) return Joined(row);
             var copy = new JObject(row);
+            // A good's Category is its kind: تعدادی for a stuff good (IsStuff), سریالی for a serial one.
+            if (entity == Key("GoodCode") && Find(copy, "Category") == null) copy["Category"] = Text(Find(copy, "IsStuff")?.Value) == "True" ? "تعدادی" : "سریالی";
             for (int pass = 0; pass < 2; pass++, copy = Joined(copy))
                 foreach (var ab in cols.Select(c => c.Split('=')).Where(ab => Find(copy, ab[0]) == null))
                 {
-                    if (ab.Length < 2) copy[ab[0]] = JValue.CreateNull();
+                    if (ab.Length < 2) { if (pass == 1) copy[ab[0]] = JValue.CreateNull(); }
                     else if (Regex.IsMatch(ab[1], "^(true|false|-?[0-9]+)$")) copy[ab[0]] = JToken.Parse(ab[1]);
+                    else if (ab[1].Contains("+")) copy[ab[0]] = string.Join(" ", ab[1].Split('+').Select(c => Text(Find(copy, c)?.Value)).Where(v => !string.IsNullOrEmpty(v)));
+                    else if (ab[1].Split('.') is string[] xb && xb.Length == 2)
+                    {
+                        string own = (names.TryGetValue(entity, out string n) ? n : entity) + "ID";
+                        var other = store.TryGetValue(Key(xb[0]), out var xs) ? xs.FirstOrDefault(r => Text(Find(r, own)?.Value) == Text(row["ID"])) : null;
+                        copy[ab[0]] = other == null ? JValue.CreateNull() : Find(other, xb[1])?.Value.DeepClone() ?? JValue.CreateNull();
+                    }
                     else if (Find(copy, ab[1]) != null) copy[ab[0]] = Text(Find(copy, ab[1]).Value) == "" ? JValue.CreateNull() : Find(copy, ab[1]).Value.DeepClone();
                     else if (pass == 1) copy[ab[0]] = JValue.CreateNull();
                 }
@@ -276,7 +288,7 @@ namespace ApiServer
 
         // A posted key naming a view column "A=B" filters on B (Location's GroupLocationID on ParentID); "A=false" names no column.
         static string ViewColumn(string entity, string key) =>
-            viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(key, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^[A-Za-z]") && !Regex.IsMatch(ab[1], "^(true|false)$")).Select(ab => ab[1]).FirstOrDefault() : null;
+            viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(key, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^[A-Za-z]\\w*$") && !Regex.IsMatch(ab[1], "^(true|false)$")).Select(ab => ab[1]).FirstOrDefault() : null;
         // Raw SQL that is one plain UPDATE of one table by its ID (UPDATE Products SET a = 1, b =
         // N'x' WHERE ID = 1, or WHERE ID IN (1, 2)) changes the stored rows; false for any other SQL.
         static bool RawUpdate(string sql)
