@@ -35,7 +35,7 @@ namespace SelraRio.Tests
         }
 
         // Two types saved (an empty code refused with the screen's message), listed on reopening with
-        // the action, store and reference-document check saved, one edited and one deleted.
+        // the action, store, reference-document check and draft flag saved, one edited and one deleted.
         [Fact]
         public void DocumentTypesAreDefinedListedEditedAndDeleted()
         {
@@ -48,6 +48,7 @@ namespace SelraRio.Tests
                     Get<RadioButton>(form, decrease ? "rdoDecrease" : "rdoReduce").Checked = true;
                     Get<CheckedListBox>(form, "clbStores").SetItemChecked(decrease ? 1 : 0, true);
                     Get<ComboBox>(form, "cmbRefDoc").SelectedValue = decrease ? 2 : 1;
+                    Get<CheckBox>(form, "chkIsDrafted").Checked = decrease;
                     Quiet(Press(form, "rdsButtons1", "btnSave"));
                 }
                 Press(form, "rdsButtons1", "btnNew");
@@ -63,6 +64,7 @@ namespace SelraRio.Tests
                 var stores = Get<CheckedListBox>(form, "clbStores");
                 Assert.Equal(new[] { ((Model.Table.Store.StoreRow)stores.Items[1]).Name }, stores.CheckedItems.Cast<Model.Table.Store.StoreRow>().Select(st => st.Name));
                 Assert.Equal(2, Get<ComboBox>(form, "cmbRefDoc").SelectedValue);
+                Assert.True(Get<CheckBox>(form, "chkIsDrafted").Checked);
                 Press(form, "rdsButtons1", "btnEdit");
                 Type(form, ("txtName", "حواله فروش داخلی"));
                 Quiet(Press(form, "rdsButtons1", "btnSave"));
@@ -73,25 +75,35 @@ namespace SelraRio.Tests
             }
         }
 
-        // Admin makes a user in Users and grants him New and Save of the loading types screen; logged
-        // in through the Login form, he saves a loading type there and is refused Delete.
+        // Admin makes a user in Users and grants him New and Save of the loading types screen; reopened,
+        // Users shows them ticked and saves them again; logged in through the Login form, the user saves a
+        // loading type there and is refused Delete.
         [Fact]
         public void ARightGrantedInUsersReachesTheUserAtHisNextLogin()
         {
+            // The clerk's rights tree: his New and Save nodes of the loading types screen.
+            List<DevExpress.XtraTreeList.Nodes.TreeListNode> Granted(Form form)
+            {
+                var users = Get<GridView>(form, "grdViewUsers");
+                users.FocusedRowHandle = users.LocateByValue("UserName", "clerk");
+                Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "tabPermission");
+                Application.DoEvents();
+                return Get<DevExpress.XtraTreeList.TreeList>(form, "ObjectsTree").GetNodeList().Where(n => n.ParentNode?.GetValue("ObjectNameEng").ToString() == "CMDLoadingType"
+                    && new[] { "btnNew", "btnSave" }.Contains(n.GetValue("ObjectNameEng").ToString())).ToList();
+            }
             using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
             {
                 Press(form, "btnActions", "btnNew");
                 Type(form, ("txtUserName", "clerk"), ("txtPassword", "pw1"), ("txtRePassword", "pw1"), ("txtFirstName", "علی"), ("txtLastName", "کاری"), ("txtPersonnelCode", "12"));
                 Get<DevExpress.XtraEditors.CheckEdit>(form, "chkIsActive").Checked = true;
                 Quiet(Press(form, "btnActions", "btnSave"));
-                var users = Get<GridView>(form, "grdViewUsers");
-                users.FocusedRowHandle = users.LocateByValue("UserName", "clerk");
-                Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "tabPermission");
-                Application.DoEvents();
-                var tree = Get<DevExpress.XtraTreeList.TreeList>(form, "ObjectsTree");
-                foreach (var node in tree.GetNodeList().Where(n => n.ParentNode?.GetValue("ObjectNameEng").ToString() == "CMDLoadingType"
-                                                                  && new[] { "btnNew", "btnSave" }.Contains(n.GetValue("ObjectNameEng").ToString())))
+                foreach (var node in Granted(form))
                     node.Checked = true;
+                Dialogs(() => Get<DevExpress.XtraEditors.SimpleButton>(form, "btnSaveAccess").PerformClick());
+            }
+            using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
+            {
+                Assert.Equal(new[] { true, true }, Granted(form).Select(n => n.Checked));
                 Dialogs(() => Get<DevExpress.XtraEditors.SimpleButton>(form, "btnSaveAccess").PerformClick());
             }
             var objects = new BusinessLogic.ObjectsManager().GetObjects(Utility.General.ProductID);

@@ -37,11 +37,12 @@ namespace SelraRio.Tests
         internal static object Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Own).Invoke(form, args);
 
         // The move permit asks for a destination store besides the source store, refuses the same
-        // store as both, and saves a header to the other store with its two lines.
+        // store as both, and saves a header to the other store with its two lines, shown again when reopened by its number.
         [Fact]
         public void MovePermitGoesFromOneStoreToAnother()
         {
             var second = new StoreManager().GetStoreList(true).Single(s => s.Name == "انبار ۲").StoreID;
+            var goods = new[] { "G11", "G12" }.ToDictionary(c => c, c => new GoodCodeManager().InsertGoodCode(c, 1, "", "").Rows[0][0].ToString());
             using (var form = new Permission(PermissionFormType.Move))
             {
                 Dialogs(() => { form.Show(); Application.DoEvents(); });
@@ -50,12 +51,12 @@ namespace SelraRio.Tests
                 Press(form, "btnActions", "btnNew");
                 Get<Control>(form, "txtPermissionNo").Text = "71";
                 var grid = Get<DataGridView>(form, "grdPermission");
-                foreach (var (id, count) in new[] { (11, "5"), (12, "3") })
+                foreach (var (code, count) in new[] { ("G11", "5"), ("G12", "3") })
                 {
                     Call(form, "CreateNewRow", true);
                     var cells = grid.Rows[grid.Rows.Count - 1].Cells;
-                    cells["ID"].Value = id;
-                    cells["GoodCode"].Value = "G" + id;
+                    cells["ID"].Value = goods[code];
+                    cells["GoodCode"].Value = code;
                     cells["Count"].Value = count;
                 }
                 storeTo.SelectedValue = Get<int>(form, "StoreID");
@@ -67,8 +68,17 @@ namespace SelraRio.Tests
                 var saved = new PermissionManager(PermissionFormType.Move).GetPermission().Rows.Cast<DataRow>().Single(r => r["PermissionNo"].ToString() == "71");
                 Assert.Equal(second.ToString(), saved["StoreDestinationID"].ToString());
                 Assert.Equal(((int)PermissionFormType.Move).ToString(), saved["PermissionTypeID"].ToString());
-                Assert.Equal(new[] { "11 5", "12 3" }, new PermissionManager(PermissionFormType.Move).GetPermissionLineByPermissionID(saved["ID"].ToString()).Rows.Cast<DataRow>()
+                Assert.Equal(new[] { goods["G11"] + " 5", goods["G12"] + " 3" }, new PermissionManager(PermissionFormType.Move).GetPermissionLineByPermissionID(saved["ID"].ToString()).Rows.Cast<DataRow>()
                     .Select(r => r["GoodCodeID"] + " " + r["Qty"]).OrderBy(x => x));
+            }
+            // Reopened by its number (a move permit has no party).
+            using (var form = new Permission(PermissionFormType.Move))
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                Get<Control>(form, "txtPermissionNo").Text = "71";
+                Quiet(Dialogs(() => Call(form, "txtPermissionNo_KeyDown", form, new KeyEventArgs(Keys.Enter))));
+                Assert.Equal(new[] { "G11 5", "G12 3" }, Get<DataGridView>(form, "grdPermission").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["GoodCode"].Value != null)
+                    .Select(r => r.Cells["GoodCode"].Value + " " + r.Cells["Count"].Value).OrderBy(x => x));
             }
         }
             // A stuff batch is defined for a stuff good on the batch screen (its name is required),

@@ -74,11 +74,12 @@ namespace SelraRio.Tests
             Assert.Equal(id, row["StuffGroupID"].ToString());
         }
 
+        // The seeded admin holds each button his screens check, under the screen (the good's edit, the documents' status changes).
         [Fact]
         public void SeededAdminMayUseTheButtonsOfADefinitionScreen()
         {
-            var buttons = new ObjectUserManager().GetrdsButtonsPermission(1, 1, "City");
-            Assert.True(Utility.General.Instance.GetButtonPermission(buttons, "btnSave"));
+            foreach (var (screen, button) in new[] { ("City", "btnSave"), ("CMDGoodCode", "btnEditCMDGoodCode"), ("CMDListOfDocuments", "btnChangeDocStatus"), ("CMDListOfDocuments", "btnChangeDocStatusToTemporary") })
+                Assert.True(Utility.General.Instance.GetButtonPermission(new ObjectUserManager().GetrdsButtonsPermission(1, 1, screen), button), screen + " " + button);
         }
 
         // A permit saved as the permit screen saves it (header, then a line of a good made in کد کالا).
@@ -277,10 +278,48 @@ namespace SelraRio.Tests
         [Fact]
         public void AListOfTwoEntitiesGivesEachRowWithItsRowsOfTheOther()
         {
-            int stuff = new StuffManager().InsertUpdateStuff(new SharedLibrary.Stuff.SaveModel { StuffCode = "B1", StuffName = "ماده", StuffGroupID = 1, GoodUnitID = 1, Visible = true });
+            int group = int.Parse(new StuffManager().InsertUpdateStuffGroup("-1", "گروه ب", "GB", "", null));
+            int stuff = new StuffManager().InsertUpdateStuff(new SharedLibrary.Stuff.SaveModel { StuffCode = "B1", StuffName = "ماده", StuffGroupID = group, GoodUnitID = 1, Visible = true });
             new StuffBatchManager().InsertUpdateStuffBatch("", stuff.ToString(), "بچ ۱", "", null, "", "", "True");
             var rows = new CrmTaskManager().GetAllStuffAndStuffBatch(false).Rows.Cast<System.Data.DataRow>().Where(r => r["GoodCode"].ToString() == "B1").ToList();
             Assert.Equal("بچ ۱", rows.Single()["StuffBatchName"]);
+            // A view's constant (IsTrackingNo=false) answers only where the row has no value of its own.
+            new StuffManager().UpdateStuffBoolsByID(stuff.ToString(), "True", "0", "True");
+            StuffManager.lstAllStuffAndStuffBatch = null;
+            Assert.True(StuffManager.lstAllStuffAndStuffBatch.Single(r => r.GoodCode == "B1").IsTrackingNo);
+        }
+
+        // A flag posted empty (a type saved without IsExist1) reads back as NULL, as a bit column does.
+        [Fact]
+        public void AFlagPostedEmptyReadsBackAsNull()
+        {
+            new TypesManager().SaveTypes("-1", "T9", "نوع", "Type9", "1", true, null);
+            TypesManager.TypesList = null;
+            Assert.False(TypesManager.TypesList.Single(t => t.Code == "T9").IsExist1);
+        }
+
+        // The columns a reader takes from the rows a view joins: a permit without a party has the party's
+        // name and code empty, a line its good's code and its own ID as PermissionLineID, a good its
+        // Category, a request its document's DocNo and a party its name made of its first and last names.
+        [Fact]
+        public void AViewGivesTheColumnsItsReaderTakesFromTheRowsItJoins()
+        {
+            var (permits, id) = Permit("1", "-1", "W7", "2");
+            var permit = permits.GetPermissionByPermissionNoAndPermissionTypeID(int.Parse(permits.GetPermission().Rows.Cast<System.Data.DataRow>().Single(r => r["ID"].ToString() == id.ToString())["PermissionNo"].ToString()), 1, 1);
+            Assert.Equal(DBNull.Value, permit.Rows[0]["FromToName"]);
+            var line = permits.GetSimplePermissionLineByPermissionID(id.ToString(), false).Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("W7", line["GoodCode"]);
+            Assert.NotEqual(DBNull.Value, line["PermissionLineID"]);
+            GoodCodeManager.lstAllVisibleGoodCode = null;
+            Assert.Equal("سریالی", GoodCodeManager.lstAllVisibleGoodCode.First(g => g.GoodCode == "W7").Category);
+
+            int party = new FromToManager().SaveFromTo("0", "F9", "علی", "کاری", "Ali", "Kari", null, "1", "", "", "", "", true, null, "", true, false, "", "", "", "", null, "", "");
+            var requests = new RequestManager(1);
+            int request = requests.SaveRequest("-1", "9", party.ToString(), "1", "1405/01/02", "", "1", "False");
+            API.Api.POST("WarehouseInOut/SaveWarehouseInOut", new System.Collections.Generic.Dictionary<string, object> { { "ID", "-1" }, { "DocNo", "61" }, { "RequestID", request.ToString() } }, "root");
+            var listed = requests.GetRequestList().Single(r => r.RequestID == request);
+            Assert.Equal("61", listed.DocNo);
+            Assert.Equal("علی کاری", listed.FromToName);
         }
 
         // As a user does it: two exit permits of one period saved through the permit screen's own
