@@ -29,7 +29,8 @@ namespace ApiServer
         static readonly Dictionary<string, string> names = new Dictionary<string, string>();
         static string token;
         static readonly Regex Verb = new Regex("^(Get|InsertUpdate|InserUpdate|InsretUpdate|Insert|Add|Save|Update|Delete)(.*)$");
-        // Entities a reader names otherwise than its writer, where no rule below relates the names (data.json "Aliases").
+        // Entities a reader names otherwise than its writer, where no rule below relates the names (data.json "Aliases";
+        // "Asset/Location" names the Location of controller Asset only: the assets' places are not a store's).
         static readonly Dictionary<string, string> aliases = new Dictionary<string, string>();
         // Columns a view answers with even when no stored row holds them (data.json "Columns").
         static readonly Dictionary<string, List<string>> viewColumns = new Dictionary<string, List<string>>();
@@ -49,7 +50,11 @@ namespace ApiServer
                 store[Key(p.Name)] = p.Value.Children<JObject>().ToList();
                 names[Key(p.Name)] = Singular(p.Name);
             }
-            foreach (var p in ((JObject)data["Aliases"] ?? new JObject()).Properties()) aliases[Key(p.Name)] = Key((string)p.Value);
+            foreach (var p in ((JObject)data["Aliases"] ?? new JObject()).Properties())
+            {
+                aliases[Key(p.Name)] = Key((string)p.Value);
+                if (!names.ContainsKey(Key((string)p.Value))) names[Key((string)p.Value)] = Singular((string)p.Value);
+            }
             foreach (var p in ((JObject)data["Columns"] ?? new JObject()).Properties()) viewColumns[Key(p.Name)] = p.Value.Values<string>().ToList();
             foreach (var f in File.ReadAllLines(Path.Combine(dir, "endpoints.tsv")).Select(l => l.Split('\t')).Where(f => f.Length > 1))
                 kinds[f[0]] = f[1];
@@ -133,6 +138,7 @@ namespace ApiServer
             int total = 0;
             if (verb == "Add") verb = "Insert";
             string entity = m.Success ? Entity(m.Groups[2].Value, controller, verb, n > 2 ? segs[n - 3] : "") : null;
+            if (entity == Key("Stuff")) entity = AsGoodCode(keys, list);
             Area = n > 2 ? segs[n - 3] : "";
             var changed = ChangePassword(action, controller, keys);
             // A wrong old password answers as no content: the client's only IsSuccess=false that
@@ -189,7 +195,7 @@ namespace ApiServer
             if (by.Success) rest = rest.Substring(0, by.Index);
             rest = Regex.Replace(rest, "(?<=.)(List|Cache|WithPaging|Tree)$", "");
             string k = Key(rest.Length > 0 ? rest : controller);
-            if (aliases.TryGetValue(k, out string alias)) k = alias;
+            if (aliases.TryGetValue(Key(controller) + "/" + k, out string alias) || aliases.TryGetValue(k, out alias)) k = alias;
             k = Related(k, controller, Singular(rest.Length > 0 ? rest : controller));
             if (verb == "Update" && !store.ContainsKey(k))
                 k = store.Keys.Where(e => k.StartsWith(e)).OrderByDescending(e => e.Length).FirstOrDefault()
@@ -242,7 +248,10 @@ namespace ApiServer
                     values = values[0]?.Split(',').Select(s => s.Trim()).ToList() ?? values;
                 values.RemoveAll(string.IsNullOrEmpty);
                 if (col == null || values.Count == 0) continue;
-                Func<JObject, bool> test = r => values.Contains(Text(Find(r, col)?.Value), StringComparer.OrdinalIgnoreCase) || values.Contains(Bit(Find(r, col)?.Value));
+                // A row without the column reads as the view answers it ("IsStuff=false" on GoodCode).
+                var fixedValue = viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0] == col && Regex.IsMatch(ab[1], "^(true|false|-?[0-9]+)$")).Select(ab => JToken.Parse(ab[1])).FirstOrDefault() : null;
+                JToken Cell(JObject r) => Find(r, col)?.Value is JToken v && v.Type != JTokenType.Null ? v : fixedValue;
+                Func<JObject, bool> test = r => values.Contains(Text(Cell(r)), StringComparer.OrdinalIgnoreCase) || values.Contains(Bit(Cell(r)));
                 if (subtree && col != "ID" && !col.Equals("ParentID", StringComparison.OrdinalIgnoreCase) && store[entity].Any(r => r["ParentID"] != null))
                 {
                     Func<JObject, bool> named = r => Find(r, col)?.Value.Type == JTokenType.String && test(r);
@@ -360,7 +369,8 @@ namespace ApiServer
             else if (kind.StartsWith("PagedResultDto")) data = new JObject { ["Items"] = Table(entity, rows), ["TotalCount"] = total };
             else if (kind.StartsWith("RdApiResultData<")) data = new JObject { ["Root"] = new JArray(rows.Select(Model)) };
             else if (kind == "DataTable" || kind.StartsWith("RootClassObj<")) data = new JObject { ["root"] = Table(entity, rows) };
-            else if (kind.EndsWith("SaveEntityResultModel")) data = new JObject { ["ID"] = id };
+            // A Get of an ID that finds none (Good/GetGoodIDByBarcode of an unknown barcode) fails as "No data" below.
+            else if (kind.EndsWith("SaveEntityResultModel") && (id != null || verb != "Get")) data = new JObject { ["ID"] = id };
             else if (kind == "CountEntityResultModel") data = new JObject { ["Count"] = rows.Count };
             else if (kind.StartsWith("ResultModel<")) data = new JObject();
             else if (kind == "string" || kind == "String") data = write && id != null ? Text(id) : "";

@@ -49,14 +49,15 @@ namespace ApiServer
                     }).ToList();
                 // The handhelds' serials the server holds (the barcodes of the archives not yet synced)
                 // go into the posted store: a serial that is no good yet becomes one, the store it is in
-                // is kept as a PDASerial row (Serial, GoodID, StoreID), and the archives are synced.
+                // is kept as a PDASerial row (Serial, GoodID, StoreID), and the archives are synced. A new good
+                // carries the good code its serial holds (CodeOfSerial).
                 case "Good/InsertPDASerials":
                     {
                         var open = Rows("PdaArchive").Where(a => Text(Find(a, "IsSynced")?.Value) != "True" && Text(Find(a, "IsSynced")?.Value) != "1").ToList();
                         foreach (string serial in open.SelectMany(ArchiveLines).Select(l => Text(Find(l, "Barcode")?.Value)).Where(s => !string.IsNullOrEmpty(s)).Distinct().ToList())
                         {
                             var good = Rows("Good").FirstOrDefault(g => Text(g["Serial"]) == serial || Text(g["Barcode"]) == serial)
-                                ?? Upsert(Key("Good"), new JObject { ["Serial"] = serial, ["Barcode"] = serial });
+                                ?? Upsert(Key("Good"), new JObject { ["Serial"] = serial, ["Barcode"] = serial, ["GoodCodeID"] = CodeOfSerial(serial)?["ID"], ["GoodCode"] = CodeOfSerial(serial)?["GoodCode"] });
                             var held = Rows("PDASerial").FirstOrDefault(p => Text(p["Serial"]) == serial) ?? Upsert(Key("PDASerial"), new JObject { ["Serial"] = serial });
                             held["GoodID"] = good["ID"];
                             held["StoreID"] = Value(Find(keys, "StoreID")?.Value ?? "", Rows("Store"), "ID");

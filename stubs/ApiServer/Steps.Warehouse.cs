@@ -89,6 +89,11 @@ namespace ApiServer
                         foreach (var g in goods.Where(g => ids.Contains(Text(g["ID"])))) g["LocationID"] = K("LocationID");
                         return new List<JObject>();
                     }
+                // The product's last printed serial (posted as ID) of the posted pallet letter: the last print's, "0" before any.
+                case "PrintPreSerial/GetPrintPreSerialByProductID":
+                    return One("LastSerial", Rows("PrintPreSerial").LastOrDefault(r => Text(r["ProductID"]) == K("ID") && (Text(r["PaletChar"]) ?? "") == (K("PaletChar") ?? ""))?["LastSerial"] ?? "0");
+                case "Location/GetLocationByGoodID":
+                    return Rows("Location").Where(l => Text(l["ID"]) == Text(Row(Key("Good"), K("GoodID"))?["LocationID"])).Select(LocationView).ToList();
                 case "Location/GetGoodByLocationID":
                     return goods.Where(g => Text(g["LocationID"]) == K("ID")).Select(GoodView).ToList();
                 // A location takes the goods unless it keeps one good code only and holds another, or
@@ -171,6 +176,43 @@ namespace ApiServer
                         var now = DateTime.Now;
                         return One("ShamsiDate", string.Format("{0:0000}/{1:00}/{2:00}", pc.GetYear(now), pc.GetMonth(now), pc.GetDayOfMonth(now)));
                     }
+            }
+            return null;
+        }
+
+        // A stuff is a good code with IsStuff (permits, batches and stuff documents find it by its GoodCode
+        // and ID): Stuff/… keys take the GoodCode names the Stuff view gives them (StuffCode is GoodCode,
+        // GoodUnitID GoodCodeUnitID), StuffID is the ID; reads and writes keep to the rows with IsStuff.
+        static string AsGoodCode(JObject keys, JArray list)
+        {
+            var names = viewColumns.TryGetValue(Key("Stuff"), out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && Regex.IsMatch(ab[1], "^[A-Z]")).ToList() : new List<string[]>();
+            foreach (var item in list?.Cast<JObject>() ?? new[] { keys })
+            {
+                foreach (var p in item.Properties().ToList())
+                {
+                    string to = p.Name.Equals("StuffID", StringComparison.OrdinalIgnoreCase) ? "ID" : names.FirstOrDefault(ab => ab[1].Equals(p.Name, StringComparison.OrdinalIgnoreCase))?[0];
+                    if (to != null) { p.Remove(); item[to] = p.Value; }
+                }
+                item["IsStuff"] = true;
+            }
+            Rows("GoodCode");
+            return Key("GoodCode");
+        }
+
+        // The rows of an entity as its readers name it: the stuffs are the good codes with IsStuff.
+        static IEnumerable<JObject> Stored(string entity) =>
+            entity == Key("Stuff") ? Rows("GoodCode").Where(r => Text(Find(r, "IsStuff")?.Value) == "True").Select(r => View(Key("GoodCode"), r)) : store[entity];
+
+        // The good code a serial holds where the packing serial format (SerialFormat rows in OrderNo) places one.
+        static JObject CodeOfSerial(string serial)
+        {
+            int at = 0;
+            foreach (var item in Rows("SerialFormat").Where(f => Text(f["LabelGroup"]) == "Packing").OrderBy(f => Num(f["OrderNo"])))
+            {
+                int length = (int)Num(item["ItemLenght"]);
+                if (Text(item["ItemNameEng"]) == "GoodCode")
+                    return serial.Length < at + length ? null : Rows("GoodCode").FirstOrDefault(g => Text(g["GoodCode"]) == serial.Substring(at, length));
+                at += length;
             }
             return null;
         }

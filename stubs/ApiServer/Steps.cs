@@ -73,7 +73,7 @@ namespace ApiServer
             {
                 string x = pair.Groups[1].Value, y = pair.Groups[2].Value, suffix = Regex.Match(y, "[A-Z][a-z0-9]*$").Value;
                 var result = new List<JObject>();
-                foreach (var row in store[Key(x)].Select(r => View(Key(x), r)))
+                foreach (var row in Stored(Key(x)).Select(r => View(Key(x), r)))
                 {
                     var subs = store[Key(y)].Where(b => new[] { x + "ID", "GoodCodeID" }.Any(c => Find(b, c) != null && Text(Find(b, c).Value) == Text(row["ID"]))).ToList();
                     foreach (var sub in subs.DefaultIfEmpty())
@@ -124,14 +124,15 @@ namespace ApiServer
 
         // A stored row as the real server's view gives it: for each <X>ID naming a stored row of
         // entity X, the <X>Name, <X>Code and <X>NameEng it lacks (a permit's FromToName and FromToCode).
-        static JObject Joined(JObject row)
+        // A row of entity E takes X from E's own <E>X where it has rows (an asset's CompanyID is an AssetCompany).
+        static JObject Joined(JObject row, string entity = null)
         {
             JObject copy = null;
             foreach (var p in row.Properties().ToList())
             {
                 if (p.Name.Length <= 2 || !p.Name.EndsWith("ID") || p.Name == "ParentID") continue;
                 string x = p.Name.Substring(0, p.Name.Length - 2);
-                var other = Row(Key(x), Text(p.Value));
+                var other = Row(entity != null && store.TryGetValue(entity + Key(x), out var own) && own.Count > 0 ? entity + Key(x) : Key(x), Text(p.Value));
                 if (other == null || other == row) continue;
                 foreach (var (col, value) in new[] { ("Name", NameOf(other, x)), ("Code", Text((Find(other, "Code") ?? Find(other, x + "Code"))?.Value)), ("NameEng", Text((Find(other, "NameEng") ?? Find(other, x + "NameEng"))?.Value)) })
                     if (value != null && Find(row, x + col) == null) (copy = copy ?? new JObject(row))[x + col] = value;
@@ -253,9 +254,9 @@ namespace ApiServer
         // or "A=0" that value, "A=@now" and "A=@time" the date and time the row was stored.
         static JObject View(string entity, JObject row)
         {
-            if (entity == null || !viewColumns.TryGetValue(entity, out var cols)) return Joined(row);
+            if (entity == null || !viewColumns.TryGetValue(entity, out var cols)) return Joined(row, entity);
             var copy = new JObject(row);
-            for (int pass = 0; pass < 2; pass++, copy = Joined(copy))
+            for (int pass = 0; pass < 2; pass++, copy = Joined(copy, entity))
                 foreach (var ab in cols.Select(c => c.Split('=')).Where(ab => Find(copy, ab[0]) == null))
                 {
                     if (ab.Length < 2) copy[ab[0]] = JValue.CreateNull();
@@ -274,9 +275,9 @@ namespace ApiServer
                 row[ab[0]] = DateTime.Now.ToString(ab[1] == "@now" ? "yyyy-MM-ddTHH:mm:ss" : "HH:mm:ss");
         }
 
-        // A posted key naming a view column "A=B" filters on B (Location's GroupLocationID on ParentID).
+        // A posted key naming a view column "A=B" filters on B (AssetLocation's GroupLocationID on ParentID).
         static string ViewColumn(string entity, string key) =>
-            viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(key, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^[A-Za-z]")).Select(ab => ab[1]).FirstOrDefault() : null;
+            viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(key, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^(?!(true|false)$)[A-Za-z]")).Select(ab => ab[1]).FirstOrDefault() : null;
         // Raw SQL that is one plain UPDATE of one table by its ID (UPDATE Products SET a = 1, b =
         // N'x' WHERE ID = 1, or WHERE ID IN (1, 2)) changes the stored rows; false for any other SQL.
         static bool RawUpdate(string sql)

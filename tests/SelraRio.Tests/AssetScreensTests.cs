@@ -33,7 +33,7 @@ namespace SelraRio.Tests
 
         // Two sub groups in a group and a company are defined (the screen's extra buttons open their lists),
         // two assets saved (an empty plate is refused) at a location with a person, listed on reopening
-        // with their place, one moved to another person and one deleted.
+        // with their place and company, one moved to another person and one deleted.
         [Fact]
         public void AssetsAreDefinedMovedAndListed()
         {
@@ -71,6 +71,7 @@ namespace SelraRio.Tests
                 var grid = Get<DataGridView>(form, "grdAsset");
                 DataGridViewRow Row(string pelak) => grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => r.Cells["Pelak"].Value.ToString() == pelak);
                 Assert.NotNull(Row("1001"));
+                Assert.Equal("پارس", Row("1002").Cells["CompanyName"].Value.ToString());
                 grid.CurrentCell = Row("1002").Cells["Pelak"];
                 Assert.Equal(location, Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbLocation").EditValue.ToInt32());
                 Assert.Equal(persons["P2"], Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbPerson").EditValue.ToInt32());

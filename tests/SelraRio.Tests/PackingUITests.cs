@@ -20,7 +20,7 @@ namespace SelraRio.Tests
     {
         const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic;
 
-        public PackingUITests(ServerFixture server) { server.Use(); }
+        public PackingUITests(ServerFixture server) { Session.LogIn(server); }
 
         static BOMForSerial Line(int goodCodeID, int? childID, RowStatus state, int oldChildID = -1) =>
             new BOMForSerial { GoodCodeID = goodCodeID, ChildID = childID, State = state, OldChildID = oldChildID, ReadedQty = childID == null ? 0 : 1, DeletetReadedQty = childID == null ? 1 : (decimal?)null };
@@ -47,6 +47,19 @@ namespace SelraRio.Tests
                 Assert.Equal(-1, last.OldChildID);
                 Assert.Null(last.DeletetReadedQty);
                 Assert.Equal(RowStatus.Deleted, reset.State);
+            }
+        }
+
+        // Opened from Main, the assembly screen calls a barcode no good has invalid.
+        [Fact]
+        public void AnUnknownAssemblyBarcodeIsInvalid()
+        {
+            using (var form = Session.Open(new AssemblyGood { OpenFromMainForm = true }, "CMDAssemblyGood"))
+            {
+                var box = Session.Get<System.Windows.Forms.Control>(form, "txtAssemblyGoodBarcode");
+                box.Text = "NO-SUCH-1";
+                Session.Quiet(Session.Dialogs(() => typeof(AssemblyGood).GetMethod("txtAssemblyGoodBarcode_KeyDown", Own).Invoke(form, new object[] { box, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) })));
+                Assert.Equal("بارکد NO-SUCH-1 نامعتبر", Session.Get<System.Windows.Forms.Control>(form, "lblError").Text);
             }
         }
 

@@ -18,7 +18,7 @@ namespace SelraRio.Tests
         public PdaTransferTests(ServerFixture server) { LogIn(server); }
 
         // The device's receipt file of two serials is read into the list and loaded into the chosen store
-        // (a save without a store is refused).
+        // (a save without a store is refused), each a good of the good code its serial holds.
         [Fact]
         public void DeviceFileSerialsAreLoadedIntoAStore()
         {
@@ -26,6 +26,10 @@ namespace SelraRio.Tests
             string temp = Environment.GetEnvironmentVariable("temp");
             var formats = BusinessLogic.SerialFormatManager.SerialFormatList;
             Directory.CreateDirectory(device);
+            // The product's packing serial: a good code of four, then a counter of four.
+            API.Api.POST("GoodCode/InsertGoodCode", new Dictionary<string, object> { { "GoodCode", "1000" } }, "root");
+            new BusinessLogic.SerialFormatManager().AddSerialFormat(1, "Packing", "کد کالا", "GoodCode", "4", "0", null, 1, "1", "");
+            new BusinessLogic.SerialFormatManager().AddSerialFormat(1, "Packing", "شمارنده", "SerialCounter", "4", "0", null, 2, "1", "");
             // The handheld also sends what it scanned to the server, as an archive of barcodes.
             new BusinessLogic.PdaManagerWin().SavePdaArchive("50", "9", "2026-12-13T09:00:00", "1", "", "False");
             foreach (var serial in new[] { "10000001", "10000002" })
@@ -49,7 +53,7 @@ namespace SelraRio.Tests
                     foreach (var serial in new[] { "10000001", "10000002" })
                     {
                         Assert.Equal(store.Text, new BusinessLogic.WarehouseInOutManager().GetStoreNameBySerial(serial, Utility.General.ProductID));
-                        Assert.Equal(1, new BusinessLogic.GoodManager(Utility.General.ProductID).GetGoodBySerial(serial, Utility.General.ProductID, 1).Rows.Count);
+                        Assert.Equal("1000", new BusinessLogic.GoodManager(Utility.General.ProductID).GetGoodBySerial(serial, Utility.General.ProductID, 1).Rows.Cast<DataRow>().Single()["GoodCode"].ToString());
                     }
                 }
             }

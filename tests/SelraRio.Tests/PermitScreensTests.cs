@@ -36,6 +36,24 @@ namespace SelraRio.Tests
 
         internal static object Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Own).Invoke(form, args);
 
+        /// <summary>Stuff goods as CMDStuffGroup makes them: saved in a group made from the group tree's menu.</summary>
+        static void DefineStuff(params string[] codes)
+        {
+            using (var form = Open(new Stuff(false), "CMDStuffGroup"))
+            {
+                var tree = Get<DevExpress.XtraTreeList.TreeList>(form, "treeLstStuffG");
+                if (tree.Nodes.Count == 0) Quiet(Dialogs(() => Call(form, "TStripMnuItmAction_Click", Get<ToolStripMenuItem>(form, "TStripMnuItmNew"), EventArgs.Empty)));
+                tree.FocusedNode = tree.Nodes[0];
+                foreach (var code in codes)
+                {
+                    Press(form, "btnAction", "btnNew");
+                    Get<Control>(form, "txtCodeStuff").Text = code;
+                    Get<Control>(form, "txtNameStuff").Text = "ماده " + code;
+                    Quiet(Press(form, "btnAction", "btnSave"));
+                }
+            }
+        }
+
         // The move permit asks for a destination store besides the source store, refuses the same
         // store as both, and saves a header to the other store with its two lines.
         [Fact]
@@ -71,12 +89,13 @@ namespace SelraRio.Tests
                     .Select(r => r["GoodCodeID"] + " " + r["Qty"]).OrderBy(x => x));
             }
         }
-            // A stuff batch is defined for a stuff good on the batch screen (its name is required),
+            // A stuff batch is defined for a stuff good of CMDStuffGroup on the batch screen (its name is required),
         // two are listed and one deleted; the stuff receipt reads the good's batches from there.
         [Fact]
         public void StuffBatchIsDefinedAndOfferedToTheStuffReceipt()
         {
-            var good = API.Api.POST("GoodCode/InsertGoodCode", new Dictionary<string, object> { { "GoodCode", "S-701" }, { "IsStuff", "True" } }, "root").Rows[0][0].ToString();
+            DefineStuff("S-701");
+            var good = new GoodCodeManager().GetGoodCodeByGoodCode("S-701", true).Rows[0]["ID"].ToString();
             using (var form = new StuffBatch(false, -1, null))
             {
                 Dialogs(() => { form.Show(); Application.DoEvents(); });
@@ -162,13 +181,12 @@ namespace SelraRio.Tests
                 Assert.Contains(Click(form, "btnSearch"), m => m.Contains("ابتدا نوع سند را انتخاب کنید"));
             }
         }
-            // A stuff receipt permit needs its counterparty; saved with two lines of stuff goods it is
+            // A stuff receipt permit needs its counterparty; saved with two lines of CMDStuffGroup's stuff goods it is
         // found again by its number with both lines, and once deleted it is found no more.
         [Fact]
         public void StuffPermitIsSavedFoundByItsNumberAndDeleted()
         {
-            foreach (var code in new[] { "S-801", "S-802" })
-                API.Api.POST("GoodCode/InsertGoodCode", new Dictionary<string, object> { { "GoodCode", code }, { "IsStuff", "True" } }, "root");
+            DefineStuff("S-801", "S-802");
             using (var form = new StuffPermission(false, PermissionFormType.ReciptStuff) { Name = "CMDStuffPermissionRecipt" })
             {
                 Dialogs(() => { form.Show(); Application.DoEvents(); });

@@ -102,6 +102,7 @@ namespace SelraRio.Tests
         {
             var folder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
             var before = Directory.Exists(folder) ? Directory.GetFiles(folder).ToList() : new System.Collections.Generic.List<string>();
+            string last;
             using (var form = new SelraRio.PrintPreSerial())
             {
                 Open(form);
@@ -110,6 +111,13 @@ namespace SelraRio.Tests
                 Get<CheckBox>(form, "chkPreview").Checked = false;
                 Get<Control>(form, "txtSerialCount").Text = "2";
                 Assert.Empty(Click(form, "btnSave"));
+                last = Get<Label>(form, "lblLastSerial").Text;
+            }
+            // The next print goes on from the product's last printed serial.
+            using (var form = new SelraRio.PrintPreSerial())
+            {
+                Open(form);
+                Assert.Equal(last, Get<Label>(form, "lblLastSerial").Text);
             }
             string printed = null;
             for (int i = 0; i < 60 && printed == null; i++, Thread.Sleep(500))

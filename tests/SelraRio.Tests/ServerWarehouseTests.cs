@@ -92,7 +92,7 @@ namespace SelraRio.Tests
 
         // Goods of a receipt put into two locations by LocationByRec (its goods, raw SQL, given as
         // the server's query would); a location for one good code refuses another; LocationShow
-        // lists each location's goods and the good codes kept in them.
+        // lists each location's goods and the good codes kept in them, and a found serial's location.
         [Fact]
         public void GoodsPutIntoLocationsAreShownThere()
         {
@@ -127,6 +127,12 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "L201" }, Column(View(form, "grdViewGood"), "Serial"));
                 Assert.Empty(Session.Click(form, "btnAllGoodCodes"));
                 Assert.Equal(new[] { "1", "2" }, Column(View(form, "grdViewGoodCode"), "ID"));
+                // A found serial shows its own location, not an asset's place.
+                new BusinessLogic.AssetManager().SaveLocation("-1", "اتاق", "R1", null);
+                Session.Get<Control>(form, "txtSerial").Text = "L201";
+                Assert.Empty(Session.Click(form, "btnFindSerial"));
+                Assert.Equal(new[] { loc[1].ToString() }, Column(locations, "LocationID"));
+                Assert.Equal(new[] { "L201" }, Column(View(form, "grdViewGood"), "Serial"));
             }
         }
 
