@@ -89,9 +89,18 @@ namespace ApiServer
                         foreach (var g in goods.Where(g => ids.Contains(Text(g["ID"])))) g["LocationID"] = K("LocationID");
                         return new List<JObject>();
                     }
-                // The product's last printed serial (posted as ID) of the posted pallet letter: the last print's, "0" before any.
+                // The product's last printed serial (posted as ID) of the posted pallet letter (PaletChar, or a pallet
+                // format's Abbreviation, which the stored serial is printed after), with the posted year, month and
+                // good code at their places in it where a format posts them: the last print's, "0" before any.
                 case "PrintPreSerial/GetPrintPreSerialByProductID":
-                    return One("LastSerial", Rows("PrintPreSerial").LastOrDefault(r => Text(r["ProductID"]) == K("ID") && (Text(r["PaletChar"]) ?? "") == (K("PaletChar") ?? ""))?["LastSerial"] ?? "0");
+                case "PrintPreSerial/GetPrintPreSerialByProductIDHasSerialFormat":
+                case "PrintPreSerial/GetPrintPreSerialByProductIDHasPaletFormat":
+                    {
+                        string letter = K("PaletChar") ?? K("Abbreviation") ?? "";
+                        bool Holds(string serial, string part, string at) => string.IsNullOrEmpty(K(part)) || (int.TryParse(K(at), out int a) && serial.Length >= a + K(part).Length && serial.Substring(a, K(part).Length) == K(part));
+                        return One("LastSerial", Rows("PrintPreSerial").LastOrDefault(r => Text(r["ProductID"]) == K("ID") && (Text(r["PaletChar"]) ?? "") == letter
+                            && new[] { ("PreSerialYear", "YearStartPos"), ("PreSerialMonth", "MonthStartPos"), ("PreSerialGoodCode", "GoodCodeStartPos") }.All(p => Holds((K("Abbreviation") ?? "") + Text(r["LastSerial"]), p.Item1, p.Item2)))?["LastSerial"] ?? "0");
+                    }
                 case "Location/GetLocationByGoodID":
                     return Rows("Location").Where(l => Text(l["ID"]) == Text(Row(Key("Good"), K("GoodID"))?["LocationID"])).Select(LocationView).ToList();
                 case "Location/GetGoodByLocationID":
