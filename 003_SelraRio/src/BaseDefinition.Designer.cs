@@ -514,6 +514,7 @@
             this.GridProducts.Location = new System.Drawing.Point(10, 8);
             this.GridProducts.Size = new System.Drawing.Size(440, 160);
             this.GridProducts.AllowUserToAddRows = false;
+            this.GridProducts.Columns.Add(new System.Windows.Forms.DataGridViewImageColumn() { Name = "BackgroundImage", DataPropertyName = "BackgroundImage" });
             this.GridProducts.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.GridProducts.SelectionChanged += new System.EventHandler(this.ProductsGrid_SelectionChanged);
             this.GoodCodeTab.Name = "GoodCodeTab";

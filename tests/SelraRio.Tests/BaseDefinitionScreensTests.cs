@@ -280,5 +280,25 @@ namespace SelraRio.Tests
                 Utility.General.IsCriticalAdminMode = false;
             }
         }
+        // The grids that read image bytes declare their image column (Mono's grid makes none): BaseDefinition shows the
+        // product's company name and a save keeps it; AssemblyTypesPrint lists the parts (types of property 117 linked to a parent).
+        [Fact]
+        public void ImageGridsShowTheProductsCompanyAndTheAssemblyParts()
+        {
+            using (var form = Session.Open(new BaseDefinition(), "CMDBaseDefinition"))
+            {
+                Assert.Equal("Demo", Session.Get<Control>(form, "txtCompanyName").Text);
+                Session.Click(form, "btnEditProduct");
+                var said = Session.Click(form, "btnSaveProduct");
+                Assert.True(said.Count == 1 && said[0].Contains("آيا مايل به ويرايش هستيد؟"), string.Join("\n", said));
+            }
+            Assert.Equal("Demo", Stored("Product/GetProducts", new Dictionary<string, object>()).Single()["CompanyName"]);
+            var types = new BusinessLogic.TypesManager();
+            string parent = types.SaveTypes("-1", "P1", "بدنه", "Body", "116", true, false)[0], part = types.SaveTypes("-1", "C1", "درب", "Door", "117", true, false)[0];
+            types.SaveLink(parent, part, "117");
+            BusinessLogic.TypesManager.TypesAllList = null;
+            using (var form = Session.Open(new PackingUI.AssemblyTypesPrint(), "CMDPrintAssemblyTypes"))
+                Assert.Equal(new[] { "درب بدنه" }, Session.Get<DataGridView>(form, "grdTypes").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value + " " + r.Cells["ParentName"].Value));
+        }
     }
 }

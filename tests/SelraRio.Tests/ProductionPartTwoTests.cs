@@ -86,7 +86,6 @@ namespace SelraRio.Tests
         [Fact]
         public void MainOpensTheTrackingOfADefinedSequence()
         {
-            // (Not shown: Mono's grid cannot show the product's background image, StartTests' Known.)
             using (var form = new BaseDefinition { ProductID = Utility.General.ProductID })
             {
                 Click(form, "btnNewTracking");

@@ -27,8 +27,6 @@ namespace SelraRio.Tests
         {
             ["CMDEff_Machine"] = "its manager is empty in the tree: the grid gets no source",
             ["CMDEff_StopReason"] = "its manager is empty in the tree: the grid gets no source",
-            ["CMDPrintAssemblyTypes"] = "Mono's DataGridView makes no column for image bytes (TypesImage)",
-            ["CMDBaseDefinition"] = "Mono's DataGridView makes no column for image bytes (the product's BackgroundImage)",
             ["CMDPeoductWeighing"] = "needs the product's weighing properties",
             ["CMDTrackingProcess"] = "needs the product's tracking property (closes itself without it)",
             ["CMDAssemblyTracking"] = "needs a defined sequence",

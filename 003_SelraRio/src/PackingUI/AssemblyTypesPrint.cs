@@ -176,6 +176,7 @@ namespace SelraRio.PackingUI
 			grpMain.TabIndex = 0;
 			grpMain.Text = "قطعات";
 			grdTypes.AllowUserToAddRows = false;
+			grdTypes.Columns.Add(new DataGridViewImageColumn() { Name = "TypesImage", DataPropertyName = "TypesImage" });
 			grdTypes.AllowUserToDeleteRows = false;
 			grdTypes.AllowUserToResizeRows = false;
 			alternatingStyle.BackColor = Color.FromArgb(202, 223, 234);
