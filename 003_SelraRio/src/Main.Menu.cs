@@ -182,7 +182,7 @@ namespace SelraRio
 
         private void mnuHavControl_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.WarehouseUI.HavControl());
 
-        private void mnuInOutByFromToReportStimul_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.InOutByFromToReportStimul());
+        private void mnuInOutByFromToReportStimul_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.Stuff.AcceptedDraftReport(-1, "InOutByFromToReport"));
 
         private void mnuInOutByFromToReport_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.InOutByFromToReport());
 

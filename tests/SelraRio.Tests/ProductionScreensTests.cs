@@ -327,9 +327,11 @@ namespace SelraRio.Tests
         [Fact]
         public void AssemblyTrackingAsksForItsSequence()
         {
-            Sequence("Assemble", true, 102);
+            int seq = Sequence("Assemble", true, 102);
             using (var form = Session.Open(new AssemblyTracking(), "_mnuAssembleSeqAssemble"))
             {
+                var sequences = Get<ComboBox>(form, "cmbSequence");
+                sequences.SelectedIndex = ((System.Data.DataTable)sequences.DataSource).Rows.Cast<System.Data.DataRow>().ToList().FindIndex(r => Convert.ToInt32(r["SequenceID"]) == seq);
                 Set(form, "txtPartSerial", "PART1");
                 Assert.Contains(Press(form, "btnAddPart"), d => d.Contains("سریال وارد نشده است"));
                 Assert.Empty(Column(form, "grdParts", "SerialNo"));

@@ -116,5 +116,32 @@ namespace SelraRio.Tests
                 printed = Directory.Exists(folder) ? Directory.GetFiles(folder).Except(before).FirstOrDefault(f => f.EndsWith(".pdf")) : null;
             Assert.NotNull(printed);
         }
+        // Main's items of the seeded sequences' reports open their templates (the assembly one fills its parameters); CMDInOutByFromToReportStimul opens
+        // the stuff report screen on its template, whose SQL sources lose both placeholders; the stuff cardex reads its SQL source.
+        [Fact]
+        public void MenuItemsOfTheSequenceAndStuffReportsOpenTheirTemplates()
+        {
+            LogInAs("admin", "admin", main =>
+            {
+                var today = Utility.General.SolarDateNow();
+                var product = BusinessLogic.ProductManager.Product.NameEng;
+                var items = Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(main, "ribG_Reports").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item).ToList();
+                foreach (var (name, template) in new[] { ("_mnuReportQuality" + product, "Quality"), ("_mnuAssembleReportFinalAssembly" + product, "FinalAssembly") })
+                {
+                    Quiet(Dialogs(items.Single(i => i.Name == name).PerformClick));
+                    var report = Get<Microsoft.Reporting.WinForms.ReportViewer>(main.MdiChildren.Single(f => f.Name == name), "reportViewer1").LocalReport;
+                    Assert.Equal(@".\ReportItems\Demo\" + template + "Report.rdlc", report.ReportPath);
+                }
+                Assert.Equal(today, Get<Microsoft.Reporting.WinForms.ReportViewer>(main.MdiChildren.OfType<SelraRio.ReportViewer.AssemblySequenceReport>().Single(), "reportViewer1")
+                    .LocalReport.GetParameters()["ReportDate"].Values[0]);
+                Quiet(Dialogs(Get<DevExpress.XtraBars.BarItem>(main, "CMDInOutByFromToReportStimul").PerformClick));
+                var sources = Get<Stimulsoft.Report.StiReport>(main.MdiChildren.OfType<SelraRio.ReportViewer.Stuff.AcceptedDraftReport>().Single(), "stiReport1").DataSources.Items;
+                var sql = ((Stimulsoft.Report.Dictionary.StiSqlSource)Assert.Single(sources)).SqlCommand;
+                Assert.StartsWith("SELECT * FROM StuffWarehouseInOut WHERE 1 = 1  AND  1 = 1", sql);
+                Assert.DoesNotContain("--$", sql);
+                Quiet(Dialogs(Get<DevExpress.XtraBars.BarItem>(main, "CMDStuffCardexReport").PerformClick));
+                Assert.Single(Get<Stimulsoft.Report.StiReport>(main.MdiChildren.OfType<SelraRio.ReportViewer.Stuff.StuffCardexReport>().Single(), "stiReport1").DataSources.Items);
+            });
+        }
     }
 }

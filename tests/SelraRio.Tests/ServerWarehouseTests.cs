@@ -161,8 +161,8 @@ namespace SelraRio.Tests
 
         // Sequences, as the sequence definition saves them, with a property each: the levels screen
         // opens a level's tracking, where each serial has its own values and one serial's tracking
-        // is deleted; the assembly tracking offers only the assembly sequence and refuses a part
-        // already assembled into another serial.
+        // is deleted; the assembly tracking offers only the assembly sequences (the seeded one and
+        // this one) and refuses a part already assembled into another serial.
         [Fact]
         public void ASerialsTrackingIsItsOwnAndIsDeleted()
         {
@@ -198,7 +198,8 @@ namespace SelraRio.Tests
             using (var form = Session.Open(new AssemblyTracking(), "CMDAssemblyTracking"))
             {
                 var sequences = Session.Get<ComboBox>(form, "cmbSequence");
-                Assert.Equal(new[] { ids["مونتاژ"] }, ((DataTable)sequences.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["SequenceID"])));
+                Assert.Equal(new[] { ids["مونتاژ نهایی"], ids["مونتاژ"] }, ((DataTable)sequences.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["SequenceID"])));
+                sequences.SelectedIndex = 1;
                 Assert.Equal(prop, Convert.ToInt32(Session.Get<ComboBox>(form, "cmbProp").SelectedValue));
                 Enter(form, "txtPreSerial", "A100");
                 Session.Get<Control>(form, "txtPartSerial").Text = "PART1";
