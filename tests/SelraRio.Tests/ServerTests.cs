@@ -151,7 +151,7 @@ namespace SelraRio.Tests
         public void ADocumentIsReadFromItsHeaderRows()
         {
             var invoices = new InvoiceManager();
-            invoices.InserUpdateInvoiceHeader(-1, "", 51, "", 1, 1, 1, 77, "", null, null, "", "", null, false, "1405/01/02", "", false, "", null);
+            invoices.InserUpdateInvoiceHeader(-1, "", 51, "", 1, 1, 1, 77, "", null, null, "", "", null, true, "1405/01/02", "", false, "", null);
             Assert.Equal("51", invoices.GetInvoice(77, 1, 10, "").Rows.Cast<System.Data.DataRow>().Single()["InvoiceNo"].ToString());
         }
 
