@@ -114,6 +114,7 @@ namespace SelraRio.Tests
         public void PreSerialLabelsPrintToThePdfPrinter()
         {
             var before = Pdfs();
+            string last;
             using (var form = Open(new SelraRio.PrintPreSerial()))
             {
                 // The screen opens in the mode its last use left in the registry: the user picks plain packing and opens it again.
@@ -129,6 +130,13 @@ namespace SelraRio.Tests
                 Get<CheckBox>(form, "chkPreview").Checked = false;
                 Get<Control>(form, "txtSerialCount").Text = "2";
                 Assert.Empty(Click(form, "btnSave"));
+                last = Get<Label>(form, "lblLastSerial").Text;
+            }
+            // The next print goes on from the product's last printed serial.
+            using (var form = new SelraRio.PrintPreSerial())
+            {
+                Open(form);
+                Assert.Equal(last, Get<Label>(form, "lblLastSerial").Text);
             }
             Assert.NotNull(Printed(before));
         }
