@@ -285,7 +285,7 @@ namespace SelraRio.Tests
             }
         }
         // A new order (CMDRequest) takes the chosen store's period, a counterparty by its code and two goods picked in
-        // its lines' goods browser; it saves and is found again through its find button with its two lines.
+        // its lines' goods browser; it saves and is found again through its find button (usable again after a cancel) with its two lines.
         [Fact]
         public void RequestWithTwoGoodsIsSavedAndFoundAgain()
         {
@@ -313,6 +313,8 @@ namespace SelraRio.Tests
                 }
                 Assert.Empty(PermitScreensTests.Press(form, "btnActions", "btnSave"));
                 PermitScreensTests.Press(form, "btnActions", "btnNew");
+                PermitScreensTests.Press(form, "btnActions", "btnCancel");
+                Assert.True(Get<Control>(form, "btnFindRequest").Enabled);
                 Quiet(InDialog<WarehouseUI.RequestBrowser>(() => Click(form, "btnFindRequest"), browser =>
                 {
                     var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(browser, "grdViewRequest");

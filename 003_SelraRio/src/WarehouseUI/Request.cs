@@ -549,7 +549,9 @@ namespace SelraRio.WarehouseUI
         {
             try
             {
-                grpDetail.Enabled = Enabel;
+                // The group's fields, not the group: the find button in it stays usable (New/Edit/Cancel set it) and the
+                // period stays as Load fixed it.
+                foreach (Control c in grpDetail.Controls) if (c != btnFindRequest && c != cmbPeriod) c.Enabled = Enabel;
                 btnAdd.Enabled = Enabel;
                 btnDelete.Enabled = Enabel;
                 grdRequestDetail.Enabled = Enabel;
