@@ -79,7 +79,7 @@ namespace SelraRio
                 .Where(r => r != null && r.Table.Columns.Contains("ID"))
                 .Select(r => Convert.ToInt64(r["ID"])));
             HaveSelectedSerials = SelectedGoodsID.Length > 0;
-            Hide();
+            DialogResult = DialogResult.Cancel;
         }
     }
 }

@@ -328,7 +328,7 @@ namespace SelraRio
                             return;
                         }
                     }
-                    Hide();
+                    DialogResult = DialogResult.OK;
                 }
             }
             catch (Exception ex)
@@ -351,7 +351,7 @@ namespace SelraRio
 
         private void AdvanceSearchGoodPrePrint_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && DialogResult != DialogResult.OK)
             {
                 WhereClause = "";
                 HaveSelectedSerials = false;

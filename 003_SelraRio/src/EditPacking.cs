@@ -509,13 +509,13 @@ namespace SelraRio
             catch (Exception ex) { HandleException.GetError(ex); }
         }
         /// <summary>
-        /// Esc (27) hides the dialog instead of closing it, so the FormClosing guard does not run.
+        /// Esc (27) ends the dialog as Cancel (a hidden modal form leaves its owner disabled under Mono).
         /// </summary>
         private void frmEditPacking_KeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyPreview is on, so this runs whichever control has focus.
             if (e.KeyChar == 27)
-                this.Hide();
+                this.DialogResult = DialogResult.Cancel;
         }
         #endregion
         #region " Botton Events "
@@ -530,7 +530,7 @@ namespace SelraRio
                 switch (btn.Name)
                 {
                     case "btnExit":
-                        this.Hide();
+                        this.DialogResult = DialogResult.Cancel;
                         break;
                     case "btnRefresh":
                         LoadGoodInfoIntoContorols(true);

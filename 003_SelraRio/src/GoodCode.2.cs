@@ -468,10 +468,10 @@ namespace SelraRio
                 this.IsSelectedItem = true;
             }
 
-            // The form hides instead of closing so the caller can read GoodCodeSelected and
-            // IsSelectedItem afterwards. It also hides when no single data row is focused, and
+            // The dialog ends as Cancel without being disposed, so the caller can read GoodCodeSelected and
+            // IsSelectedItem afterwards. It also ends when no single data row is focused, and
             // then IsSelectedItem is not set here.
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void txtGoodCode_Validating(object sender, System.ComponentModel.CancelEventArgs e)

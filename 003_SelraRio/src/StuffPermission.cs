@@ -92,6 +92,7 @@ namespace SelraRio
         {
             grpHeader.Enabled = editing;
             grdPermission.ReadOnly = !editing;
+            grdPermission.AllowUserToAddRows = editing;
             grpRead.Enabled = !editing && PermissionID > 0;
         }
 
@@ -135,7 +136,10 @@ namespace SelraRio
                         SetEditing(true);
                         break;
                     case "btnSave":
-                        if (!ValidateForm()) { btnActions.Cancel = true; return; }
+                        // The grid's new-row line is no line of the permit: it goes while the lines are checked and saved.
+                        grdPermission.EndEdit();
+                        grdPermission.AllowUserToAddRows = false;
+                        if (!ValidateForm()) { SetEditing(true); btnActions.Cancel = true; return; }
                         bool isNew = PermissionID <= 0;
                         TransactionManager.BeginTransaction();
                         PermissionID = objPermission.SavePermission(isNew ? "-1" : PermissionID.ToString(), txtPermissionNo.Text, IsMove ? "-1" : cmbFromTo.SelectedValue.ToString(),
@@ -166,6 +170,7 @@ namespace SelraRio
             catch (Exception ex)
             {
                 TransactionManager.RollBackTransaction();
+                grdPermission.AllowUserToAddRows = grpHeader.Enabled;
                 HandleException.GetError(ex, "", "", false);
                 btnActions.Cancel = true;
             }

@@ -164,9 +164,9 @@ namespace SelraRio
 
         private void btnAccept_Click(object sender, EventArgs e)
         {
-            // Accept only hides the form, so the caller can still read lstTypesFiled and the ticks
+            // Accept only ends the dialog (not disposed), so the caller can still read lstTypesFiled and the ticks
             // in it afterwards.
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void txtFilter_TextChanged(object sender, EventArgs e)

@@ -176,11 +176,17 @@ namespace SelraRio.Tests
                 var number = Get<Control>(form, "txtPermissionNo");
                 number.Text = "91";
                 var grid = Get<DataGridView>(form, "grdPermission");
+                // Each line typed into the grid's new-row line, cell by cell.
                 foreach (var (code, count) in new[] { ("S-801", "4"), ("S-802", "6") })
                 {
-                    int i = grid.Rows.Add();
-                    grid.Rows[i].Cells["GoodCode"].Value = code;
-                    grid.Rows[i].Cells["Count"].Value = count;
+                    int row = grid.NewRowIndex;
+                    foreach (var (column, text) in new[] { ("GoodCode", code), ("Count", count) })
+                    {
+                        grid.CurrentCell = grid.Rows[row].Cells[column];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = text;
+                        grid.EndEdit();
+                    }
                 }
                 Assert.Contains(Press(form, "btnActions", "btnSave"), m => m.Contains("نام مشتری را وارد نمایید"));
                 Get<ComboBox>(form, "cmbFromTo").SelectedIndex = 0;
@@ -198,7 +204,36 @@ namespace SelraRio.Tests
                 Assert.Contains(Dialogs(() => Call(form, "txtPermissionNo_KeyDown", number, new KeyEventArgs(Keys.Enter))), m => m.Contains("مجوز یافت نشد"));
             }
         }
-            // The total permit is made of ticked permits only, and is looked for by its number.
+            // The counterparty picker, answered with its own double-click, fills the permit's field and
+        // leaves the permit usable (a picker that only hid itself left its owner disabled under Mono).
+        [Fact]
+        public void CounterpartyPickedInAPermitLeavesItUsable()
+        {
+            using (var form = new Permission(PermissionFormType.Permission) { Name = "CMDPermission" })
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                var field = Get<Control>(form, "txtFromToName");
+                int picked = 0;
+                using (var picker = new Timer { Interval = 100 })
+                {
+                    picker.Tick += (s, e) =>
+                    {
+                        foreach (var f in Application.OpenForms.OfType<FromToFilter>().Where(f => f.Visible).ToList())
+                        {
+                            picked++;
+                            Call(f, "grdViewFromTo_DoubleClick", null, EventArgs.Empty);
+                        }
+                    };
+                    picker.Start();
+                    Call(form, "txtFromToName_ButtonClick", field, null);
+                }
+                Assert.Equal(1, picked);
+                Assert.True(form.Enabled);
+                Assert.NotEqual("", field.Text);
+            }
+        }
+
+        // The total permit is made of ticked permits only, and is looked for by its number.
         [Fact]
         public void TotalPermitNeedsTickedPermits()
         {

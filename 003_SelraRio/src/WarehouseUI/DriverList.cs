@@ -23,7 +23,7 @@ namespace SelraRio.WarehouseUI
         }
 
         /// <summary>
-        /// Hides rather than closes, so the caller can still read DriverID after the form is shown
+        /// Ends the dialog without disposing it, so the caller can still read DriverID after the form is shown
         /// modally. With no focused row, DriverID keeps its previous value.
         /// </summary>
         void CloseWindow()
@@ -32,7 +32,7 @@ namespace SelraRio.WarehouseUI
             {
                 DriverID = Convert.ToInt32(grdViewDriver.GetFocusedRowCellValue("ID").ToString());
             }
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void txtFilterDriver_TextChanged(object sender, EventArgs e)

@@ -431,7 +431,7 @@ namespace SelraRio.WarehouseUI
             try
             {
                 // Double-click returns an entry only when the form was opened in selectable mode;
-                // the form is hidden rather than closed, so the caller can still read SelectedItem
+                // the dialog ends without being disposed, so the caller can still read SelectedItem
                 // and IsSelectedItem.
                 if (!SelectableMode)
                     return;
@@ -440,7 +440,7 @@ namespace SelraRio.WarehouseUI
                     SelectedItem = objFromTo.GetFromToByID((int)grdViewFromTo.GetFocusedRowCellValue("ID"));
                 }
                 IsSelectedItem = true;
-                this.Hide();
+                this.DialogResult = DialogResult.Cancel;
             }
             catch (Exception ex)
             {

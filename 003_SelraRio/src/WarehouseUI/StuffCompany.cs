@@ -84,7 +84,7 @@ namespace SelraRio.WarehouseUI
             if (e.KeyCode == Keys.Escape)
             {
                 this.Dispose();
-                this.Hide();
+                this.DialogResult = DialogResult.Cancel;
             }
         }
 
