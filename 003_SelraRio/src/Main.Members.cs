@@ -61,6 +61,9 @@ namespace SelraRio
                     page.Visible = page.Groups.Cast<RibbonPageGroup>().Any(g => g.Visible);
                 }
             CreateDashboardMainRebiionMenu();
+            // The dashboard items come after that pass: their group and page show when the rows allow the group and it holds one.
+            if (!General.IsCriticalAdminMode)
+                TabDashboard.Visible = ribG_Dashboard.Visible = ribG_Dashboard.ItemLinks.Count > 0 && lstMenuFromDB.Any(p => p.MenuName == ribG_Dashboard.Name && p.Visible);
         }
 
         /// <summary>

@@ -89,12 +89,18 @@ namespace SelraRio.Tests
                 Assert.Contains(Click(definition, "btnSave"), d => d.Contains("ثبت انجام شد"));
                 id = Get<System.ComponentModel.BindingList<SharedLibrary.DashboardMenu.ViewModel>>(definition, "lstMenu").Single(m => m.NameEng == "Store").ID;
             }
-            using (var form = new Reports.DashboardViewer.DashboardView(id))
+            // At the next login Main's «داشبورد» page shows it, and its item opens the viewer.
+            LogInAs("admin", "admin", main =>
             {
-                Open(form);
-                Assert.Equal("داشبورد انبار", form.Text);
-                Assert.Equal("Dashboard", Get<Stimulsoft.Dashboard.Viewer.StiDashboardViewerControl>(form, "DashboardViewer").Report.ReportName);
-            }
+                Assert.True(Get<DevExpress.XtraBars.Ribbon.RibbonPage>(main, "TabDashboard").Visible);
+                var item = Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(main, "ribG_Dashboard").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Single(l => (int)l.Item.Tag == id).Item;
+                Quiet(Dialogs(() => item.PerformClick()));
+                using (var form = Application.OpenForms.OfType<Reports.DashboardViewer.DashboardView>().Single())
+                {
+                    Assert.Equal("داشبورد انبار", form.Text);
+                    Assert.Equal("Dashboard", Get<Stimulsoft.Dashboard.Viewer.StiDashboardViewerControl>(form, "DashboardViewer").Report.ReportName);
+                }
+            });
         }
 
         [Fact]
