@@ -134,7 +134,7 @@ namespace SelraRio
 
         private void btnStatusOfOrderNo_ItemClick(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.OrderPointReport());
 
-        private void mnuAssemblyTracking_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.AssemblySequenceReport(-1));
+        private void mnuAssemblyTracking_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new AssemblyTracking());
 
         private void mnuBackupDatabase_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.BackupDatabase());
 
@@ -258,7 +258,8 @@ namespace SelraRio
 
         private void mnuTotalReport_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.TotalReport());
 
-        private void mnuTrackingCodeReport_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.SequenceReport(-1));
+        // The tree has no handler or screen for CMDTrackingCodeReport (each sequence's report is its own item).
+        private void mnuTrackingCodeReport_Click(object sender, ItemClickEventArgs e) { }
 
         private void mnuTrackingReport_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.TrackingReport());
 

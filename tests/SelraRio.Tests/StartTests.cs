@@ -20,8 +20,9 @@ namespace SelraRio.Tests
     {
         // What the start shows on any machine without the program's fonts or its SQL Server.
         static readonly string[] StartNotices = { "خطا در نصب فونت های برنامه", "خطای اتصال به دیتابیس" };
-        // Items whose handler in the tree opens no window: CMDGetExcelProject's is empty, CMDSendReceivePDA only shows its notice.
-        static readonly string[] NoWindow = { "CMDGetExcelProject", "CMDSendReceivePDA" };
+        // Items whose handler in the tree opens no window: CMDGetExcelProject's is empty, CMDSendReceivePDA only shows its notice,
+        // CMDTrackingCodeReport has no handler or screen in the tree.
+        static readonly string[] NoWindow = { "CMDGetExcelProject", "CMDSendReceivePDA", "CMDTrackingCodeReport" };
         // Items whose screen stops on what the tree or this runtime lacks, and why.
         static readonly Dictionary<string, string> Known = new Dictionary<string, string>
         {
@@ -31,8 +32,6 @@ namespace SelraRio.Tests
             ["CMDBaseDefinition"] = "Mono's DataGridView makes no column for image bytes (the product's BackgroundImage)",
             ["CMDPeoductWeighing"] = "needs the product's weighing properties",
             ["CMDTrackingProcess"] = "needs the product's tracking property (closes itself without it)",
-            ["CMDAssemblyTracking"] = "needs a defined sequence",
-            ["CMDTrackingCodeReport"] = "needs a defined sequence",
             ["CMDSerialSetting"] = "says so when no good code is defined",
             ["CMDMergeGood"] = "says so when its merge settings are not made",
             ["CMDDivideSerial"] = "says so when its split settings are not made",
