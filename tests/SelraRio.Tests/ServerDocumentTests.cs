@@ -66,6 +66,64 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { good }, Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs").Select(l => l.GoodCodeID));
             }
         }
+        // The sale, purchase and return items open the invoice screen under their own titles. A sale and a purchase
+        // invoice (the product's pricing type set, as the purchase asks) are saved; a return takes the saved sale
+        // invoice's lines by its number and is saved on it. Each is listed under its type and reopens by its number.
+        [Fact]
+        public void SalePurchaseAndReturnInvoicesAreSavedListedAndReopened()
+        {
+            int good = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("INV-2", 1, "").Rows[0][0]);
+            BusinessLogic.TransactionManager.ExecuteQuery("Update Products Set PricingType = 1 Where ID = " + Utility.General.ProductID, false);
+            BusinessLogic.ProductManager.Product = null;
+            var saved = new Dictionary<SharedLibrary.Enum.InvoiceTypeItems, string>();
+            try
+            {
+                LogInAs("admin", "admin", main =>
+                {
+                    WarehouseUI.InvoiceForm Item(string name, string title)
+                    {
+                        Quiet(Dialogs(() => Get<DevExpress.XtraBars.BarItem>(main, name).PerformClick()));
+                        var form = main.MdiChildren.OfType<WarehouseUI.InvoiceForm>().Single(f => f.Name == name);
+                        Assert.Equal(title, form.Text);
+                        return form;
+                    }
+                    List<string> Save(WarehouseUI.InvoiceForm form) => Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty));
+                    List<Model.Table.Invoice.InvoiceLine> Lines(WarehouseUI.InvoiceForm form) => Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs");
+                    foreach (var (name, title, type) in new[] { ("CMDInvoice", "فاکتور", SharedLibrary.Enum.InvoiceTypeItems.Invoice), ("CMDPurchaseInvoice", "فاکتور خرید", SharedLibrary.Enum.InvoiceTypeItems.PurchaseInvoice) })
+                    {
+                        var form = Item(name, title);
+                        Set(form, "myFromToID", 1);
+                        Lines(form).Add(new Model.Table.Invoice.InvoiceLine { GoodCodeID = good, Qty = 4, Price = 10, ActionOfItem = Model.Table.Invoice.ActionItems.NewInsert });
+                        Assert.Contains(Save(form), m => m.Contains("با موفقیت ثبت شد"));
+                        saved[type] = Get<Control>(form, "txtInvoiceNo").Text;
+                    }
+                    var ret = Item("CMDReturnInvoice", "فاکتور برگشتی");
+                    Get<Control>(ret, "txtPreInvoiceNo").Text = saved[SharedLibrary.Enum.InvoiceTypeItems.Invoice];
+                    Quiet(Dialogs(() => Call(ret, "txtPreInvoiceNo_KeyDown", ret, new KeyEventArgs(Keys.Enter))));
+                    int sale = Get<int>(ret, "InvoiceHeaderID");
+                    Quiet(Dialogs(() => Get<ToolStripButton>(ret, "toolStripBtnAddLine").PerformClick()));
+                    Assert.Contains(Save(ret), m => m.Contains("با موفقیت ثبت شد"));
+                    saved[SharedLibrary.Enum.InvoiceTypeItems.ReturnInvoice] = Get<Control>(ret, "txtInvoiceNo").Text;
+                    Assert.Equal(sale.ToString(), new BusinessLogic.InvoiceManager().GetInvoiceHeaderByInvoiceHeaderID(Get<int>(ret, "InvoiceHeaderID")).Rows[0]["ParentID"].ToString());
+
+                    Quiet(Dialogs(() => Get<DevExpress.XtraBars.BarItem>(main, "CMDListOfInvoiceDocument").PerformClick()));
+                    var list = main.MdiChildren.OfType<WarehouseUI.Invoice.InvoiceDocument>().Single();
+                    foreach (var doc in saved)
+                    {
+                        Get<ComboBox>(list, "cmbInvoiceType").SelectedValue = (int)doc.Key;
+                        Quiet(Click(list, "btnSearch"));
+                        Assert.Contains(doc.Value, Column(Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdViewInvoice"), "InvoiceNo"));
+                        var form = main.MdiChildren.OfType<WarehouseUI.InvoiceForm>().Single(f => Get<SharedLibrary.Enum.InvoiceTypeItems>(f, "InvoiceTypeID") == doc.Key);
+                        Quiet(Dialogs(() => form.btn_Click(Get<object>(form, "btnNew"), EventArgs.Empty)));
+                        Get<Control>(form, "txtInvoiceNo").Text = doc.Value;
+                        Quiet(Dialogs(() => Call(form, "txtInvoiceNo_KeyDown_1", form, new KeyEventArgs(Keys.Enter))));
+                        Assert.Equal(new[] { good + " 4" }, Lines(form).Select(l => l.GoodCodeID + " " + l.Qty));
+                    }
+                });
+            }
+            finally { BusinessLogic.ProductManager.Product = null; }
+        }
+
             // A user's stores: the access tab lists every store; the ticked ones are saved with their
         // access and come back linked when the tab opens again; a change updates the same link.
         [Fact]
@@ -129,7 +187,7 @@ namespace SelraRio.Tests
         }
 
         // Permits of a type in the store's period are offered for a total permit until one takes
-        // them: two ticked make a total permit that lists them, and they are offered no more.
+        // them: two ticked make a total permit that lists them, and they are offered no more until it is deleted.
         [Fact]
         public void TotalPermitTakesTheOfferedPermits()
         {
@@ -148,6 +206,11 @@ namespace SelraRio.Tests
                 Assert.Empty(Offered());
                 var joined = (DataTable)Get<DataGridView>(form, "grdBase").DataSource;
                 Assert.Equal(new[] { "501", "502" }, joined.Rows.Cast<DataRow>().Select(r => r["PermissionNo"].ToString()));
+                string no = Get<Control>(form, "txtBasePermissionNo").Text;
+                Assert.Empty(Dialogs(() => Call(form, "btn_Click", Get<object>(form, "btnDelete"), EventArgs.Empty)));
+                Assert.Equal(new[] { "501", "502" }, Offered());
+                Get<Control>(form, "txtBasePermissionNo").Text = no;
+                Assert.Contains(Dialogs(() => Call(form, "txtBasePermissionNo_KeyDown", Get<Control>(form, "txtBasePermissionNo"), new KeyEventArgs(Keys.Enter))), m => m.Contains("مجوز یافت نشد"));
             }
         }
             // Quantities read against a stuff permit's line are listed under the permit and one is taken back.
@@ -179,6 +242,27 @@ namespace SelraRio.Tests
                 view.FocusedRowHandle = 0;
                 Assert.Empty(Dialogs(() => Call(form, "btnDeleteRead_Click", null, EventArgs.Empty)));
                 Assert.Equal(new[] { "3" }, Column(view, "Qty"));
+            }
+        }
+
+        // A document checked against the one made from it (its WareHouseRefID): each serial read there,
+        // not read, and read beyond it.
+        [Fact]
+        public void HavControlSetsEachSerialOfADocumentAgainstTheDocumentMadeFromIt()
+        {
+            var manager = new BusinessLogic.WarehouseInOutManager();
+            int Doc(string no, string type, string refID) => int.Parse(manager.SaveWarehouseInOut(-1, "1", no, "1405/02/01", type, "1", "1", "", "", "", "", "", "", "", "", "", null, null, "", "", null, "", null, "", "",
+                "", "", "", "", null, null, "", null, 1, refID).Rows[0][0].ToString());
+            var goods = new[] { "HC1", "HC2", "HC3" }.Select(serial => API.Api.POST("Good/InsertGood", new Dictionary<string, object> { ["ID"] = "", ["Serial"] = serial, ["GoodCodeID"] = "1" }, "root").Rows[0]["ID"].ToString()).ToList();
+            int draft = Doc("8101", "3", null), reading = Doc("8102", "1", draft.ToString());
+            foreach (var (good, doc) in new[] { (goods[0], draft), (goods[1], draft), (goods[0], reading), (goods[2], reading) })
+                manager.SaveWarehouseInOutLine("-1", good, doc, null, null, null, 1);
+            using (var form = Open(new WarehouseUI.Report.WarehouseHavControlReport(), "CMDWarehouseHavControlReport"))
+            {
+                Set(form, "_warehouseInOutID", draft);
+                Quiet(Dialogs(() => Call(form, "FillGrid", true)));
+                var rows = ((DataTable)Get<DevExpress.XtraGrid.GridControl>(form, "grdControl").DataSource).Rows.Cast<DataRow>();
+                Assert.Equal(new[] { "HC1 8101 8102 1", "HC2 8101  0", "HC3  8102 2" }, rows.Select(r => r["Serial"] + " " + r["PDocNo"] + " " + r["CDocNo"] + " " + r["Status"]));
             }
         }
 
