@@ -30,6 +30,15 @@ namespace ApiServer
                     .Where(r => app == null || Text(Find(r, "ApplicationID")?.Value) == app)
                     .GroupBy(r => Text(Find(r, "ObjectID")?.Value)).Select(g => new JObject(g.First()) { ["ID"] = g.First()["ObjectID"] }).ToList();
             }
+            // GetTransactionCountOf<X>By[Item]ID (GoodCode/GetTransactionCountOfGoodCodeByID): the goods and good codes
+            // that name the X by <X>ID, as CountGood and CountGoodCode.
+            var used = Regex.Match(action, "^GetTransactionCountOf([A-Z]\\w*?)By(Item)?ID$");
+            if (used.Success)
+            {
+                string col = used.Groups[1].Value + "ID", id = Text((Find(keys, "ID") ?? Find(keys, "ItemID"))?.Value);
+                int Count(string e) => store.TryGetValue(Key(e), out var rows) ? rows.Count(r => Text(Find(r, col)?.Value) == id) : 0;
+                return new List<JObject> { new JObject { ["CountGood"] = Count("Good"), ["CountGoodCode"] = Count("GoodCode") } };
+            }
             // ObjectUser/GetObjectPermission: a user's rights as the view over Objects gives them, each under its object's ID
             // (the node ID Users ticks), not the rights row's own.
             if (controller == "ObjectUser" && action == "GetObjectPermission")

@@ -75,6 +75,25 @@ namespace SelraRio.Tests
             }
         }
 
+        // The admin edits a good in the good codes screen: its edit button (btnEditCMDGoodCode) is his, and the
+        // good's use in documents is counted before its properties open.
+        [Fact]
+        public void TheAdminEditsAGood()
+        {
+            var goods = new BusinessLogic.GoodCodeManager();
+            int id = System.Convert.ToInt32(goods.InsertGoodCode("4321", 1, "", "").Rows[0][0]);
+            goods.UpdateGoodCode(new SharedLibrary.GoodCode.UpdateGoodCodeModel { ID = id, GoodCode = "4321", GoodCodeName = "کالا", GoodCodeUnitID = 1, Visible = true });
+            using (var form = Open(new GoodCode(false), "CMDGoodCode"))
+            {
+                var view = Get<GridView>(form, "grdViewProp");
+                view.FocusedRowHandle = view.LocateByValue("GoodCode", "4321");
+                Quiet(PermitScreensTests.Press(form, "btnActions", "btnEdit"));
+                Type(form, ("txtGoodCodeName", "کالای ویرایش شده"));
+                Assert.DoesNotContain(PermitScreensTests.Press(form, "btnActions", "btnSave"), d => d.Contains("خطا"));
+            }
+            Assert.Equal("کالای ویرایش شده", goods.GetGoodCodeByGoodCode("4321").Rows[0]["GoodCodeName"]);
+        }
+
         // Admin makes a user in Users and grants him New and Save of the loading types screen; reopened,
         // Users shows them ticked and saves them again; logged in through the Login form, the user saves a
         // loading type there and is refused Delete.
