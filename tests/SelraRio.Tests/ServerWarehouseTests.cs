@@ -92,7 +92,7 @@ namespace SelraRio.Tests
 
         // Goods of a receipt put into two locations by LocationByRec (its goods, raw SQL, given as
         // the server's query would); a location for one good code refuses another; LocationShow
-        // lists each location's goods and the good codes kept in them.
+        // lists each location's goods and the good codes kept in them, and a found serial's location.
         [Fact]
         public void GoodsPutIntoLocationsAreShownThere()
         {
@@ -127,6 +127,12 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "L201" }, Column(View(form, "grdViewGood"), "Serial"));
                 Assert.Empty(Session.Click(form, "btnAllGoodCodes"));
                 Assert.Equal(new[] { "1", "2" }, Column(View(form, "grdViewGoodCode"), "ID"));
+                // A found serial shows its own location, not an asset's place.
+                new BusinessLogic.AssetManager().SaveLocation("-1", "اتاق", "R1", null);
+                Session.Get<Control>(form, "txtSerial").Text = "L201";
+                Assert.Empty(Session.Click(form, "btnFindSerial"));
+                Assert.Equal(new[] { loc[1].ToString() }, Column(locations, "LocationID"));
+                Assert.Equal(new[] { "L201" }, Column(View(form, "grdViewGood"), "Serial"));
             }
         }
 
@@ -198,8 +204,8 @@ namespace SelraRio.Tests
 
         // Sequences, as the sequence definition saves them, with a property each: the levels screen
         // opens a level's tracking, where each serial has its own values and one serial's tracking
-        // is deleted; the assembly tracking offers only the assembly sequence and refuses a part
-        // already assembled into another serial.
+        // is deleted; the assembly tracking offers only the assembly sequences (the seeded one and
+        // this one) and refuses a part already assembled into another serial.
         [Fact]
         public void ASerialsTrackingIsItsOwnAndIsDeleted()
         {
@@ -235,7 +241,8 @@ namespace SelraRio.Tests
             using (var form = Session.Open(new AssemblyTracking(), "CMDAssemblyTracking"))
             {
                 var sequences = Session.Get<ComboBox>(form, "cmbSequence");
-                Assert.Equal(new[] { ids["مونتاژ"] }, ((DataTable)sequences.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["SequenceID"])));
+                Assert.Equal(new[] { ids["مونتاژ نهایی"], ids["مونتاژ"] }, ((DataTable)sequences.DataSource).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["SequenceID"])));
+                sequences.SelectedIndex = 1;
                 Assert.Equal(prop, Convert.ToInt32(Session.Get<ComboBox>(form, "cmbProp").SelectedValue));
                 Enter(form, "txtPreSerial", "A100");
                 Session.Get<Control>(form, "txtPartSerial").Text = "PART1";
