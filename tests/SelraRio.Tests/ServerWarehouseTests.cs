@@ -165,35 +165,39 @@ namespace SelraRio.Tests
             }
         }
 
-        // A stuff good's code scanned in a stuff move adds a line of its batch held in the store
-        // (received less issued in the store's period); in another store it holds none.
+        // A stuff good's code scanned in a stuff move adds a line of its batch (a code without a batch
+        // takes the good's first) only when the store holds some: received less issued in the store's period.
         [Fact]
         public void AStuffMoveTakesALineOfABatchFromTheStoresStock()
         {
             var stuffs = new BusinessLogic.StuffManager();
+            var batches = new BusinessLogic.StuffBatchManager();
             int group = int.Parse(stuffs.InsertUpdateStuffGroup("-1", "گروه", "SMG", "", null));
             int stuff = stuffs.InsertUpdateStuff(new SharedLibrary.Stuff.SaveModel { StuffCode = "SM-1", StuffName = "ماده", StuffGroupID = group, GoodUnitID = 1, Visible = true });
-            int batch = new BusinessLogic.StuffBatchManager().InsertUpdateStuffBatch("-1", stuff.ToString(), "بچ ۱", "", null, "", "", "True");
-            foreach (var (type, qty) in new[] { ("4", "10"), ("5", "3") })
-            {
-                var header = API.Api.POST("StuffWarehouseInOut/SaveStuffWarehouseInOut", new Dictionary<string, object> { ["ID"] = "-1", ["DocTypeID"] = type, ["StoreID"] = "2", ["PeriodID"] = "2" }).Rows[0]["ID"].ToString();
-                API.Api.POST("StuffWarehouseInOut/InsertUpdateStuffWarehouseInOutLine", new Dictionary<string, object> { ["ID"] = "-1", ["IOHeaderID"] = header, ["StuffBatchID"] = batch.ToString(), ["Qty"] = qty });
-            }
+            batches.InsertUpdateStuffBatch("-1", stuff.ToString(), "بچ ۱", "", null, "", "", "True");
+            string batch = batches.GetStuffBatchByParentID(stuff.ToString()).Rows[0]["StuffBatchID"].ToString();
             BusinessLogic.TransactionManager.ExecuteQuery("Update Products Set IsActiveAutoSystemBatch = 1 Where ID = 1", false);
             BusinessLogic.ProductManager.Product = null;
             BusinessLogic.StuffManager.lstAllStuffAndStuffBatch = null;
             try
             {
-                foreach (var (store, lines) in new[] { (4, 0), (2, 1) })
+                foreach (var (moves, lines) in new[] { (new (string, string)[0], 0), (new[] { ("4", "10"), ("5", "3") }, 1) })
+                {
+                    foreach (var (type, qty) in moves)
+                    {
+                        var header = API.Api.POST("StuffWarehouseInOut/SaveStuffWarehouseInOut", new Dictionary<string, object> { ["ID"] = "-1", ["DocTypeID"] = type, ["StoreID"] = "4", ["PeriodID"] = "4" }).Rows[0]["ID"].ToString();
+                        API.Api.POST("StuffWarehouseInOut/InsertUpdateStuffWarehouseInOutLine", new Dictionary<string, object> { ["ID"] = "-1", ["IOHeaderID"] = header, ["StuffBatchID"] = batch, ["Qty"] = qty });
+                    }
                     using (var form = new WarehouseUI.StuffWarehouseMobility { Name = "CMDStuffMobility" })
                     {
                         Assert.All(Session.Dialogs(form.Show), d => Assert.StartsWith("SelectStore", d));
-                        Session.Get<ComboBox>(form, "cmbStore").SelectedValue = store;
+                        Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 4;
                         Enter(form, "txtBarcode", "SM-1");
                         var added = Session.Get<System.Collections.IList>(form, "lstStuffs").Cast<Model.Table.StuffWarehouse.StuffWarehouseInOutLine>().ToList();
                         Assert.Equal(lines, added.Count);
-                        if (lines > 0) Assert.Equal((batch, 7m), (added[0].StuffBatchID.Value, added[0].Qty));
+                        if (lines > 0) Assert.Equal((batch, 7m), (added[0].StuffBatchID.ToString(), added[0].Qty));
                     }
+                }
             }
             finally
             {
