@@ -121,9 +121,9 @@ namespace SelraRio.Tests
         }
 
         // The pallet screen: an empty pallet number gives its message, scanned serials are put on
-        // the pallet; the sequence levels screen asks for a level before opening its tracking.
+        // the pallet (the sequence levels screen opens a seeded level's tracking: ServerWarehouseTests).
         [Fact]
-        public void PaletSavesScannedSerialsAndSequenceLevelsAskForALevel()
+        public void PaletSavesScannedSerials()
         {
             using (var form = Session.Open<PackingUI.Palet>("CMDSavePalet"))
             {
@@ -132,8 +132,6 @@ namespace SelraRio.Tests
                 Type(form, "txtPalet", "P300001", false);
                 Assert.Contains("ثبت با موفقیت انجام شد", string.Join("|", Session.Click(form, "btnSave")));
             }
-            using (var form = Session.Open<PackingUI.SequanceLevels>("CMDSeqLevels"))
-                Assert.Contains("سطح توالی انتخاب نشده است", string.Join("|", Session.Click(form, "btnOpen")));
         }
 
         // A line of a produce permit on a product without the auto-request option fills in: the
