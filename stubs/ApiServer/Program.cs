@@ -251,7 +251,7 @@ namespace ApiServer
                 values.RemoveAll(string.IsNullOrEmpty);
                 if (col == null || values.Count == 0) continue;
                 // A row without the column reads as the view answers it ("IsStuff=false" on GoodCode).
-                var fixedValue = viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0] == col && Regex.IsMatch(ab[1], "^(true|false|-?[0-9]+)$")).Select(ab => JToken.Parse(ab[1])).FirstOrDefault() : null;
+                var fixedValue = ViewConstant(entity, col);
                 JToken Cell(JObject r) => Find(r, col)?.Value is JToken v && v.Type != JTokenType.Null ? v : fixedValue;
                 Func<JObject, bool> test = r => values.Contains(Text(Cell(r)), StringComparer.OrdinalIgnoreCase) || values.Contains(Bit(Cell(r)));
                 if (subtree && col != "ID" && !col.Equals("ParentID", StringComparison.OrdinalIgnoreCase) && store[entity].Any(r => r["ParentID"] != null))
@@ -314,7 +314,7 @@ namespace ApiServer
                 string col = Column(entity, p.Name) ?? p.Name;
                 if (col == "ID") continue;
                 // A flag the view names "A=false" (data.json "Columns") is a bit column: a posted 0 or 1 is stored as false or true.
-                bool bit = viewColumns.TryGetValue(entity, out var cols) && cols.Any(c => Regex.IsMatch(c, "^" + col + "=(true|false)$", RegexOptions.IgnoreCase));
+                bool bit = ViewConstant(entity, col)?.Type == JTokenType.Boolean;
                 row[col] = bit && Regex.IsMatch(Text(p.Value) ?? "", "^[01]$") ? Text(p.Value) == "1" : Value(p.Value, store[entity], col);
             }
         }

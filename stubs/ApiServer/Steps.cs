@@ -291,6 +291,9 @@ namespace ApiServer
         // A posted key naming a view column "A=B" filters on B (AssetLocation's GroupLocationID on ParentID); "A=false" names no column.
         static string ViewColumn(string entity, string key) =>
             viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(key, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^(?!(true|false)$)[A-Za-z]\\w*$")).Select(ab => ab[1]).FirstOrDefault() : null;
+        // The constant a view column "A=false" or "A=0" answers (data.json "Columns"); null where the view names none.
+        static JToken ViewConstant(string entity, string column) =>
+            viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(column, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^(true|false|-?[0-9]+)$")).Select(ab => JToken.Parse(ab[1])).FirstOrDefault() : null;
         // Raw SQL that is one plain UPDATE of one table by one column (UPDATE Products SET a = 1, b =
         // N'x' WHERE ID = 1, WHERE ID IN (1, 2), or WHERE MenuName = 'CMDx') changes the stored rows; false for any other SQL.
         static bool RawUpdate(string sql)
@@ -301,7 +304,8 @@ namespace ApiServer
             foreach (Match a in Regex.Matches(m.Groups[2].Value, @"\G\s*\[?(\w+)\]?\s*=\s*((?:N?'(?:[^']|'')*'|[^,'])+?)\s*(?:,|$)"))
                 sets.Add((a.Groups[1].Value, a.Groups[2].Value.Trim()));
             if (sets.Count == 0) return false;
-            var ids = (m.Groups[4].Success ? Regex.Replace(m.Groups[4].Value, "^N?'(.*)'$", "$1").Replace("''", "'") : m.Groups[5].Value).Split(m.Groups[4].Success ? new char[0] : new[] { ',' }).Select(x => m.Groups[4].Success ? x : x.Trim()).ToList();
+            var ids = m.Groups[4].Success ? new List<string> { Regex.Replace(m.Groups[4].Value, "^N?'(.*)'$", "$1").Replace("''", "'") }
+                : m.Groups[5].Value.Split(',').Select(x => x.Trim()).ToList();
             string e = Key(m.Groups[1].Value);
             if (!store.ContainsKey(e)) return true;
             string key = Column(e, m.Groups[3].Value) ?? m.Groups[3].Value;
