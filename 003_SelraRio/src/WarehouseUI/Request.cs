@@ -550,7 +550,7 @@ namespace SelraRio.WarehouseUI
             try
             {
                 // The group's fields, not the group: the find button in it stays usable (New/Edit/Cancel set it) and the
-                // period stays as Load fixed it.
+                // period stays fixed (the store chosen on opening sets it).
                 foreach (Control c in grpDetail.Controls) if (c != btnFindRequest && c != cmbPeriod) c.Enabled = Enabel;
                 btnAdd.Enabled = Enabel;
                 btnDelete.Enabled = Enabel;
