@@ -165,8 +165,8 @@ namespace SelraRio.Tests
             }
         }
 
-        // A stuff good's code scanned in a stuff move adds a line of its batch (a code without a batch
-        // takes the good's first) only when the store holds some: received less issued in the store's period.
+        // A stuff good's code scanned in a stuff move adds a line of its batch, made in CMDStuffBatch (a code without a batch
+        // takes the good's first), only when the store holds some: received less issued in the store's period.
         [Fact]
         public void AStuffMoveTakesALineOfABatchFromTheStoresStock()
         {
@@ -174,7 +174,13 @@ namespace SelraRio.Tests
             var batches = new BusinessLogic.StuffBatchManager();
             int group = int.Parse(stuffs.InsertUpdateStuffGroup("-1", "گروه", "SMG", "", null));
             int stuff = stuffs.InsertUpdateStuff(new SharedLibrary.Stuff.SaveModel { StuffCode = "SM-1", StuffName = "ماده", StuffGroupID = group, GoodUnitID = 1, Visible = true });
-            batches.InsertUpdateStuffBatch("-1", stuff.ToString(), "بچ ۱", "", null, "", "", "True");
+            using (var form = Session.Open(new WarehouseUI.StuffBatch(false, -1, null), "CMDStuffBatch"))
+            {
+                PermitScreensTests.Press(form, "btnAction", "btnNew");
+                Session.Get<Control>(form, "txtGoodCode").Text = "SM-1";
+                Session.Get<Control>(form, "txtName").Text = "بچ انتقال";
+                Session.Quiet(PermitScreensTests.Press(form, "btnAction", "btnSave"));
+            }
             string batch = batches.GetStuffBatchByParentID(stuff.ToString()).Rows[0]["StuffBatchID"].ToString();
             BusinessLogic.TransactionManager.ExecuteQuery("Update Products Set IsActiveAutoSystemBatch = 1 Where ID = 1", false);
             BusinessLogic.ProductManager.Product = null;
