@@ -707,6 +707,7 @@
             this.MenuTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.MenuTree_AfterSelect);
             this.rdsGroupControl12.Name = "rdsGroupControl12";
             this.rdsGroupControl12.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.rdsGroupControl12.Size = new System.Drawing.Size(984, 95);
             this.rdsGroupControl12.Text = "rdsGroupControl12";
             this.rdsGroupControl12.Controls.Add(this.label58);
             this.rdsGroupControl12.Controls.Add(this.lblSelectedMenuFromTree);

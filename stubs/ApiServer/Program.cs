@@ -5,7 +5,7 @@
 // the client reads for the URL (endpoints.tsv: typed RdApiResultModel<T> or GET_JSON, otherwise a
 // DataSet {"root":[...]}). Steps.cs computes what follows from the stored rows (next numbers, a
 // header's lines, joined names, a plain UPDATE by one column); data.json's Aliases and Columns name the
-// entities and view columns readers take. Other URLs (raw SQL, reports, processes) answer
+// entities and view columns readers take, its GuidKeys the entities keyed by a Guid. Other URLs (raw SQL, reports, processes) answer
 // well-formed and empty.
 // Usage: mono ApiServer.exe PORT [TOKEN]
 using System;
@@ -34,6 +34,8 @@ namespace ApiServer
         static readonly Dictionary<string, string> aliases = new Dictionary<string, string>();
         // Columns a view answers with even when no stored row holds them (data.json "Columns").
         static readonly Dictionary<string, List<string>> viewColumns = new Dictionary<string, List<string>>();
+        // Entities the client's models key by a Guid (data.json "GuidKeys"): a new row gets a Guid whatever empty ID is posted.
+        static readonly HashSet<string> guidKeys = new HashSet<string>();
 
         static int Main(string[] args)
         {
@@ -56,6 +58,7 @@ namespace ApiServer
                 if (!names.ContainsKey(Key((string)p.Value))) names[Key((string)p.Value)] = Singular((string)p.Value);
             }
             foreach (var p in ((JObject)data["Columns"] ?? new JObject()).Properties()) viewColumns[Key(p.Name)] = p.Value.Values<string>().ToList();
+            foreach (var e in data["GuidKeys"]?.Values<string>() ?? new string[0]) guidKeys.Add(Key(e));
             foreach (var f in File.ReadAllLines(Path.Combine(dir, "endpoints.tsv")).Select(l => l.Split('\t')).Where(f => f.Length > 1))
                 kinds[f[0]] = f[1];
 
@@ -295,7 +298,7 @@ namespace ApiServer
             {
                 JToken id;
                 if (idKey != null && !NewID(idKey.Value)) { id = Value(idKey.Value, rows, "ID"); memo.Remove("ID\n" + entity); }
-                else if ((idKey != null && Text(idKey.Value) == Guid.Empty.ToString()) || (!memo.ContainsKey("ID\n" + entity) && rows.Any(r => Guid.TryParse(Text(r["ID"]), out _)))) id = Guid.NewGuid().ToString();
+                else if ((idKey != null && Text(idKey.Value) == Guid.Empty.ToString()) || guidKeys.Contains(entity) || (!memo.ContainsKey("ID\n" + entity) && rows.Any(r => Guid.TryParse(Text(r["ID"]), out _)))) id = Guid.NewGuid().ToString();
                 else memo["ID\n" + entity] = id = (memo.TryGetValue("ID\n" + entity, out object last) ? (long)(JToken)last : rows.Select(r => long.TryParse(Text(r["ID"]), out long v) ? v : 0).DefaultIfEmpty(0).Max()) + 1;
                 row = new JObject { ["ID"] = id };
                 rows.Add(row);

@@ -323,6 +323,35 @@ namespace SelraRio.Tests
             return main.MdiChildren.OfType<T>().Single();
         }
 
+        // Label customization (BaseDefinition's btnLabelCustomization opens it; Main hides CMDLabelCustomization): a label of the
+        // location report (its menu made customizable as BaseDefinition marks it) saved once with its colour left alone and once
+        // with a text and a colour, listed so on reopening; the report opens with them.
+        [Fact]
+        public void ALabelsTextAndColourAreSavedAndShownInTheLocationReport()
+        {
+            BusinessLogic.TransactionManager.ExecuteQuery("UPDATE dbo.Menu SET HasCustomization = 1 WHERE MenuName = 'CMDLocationReport'", false);
+            Session.LogInAs("admin", "admin", main =>
+            {
+                DevExpress.XtraTreeList.Nodes.TreeListNode Label(Form f) => Session.Get<DevExpress.XtraTreeList.TreeList>(f, "MenuTree").FindNodeByFieldValue("MenuName", "CMDLocationReport").Nodes[0];
+                string name;
+                using (var form = Session.Open(new LabelCustomization()))
+                {
+                    name = Label(form).GetValue("MenuName").ToString();
+                    foreach (var color in new[] { (System.Drawing.Color?)null, System.Drawing.Color.Red })
+                    {
+                        Session.Get<DevExpress.XtraTreeList.TreeList>(form, "MenuTree").FocusedNode = Label(form);
+                        Type(form, ("txtTextOfControl", "انبار مبدا"));
+                        if (color != null) Session.Get<DevExpress.XtraEditors.ColorPickEdit>(form, "colorPickerForeColor").Color = color.Value;
+                        Assert.Equal(new[] { "MessageBoxForm: پیام OK اطلاعات با موفقیت ثبت شد" }, Session.Dialogs(Session.Get<DevExpress.XtraEditors.SimpleButton>(form, "btnSaveConfig").PerformClick).Select(d => d.Trim()));
+                    }
+                }
+                using (var form = Session.Open(new LabelCustomization()))
+                    Assert.Equal("انبار مبدا", Label(form).GetValue("Caption"));
+                var label = FromMain<ReportViewer.LocationReportStimul>(main, "CMDLocationReport").Controls.Find(name, true).Single();
+                Assert.Equal(("انبار مبدا", System.Drawing.Color.Red.ToArgb()), (label.Text, label.ForeColor.ToArgb()));
+            });
+        }
+
         // CMDBalanceSetting: two scales of this client saved, listed when the item opens the screen again, one edited and
         // one deleted; a stuff document of this client weighs with the one left; a scale needs its name and type.
         [Fact]

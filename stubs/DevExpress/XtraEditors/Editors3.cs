@@ -468,7 +468,7 @@ namespace DevExpress.XtraEditors
         public KeyShortcut CloseUpKey { get; set; } = KeyShortcut.Empty;
     }
 
-    /// <summary>A colour editor: a drop-down of colours and a "more colours" dialog; EditValue is a Color.</summary>
+    /// <summary>A colour editor: a drop-down of colours and a "more colours" dialog; EditValue is a Color (its ARGB number with StoreColorAsInteger).</summary>
     public class ColorPickEdit : PopupBaseEdit
     {
         Form popup;
@@ -485,7 +485,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemColorPickEdit Properties => (RepositoryItemColorPickEdit)base.Properties;
         public event EventHandler<ColorPickDialogShowingEventArgs> ColorPickDialogShowing;
         public event EventHandler<ColorPickDialogClosedEventArgs> ColorPickDialogClosed;
-        public Color Color { get => EditValue is Color c ? c : EditValue is int i ? Color.FromArgb(i) : Color.Empty; set => EditValue = ValueOf(value); }
+        public override object EditValue { get => Properties.StoreColorAsInteger && base.EditValue is Color c ? c.ToArgb() : base.EditValue; set => base.EditValue = value; }
+        public Color Color { get => base.EditValue is Color c ? c : base.EditValue is int i ? Color.FromArgb(i) : Color.Empty; set => EditValue = ValueOf(value); }
         object ValueOf(Color c) => Properties.StoreColorAsInteger ? (object)c.ToArgb() : c;
         /// <summary>The drop-down form; its first control holds the colour grid (InnerColorPickControl).</summary>
         protected Form GetPopupEditForm()
@@ -495,7 +496,7 @@ namespace DevExpress.XtraEditors
             var outer = new Panel { Dock = DockStyle.Fill };
             var inner = new Panel { Dock = DockStyle.Fill };
             var pick = new ColorPick.Picker.InnerColorPickControl { Dock = DockStyle.Fill };
-            pick.ColorChosen += (s, c) => { popup.Hide(); ChangeEditValue(ValueOf(c.IsEmpty ? Properties.AutomaticColor : c), true); };
+            pick.ColorChosen += (s, c) => { popup.Hide(); ChangeEditValue(ValueOf(c.IsEmpty ? Properties.AutomaticColor : c), true); UpdateDisplay(); };
             pick.MoreClicked += (s, e) => { popup.Hide(); ShowColorDialog(); };
             inner.Controls.Add(pick); outer.Controls.Add(inner); popup.Controls.Add(outer);
             popup.Deactivate += (s, e) => { popup.Hide(); Properties.RaiseClosed(this, PopupCloseMode.Normal); };
@@ -520,7 +521,7 @@ namespace DevExpress.XtraEditors
             {
                 ColorPickDialogShowing?.Invoke(this, new ColorPickDialogShowingEventArgs(dlg));
                 var r = dlg.ShowDialog(FindForm());
-                if (r == DialogResult.OK) { ChangeEditValue(ValueOf(dlg.SelectedColor), true); if (!Properties.RecentColors.Contains(dlg.SelectedColor)) Properties.RecentColors.Insert(0, dlg.SelectedColor); }
+                if (r == DialogResult.OK) { ChangeEditValue(ValueOf(dlg.SelectedColor), true); UpdateDisplay(); if (!Properties.RecentColors.Contains(dlg.SelectedColor)) Properties.RecentColors.Insert(0, dlg.SelectedColor); }
                 ColorPickDialogClosed?.Invoke(this, new ColorPickDialogClosedEventArgs(dlg, r));
             }
         }
