@@ -262,7 +262,7 @@ namespace SelraRio.Tests
         // Documents of the automatic issue: a draft of three serials and a receipt bringing one of
         // them back with a serial the draft never had; the draft's serials are gathered, the receipt
         // takes its serial out and lists the other as foreign, and the draft button opens a new
-        // draft with the two serials left.
+        // draft with the two serials left; reopened, the screen shows the types it was closed on.
         [Fact]
         public void AutomaticDocHandsTheSerialsNotReturnedToANewDocument()
         {
@@ -295,6 +295,13 @@ namespace SelraRio.Tests
                 Session.Dialogs(Session.Get<Control>(form, "grpActionButton").Controls.Cast<Button>().Single(b => b.Name == "btnDraft").PerformClick);
                 using (var draft = Application.OpenForms.OfType<WarehouseUI.WarehouseInOut>().Except(before).Single())
                     Assert.Equal(new[] { "A102", "A103" }, ((System.Collections.IEnumerable)Session.Get<object>(draft, "lstSerials")).Cast<object>().Select(l => (string)l.GetType().GetProperty("Serial").GetValue(l)));
+                var types = new[] { "cmbReceipt", "cmbDraft" }.Select(c => Session.Get<ComboBox>(form, c).SelectedValue).ToList();
+                form.Close();
+                using (var again = Session.Open(new WarehouseUI.AutomaticDoc(), "CMDAutomaticDoc"))
+                {
+                    Assert.Equal(types, new[] { "cmbReceipt", "cmbDraft" }.Select(c => Session.Get<ComboBox>(again, c).SelectedValue));
+                    again.Close();
+                }
             }
         }
     }

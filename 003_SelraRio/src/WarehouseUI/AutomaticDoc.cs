@@ -47,11 +47,11 @@ namespace SelraRio.WarehouseUI
                 {
                     // Setting SelectedValue raises SelectedValueChanged, and that reloads the
                     // receipt grid for the restored type.
-                    cmbReceipt.SelectedValue = Utility.Classes.RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_cmbReceipt_AutomaticDoc").ToString();
+                    cmbReceipt.SelectedValue = Convert.ChangeType(Utility.Classes.RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_cmbReceipt_AutomaticDoc").ToString(), ((DataTable)cmbReceipt.DataSource).Columns["ID"].DataType);
                 }
                 if (!string.IsNullOrEmpty(Utility.Classes.RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_cmbDraft_AutomaticDoc")))
                 {
-                    cmbDraft.SelectedValue = Utility.Classes.RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_cmbDraft_AutomaticDoc").ToString();
+                    cmbDraft.SelectedValue = Convert.ChangeType(Utility.Classes.RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_cmbDraft_AutomaticDoc").ToString(), ((DataTable)cmbDraft.DataSource).Columns["ID"].DataType);
                 }
             }
             catch (Exception exp)
