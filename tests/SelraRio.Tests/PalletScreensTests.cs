@@ -18,6 +18,10 @@ namespace SelraRio.Tests
 
         public PalletScreensTests(ServerFixture server) { this.server = server; Session.LogIn(server); }
 
+        /// <summary>The named controls that the form shows with no room (a layout item without a place).</summary>
+        static System.Collections.Generic.List<string> Unplaced(Form form, params string[] names) =>
+            names.Where(n => Session.Get<Control>(form, n).Width == 0 || Session.Get<Control>(form, n).Height == 0).ToList();
+
         static void Type(Form form, string box, string text, bool enter = true)
         {
             var c = Session.Get<Control>(form, box);
@@ -55,22 +59,22 @@ namespace SelraRio.Tests
             }
         }
             // A group is made from scanned barcodes (its header saved, the assembly form opened on its
-        // barcodes) and is listed when the screen opens again; the assembly form's own parent
-        // barcode box reads a barcode and "جدید" clears it.
+        // barcodes, its fields and buttons in their places) and is listed when the screen opens again;
+        // the assembly form as Main opens it shows its parent barcode box, which reads a barcode, and "جدید" clears it.
         [Fact]
         public void AnAssemblyGroupIsMadeFromScannedBarcodes()
         {
             // A packed good, as packing stores it.
             API.Api.POST("Good/InsertGood", new System.Collections.Generic.Dictionary<string, object> { ["ID"] = "", ["Barcode"] = "B7001", ["Serial"] = "B7001", ["GoodCodeID"] = "1", ["GoodCode"] = "1001", ["TotalQty"] = "1" }, "root");
-            var dialogs = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.List<string> unplaced = null;
             using (var form = Session.Open<PackingUI.AssemblyGoodGroup>("CMDAssemblyGoodGroup"))
             {
                 Type(form, "txtBarcode", "B7001");
                 Assert.True(Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewScanned").RowCount > 0);
                 Assert.Contains("نام وارد نشده است", string.Join("|", Session.Click(form, "btnSave")));
                 Type(form, "txtGroupName", "گروه یک", false);
-                dialogs = Session.Click(form, "btnSave");
-                Assert.Contains(dialogs, d => d.StartsWith("AssemblyGood:"));
+                Session.InDialog<PackingUI.AssemblyGood>(() => Session.Click(form, "btnSave"), frm => { unplaced = Unplaced(frm, "txtBarcode", "cmbRevision", "btnQuickNote", "grdBOM"); frm.Close(); });
+                Assert.Equal(new string[0], unplaced);
             }
             using (var form = Session.Open<PackingUI.AssemblyGoodGroup>("CMDAssemblyGoodGroup"))
             {
@@ -80,6 +84,7 @@ namespace SelraRio.Tests
             using (var form = new PackingUI.AssemblyGood { OpenFromMainForm = true })
             {
                 Session.Dialogs(() => { form.Show(); Application.DoEvents(); });
+                Assert.Empty(Unplaced(form, "txtAssemblyGoodBarcode", "btnNewAssemblyBarcode", "txtBarcode", "btnAdminMode", "grdBOM"));
                 // The box and the button as the user uses them: Enter in the box, a click on the button.
                 var box = Session.Get<Control>(form, "txtAssemblyGoodBarcode");
                 box.Text = "X-unknown";
