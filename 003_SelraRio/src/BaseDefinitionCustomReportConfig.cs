@@ -27,6 +27,7 @@ namespace SelraRio
         private void FillGrid()
         {
             lstMenu = new BindingList<SharedLibrary.CustomReportsMenu.ViewModel>(objManager.GetCustomReportsList(null, null));
+            lstMenu.Add(new SharedLibrary.CustomReportsMenu.ViewModel()); // the row a new item is typed into (Mono's DataGridView fails on its own new row)
             grdMenu.DataSource = lstMenu;
             if (grdMenu.Columns.Contains("ID"))
                 grdMenu.Columns["ID"].Visible = false;
@@ -49,7 +50,7 @@ namespace SelraRio
             try
             {
                 grdMenu.EndEdit();
-                foreach (var item in lstMenu.ToList())
+                foreach (var item in lstMenu.Where(i => !string.IsNullOrEmpty(i.Name)).ToList())
                     objManager.SaveCustomReportsMenu(item.ID == 0 ? (int?)null : item.ID, item.Name, item.NameEng, item.ReportName, item.Visible);
                 FillGrid();
                 rdsMessageBox.Show("ثبت انجام شد");
@@ -93,6 +94,7 @@ namespace SelraRio
             this.btnSave = new System.Windows.Forms.rdsButton();
             this.btnDelete = new System.Windows.Forms.rdsButton();
             this.SuspendLayout();
+            this.grdMenu.AllowUserToAddRows = false;
             this.grdMenu.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.grdMenu.Location = new System.Drawing.Point(10, 10);
             this.grdMenu.Name = "grdMenu";

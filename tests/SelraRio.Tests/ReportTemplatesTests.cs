@@ -81,14 +81,15 @@ namespace SelraRio.Tests
             int id;
             using (var definition = new BaseDefinitionDashboard())
             {
-                // The row a user types into the grid (Mono's DataGridView fails to move to a row added to its list).
+                // The user fills the grid's last, blank row; Save stores it and no blank row.
                 Open(definition);
-                var row = new SharedLibrary.DashboardMenu.ViewModel { Name = "داشبورد انبار", NameEng = "Store", ReportName = "Dashboard", Visible = true };
-                typeof(BaseDefinitionDashboard).GetField("lstMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .SetValue(definition, new System.ComponentModel.BindingList<SharedLibrary.DashboardMenu.ViewModel> { row });
+                var grid = Get<DataGridView>(definition, "grdMenu");
+                var cells = grid.Rows[grid.RowCount - 1].Cells;
+                cells["Name"].Value = "داشبورد انبار"; cells["NameEng"].Value = "Store"; cells["ReportName"].Value = "Dashboard"; cells["Visible"].Value = true;
                 Assert.Contains(Click(definition, "btnSave"), d => d.Contains("ثبت انجام شد"));
                 id = Get<System.ComponentModel.BindingList<SharedLibrary.DashboardMenu.ViewModel>>(definition, "lstMenu").Single(m => m.NameEng == "Store").ID;
             }
+            Assert.DoesNotContain(new BusinessLogic.DashboardManager().GetDashboardList(null, null), m => string.IsNullOrEmpty(m.Name));
             // At the next login Main's «داشبورد» page shows it, and its item opens the viewer.
             LogInAs("admin", "admin", main =>
             {
