@@ -108,8 +108,7 @@ namespace SelraRio.Tests
             var manager = new BusinessLogic.AssetManager();
             SaveAsset(manager, "2001");
             SaveAsset(manager, "2002");
-            var folder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
-            var before = Directory.Exists(folder) ? Directory.GetFiles(folder).ToList() : new List<string>();
+            var before = ReportTemplatesTests.Pdfs();
             using (var form = Open(new Asset.AssetPrint(), "CMDAssetPrint"))
             {
                 var grid = Get<DataGridView>(form, "grdAsset");
@@ -119,10 +118,7 @@ namespace SelraRio.Tests
                 foreach (DataGridViewRow row in grid.Rows) row.Selected = true;
                 Quiet(Click(form, "btnPrint"));
             }
-            string printed = null;
-            for (int i = 0; i < 60 && printed == null; i++, Thread.Sleep(500))
-                printed = Directory.Exists(folder) ? Directory.GetFiles(folder).Except(before).FirstOrDefault(f => f.EndsWith(".pdf")) : null;
-            Assert.NotNull(printed);
+            Assert.NotNull(ReportTemplatesTests.Printed(before));
         }
 
         // A sheet moving two assets to a person, location and cost centre is saved as their next place

@@ -140,8 +140,7 @@ namespace SelraRio.Tests
         [Fact]
         public void PrintFilePrintsTheImportedRowsAndLogsThePrint()
         {
-            var folder = System.IO.Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
-            var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder).ToList() : new List<string>();
+            var before = ReportTemplatesTests.Pdfs();
             using (var form = Open(new PackingUI.PrintFileForm(), "CMDPrintFile"))
             {
                 Assert.Contains(Click(form, "btnPrint"), m => m.Contains("ردیفی برای چاپ وجود ندارد"));
@@ -152,10 +151,7 @@ namespace SelraRio.Tests
                 Get<DevExpress.XtraGrid.GridControl>(form, "grdMain").DataSource = rows;
                 Assert.Empty(Click(form, "btnPrint"));
             }
-            string printed = null;
-            for (int i = 0; i < 60 && printed == null; i++, System.Threading.Thread.Sleep(500))
-                printed = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder).Except(before).FirstOrDefault(f => f.EndsWith(".pdf")) : null;
-            Assert.NotNull(printed);
+            Assert.NotNull(ReportTemplatesTests.Printed(before));
             var log = API.Api.POST("ImportExcelConfig/GetImportDataFromExcelPrintLog", new Dictionary<string, object>(), "root").Rows.Cast<DataRow>().Single();
             Assert.Equal("ImportDataFromExcel", log["TableName"].ToString());
             Assert.Contains("CreateDateTime >=", log["WhereClause"].ToString());

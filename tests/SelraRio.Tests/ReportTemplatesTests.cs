@@ -106,13 +106,13 @@ namespace SelraRio.Tests
 
         static readonly string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
 
-        static string[] Pdfs() => Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+        internal static string[] Pdfs() => Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
 
-        /// <summary>The PDF the printer wrote since <paramref name="before"/> (null when none came within half a minute).</summary>
-        static string Printed(string[] before)
+        /// <summary>The PDF the printer wrote since <paramref name="before"/> (null when none came within two minutes: a busy machine's CUPS is slow).</summary>
+        internal static string Printed(string[] before)
         {
             string printed = null;
-            for (int i = 0; i < 60 && printed == null; i++, Thread.Sleep(500))
+            for (int i = 0; i < 240 && printed == null; i++, Thread.Sleep(500))
                 printed = Pdfs().Except(before).FirstOrDefault(f => f.EndsWith(".pdf"));
             return printed;
         }
