@@ -68,7 +68,8 @@ namespace SelraRio.Tests
         }
         // The sale, purchase and return items open the invoice screen under their own titles. A sale and a purchase
         // invoice (the product's pricing type set, as the purchase asks) are saved; a return takes the saved sale
-        // invoice's lines by its number and is saved on it. Each is listed under its type and reopens by its number.
+        // invoice's lines by its number and is saved on it for part of the quantity. Each is listed under its type and
+        // reopens by its number as itself, with its own line.
         [Fact]
         public void SalePurchaseAndReturnInvoicesAreSavedListedAndReopened()
         {
@@ -89,11 +90,12 @@ namespace SelraRio.Tests
                     }
                     List<string> Save(WarehouseUI.InvoiceForm form) => Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty));
                     List<Model.Table.Invoice.InvoiceLine> Lines(WarehouseUI.InvoiceForm form) => Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs");
+                    var qty = new Dictionary<SharedLibrary.Enum.InvoiceTypeItems, decimal> { [SharedLibrary.Enum.InvoiceTypeItems.Invoice] = 4, [SharedLibrary.Enum.InvoiceTypeItems.PurchaseInvoice] = 6, [SharedLibrary.Enum.InvoiceTypeItems.ReturnInvoice] = 1 };
                     foreach (var (name, title, type) in new[] { ("CMDInvoice", "فاکتور", SharedLibrary.Enum.InvoiceTypeItems.Invoice), ("CMDPurchaseInvoice", "فاکتور خرید", SharedLibrary.Enum.InvoiceTypeItems.PurchaseInvoice) })
                     {
                         var form = Item(name, title);
                         Set(form, "myFromToID", 1);
-                        Lines(form).Add(new Model.Table.Invoice.InvoiceLine { GoodCodeID = good, Qty = 4, Price = 10, ActionOfItem = Model.Table.Invoice.ActionItems.NewInsert });
+                        Lines(form).Add(new Model.Table.Invoice.InvoiceLine { GoodCodeID = good, Qty = qty[type], Price = 10, ActionOfItem = Model.Table.Invoice.ActionItems.NewInsert });
                         Assert.Contains(Save(form), m => m.Contains("با موفقیت ثبت شد"));
                         saved[type] = Get<Control>(form, "txtInvoiceNo").Text;
                     }
@@ -102,6 +104,7 @@ namespace SelraRio.Tests
                     Quiet(Dialogs(() => Call(ret, "txtPreInvoiceNo_KeyDown", ret, new KeyEventArgs(Keys.Enter))));
                     int sale = Get<int>(ret, "InvoiceHeaderID");
                     Quiet(Dialogs(() => Get<ToolStripButton>(ret, "toolStripBtnAddLine").PerformClick()));
+                    Lines(ret).Single().Qty = qty[SharedLibrary.Enum.InvoiceTypeItems.ReturnInvoice];
                     Assert.Contains(Save(ret), m => m.Contains("با موفقیت ثبت شد"));
                     saved[SharedLibrary.Enum.InvoiceTypeItems.ReturnInvoice] = Get<Control>(ret, "txtInvoiceNo").Text;
                     Assert.Equal(sale.ToString(), new BusinessLogic.InvoiceManager().GetInvoiceHeaderByInvoiceHeaderID(Get<int>(ret, "InvoiceHeaderID")).Rows[0]["ParentID"].ToString());
@@ -117,7 +120,7 @@ namespace SelraRio.Tests
                         Quiet(Dialogs(() => form.btn_Click(Get<object>(form, "btnNew"), EventArgs.Empty)));
                         Get<Control>(form, "txtInvoiceNo").Text = doc.Value;
                         Quiet(Dialogs(() => Call(form, "txtInvoiceNo_KeyDown_1", form, new KeyEventArgs(Keys.Enter))));
-                        Assert.Equal(new[] { good + " 4" }, Lines(form).Select(l => l.GoodCodeID + " " + l.Qty));
+                        Assert.Equal(new[] { good + " " + qty[doc.Key] }, Lines(form).Select(l => l.GoodCodeID + " " + l.Qty));
                     }
                 });
             }
