@@ -195,5 +195,32 @@ namespace SelraRio.Tests
                 Assert.Single(Get<Stimulsoft.Report.StiReport>(main.MdiChildren.OfType<SelraRio.ReportViewer.Stuff.StuffCardexReport>().Single(), "stiReport1").DataSources.Items);
             });
         }
+        // The report screens' store filter: two stores ticked with the mouse in its drop-down are the filter, their periods are listed
+        // and CMDInOutByFromToReportStimul's counterparty list is filled from them.
+        [Fact]
+        public void TwoStoresTickedInTheStoreFilterFillThePeriodsAndCounterparties()
+        {
+            LogInAs("admin", "admin", main =>
+            {
+                Quiet(Dialogs(Get<DevExpress.XtraBars.BarItem>(main, "CMDInOutByFromToReportStimul").PerformClick));
+                var screen = main.MdiChildren.OfType<SelraRio.ReportViewer.Stuff.AcceptedDraftReport>().Single();
+                var store = Get<Reports.Class.StoreControl>(screen, "cmbStore");
+                var edit = Get<DevExpress.XtraEditors.SearchLookUpEdit>(store, "cmbStore");
+                edit.ShowPopup();
+                var grid = edit.Properties.PopupView.GridControl.Controls.OfType<DataGridView>().Single();
+                var mouse = typeof(Control).GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                foreach (var row in new[] { 0, 1 })
+                {
+                    var at = grid.GetCellDisplayRectangle(0, row, false);
+                    var e = new MouseEventArgs(MouseButtons.Left, 1, at.X + at.Width / 2, at.Y + at.Height / 2, 0);
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        Quiet(Dialogs(() => mouse.Single(m => m.Name == step).Invoke(grid, new object[] { e })));
+                }
+                edit.ClosePopup();
+                Assert.Equal(new[] { 2, 4 }, store.EditValue);
+                Assert.Equal(2, ((System.Collections.IList)Get<DevExpress.XtraEditors.CheckedListBoxControl>(screen, "chlPeriodID").DataSource).Count);
+                Assert.NotEmpty((System.Collections.IList)Get<DevExpress.XtraEditors.GridLookUpEdit>(screen, "cmbFromTo").Properties.DataSource);
+            });
+        }
     }
 }

@@ -80,7 +80,8 @@ namespace DevExpress.Data
             if (a == null || b == null) return a == null && b == null;
             if (a.Equals(b)) return true;
             if (IsNumber(a) && IsNumber(b)) { try { return Convert.ToDecimal(a) == Convert.ToDecimal(b); } catch (Exception) { return false; } }
-            return string.Equals(a.ToString(), b.ToString(), StringComparison.Ordinal);
+            // Values without a text of their own (an int[] of keys) differ unless they are the same object.
+            return a.ToString() != a.GetType().ToString() && string.Equals(a.ToString(), b.ToString(), StringComparison.Ordinal);
         }
         static bool IsNumber(object o) => o is int || o is long || o is short || o is byte || o is decimal || o is double || o is float || o is uint || o is ulong || o is ushort || o is sbyte || (o != null && o.GetType().IsEnum);
         /// <summary>Row as the caller expects it: the DataRow behind a DataRowView, else the object itself.</summary>

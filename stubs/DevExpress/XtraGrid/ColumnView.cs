@@ -645,7 +645,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (g.IsCurrentCellInEditMode) g.CancelEdit();
                 if (columnsDirty) BuildColumns(g);
                 g.MultiSelect = MultiSelect && !CheckBoxSelect;
-                g.ReadOnly = this is Views.Grid.GridView gv && (!gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly);
+                g.ReadOnly = !CheckBoxSelect && this is Views.Grid.GridView gv && (!gv.OptionsBehavior.Editable || gv.OptionsBehavior.ReadOnly);
                 g.AllowUserToAddRows = AllowNewItemRow && g.ColumnCount > 0;
                 int want = g.ColumnCount == 0 ? 0 : rows.Count + (g.AllowUserToAddRows ? 1 : 0);
                 if (g.RowCount != want) { g.RowCount = want; RowCountChanged?.Invoke(this, EventArgs.Empty); }
@@ -801,6 +801,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 be.RaiseButtonClick(be, new XtraEditors.Controls.ButtonPressedEventArgs(CellButton(c)));
             };
             g.DataError += (s, e) => e.ThrowException = false;
+            // A tick in the check-box column (click or Space) selects its row at once, as in DevExpress, not when the cell is left.
+            g.CellContentClick += (s, e) => { if (Mine(g) && e.RowIndex >= 0 && g.Columns[e.ColumnIndex].Tag as string == "select") g.EndEdit(); };
             g.CellBeginEdit += (s, e) =>
             {
                 if (!Mine(g)) return;
