@@ -81,14 +81,15 @@ namespace SelraRio.Tests
             int id;
             using (var definition = new BaseDefinitionDashboard())
             {
-                // The row a user types into the grid (Mono's DataGridView fails to move to a row added to its list).
+                // The user fills the grid's last, blank row; Save stores it and no blank row.
                 Open(definition);
-                var row = new SharedLibrary.DashboardMenu.ViewModel { Name = "داشبورد انبار", NameEng = "Store", ReportName = "Dashboard", Visible = true };
-                typeof(BaseDefinitionDashboard).GetField("lstMenu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .SetValue(definition, new System.ComponentModel.BindingList<SharedLibrary.DashboardMenu.ViewModel> { row });
+                var grid = Get<DataGridView>(definition, "grdMenu");
+                var cells = grid.Rows[grid.RowCount - 1].Cells;
+                cells["Name"].Value = "داشبورد انبار"; cells["NameEng"].Value = "Store"; cells["ReportName"].Value = "Dashboard"; cells["Visible"].Value = true;
                 Assert.Contains(Click(definition, "btnSave"), d => d.Contains("ثبت انجام شد"));
                 id = Get<System.ComponentModel.BindingList<SharedLibrary.DashboardMenu.ViewModel>>(definition, "lstMenu").Single(m => m.NameEng == "Store").ID;
             }
+            Assert.DoesNotContain(new BusinessLogic.DashboardManager().GetDashboardList(null, null), m => string.IsNullOrEmpty(m.Name));
             // At the next login Main's «داشبورد» page shows it, and its item opens the viewer.
             LogInAs("admin", "admin", main =>
             {
@@ -105,13 +106,13 @@ namespace SelraRio.Tests
 
         static readonly string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME") ?? "/root", "PDF");
 
-        static string[] Pdfs() => Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+        internal static string[] Pdfs() => Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
 
-        /// <summary>The PDF the printer wrote since <paramref name="before"/> (null when none came within half a minute).</summary>
-        static string Printed(string[] before)
+        /// <summary>The PDF the printer wrote since <paramref name="before"/> (null when none came within two minutes: a busy machine's CUPS is slow).</summary>
+        internal static string Printed(string[] before)
         {
             string printed = null;
-            for (int i = 0; i < 60 && printed == null; i++, Thread.Sleep(500))
+            for (int i = 0; i < 240 && printed == null; i++, Thread.Sleep(500))
                 printed = Pdfs().Except(before).FirstOrDefault(f => f.EndsWith(".pdf"));
             return printed;
         }
@@ -193,6 +194,33 @@ namespace SelraRio.Tests
                 Assert.DoesNotContain("--$", sql);
                 Quiet(Dialogs(Get<DevExpress.XtraBars.BarItem>(main, "CMDStuffCardexReport").PerformClick));
                 Assert.Single(Get<Stimulsoft.Report.StiReport>(main.MdiChildren.OfType<SelraRio.ReportViewer.Stuff.StuffCardexReport>().Single(), "stiReport1").DataSources.Items);
+            });
+        }
+        // The report screens' store filter: two stores ticked with the mouse in its drop-down are the filter, their periods are listed
+        // and CMDInOutByFromToReportStimul's counterparty list is filled from them.
+        [Fact]
+        public void TwoStoresTickedInTheStoreFilterFillThePeriodsAndCounterparties()
+        {
+            LogInAs("admin", "admin", main =>
+            {
+                Quiet(Dialogs(Get<DevExpress.XtraBars.BarItem>(main, "CMDInOutByFromToReportStimul").PerformClick));
+                var screen = main.MdiChildren.OfType<SelraRio.ReportViewer.Stuff.AcceptedDraftReport>().Single();
+                var store = Get<Reports.Class.StoreControl>(screen, "cmbStore");
+                var edit = Get<DevExpress.XtraEditors.SearchLookUpEdit>(store, "cmbStore");
+                edit.ShowPopup();
+                var grid = edit.Properties.PopupView.GridControl.Controls.OfType<DataGridView>().Single();
+                var mouse = typeof(Control).GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                foreach (var row in new[] { 0, 1 })
+                {
+                    var at = grid.GetCellDisplayRectangle(0, row, false);
+                    var e = new MouseEventArgs(MouseButtons.Left, 1, at.X + at.Width / 2, at.Y + at.Height / 2, 0);
+                    foreach (var step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        Quiet(Dialogs(() => mouse.Single(m => m.Name == step).Invoke(grid, new object[] { e })));
+                }
+                edit.ClosePopup();
+                Assert.Equal(new[] { 2, 4 }, store.EditValue);
+                Assert.Equal(2, ((System.Collections.IList)Get<DevExpress.XtraEditors.CheckedListBoxControl>(screen, "chlPeriodID").DataSource).Count);
+                Assert.NotEmpty((System.Collections.IList)Get<DevExpress.XtraEditors.GridLookUpEdit>(screen, "cmbFromTo").Properties.DataSource);
             });
         }
     }
