@@ -179,15 +179,15 @@ public class Printing : IDisposable
             foreach (var item in lstBarcode)
             {
                 objBAr.GenerateBarcode(item.strBarcodeValue,
-                        Environment.GetEnvironmentVariable("temp") + "\\img" + item.strBarcodeName + ".jpg",
+                        Path.Combine(Environment.GetEnvironmentVariable("temp"), "img" + item.strBarcodeName + ".jpg"),
                         item.strSymbologyID);
 
-                Bitmap objBitmap = (Bitmap)Image.FromFile(Environment.GetEnvironmentVariable("temp") + "\\img" + item.strBarcodeName + ".jpg");
+                Bitmap objBitmap = (Bitmap)Image.FromFile(Path.Combine(Environment.GetEnvironmentVariable("temp"), "img" + item.strBarcodeName + ".jpg"));
                 if (objBitmap != null)
                 {
                     objBitmap.RotateFlip(RotateFlipType.Rotate270FlipX);
                     Bitmap myImg = new Bitmap(objBitmap);
-                    myImg.Save(Environment.GetEnvironmentVariable("temp") + "\\imgRotate" + item.strBarcodeName + ".jpg");
+                    myImg.Save(Path.Combine(Environment.GetEnvironmentVariable("temp"), "imgRotate" + item.strBarcodeName + ".jpg"));
                 }
 
             }
@@ -197,15 +197,15 @@ public class Printing : IDisposable
                 strGoodCode = "1";
             }
             objBAr.GenerateBarcode(strGoodCode,
-                    Environment.GetEnvironmentVariable("temp") + "\\imgGoodcode.jpg",
+                    Path.Combine(Environment.GetEnvironmentVariable("temp"), "imgGoodcode.jpg"),
                     1);
 
-            Bitmap objBitmap1 = (Bitmap)Image.FromFile(Environment.GetEnvironmentVariable("temp") + "\\imgGoodcode.jpg");
+            Bitmap objBitmap1 = (Bitmap)Image.FromFile(Path.Combine(Environment.GetEnvironmentVariable("temp"), "imgGoodcode.jpg"));
             if (objBitmap1 != null)
             {
                 objBitmap1.RotateFlip(RotateFlipType.Rotate270FlipX);
                 Bitmap myImg = new Bitmap(objBitmap1);
-                myImg.Save(Environment.GetEnvironmentVariable("temp") + "\\imgRotateGoodcode.jpg");
+                myImg.Save(Path.Combine(Environment.GetEnvironmentVariable("temp"), "imgRotateGoodcode.jpg"));
             }
 
             #endregion

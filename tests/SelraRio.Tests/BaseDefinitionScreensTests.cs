@@ -281,7 +281,8 @@ namespace SelraRio.Tests
             }
         }
         // The grids that read image bytes declare their image column (Mono's grid makes none): BaseDefinition shows the
-        // product's company name and a save keeps it; AssemblyTypesPrint lists the parts (types of property 117 linked to a parent).
+        // product's company name and a save keeps it; AssemblyTypesPrint lists the parts (types of property 117 linked to a parent)
+        // and previews a part's label (its barcode image written to the temp folder and read back).
         [Fact]
         public void ImageGridsShowTheProductsCompanyAndTheAssemblyParts()
         {
@@ -298,7 +299,15 @@ namespace SelraRio.Tests
             types.SaveLink(parent, part, "117");
             BusinessLogic.TypesManager.TypesAllList = null;
             using (var form = Session.Open(new PackingUI.AssemblyTypesPrint(), "CMDPrintAssemblyTypes"))
+            {
                 Assert.Equal(new[] { "درب بدنه" }, Session.Get<DataGridView>(form, "grdTypes").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value + " " + r.Cells["ParentName"].Value));
+                Enter(form, "txtBatchNo", "B3");
+                Enter(form, "txtRecNo", "R7");
+                System.IO.File.Delete(System.IO.Path.Combine(Environment.GetEnvironmentVariable("temp"), "imgBarcode.jpg")); // none left by an earlier print
+                Session.Quiet(Session.Click(form, "btnPrint"));
+                using (var preview = Application.OpenForms.OfType<LabelReport>().Single())
+                    Assert.Equal(part + "-R7-B3", Session.Get<Microsoft.Reporting.WinForms.ReportViewer>(preview, "reportViewer1").LocalReport.GetParameters()["Code"].Values[0]);
+            }
         }
     }
 }
