@@ -547,10 +547,7 @@ namespace SelraRio
                 {
                     foreach (var item in System.IO.Directory.GetDirectories(@".\Labels\" + General.CompanyName))
                     {
-                        // Paths have the form .\Labels\<company>\<group>, so splitting on '\' puts
-                        // the group folder name at index 3. This holds only when the company name
-                        // itself contains no backslash.
-                        cmbLabelGroup.Items.Add(item.Split('\\')[3]);
+                        cmbLabelGroup.Items.Add(item.SplitAndGetLastOne('\\'));
                     }
                 }
                 

@@ -566,6 +566,10 @@ namespace SharedLibrary
         {
             if (string.IsNullOrEmpty(source) || separator == null || separator.Length == 0)
                 return source;
+            // A path split at '\' also splits at this machine's separator: under Mono a folder named
+            // with '\' lists its files as ".\Labels\Demo\Permission/OrderPermission.mrt".
+            if (separator.Contains('\\'))
+                separator = separator.Append(Path.DirectorySeparatorChar).ToArray();
 
             // Empty segments are dropped, so "a/b/" gives "b"; a string made only of separators
             // gives "".

@@ -99,6 +99,22 @@ namespace SelraRio.Tests
                     .Select(r => r.Cells["GoodCode"].Value + " " + r.Cells["Count"].Value).OrderBy(x => x));
             }
         }
+        // The receipt permit's print menu (btnPrint) offers the templates of its type from Labels/<company>/Permission, and the
+        // one chosen opens on the permit.
+        [Fact]
+        public void ReceiptPermitPrintsOnItsTemplate()
+        {
+            using (var form = new Permission(PermissionFormType.Receipt) { Name = "CMDRequestpermission" })
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                var items = Get<DevExpress.XtraBars.PopupMenu>(form, "popupMenu4btnPrint").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>().Select(l => l.Item).ToList();
+                Assert.Equal(new[] { "ReceiptPermission" }, items.Select(i => i.Caption));
+                Press(form, "btnActions", "btnNew");
+                Call(form, "CreateNewRow", true);
+                Quiet(Dialogs(() => items[0].PerformClick()));
+                Application.OpenForms.Cast<Form>().Single(f => f.Text == "ReceiptPermission").Close();
+            }
+        }
             // A stuff batch is defined for a stuff good of CMDStuffGroup on the batch screen (its name is required),
         // two are listed and one deleted; the stuff receipt reads the good's batches from there.
         [Fact]

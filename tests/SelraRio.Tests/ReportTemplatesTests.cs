@@ -131,6 +131,7 @@ namespace SelraRio.Tests
             using (var form = new SelraRio.PrintPreSerial())
             {
                 Open(form);
+                Assert.Equal(new object[] { "PreSerialLabels" }, Get<ComboBox>(form, "cmbLabels").Items.Cast<object>());
                 var printer = Get<ComboBox>(form, "cmbPrinter");
                 Assert.Equal("PDF", printer.SelectedItem);
                 Get<CheckBox>(form, "chkPreview").Checked = false;

@@ -626,6 +626,7 @@ namespace DevExpress.XtraEditors
             base.OnClick(e);
             if (DropDownControl is ContextMenuStrip m) m.Show(this, new Point(0, Height));
             else if (DropDownControl is IDXDropDownControl d) d.Show(this, new Point(0, Height));
+            else if (DropDownControl is XtraBars.PopupMenuBase p) p.ShowPopup(PointToScreen(new Point(0, Height)));
         }
     }
     public enum DropDownArrowStyle { Default, SplitButton, Show, Hide }
