@@ -750,13 +750,14 @@ namespace SelraRio
                 FillcmbLabels();//2014-02-23 برای پشتیبانی از چند فرمت لیبل
                 if (cmbTitle.SelectedIndex != -1)
                 {
-                    FillControls();
+                    cmbTitle_SelectedIndexChanged(cmbTitle, e);
                 }
             }
             else
             {
                 grpPrePackingHasSerialFormat.Visible = false;
                 cmbLabels.Enabled = false;
+                cmbTitle_SelectedIndexChanged(cmbTitle, e);
             }
         }
 

@@ -122,16 +122,12 @@ namespace SelraRio.Tests
         {
             var before = Pdfs();
             string last;
+            // A first use: no mode is left in the registry, so the screen opens in none and the user picks plain packing.
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Mirenix\IA").DeleteValue("IA_PreSerial_State", false);
             using (var form = Open(new SelraRio.PrintPreSerial()))
             {
-                // The screen opens in the mode its last use left in the registry: the user picks plain packing and opens it again.
                 Get<CheckBox>(form, "chkPaletPrinting").Checked = false;
                 Get<RadioButton>(form, "rdoPacking").Checked = true;
-                form.Close();
-            }
-            using (var form = new SelraRio.PrintPreSerial())
-            {
-                Open(form);
                 Assert.Equal(new object[] { "PreSerialLabels" }, Get<ComboBox>(form, "cmbLabels").Items.Cast<object>());
                 var printer = Get<ComboBox>(form, "cmbPrinter");
                 Assert.Equal("PDF", printer.SelectedItem);
@@ -139,6 +135,7 @@ namespace SelraRio.Tests
                 Get<Control>(form, "txtSerialCount").Text = "2";
                 Assert.Empty(Click(form, "btnSave"));
                 last = Get<Label>(form, "lblLastSerial").Text;
+                form.Close();
             }
             // The next print goes on from the product's last printed serial.
             using (var form = new SelraRio.PrintPreSerial())
