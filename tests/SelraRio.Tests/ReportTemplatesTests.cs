@@ -195,6 +195,29 @@ namespace SelraRio.Tests
                 Assert.Single(Get<Stimulsoft.Report.StiReport>(main.MdiChildren.OfType<SelraRio.ReportViewer.Stuff.StuffCardexReport>().Single(), "stiReport1").DataSources.Items);
             });
         }
+        // Main's reports page is taller than the screen: it continues in submenus "..." that each fit the screen and hold every item
+        // of the page; the last of them (CMDWarehouseHavControlReport) opens its screen from there.
+        [Fact]
+        public void EveryItemOfTheReportsPageIsOnTheScreenAndTheLastOpensItsScreen()
+        {
+            LogInAs("admin", "admin", main =>
+            {
+                main.Bounds = Screen.FromControl(main).WorkingArea;   // as maximized, so that the page's menu is on the strip
+                var page = Get<DevExpress.XtraBars.Ribbon.RibbonPage>(main, "TabReports");
+                var strip = Get<DevExpress.XtraBars.Ribbon.RibbonControl>(main, "RibbonMain").Controls.OfType<MenuStrip>().Single();
+                var shown = new System.Collections.Generic.List<ToolStripItem>();
+                for (var menu = strip.Items.OfType<ToolStripMenuItem>().Single(i => i.Tag == page); menu != null; menu = menu.DropDownItems.OfType<ToolStripMenuItem>().SingleOrDefault(i => i.Text == "..."))
+                {
+                    menu.ShowDropDown();
+                    Application.DoEvents();
+                    Assert.InRange(menu.DropDown.Bounds.Bottom, 0, Screen.FromControl(main).WorkingArea.Bottom);
+                    shown.AddRange(menu.DropDownItems.Cast<ToolStripItem>());
+                }
+                Assert.All(page.Groups.SelectMany(g => g.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()).Where(l => l.Item.IsVisible), l => Assert.Contains(shown, t => t.Tag == l));
+                Quiet(Dialogs(shown.Single(t => (t.Tag as DevExpress.XtraBars.BarItemLink)?.Item.Name == "CMDWarehouseHavControlReport").PerformClick));
+                Assert.Single(main.MdiChildren, f => f.Name == "CMDWarehouseHavControlReport");
+            });
+        }
         // The report screens' store filter: two stores ticked with the mouse in its drop-down are the filter, their periods are listed
         // and CMDInOutByFromToReportStimul's counterparty list is filled from them.
         [Fact]

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress (XtraBars.Ribbon): only the members SelraRio calls.
-// The ribbon is a menu strip: one menu per visible page, its groups' items below their captions.
+// The ribbon is a menu strip: one menu per visible page, its groups' items below their captions (past the screen's foot, in a submenu "...").
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -199,6 +199,25 @@ namespace DevExpress.XtraBars.Ribbon
                     target.Add(t);
                 }
             }
+            var screen = Screen.FromControl(this).WorkingArea;
+            Fit(target, screen.Bottom - strip.PointToScreen(new Point(0, strip.Height)).Y, screen.Height);
+        }
+        /// <summary>Mono's drop-downs neither scroll nor show scroll arrows: the items below the screen's foot go into a submenu
+        /// "..." at the foot, and those below its own foot into a further one.</summary>
+        static void Fit(ToolStripItemCollection target, int room, int screen)
+        {
+            var items = target.Cast<ToolStripItem>().ToList();
+            var heights = items.Select(i => i.Available ? i.GetPreferredSize(Size.Empty).Height : 0).ToList();
+            if (heights.Sum() + 4 <= room) return;
+            int used = heights.Max() + 4, keep = 0;   // the line of "..." and the drop-down's frame
+            while ((used += heights[keep]) <= room) keep++;
+            var more = new ToolStripMenuItem("...");
+            foreach (var t in items.Skip(keep)) target.Remove(t);
+            more.DropDownItems.AddRange(items.Skip(keep).ToArray());
+            target.Add(more);
+            // Mono opens a submenu to its right, over the right-to-left menu at the screen's edge: it opens on the left instead.
+            more.DropDown.Opened += (s, e) => { if (more.Owner.Left >= more.DropDown.Width) more.DropDown.Left = more.Owner.Left - more.DropDown.Width; };
+            Fit(more.DropDownItems, screen, screen);
         }
         internal MenuStrip Strip => strip;
     }
