@@ -85,6 +85,9 @@ namespace SelraRio.Tests
             {
                 Session.Dialogs(() => { form.Show(); Application.DoEvents(); });
                 Assert.Empty(Unplaced(form, "txtAssemblyGoodBarcode", "btnNewAssemblyBarcode", "txtBarcode", "btnAdminMode", "grdBOM"));
+                // The admin password box and its two buttons sit side by side in their panel, none over another.
+                var admin = new[] { "txtPassWord", "btnConfirmPass", "btnCancelAdminMode" }.Select(n => Session.Get<Control>(form, n).Bounds).ToList();
+                Assert.DoesNotContain(admin, a => admin.Count(b => a.IntersectsWith(b)) > 1);
                 // The box and the button as the user uses them: Enter in the box, a click on the button.
                 var box = Session.Get<Control>(form, "txtAssemblyGoodBarcode");
                 box.Text = "X-unknown";

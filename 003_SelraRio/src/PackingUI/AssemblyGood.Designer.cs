@@ -143,6 +143,22 @@ namespace SelraRio.PackingUI
 			this.panel1.Controls.Add(this.chkGetQty);
 			this.panel1.Controls.Add(this.rdoQtyInsertMode);
 			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(1000, 30);
+			this.txtPassWord.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			this.txtPassWord.Location = new System.Drawing.Point(846, 5);
+			this.txtPassWord.Size = new System.Drawing.Size(150, 20);
+			this.btnConfirmPass.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			this.btnConfirmPass.Location = new System.Drawing.Point(762, 2);
+			this.btnConfirmPass.Size = new System.Drawing.Size(80, 26);
+			this.btnCancelAdminMode.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			this.btnCancelAdminMode.Location = new System.Drawing.Point(678, 2);
+			this.btnCancelAdminMode.Size = new System.Drawing.Size(80, 26);
+			this.rdoQtyInsertMode.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			this.rdoQtyInsertMode.Location = new System.Drawing.Point(474, 2);
+			this.rdoQtyInsertMode.Size = new System.Drawing.Size(200, 26);
+			this.chkGetQty.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			this.chkGetQty.Location = new System.Drawing.Point(181, 6);
+			this.chkGetQty.Size = new System.Drawing.Size(289, 18);
 			// layout
 			this.layoutControlItem1.Control = this.grdBOM;
 			this.layoutControlItem1.Location = new System.Drawing.Point(0, 102);
