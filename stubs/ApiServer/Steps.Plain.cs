@@ -44,15 +44,18 @@ namespace ApiServer
                         return new List<JObject>();
                     }
                 // The good's stock per batch in the period's documents: receipts less issues, in the main and secondary units.
+                // A save's final check (StuffWareHouseDocFinalCheckQtyByStoreAndBatchID) asks the same of the posted batches (a comma list) in PeriodID.
                 case "StuffWarehouseInOut/GetStuffStoreStatusByGoodCodeID":
+                case "StuffWarehouseInOut/StuffWareHouseDocFinalCheckQtyByStoreAndBatchID":
                     {
-                        var docs = Rows("StuffWarehouseInOut").Where(d => Text(d["PeriodID"]) == K("ActivePeriodID")).ToDictionary(d => Text(d["ID"]), d => Decimal(Row("doctype", Text(d["DocTypeID"]))?["DocAction"]));
+                        var docs = Rows("StuffWarehouseInOut").Where(d => Text(d["PeriodID"]) == (K("ActivePeriodID") ?? K("PeriodID"))).ToDictionary(d => Text(d["ID"]), d => Decimal(Row("doctype", Text(d["DocTypeID"]))?["DocAction"]));
                         string Header(JObject l) => Text(l["IOHeaderID"] ?? l["StuffWarehouseInOutID"]) ?? "";
-                        return Rows("StuffWarehouseInOutLine").Where(l => docs.ContainsKey(Header(l)) && Text(Row(Key("StuffBatch"), Text(l["StuffBatchID"]))?["GoodCodeID"]) == K("GoodCodeID"))
+                        var batches = K("StuffBatchID")?.Split(',');
+                        return Rows("StuffWarehouseInOutLine").Where(l => docs.ContainsKey(Header(l)) && (batches?.Contains(Text(l["StuffBatchID"])) ?? Text(Row(Key("StuffBatch"), Text(l["StuffBatchID"]))?["GoodCodeID"]) == K("GoodCodeID")))
                             .GroupBy(l => Text(l["StuffBatchID"])).Select(b => new JObject
                             {
                                 ["StuffBatchID"] = long.Parse(b.Key),
-                                ["GoodCodeID"] = long.Parse(K("GoodCodeID")),
+                                ["GoodCodeID"] = Row(Key("StuffBatch"), b.Key)?["GoodCodeID"],
                                 ["StoredMainUnit"] = b.Sum(l => Decimal(l["Qty"]) * docs[Header(l)]),
                                 ["StoredSecondaryUnit"] = b.Sum(l => Decimal(l["Qty2"]) * docs[Header(l)]),
                             }).ToList();

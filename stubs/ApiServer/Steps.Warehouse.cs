@@ -1,6 +1,6 @@
 // Stand-in for the program's web API server: the warehouse steps computed from the stored rows:
-// goods in locations and stuff batches in the locations of a stuff store, goods on pallets and
-// pallets in pallets, a serial's tracking of a sequence.
+// goods in locations and stuff batches in the locations of a stuff store, a stuff move's issue and
+// receipt, goods on pallets and pallets in pallets, a serial's tracking of a sequence.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -157,6 +157,32 @@ namespace ApiServer
                     return Rows("Location").Where(l => Text(Row(Key("Store"), Text(l["StoreID"]))?["IsStuffStore"]) == "True" && Held(l) == 0).Select(LocationView).ToList();
                 case "StuffBatch/GetFullLocations":
                     return Rows("Location").Where(l => Text(l["StoreID"]) == K("StoreID") && Num(l["CapacityLoc"]) > 0 && Held(l) >= Num(l["CapacityLoc"])).Select(LocationView).ToList();
+
+                // A stuff move: its issue (document type -4) from StoreID and, numbered next as the client pairs them, its receipt
+                // (type -3) into StoreDestinationID, each in its posted period and numbered on in its type and period.
+                case "StuffWarehouseInOut/SaveStuffWarehouseMobilityInOut":
+                    {
+                        var heads = new[] { ("Hav", "-4", K("StoreID"), K("PeriodID_Hav")), ("Rec", "-3", K("StoreDestinationID"), K("PeriodID_Rec")) }.Select(s =>
+                        {
+                            var head = new JObject(keys.Properties().Where(p => !p.Name.Contains("_"))) { ["ID"] = K("ID_" + s.Item1), ["DocTypeID"] = s.Item2, ["StoreID"] = s.Item3, ["PeriodID"] = s.Item4 };
+                            if (NewID(head["ID"])) head["DocNo"] = Numbers(Filter(Key("StuffWarehouseInOut"), new JObject { ["DocTypeID"] = s.Item2, ["PeriodID"] = s.Item4 }, out _), "DocNo").DefaultIfEmpty(0).Max() + 1;
+                            return Upsert(Key("StuffWarehouseInOut"), head);
+                        }).ToList();
+                        return new List<JObject> { new JObject { ["ID"] = heads[0]["ID"], ["ID_Hav"] = heads[0]["ID"], ["ID_Rec"] = heads[1]["ID"] } };
+                    }
+                // A move's line goes on its issue and, numbered next, on its receipt (unless OnlyInsertHav: a reference receipt takes it later).
+                case "StuffWarehouseInOut/InsertUpdateStuffWarehouseInOutLineMobility":
+                    {
+                        var line = new JObject(keys.Properties().Where(p => p.Name != "OnlyInsertHav"));
+                        var issue = Upsert(Key("StuffWarehouseInOutLine"), line);
+                        if (K("OnlyInsertHav") != "1")
+                        {
+                            line["ID"] = NewID(line["ID"]) ? "-1" : (Num(issue["ID"]) + 1).ToString();
+                            line["IOHeaderID"] = (Num(line["IOHeaderID"]) + 1).ToString();
+                            Upsert(Key("StuffWarehouseInOutLine"), line);
+                        }
+                        return new List<JObject> { issue };
+                    }
 
                 // Tracking: a TrackingMaster row per serial (PreSerial) and sequence, its Tracking rows
                 // the values of the sequence's properties (or the parts of an assembly).

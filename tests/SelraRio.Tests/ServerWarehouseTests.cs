@@ -166,7 +166,8 @@ namespace SelraRio.Tests
         }
 
         // A stuff good's code scanned in a stuff move adds a line of its batch, made in CMDStuffBatch (a code without a batch
-        // takes the good's first), only when the store holds some: received less issued in the store's period.
+        // takes the good's first), only when the store holds some: received less issued in the store's period. The move
+        // saves, its line read back and on its receipt, and its store holds no more.
         [Fact]
         public void AStuffMoveTakesALineOfABatchFromTheStoresStock()
         {
@@ -187,7 +188,7 @@ namespace SelraRio.Tests
             BusinessLogic.StuffManager.lstAllStuffAndStuffBatch = null;
             try
             {
-                foreach (var (moves, lines) in new[] { (new (string, string)[0], 0), (new[] { ("4", "10"), ("5", "3") }, 1) })
+                foreach (var (moves, lines) in new[] { (new (string, string)[0], 0), (new[] { ("4", "10"), ("5", "3") }, 1), (new (string, string)[0], 0) })
                 {
                     foreach (var (type, qty) in moves)
                     {
@@ -202,6 +203,13 @@ namespace SelraRio.Tests
                         var added = Session.Get<System.Collections.IList>(form, "lstStuffs").Cast<Model.Table.StuffWarehouse.StuffWarehouseInOutLine>().ToList();
                         Assert.Equal(lines, added.Count);
                         if (lines > 0) Assert.Equal((batch, 7m), (added[0].StuffBatchID.ToString(), added[0].Qty));
+                        if (moves.Length == 0) continue;
+                        Session.Get<ComboBox>(form, "cmbDestinationStore").SelectedValue = 2;
+                        var said = Session.Dialogs(() => form.btn_Click(Session.Get<object>(form, "btnSave"), EventArgs.Empty));
+                        Assert.Equal(2, said.Count);
+                        Assert.Contains("جابه جایی بین انبار با موفقیت ثبت شد", said[1]);
+                        Assert.True(Session.Get<System.Collections.IList>(form, "lstStuffs").Cast<Model.Table.StuffWarehouse.StuffWarehouseInOutLine>().Single().ID > 0);
+                        Assert.Equal("7", new BusinessLogic.StuffWarehouseInOutManager().GetStuffWarehouseInOutLineByStuffWarehouseInOutID(Session.Get<int>(form, "RecieptWarehouseInOutID")).Rows.Cast<DataRow>().Single()["Qty"].ToString());
                     }
                 }
             }

@@ -22,8 +22,8 @@ namespace SelraRio.WarehouseUI
         {
             InitializeComponent();
             dtProduct = ProductManager.Product;
-            // The transfer's issue document type, as WarehouseMobility selects it.
-            DocTypeID = -2;
+            // The stuff transfer's issue document type, as ListOfStuffDocuments and BaseDefinitionApi name it.
+            DocTypeID = -4;
             objWarehouseInOutClass.FillcmbUser(cmbUser);
             objWarehouseInOutClass.FillcmbStatusOfDoc(cmbStatusOfDoc, true);
             cmbUser.Enabled = false;
