@@ -220,6 +220,17 @@ namespace SelraRio.Tests
             }
         }
 
+        // Cancelling the stuff move's store picker, which it shows on opening from Main, closes the screen and leaves the program running.
+        [Fact]
+        public void CancellingTheStuffMovesStorePickerClosesOnlyItsScreen()
+        {
+            Session.LogInAs("admin", "admin", main =>
+            {
+                Session.Quiet(Session.InDialog<SelectStore>(Session.Get<DevExpress.XtraBars.BarItem>(main, "CMDStuffMobility").PerformClick, d => d.CancelButton.PerformClick()));
+                Assert.DoesNotContain(main.MdiChildren, f => f.Name == "CMDStuffMobility");
+            });
+        }
+
         // Sequences, as the sequence definition saves them, with a property each: the levels screen
         // opens a level's tracking, where each serial has its own values and one serial's tracking
         // is deleted; the assembly tracking offers only the assembly sequences (the seeded one and

@@ -12,7 +12,7 @@ namespace SelraRio.WarehouseUI
 {
     /// <summary>
     /// The steps this screen calls and no piece of it holds, written after the same steps of StuffWarehouseInOut
-    /// (new document, lines grid, location lookup) and WarehouseMobility (constructor, load).
+    /// (new document, lines grid, location lookup, the store choice once shown) and WarehouseMobility (constructor, load).
     /// </summary>
     public partial class StuffWarehouseMobility : DevExpress.XtraEditors.XtraForm
     {
@@ -43,7 +43,6 @@ namespace SelraRio.WarehouseUI
                 lstSerialFormatOfStuff = SerialFormatManager.SerialFormatList.Where(w => w.LabelGroup == "Stuff").OrderBy(o => o.OrderNo).ToList();
                 repositoryItemLookUpEditBatch.DataSource = lstAllStuffAndStuffBatch.Where(w => w.VisibleBatch.GetValueOrDefault()).ToList();
                 repositoryItemLookUpEditGood.DataSource = lstAllStuffAndStuffBatch.GroupBy(g => g.GoodCodeID).Select(s => s.First()).ToList();
-                btn_Click(btnNew, EventArgs.Empty);
             }
             catch (Exception ex)
             {

@@ -279,6 +279,7 @@ namespace SelraRio.WarehouseUI
             RightToLeft = RightToLeft.Yes;
             Text = "انتقال کالای تعدادی";
             Load += StuffWarehouseMobility_Load;
+            Shown += (s, e) => btn_Click(btnNew, System.EventArgs.Empty);
             ResumeLayout(false);
         }
     }
