@@ -159,7 +159,7 @@ namespace ApiServer
                     return Rows("Location").Where(l => Text(l["StoreID"]) == K("StoreID") && Num(l["CapacityLoc"]) > 0 && Held(l) >= Num(l["CapacityLoc"])).Select(LocationView).ToList();
 
                 // A stuff move: its issue (document type -4) from StoreID and, numbered next as the client pairs them, its receipt
-                // (type -3) into StoreDestinationID, each in its posted period and numbered on in its type and period.
+                // (type -3) into StoreDestinationID, each in its posted period and numbered on in its type and period; the receipt holds its issue (MovWarehouseHavID).
                 case "StuffWarehouseInOut/SaveStuffWarehouseMobilityInOut":
                     {
                         var heads = new[] { ("Hav", "-4", K("StoreID"), K("PeriodID_Hav")), ("Rec", "-3", K("StoreDestinationID"), K("PeriodID_Rec")) }.Select(s =>
@@ -168,7 +168,14 @@ namespace ApiServer
                             if (NewID(head["ID"])) head["DocNo"] = Numbers(Filter(Key("StuffWarehouseInOut"), new JObject { ["DocTypeID"] = s.Item2, ["PeriodID"] = s.Item4 }, out _), "DocNo").DefaultIfEmpty(0).Max() + 1;
                             return Upsert(Key("StuffWarehouseInOut"), head);
                         }).ToList();
+                        heads[1]["MovWarehouseHavID"] = heads[0]["ID"];
                         return new List<JObject> { new JObject { ["ID"] = heads[0]["ID"], ["ID_Hav"] = heads[0]["ID"], ["ID_Rec"] = heads[1]["ID"] } };
+                    }
+                // The moves whose issues are of the posted type, periods and stores, each listed by its receipt (the screen reopens both).
+                case "StuffWarehouseInOut/GetStuffWarehouseInOutList4StuffMobility":
+                    {
+                        var issues = Filter(Key("StuffWarehouseInOut"), keys, out _).Select(d => Text(d["ID"])).ToList();
+                        return Rows("StuffWarehouseInOut").Where(d => issues.Contains(Text(d["MovWarehouseHavID"]))).Select(d => View(Key("StuffWarehouseInOut"), d)).ToList();
                     }
                 // A move's line goes on its issue and, numbered next, on its receipt (unless OnlyInsertHav: a reference receipt takes it later).
                 case "StuffWarehouseInOut/InsertUpdateStuffWarehouseInOutLineMobility":
@@ -182,6 +189,13 @@ namespace ApiServer
                             Upsert(Key("StuffWarehouseInOutLine"), line);
                         }
                         return new List<JObject> { issue };
+                    }
+                // A move's line deleted leaves its issue and, numbered next, its receipt.
+                case "StuffWarehouseInOut/DeleteStuffWarehouseInOutLineMobility":
+                    {
+                        var issue = Row(Key("StuffWarehouseInOutLine"), K("StuffWarehouseInOutLineHavID"));
+                        if (issue != null) Rows("StuffWarehouseInOutLine").RemoveAll(l => l == issue || (Num(l["ID"]) == Num(issue["ID"]) + 1 && Num(l["IOHeaderID"]) == Num(issue["IOHeaderID"]) + 1));
+                        return new List<JObject>();
                     }
 
                 // Tracking: a TrackingMaster row per serial (PreSerial) and sequence, its Tracking rows

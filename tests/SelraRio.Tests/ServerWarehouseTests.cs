@@ -167,7 +167,8 @@ namespace SelraRio.Tests
 
         // A stuff good's code scanned in a stuff move adds a line of its batch, made in CMDStuffBatch (a code without a batch
         // takes the good's first), only when the store holds some: received less issued in the store's period. The move
-        // saves, its line read back and on its receipt, and its store holds no more.
+        // saves, its line read back and on its receipt, and its store holds no more. Reopened, its line deleted and saved
+        // again, it holds none on reopening, nor does its receipt.
         [Fact]
         public void AStuffMoveTakesALineOfABatchFromTheStoresStock()
         {
@@ -211,6 +212,21 @@ namespace SelraRio.Tests
                         Assert.True(Session.Get<System.Collections.IList>(form, "lstStuffs").Cast<Model.Table.StuffWarehouse.StuffWarehouseInOutLine>().Single().ID > 0);
                         Assert.Equal("7", new BusinessLogic.StuffWarehouseInOutManager().GetStuffWarehouseInOutLineByStuffWarehouseInOutID(Session.Get<int>(form, "RecieptWarehouseInOutID")).Rows.Cast<DataRow>().Single()["Qty"].ToString());
                     }
+                }
+                using (var form = new WarehouseUI.StuffWarehouseMobility { Name = "CMDStuffMobility" })
+                {
+                    Session.Dialogs(form.Show);
+                    Session.Get<ComboBox>(form, "cmbStore").SelectedValue = 4;
+                    Session.Get<ComboBox>(form, "cmbDestinationStore").SelectedValue = 2;
+                    foreach (int lines in new[] { 1, 0 })
+                    {
+                        Session.InDialog<WarehouseUI.WarehouseInOutList>(() => Session.Click(form, "btnFindDoc"), list => Session.Click(list, "btnSelect"));
+                        Assert.Equal(lines, Session.Get<System.Collections.IList>(form, "lstStuffs").Count);
+                        if (lines == 0) break;
+                        Session.Click(form, "toolStripBtnDelLine");
+                        Assert.Contains("جابه جایی بین انبار با موفقیت ثبت شد", Session.Dialogs(() => form.btn_Click(Session.Get<object>(form, "btnSave"), EventArgs.Empty)).Last());
+                    }
+                    Assert.Empty(new BusinessLogic.StuffWarehouseInOutManager().GetStuffWarehouseInOutLineByStuffWarehouseInOutID(Session.Get<int>(form, "RecieptWarehouseInOutID")).Rows);
                 }
             }
             finally

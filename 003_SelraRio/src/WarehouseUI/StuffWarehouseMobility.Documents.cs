@@ -12,7 +12,7 @@ namespace SelraRio.WarehouseUI
 {
     /// <summary>
     /// The steps this screen calls and no piece of it holds, written after the same steps of StuffWarehouseInOut
-    /// (new document, lines grid, location lookup, the store choice once shown) and WarehouseMobility (constructor, load).
+    /// (new document, lines grid and its line deletion, location lookup, the store choice once shown) and WarehouseMobility (constructor, load).
     /// </summary>
     public partial class StuffWarehouseMobility : DevExpress.XtraEditors.XtraForm
     {
@@ -67,6 +67,22 @@ namespace SelraRio.WarehouseUI
             {
                 rdsMessageBox.Show(ex.Message, "Error-E7", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
+        }
+
+        private void toolStripBtnDelLine_Click(object sender, EventArgs e)
+        {
+            var line = gridViewStuffLine.GetFocusedRow() as Model.Table.StuffWarehouse.StuffWarehouseInOutLine;
+            if (line == null)
+                return;
+            // A line never saved leaves the list; a saved one is marked and taken into the save (StatusCode 1), which deletes it.
+            if (line.ActionOfItem == RowStatus.NewRow)
+                lstStuffs.Remove(line);
+            else
+            {
+                line.ActionOfItem = RowStatus.Removed;
+                line.StatusCode = 1;
+            }
+            SetgridViewStuffLineDataSource();
         }
 
         private void NewDoc()

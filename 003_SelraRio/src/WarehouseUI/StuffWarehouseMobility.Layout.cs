@@ -80,6 +80,8 @@ namespace SelraRio.WarehouseUI
         private DevExpress.XtraBars.Navigation.NavigationPane navigationPane1;
         private DevExpress.XtraBars.Navigation.NavigationPage navigationPageSerialInfo;
         private System.Windows.Forms.DataGridView grdSerialInfo;
+        private System.Windows.Forms.ToolStrip toolStripLines;
+        private System.Windows.Forms.ToolStripButton toolStripBtnDelLine;
         private DevExpress.XtraGrid.GridControl gridStuffLine;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewStuffLine;
         private GridColumn colGoodCode;
@@ -138,6 +140,8 @@ namespace SelraRio.WarehouseUI
             navigationPane1 = new DevExpress.XtraBars.Navigation.NavigationPane();
             navigationPageSerialInfo = new DevExpress.XtraBars.Navigation.NavigationPage();
             grdSerialInfo = new DataGridView();
+            toolStripLines = new ToolStrip();
+            toolStripBtnDelLine = new ToolStripButton();
             gridStuffLine = new DevExpress.XtraGrid.GridControl();
             gridViewStuffLine = new DevExpress.XtraGrid.Views.Grid.GridView();
             colGoodCode = new GridColumn();
@@ -217,6 +221,13 @@ namespace SelraRio.WarehouseUI
             grdSerialInfo.AllowUserToAddRows = false;
             grdSerialInfo.RowHeadersVisible = false;
             grdSerialInfo.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            // toolStripLines
+            toolStripLines.Dock = DockStyle.Top;
+            toolStripLines.Name = "toolStripLines";
+            toolStripLines.Items.Add(toolStripBtnDelLine);
+            toolStripBtnDelLine.Name = "toolStripBtnDelLine";
+            toolStripBtnDelLine.Text = "حذف ردیف";
+            toolStripBtnDelLine.Click += toolStripBtnDelLine_Click;
             // gridStuffLine
             gridStuffLine.Dock = DockStyle.Fill;
             gridStuffLine.MainView = gridViewStuffLine;
@@ -271,6 +282,7 @@ namespace SelraRio.WarehouseUI
             // StuffWarehouseMobility
             ClientSize = new System.Drawing.Size(1100, 650);
             Controls.Add(gridStuffLine);
+            Controls.Add(toolStripLines);
             Controls.Add(navigationPane1);
             Controls.Add(pnlStatus);
             Controls.Add(pnlHeader);
