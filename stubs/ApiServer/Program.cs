@@ -4,7 +4,7 @@
 // Update store (a missing, empty, 0 or -1 ID inserts); Delete removes. Replies take the envelope
 // the client reads for the URL (endpoints.tsv: typed RdApiResultModel<T> or GET_JSON, otherwise a
 // DataSet {"root":[...]}). Steps.cs computes what follows from the stored rows (next numbers, a
-// header's lines, joined names, a plain UPDATE by one column); data.json's Aliases and Columns name the
+// header's lines, joined names, a plain UPDATE or SELECT by one column); data.json's Aliases and Columns name the
 // entities and view columns readers take. Other URLs (raw SQL, reports, processes) answer
 // well-formed and empty.
 // Usage: mono ApiServer.exe PORT [TOKEN]
@@ -28,7 +28,8 @@ namespace ApiServer
         static readonly Dictionary<string, string> kinds = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         static readonly Dictionary<string, string> names = new Dictionary<string, string>();
         static string token;
-        static readonly Regex Verb = new Regex("^(Get|InsertUpdate|InserUpdate|InsretUpdate|Insert|Add|Save|Update|Delete)(.*)$");
+        // Change<Field>Of<Entity>By<Keys> (ChangeStatusOfDocWarehouseInOutByIDs) is an Update…By<Keys>.
+        static readonly Regex Verb = new Regex("^(Get|InsertUpdate|InserUpdate|InsretUpdate|Insert|Add|Save|Update|Delete|Change[A-Z]\\w*?Of(?=[A-Z]\\w*By[A-Z]))(.*)$");
         // Entities a reader names otherwise than its writer, where no rule below relates the names (data.json "Aliases";
         // "Asset/Location" names the Location of controller Asset only: the assets' places are not a store's).
         static readonly Dictionary<string, string> aliases = new Dictionary<string, string>();
@@ -121,7 +122,7 @@ namespace ApiServer
             }
 
             if (segs[0] == "Public" && controller == "Transaction") { Transaction(ctx, action, req.Headers["ClientConnectionId"]); return; }
-            // Raw SQL answers empty, except a plain UPDATE by one column (RawUpdate) and the server clock: a select of FORMAT(GETDATE(), '<pattern>', '<culture>') AS <name>.
+            // Raw SQL answers empty, except a plain UPDATE or SELECT by one column (RawUpdate, RawSelect) and the server clock: a select of FORMAT(GETDATE(), '<pattern>', '<culture>') AS <name>.
             var clock = Regex.Match(Text(Find(keys, "strSQL")?.Value) ?? "", @"^\s*(declare\s+@json\s+nvarchar\(max\)\s*=\s*\(\s*)?select\s+FORMAT\(\s*GETDATE\(\)\s*,\s*'([^']*)'\s*,\s*'([^']*)'\s*\)\s+as\s+(\w+)\s+for\s+json\b", RegexOptions.IgnoreCase);
             if (clock.Success)
             {
@@ -130,6 +131,7 @@ namespace ApiServer
                 return;
             }
             if (RawUpdate(Text(Find(keys, "strSQL")?.Value))) { Send(ctx, 200, "{\"root\":[]}"); return; }
+            if (RawSelect(Text(Find(keys, "strSQL")?.Value)) is List<JObject> selected) { Send(ctx, 200, new JObject { ["root"] = new JArray(selected) }.ToString(Formatting.None)); return; }
             if (segs[0] == "OtherCompaniesAPI") { Fail(ctx, kind, "The stand-in server does not forward to other companies' services."); return; }
 
             var m = Verb.Match(action);
@@ -137,6 +139,7 @@ namespace ApiServer
             var rows = new List<JObject>();
             int total = 0;
             if (verb == "Add") verb = "Insert";
+            if (verb != null && verb.StartsWith("Change")) verb = "Update";
             string entity = m.Success ? Entity(m.Groups[2].Value, controller, verb, n > 2 ? segs[n - 3] : "") : null;
             if (entity == Key("Stuff")) entity = AsGoodCode(keys, list);
             Area = n > 2 ? segs[n - 3] : "";
@@ -151,7 +154,7 @@ namespace ApiServer
             if (made != null) { }
             else if (verb == "Get")
             {
-                var all = Filter(entity, keys, out _, true).Where(r => Shown(m.Groups[2].Value, r)).ToList();
+                var all = Filter(entity, new JObject(keys.Properties().Where(p => !Any(entity, p))), out _, true).Where(r => Shown(m.Groups[2].Value, r)).ToList();
                 total = all.Count;
                 rows = Page(all, keys).Select(r => View(entity, r)).ToList();
             }
@@ -234,6 +237,11 @@ namespace ApiServer
             return null;
         }
 
+        // A posted -1 on a key column (…ID) that no stored row holds -1 in names no row, so a Get takes it as any
+        // (WarehouseInOut/GetWarehouseInOutByID's StoreID -1 when a document reopens in its screen).
+        static bool Any(string entity, JProperty p) => Text(p.Value) == "-1" && Column(entity, p.Name) is string col && col != "ID"
+            && col.EndsWith("ID", StringComparison.OrdinalIgnoreCase) && !store[entity].Any(r => Text(Find(r, col)?.Value) == "-1");
+
         // Rows whose columns equal every posted key that names a column (a stored bool equals 1 or 0;
         // nulls and empty strings do not filter; an array or a comma list on …IDs matches any of its values). In a tree (rows
         // with ParentID) a Get by a row's name gives its subtree: the row's descendants match too.
@@ -299,9 +307,9 @@ namespace ApiServer
                 else memo["ID\n" + entity] = id = (memo.TryGetValue("ID\n" + entity, out object last) ? (long)(JToken)last : rows.Select(r => long.TryParse(Text(r["ID"]), out long v) ? v : 0).DefaultIfEmpty(0).Max()) + 1;
                 row = new JObject { ["ID"] = id };
                 rows.Add(row);
-                Stamp(entity, row);
             }
             Write(entity, row, keys, idKey == null ? new string[0] : new[] { idKey.Name }, update);
+            Stamp(entity, row);
             return row;
         }
 

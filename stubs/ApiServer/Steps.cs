@@ -280,11 +280,12 @@ namespace ApiServer
             return copy;
         }
 
-        // A new row of an entity whose view has "A=@now"/"A=@time" is stamped then (a log's DocDate).
+        // A row of an entity whose view has "A=@now"/"A=@time" is stamped when saved with A empty or missing (a log's
+        // DocDate, a warehouse document's TransDate, which its screen posts empty).
         static void Stamp(string entity, JObject row)
         {
             if (!viewColumns.TryGetValue(entity, out var cols)) return;
-            foreach (var ab in cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[1].StartsWith("@") && row[ab[0]] == null))
+            foreach (var ab in cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[1].StartsWith("@") && string.IsNullOrEmpty(Text(row[ab[0]]))))
                 row[ab[0]] = DateTime.Now.ToString(ab[1] == "@now" ? "yyyy-MM-ddTHH:mm:ss" : "HH:mm:ss");
         }
 
@@ -294,22 +295,44 @@ namespace ApiServer
         // The constant a view column "A=false" or "A=0" answers (data.json "Columns"); null where the view names none.
         static JToken ViewConstant(string entity, string column) =>
             viewColumns.TryGetValue(entity, out var cols) ? cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[0].Equals(column, StringComparison.OrdinalIgnoreCase) && Regex.IsMatch(ab[1], "^(true|false|-?[0-9]+)$")).Select(ab => JToken.Parse(ab[1])).FirstOrDefault() : null;
+        // The one-column WHERE that ends a plain raw statement (WHERE ID = 1, WHERE ID IN (1, 2), or WHERE MenuName = 'CMDx'):
+        // groups 3 (the column), 4 (the value) and 5 (the list).
+        const string RawWhere = @"\s+where\s+\(?\s*\[?(\w+)\]?\s*(?:=\s*(-?\d+|N?'(?:[^']|'')*')|in\s*\(([\d,\s]+)\))\s*\)?\s*;?\s*$";
+
+        // The stored rows of e that a plain raw statement's WHERE selects.
+        static IEnumerable<JObject> RawRows(string e, Match m)
+        {
+            var ids = m.Groups[4].Success ? new List<string> { Regex.Replace(m.Groups[4].Value, "^N?'(.*)'$", "$1").Replace("''", "'") }
+                : m.Groups[5].Value.Split(',').Select(x => x.Trim()).ToList();
+            string key = Column(e, m.Groups[3].Value) ?? m.Groups[3].Value;
+            return store[e].Where(r => ids.Contains(Text(Find(r, key)?.Value), StringComparer.OrdinalIgnoreCase) || ids.Contains(Bit(Find(r, key)?.Value)));
+        }
+
+        // Raw SQL that is one plain SELECT of columns of one table by one column (SELECT StatusID FROM WarehouseInOut
+        // WHERE (ID = 5)) answers those columns of the stored rows, as the view shows them; null for any other SQL.
+        static List<JObject> RawSelect(string sql)
+        {
+            var m = Regex.Match(sql ?? "", @"^\s*select\s+(\[?\w+\]?(?:\s*,\s*\[?\w+\]?)*)\s+from\s+(?:dbo\.)?\[?(\w+)\]?" + RawWhere, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (!m.Success) return null;
+            string e = Key(m.Groups[2].Value);
+            var cols = m.Groups[1].Value.Split(',').Select(c => c.Trim(' ', '[', ']')).ToList();
+            if (!store.ContainsKey(e)) return new List<JObject>();
+            return RawRows(e, m).Select(r => Keyed(e, View(e, r))).Select(r => new JObject(cols.Select(c => new JProperty(c, Find(r, c)?.Value.DeepClone() ?? JValue.CreateNull())))).ToList();
+        }
+
         // Raw SQL that is one plain UPDATE of one table by one column (UPDATE Products SET a = 1, b =
-        // N'x' WHERE ID = 1, WHERE ID IN (1, 2), or WHERE MenuName = 'CMDx') changes the stored rows; false for any other SQL.
+        // N'x' WHERE ID = 1) changes the stored rows; false for any other SQL.
         static bool RawUpdate(string sql)
         {
-            var m = Regex.Match(sql ?? "", @"^\s*update\s+(?:dbo\.)?\[?(\w+)\]?\s+set\s+(.+?)\s+where\s+\(?\s*\[?(\w+)\]?\s*(?:=\s*(-?\d+|N?'(?:[^']|'')*')|in\s*\(([\d,\s]+)\))\s*\)?\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            var m = Regex.Match(sql ?? "", @"^\s*update\s+(?:dbo\.)?\[?(\w+)\]?\s+set\s+(.+?)" + RawWhere, RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (!m.Success) return false;
             var sets = new List<(string, string)>();
             foreach (Match a in Regex.Matches(m.Groups[2].Value, @"\G\s*\[?(\w+)\]?\s*=\s*((?:N?'(?:[^']|'')*'|[^,'])+?)\s*(?:,|$)"))
                 sets.Add((a.Groups[1].Value, a.Groups[2].Value.Trim()));
             if (sets.Count == 0) return false;
-            var ids = m.Groups[4].Success ? new List<string> { Regex.Replace(m.Groups[4].Value, "^N?'(.*)'$", "$1").Replace("''", "'") }
-                : m.Groups[5].Value.Split(',').Select(x => x.Trim()).ToList();
             string e = Key(m.Groups[1].Value);
             if (!store.ContainsKey(e)) return true;
-            string key = Column(e, m.Groups[3].Value) ?? m.Groups[3].Value;
-            foreach (var row in store[e].Where(r => ids.Contains(Text(Find(r, key)?.Value), StringComparer.OrdinalIgnoreCase) || ids.Contains(Bit(Find(r, key)?.Value))))
+            foreach (var row in RawRows(e, m))
                 foreach (var (col, sqlValue) in sets)
                 {
                     string name = Find(row, col)?.Name ?? col;
