@@ -164,6 +164,7 @@ namespace SelraRio.WarehouseUI
             this.cmbDocType.Location = new System.Drawing.Point(8, 24);
             this.cmbDocType.Size = new System.Drawing.Size(130, 24);
             this.label16.Name = "label16";
+            this.label16.Text = "نوع سند :";
             this.label16.Location = new System.Drawing.Point(148, 24);
             this.label16.Size = new System.Drawing.Size(130, 24);
             this.grpLines.Name = "grpLines";
@@ -202,6 +203,7 @@ namespace SelraRio.WarehouseUI
             this.cmbFromTo.Location = new System.Drawing.Point(288, 54);
             this.cmbFromTo.Size = new System.Drawing.Size(130, 24);
             this.lblFromTo.Name = "lblFromTo";
+            this.lblFromTo.Text = "طرف حساب انبار :";
             this.lblFromTo.Location = new System.Drawing.Point(428, 54);
             this.lblFromTo.Size = new System.Drawing.Size(130, 24);
             this.grpAttachment.Name = "grpAttachment";
@@ -215,6 +217,7 @@ namespace SelraRio.WarehouseUI
             this.btnAttachmentPath.Location = new System.Drawing.Point(148, 24);
             this.btnAttachmentPath.Size = new System.Drawing.Size(130, 24);
             this.label26.Name = "label26";
+            this.label26.Text = "مسیر فایل :";
             this.label26.Location = new System.Drawing.Point(288, 24);
             this.label26.Size = new System.Drawing.Size(130, 24);
             this.txtAttachmentPath.Name = "txtAttachmentPath";
@@ -270,15 +273,19 @@ namespace SelraRio.WarehouseUI
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label20.Name = "label20";
+            this.label20.Text = "وضعیت سند :";
             this.label20.Location = new System.Drawing.Point(148, 84);
             this.label20.Size = new System.Drawing.Size(130, 24);
             this.label15.Name = "label15";
+            this.label15.Text = "انبار :";
             this.label15.Location = new System.Drawing.Point(288, 84);
             this.label15.Size = new System.Drawing.Size(130, 24);
             this.label2.Name = "label2";
+            this.label2.Text = "تاریخ  :";
             this.label2.Location = new System.Drawing.Point(428, 84);
             this.label2.Size = new System.Drawing.Size(130, 24);
             this.label19.Name = "label19";
+            this.label19.Text = "انبار مقصد :";
             this.label19.Location = new System.Drawing.Point(8, 114);
             this.label19.Size = new System.Drawing.Size(130, 24);
             this.cmbDestinationStore.Name = "cmbDestinationStore";
@@ -300,9 +307,11 @@ namespace SelraRio.WarehouseUI
             this.btnFindDoc.Location = new System.Drawing.Point(148, 4);
             this.btnFindDoc.Size = new System.Drawing.Size(130, 24);
             this.label18.Name = "label18";
+            this.label18.Text = "شماره :";
             this.label18.Location = new System.Drawing.Point(8, 144);
             this.label18.Size = new System.Drawing.Size(130, 24);
             this.label8.Name = "label8";
+            this.label8.Text = "آدرس  :";
             this.label8.Location = new System.Drawing.Point(148, 144);
             this.label8.Size = new System.Drawing.Size(130, 24);
             this.tabHeaderPageExtra.Name = "tabHeaderPageExtra";
@@ -313,12 +322,14 @@ namespace SelraRio.WarehouseUI
             this.cmbCostCenter.Location = new System.Drawing.Point(8, 24);
             this.cmbCostCenter.Size = new System.Drawing.Size(130, 24);
             this.label21.Name = "label21";
+            this.label21.Text = "مرکز هزینه :";
             this.label21.Location = new System.Drawing.Point(148, 24);
             this.label21.Size = new System.Drawing.Size(130, 24);
             this.txtDescription.Name = "txtDescription";
             this.txtDescription.Location = new System.Drawing.Point(288, 24);
             this.txtDescription.Size = new System.Drawing.Size(130, 24);
             this.label11.Name = "label11";
+            this.label11.Text = "توضیحات سند :";
             this.label11.Location = new System.Drawing.Point(428, 24);
             this.label11.Size = new System.Drawing.Size(130, 24);
             this.txtBarname.Name = "txtBarname";
@@ -333,6 +344,7 @@ namespace SelraRio.WarehouseUI
             this.txtCertificationNo.Location = new System.Drawing.Point(288, 4);
             this.txtCertificationNo.Size = new System.Drawing.Size(130, 24);
             this.label22.Name = "label22";
+            this.label22.Text = "شماره گواهینامه :";
             this.label22.Location = new System.Drawing.Point(428, 4);
             this.label22.Size = new System.Drawing.Size(130, 24);
             this.BtnDrive.Name = "BtnDrive";
@@ -345,6 +357,7 @@ namespace SelraRio.WarehouseUI
             this.txtDriver.Location = new System.Drawing.Point(288, 34);
             this.txtDriver.Size = new System.Drawing.Size(130, 24);
             this.label14.Name = "label14";
+            this.label14.Text = "نام راننده :";
             this.label14.Location = new System.Drawing.Point(428, 34);
             this.label14.Size = new System.Drawing.Size(130, 24);
             this.txtDriverMobile.Name = "txtDriverMobile";
@@ -354,6 +367,7 @@ namespace SelraRio.WarehouseUI
             this.txtMachineNo.Location = new System.Drawing.Point(148, 64);
             this.txtMachineNo.Size = new System.Drawing.Size(130, 24);
             this.label29.Name = "label29";
+            this.label29.Text = "شماره ماشین :";
             this.label29.Location = new System.Drawing.Point(288, 64);
             this.label29.Size = new System.Drawing.Size(130, 24);
             this.label30.Name = "label30";
@@ -382,9 +396,11 @@ namespace SelraRio.WarehouseUI
             this.btnAddImage.Location = new System.Drawing.Point(148, 24);
             this.btnAddImage.Size = new System.Drawing.Size(130, 24);
             this.label3.Name = "label3";
+            this.label3.Text = "شماره مجوز :";
             this.label3.Location = new System.Drawing.Point(288, 144);
             this.label3.Size = new System.Drawing.Size(130, 24);
             this.label17.Name = "label17";
+            this.label17.Text = "انباردار :";
             this.label17.Location = new System.Drawing.Point(428, 144);
             this.label17.Size = new System.Drawing.Size(130, 24);
             this.cmbUser.Name = "cmbUser";
@@ -436,6 +452,7 @@ namespace SelraRio.WarehouseUI
             this.cmbDocNo.Location = new System.Drawing.Point(8, 4);
             this.cmbDocNo.Size = new System.Drawing.Size(130, 24);
             this.label9.Name = "label9";
+            this.label9.Text = "شماره سند";
             this.label9.Location = new System.Drawing.Point(148, 4);
             this.label9.Size = new System.Drawing.Size(130, 24);
             this.panel3.Name = "panel3";
