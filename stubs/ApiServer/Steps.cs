@@ -309,16 +309,18 @@ namespace ApiServer
             return store[e].Where(r => ids.Contains(Text(Find(r, key)?.Value), StringComparer.OrdinalIgnoreCase) || ids.Contains(Bit(Find(r, key)?.Value)));
         }
 
-        // Raw SQL that is one plain SELECT of columns of one table by one column (SELECT StatusID FROM WarehouseInOut
-        // WHERE (ID = 5)) answers those columns of the stored rows, as the view shows them; null for any other SQL.
+        // Raw SQL that is one plain SELECT of columns (or *) of one table by one column (SELECT StatusID FROM WarehouseInOut
+        // WHERE (ID = 5)) answers those columns of the stored rows, as the view shows them; null for any other SQL. A select the
+        // client wraps to be answered as JSON (declare @json … = (SELECT … for json path …) Select @json) is that select.
         static List<JObject> RawSelect(string sql)
         {
-            var m = Regex.Match(sql ?? "", @"^\s*select\s+(\[?\w+\]?(?:\s*,\s*\[?\w+\]?)*)\s+from\s+(?:dbo\.)?\[?(\w+)\]?" + RawWhere, RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            sql = Regex.Replace(sql ?? "", @"^\s*declare\s+@json\s+nvarchar\(max\)\s*=\s*\(\s*(.*?)\s+for\s+json\b.*$", "$1", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            var m = Regex.Match(sql, @"^\s*select\s+(\*|\[?\w+\]?(?:\s*,\s*\[?\w+\]?)*)\s+from\s+(?:dbo\.)?\[?(\w+)\]?" + RawWhere, RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (!m.Success) return null;
             string e = Key(m.Groups[2].Value);
             var cols = m.Groups[1].Value.Split(',').Select(c => c.Trim(' ', '[', ']')).ToList();
             if (!store.ContainsKey(e)) return new List<JObject>();
-            return RawRows(e, m).Select(r => Keyed(e, View(e, r))).Select(r => new JObject(cols.Select(c => new JProperty(c, Find(r, c)?.Value.DeepClone() ?? JValue.CreateNull())))).ToList();
+            return RawRows(e, m).Select(r => Keyed(e, View(e, r))).Select(r => cols[0] == "*" ? r : new JObject(cols.Select(c => new JProperty(c, Find(r, c)?.Value.DeepClone() ?? JValue.CreateNull())))).ToList();
         }
 
         // Raw SQL that is one plain UPDATE of one table by one column (UPDATE Products SET a = 1, b =

@@ -222,6 +222,7 @@ namespace SelraRio.Tests
                     {
                         Session.InDialog<WarehouseUI.WarehouseInOutList>(() => Session.Click(form, "btnFindDoc"), list => Session.Click(list, "btnSelect"));
                         Assert.Equal(lines, Session.Get<System.Collections.IList>(form, "lstStuffs").Count);
+                        Assert.Equal("1", Session.Get<Control>(form, "txtDocNo").Text);
                         if (lines == 0) break;
                         Session.Click(form, "toolStripBtnDelLine");
                         Assert.Contains("جابه جایی بین انبار با موفقیت ثبت شد", Session.Dialogs(() => form.btn_Click(Session.Get<object>(form, "btnSave"), EventArgs.Empty)).Last());
