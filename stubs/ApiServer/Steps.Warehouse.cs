@@ -1,6 +1,6 @@
 // Stand-in for the program's web API server: the warehouse steps computed from the stored rows:
 // goods in locations and stuff batches in the locations of a stuff store, a stuff move's issue and
-// receipt, goods on pallets and pallets in pallets, a serial's tracking of a sequence.
+// receipt, a count's next stage, goods on pallets and pallets in pallets, a serial's tracking of a sequence.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -195,6 +195,15 @@ namespace ApiServer
                     {
                         var issue = Row(Key("StuffWarehouseInOutLine"), K("StuffWarehouseInOutLineHavID"));
                         if (issue != null) Rows("StuffWarehouseInOutLine").RemoveAll(l => l == issue || (Num(l["ID"]) == Num(issue["ID"]) + 1 && Num(l["IOHeaderID"]) == Num(issue["IOHeaderID"]) + 1));
+                        return new List<JObject>();
+                    }
+                // A count's next stage (CountingNo) in the period: its count rows whose last count met the stored quantity keep it
+                // as this stage's (their goods are not counted again); it adds no row.
+                case "StuffWarehouseInOut/UpdateFixStuffWarehouseNextLevel":
+                    {
+                        string last = "QtyNo" + (Num(Find(keys, "CountingNo")?.Value) - 1);
+                        foreach (var r in Rows("FixStuffWarehouse").Where(r => Text(r["PeriodID"]) == K("PeriodID") && Text(r[last]) != null && Num(r[last]) == Num(r["QtyStored"])))
+                            r["QtyNo" + K("CountingNo")] = r[last].DeepClone();
                         return new List<JObject>();
                     }
 

@@ -32,12 +32,12 @@ namespace SelraRio.Tests
         });
 
         /// <summary>Clicks a button whose screen handles all its buttons in btn_Click.</summary>
-        static System.Collections.Generic.List<string> Btn(Form form, string button) => Dialogs(() => Call(form, "btn_Click", Get<object>(form, button), EventArgs.Empty));
+        internal static System.Collections.Generic.List<string> Btn(Form form, string button) => Dialogs(() => Call(form, "btn_Click", Get<object>(form, button), EventArgs.Empty));
 
         internal static object Call(object form, string method, params object[] args) => form.GetType().GetMethod(method, Own).Invoke(form, args);
 
         /// <summary>Stuff goods as CMDStuffGroup makes them: saved in a group made from the group tree's menu.</summary>
-        static void DefineStuff(params string[] codes)
+        internal static void DefineStuff(params string[] codes)
         {
             using (var form = Open(new Stuff(false), "CMDStuffGroup"))
             {

@@ -33,8 +33,6 @@ namespace SelraRio.Tests
             ["CMDSerialSetting"] = "says so when no good code is defined",
             ["CMDMergeGood"] = "says so when its merge settings are not made",
             ["CMDDivideSerial"] = "says so when its split settings are not made",
-            ["CMDFixWarehouseInOut"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
-            ["CMDFixStuffWarehouse"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDAutomaticDoc"] = "needs a receipt and a draft of its first types: an empty list comes as a table without columns (JSON gives none without rows) and the screen says so",
         };
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -66,7 +66,7 @@ namespace SelraRio.WarehouseUI
                 if (lstStore.Count <= 0)
                 {
                     rdsMessageBox.Show("شما به هیچ انباری دسترسی ندارید", "عدم دسترسی به انبار", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    Close();
+                    BeginInvoke(new MethodInvoker(Close));
                     return;
                 }
                 SelectStore frm = new SelectStore(fullAccess: false, IsStuffStore: true);
@@ -88,7 +88,7 @@ namespace SelraRio.WarehouseUI
                 if (PeriodRow is null)
                 {
                     rdsMessageBox.Show("دوره ای یافت نشد", "توجه", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    Close();
+                    BeginInvoke(new MethodInvoker(Close));
                     return;
                 }
                 // Maps the stored period status to a counting stage. 3 is ready to start
@@ -272,9 +272,9 @@ namespace SelraRio.WarehouseUI
         {
             try
             {           
-                    // Team lists are saved only while the period loaded at open was at status 4
-                    // (the first count), or when no period row exists. Any other status returns
-                    // without saving.
+                    // Team lists are saved only while the period is at status 4 (the first count,
+                    // as loaded at open or set by the start), or when no period row exists. Any
+                    // other status returns without saving.
                     if (PeriodRow != null && PeriodRow.PeriodStatusID.ToInt32() != 4)
                 {
                     return;
@@ -341,6 +341,7 @@ namespace SelraRio.WarehouseUI
                         // the store quantities. Both calls run outside any transaction, so a
                         // failure in the fill leaves the period at status 4.
                         objPeriod.UpdatePeriodStatusID(PeriodID, 4.0);
+                        PeriodRow.PeriodStatusID = 4.0;
                         // fill fixWarehouse di st which will be count 
                         objStuffWarehouse.FillFixStuffWarehouseFromStoreQty(StoreID, PeriodID);
                         StageLevel = 1;
