@@ -681,6 +681,7 @@
             this.rdoAll.CheckedChanged += new System.EventHandler(this.rdoAll_CheckedChanged);
             this.rdsGroupControl9.Name = "rdsGroupControl9";
             this.rdsGroupControl9.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.rdsGroupControl9.Size = new System.Drawing.Size(920, 62);
             this.rdsGroupControl9.Text = "rdsGroupControl9";
             this.rdsGroupControl9.Controls.Add(this.btnSavePackingSetting);
             this.rdsGroupControl9.Controls.Add(this.btnCancelLabel);

@@ -92,6 +92,8 @@ namespace ApiServer
                     Write(e, row, keys, new[] { idKey.Name, renumber.Name });
                     return new List<JObject> { row };
                 }
+                // A property saved without a parent (GoodProperty/InsertUpdateProp: ParentID and RelationType -1) has none: its readers take a null ParentID.
+                if (Text(Find(keys, "ParentID")?.Value) == "-1" && Text(Find(keys, "RelationType")?.Value) == "-1") Find(keys, "ParentID").Value = JValue.CreateNull();
                 // A name/value row (PropertyName, PropertyValue) without its ID replaces the row of that name;
                 // a row posted with no ID at all but its product's (EmailInfo) replaces the product's row.
                 string natural = idKey != null && !NewID(idKey.Value) ? null : Find(keys, "PropertyName") != null ? "PropertyName" : idKey == null && save.Groups[1].Value == "InsertUpdate" && Find(keys, "ProductID") != null ? "ProductID" : null;

@@ -346,7 +346,10 @@ namespace ApiServer
                     else if (sqlValue.Equals("NULL", StringComparison.OrdinalIgnoreCase)) value = JValue.CreateNull();
                     else value = Value(sqlValue, store[e], name);
                     if (old?.Type == JTokenType.Boolean && (Text(value) == "1" || Text(value) == "0")) value = Text(value) == "1";
-                    if (old is JObject && value.Type == JTokenType.String) try { value = JObject.Parse((string)value); } catch (Newtonsoft.Json.JsonException) { }
+                    // A settings object the server builds from its column (Products.IsAutoRequestByProductPermission '10'): a string of
+                    // flags sets its flags in order, a NULL leaves its defaults.
+                    if (old is JObject && value.Type == JTokenType.String) try { value = JObject.Parse((string)value); } catch (Newtonsoft.Json.JsonException) { if (Regex.IsMatch((string)value, "^[01]+$")) value = new JObject(((JObject)old).Properties().Zip((string)value, (p, c) => new JProperty(p.Name, c == '1'))); }
+                    if (old is JObject && value.Type == JTokenType.Null) value = new JObject();
                     row[name] = value;
                 }
             return true;

@@ -28,8 +28,8 @@ namespace SelraRio.Tests
         {
             ["CMDEff_Machine"] = "its manager is empty in the tree: the grid gets no source",
             ["CMDEff_StopReason"] = "its manager is empty in the tree: the grid gets no source",
-            ["CMDPeoductWeighing"] = "needs the product's weighing properties",
-            ["CMDTrackingProcess"] = "needs the product's tracking property (closes itself without it)",
+            ["CMDPeoductWeighing"] = "needs the product's weighing property (BaseDefinition gives it: ProductPropertyScreensTests)",
+            ["CMDTrackingProcess"] = "needs the product's tracking property (closes itself without it; BaseDefinition gives it: ProductPropertyScreensTests)",
             ["CMDSerialSetting"] = "says so when no good code is defined",
             ["CMDMergeGood"] = "says so when its merge settings are not made",
             ["CMDDivideSerial"] = "says so when its split settings are not made",

@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using SelraRio.BusinessLogic;
+using Xunit;
+using static SelraRio.Tests.Session;
+
+namespace SelraRio.Tests
+{
+    /// <summary>
+    /// The screens that need a property of the product, given in the base definitions as a user does there,
+    /// opened under their menu item's name as Main opens them.
+    /// </summary>
+    [Collection("Api")]
+    public class ProductPropertyScreensTests : IClassFixture<ServerFixture>
+    {
+        public ProductPropertyScreensTests(ServerFixture server) { LogIn(server); }
+
+        // A property as the base definitions' property tab saves one without a parent.
+        static int Property(string name, string nameEng, int selectionMode) =>
+            new GoodPropertyManager().SaveProp("-1", name, nameEng, Utility.General.ProductID.ToString(), "-1", "-1", selectionMode.ToString(), "00", "1", false, 6, 1, -1, false, 0, false, false, "");
+
+        static void Show(BaseDefinition form, string tab) =>
+            Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, tab);
+
+        // A weight property ticked in the packing settings' valid-weight tab and saved gives the weighing screen its
+        // scale field; its save asks for a serial first, and a serial of the packing format is looked up by the server's
+        // SQL (GoodManager.GetSerialInfo), which the stand-in answers empty: not valid.
+        [Fact]
+        public void WeighingTakesTheWeightPropertyOfThePackingSettings()
+        {
+            int weight = Property("وزن", "Weight", 4);
+            new SerialFormatManager().AddSerialFormat(Utility.General.ProductID, "Packing", "سریال محصول", "Serial", "10", "0", null, 1, "1", "");
+            SerialFormatManager.SerialFormatList = null;
+            try
+            {
+                using (var form = Open(new BaseDefinition(), "CMDBaseDefinition"))
+                {
+                    Dialogs(() => Show(form, "PackingSettingTab")); // its scalar functions' list stops its last settings (README)
+                    Get<DevExpress.XtraEditors.CheckEdit>(form, "chkPropIDForValidWeight").Checked = true;
+                    Get<ComboBox>(form, "cmbWeightProp").SelectedValue = weight;
+                    var said = Click(form, "btnSavePackingSetting");
+                    Assert.True(said.Count == 1 && said[0].Contains("آيا مايل به ثبت هستيد؟"), string.Join("\n", said));
+                    Quiet(Dialogs(() => Show(form, "TrackingTab")));
+                }
+                using (var form = Open(new ProductWeighting(), "CMDPeoductWeighing"))
+                {
+                    Assert.Single(form.Controls.Find("txtWeight", true).OfType<rdsWeightTextBox>());
+                    List<string> Handle(string handler, object sender, System.EventArgs e) => Dialogs(() =>
+                        typeof(ProductWeighting).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new[] { sender, e }));
+                    Assert.Contains(Handle("Button_Click", Get<Button>(form, "btnSave"), System.EventArgs.Empty), d => d.Contains("سریال معتبر وارد گردد"));
+                    var serial = Get<Control>(form, "txtSerial");
+                    serial.Text = "1405000001";
+                    Assert.Contains(Handle("txtGrossWeight_KeyDown", serial, new KeyEventArgs(Keys.Return)), d => d.Contains("سریال نامعتبر"));
+                    Quiet(Dialogs(form.Close));
+                }
+            }
+            finally { ProductManager.Product = null; SerialFormatManager.SerialFormatList = null; }
+        }
+
+        // A list property picked on the tracking tab and saved gives the tracking process list its picker; no screen
+        // makes tracking processes, so its confirm finds none.
+        [Fact]
+        public void TrackingProcessListTakesTheTrackingPropertyOfTheTrackingTab()
+        {
+            int color = Property("رنگ", "Color", 1);
+            try
+            {
+                using (var form = Open(new BaseDefinition(), "CMDBaseDefinition"))
+                {
+                    Quiet(Dialogs(() => Show(form, "TrackingTab")));
+                    Get<ComboBox>(form, "cmbPropIDTrackingProcess").SelectedValue = color;
+                    Assert.Contains(Click(form, "btnSaveSettingTracking"), d => d.Contains("تنظیمات ردیابی با موفقیت ذخیره شد"));
+                    Quiet(Dialogs(form.Close));
+                }
+                using (var form = Open(new TrackingProcessList(), "CMDTrackingProcess"))
+                {
+                    Assert.Single(form.Controls.Find("cmbColor", true));
+                    Assert.Contains(Click(form, "btnOk"), d => d.Contains("رکورد معتبری وجود ندارد"));
+                }
+            }
+            finally { ProductManager.Product = null; }
+        }
+    }
+}
