@@ -153,9 +153,9 @@ namespace SelraRio.Tests
             new BusinessLogic.UsersManager().InsertUpdateUsers(null, "printed", "pw", "چاپ", "شده", "", "09120000077", "", "", Utility.General.ProductID, 1, true, "77", null);
             var before = Pdfs();
             using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
-                Quiet(InDialog<PrintPreviewDialog>(() => PermitScreensTests.Press(form, "btnActions", "btnPrint"), preview =>
+                Quiet(InDialog<Form>(() => PermitScreensTests.Press(form, "btnActions", "btnPrint"), preview =>
                 {
-                    preview.Document.Print();
+                    Dialogs(preview.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick);
                     preview.Close();
                 }));
             var printed = Printed(before);

@@ -124,8 +124,16 @@ namespace DevExpress.XtraGrid
             foreach (var r in rows) table.Rows.Add(r);
             content.Tables.Add(table);
             if (print) { try { StandIn.Reporting.ReportPrinter.Print(content, null, false); } catch (Exception ex) { MessageBox.Show(ex.Message); } return; }
+            // The pages under a Print button of its own: Mono's PrintPreviewDialog leaves its Print button without work.
             using (var doc = StandIn.Reporting.ReportPrinter.CreateDocument(content))
-            using (var dlg = new PrintPreviewDialog { Document = doc, Width = 900, Height = 700 }) dlg.ShowDialog();
+            using (var dlg = new Form { Text = doc.DocumentName, Width = 900, Height = 700 })
+            {
+                var bar = new ToolStrip { Dock = DockStyle.Top };
+                bar.Items.Add("Print", null, (s, e) => StandIn.Reporting.ReportPrinter.Print(content, null, true));
+                dlg.Controls.Add(new PrintPreviewControl { Document = doc, Dock = DockStyle.Fill });
+                dlg.Controls.Add(bar);
+                dlg.ShowDialog();
+            }
         }
     }
 }
