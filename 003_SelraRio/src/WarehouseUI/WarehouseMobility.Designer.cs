@@ -245,7 +245,7 @@ namespace SelraRio.WarehouseUI
             this.groupPanel1.Name = "groupPanel1";
             this.groupPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
-            this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblSubject1.Name = "lblSubject1";
             this.lblSubject1.Location = new System.Drawing.Point(8, 24);
             this.lblSubject1.Size = new System.Drawing.Size(130, 24);
@@ -446,8 +446,8 @@ namespace SelraRio.WarehouseUI
             this.txtSerialFrom.Location = new System.Drawing.Point(148, 34);
             this.txtSerialFrom.Size = new System.Drawing.Size(130, 24);
             this.pnlHavNo.Name = "pnlHavNo";
-            this.pnlHavNo.Location = new System.Drawing.Point(288, 34);
-            this.pnlHavNo.Size = new System.Drawing.Size(130, 24);
+            this.pnlHavNo.Location = new System.Drawing.Point(148, 64);
+            this.pnlHavNo.Size = new System.Drawing.Size(280, 24);
             this.cmbDocNo.Name = "cmbDocNo";
             this.cmbDocNo.Location = new System.Drawing.Point(8, 4);
             this.cmbDocNo.Size = new System.Drawing.Size(130, 24);
@@ -643,9 +643,9 @@ namespace SelraRio.WarehouseUI
             this.grdViewPermissionLine.GridControl = this.grdPermissionLine;
             this.tableLayoutPanel1.ColumnCount = 4;
             this.tableLayoutPanel3.ColumnCount = 4;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 280F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 90F));
             this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 160F));
@@ -654,13 +654,13 @@ namespace SelraRio.WarehouseUI
             this.tableLayoutPanel3.Height = 130;
             this.grpAttachment.Height = 70;
             this.pnlMachine.Height = 100;
-            this.pnlTopGrdSerial.Height = 60;
-            this.pnlBtnWLine.Height = 34;
+            this.pnlTopGrdSerial.Height = 94;
+            this.pnlBtnWLine.Height = 64;
             this.navigationAllPage.Width = 260;
-            this.grprdsrdsButtons.Height = 60;
-            this.panel1.Size = new System.Drawing.Size(160, 26);
+            this.grprdsrdsButtons.Height = 84;
+            this.panel1.Size = new System.Drawing.Size(280, 26);
             this.panel4.Size = new System.Drawing.Size(160, 26);
-            this.splitContainerControl1.SplitterPosition = 230;
+            this.splitContainerControl1.SplitterPosition = 375;
             this.tabPaneW.SelectedPage = this.tabHeaderPageMain;
             this.navigationAllPage.SelectedPage = this.navigationPSerialInfo;
             this.barManager1.Form = this;
@@ -680,7 +680,7 @@ namespace SelraRio.WarehouseUI
             this.btnFindDoc.Click += new System.EventHandler(this.btnFindDoc_Click);
             this.cmbDocNo.SelectedIndexChanged += new System.EventHandler(this.cmbDocNo_SelectedIndexChanged);
             this.grdViewSerial.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.grdViewSerial_FocusedRowChanged);
-            this.ClientSize = new System.Drawing.Size(1000, 650);
+            this.ClientSize = new System.Drawing.Size(1000, 850);
             this.Name = "WarehouseMobility";
             this.ResumeLayout(false);
         }
