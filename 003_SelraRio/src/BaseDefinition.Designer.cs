@@ -879,6 +879,7 @@
             this.rdoFIFO.CheckedChanged += new System.EventHandler(this.rdoFIFO_CheckedChanged);
             this.rdsGroupControl14.Name = "rdsGroupControl14";
             this.rdsGroupControl14.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.rdsGroupControl14.Size = new System.Drawing.Size(920, 62);
             this.rdsGroupControl14.Text = "rdsGroupControl14";
             this.rdsGroupControl14.Controls.Add(this.btnSaveWarehouseSetting);
             this.btnSaveWarehouseSetting.Name = "btnSaveWarehouseSetting";
