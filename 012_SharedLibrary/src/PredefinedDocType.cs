@@ -1,11 +1,11 @@
 namespace SharedLibrary
 {
     /// <summary>
-    /// Document types the program knows by number. The tree holds no number for the stock adjustment type, so
-    /// this value matches no stored type and the reference-document rule that names it always applies.
+    /// Document types the program knows by number. The stock adjustment type is -1000, the value the warehouse
+    /// screen's reference-document rule uses for a type that needs no base document.
     /// </summary>
     public enum PredefinedDocType
     {
-        WarehouseAdjustment = int.MinValue
+        WarehouseAdjustment = -1000
     }
 }

@@ -224,6 +224,18 @@ namespace SelraRio.WarehouseUI
             gridViewStuffLine.AddNewRow();
         }
 
+        /// <summary>
+        /// A line added in the grid (its toolbar button or Insert) is a new line of the document, as InsertStuffToList
+        /// makes one: an ID below the others, marked new and valid (StatusCode 1), so the save takes it.
+        /// </summary>
+        private void gridViewStuffLine_InitNewRow(object sender, DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs e)
+        {
+            var line = (StuffWarehouseInOutLine)gridViewStuffLine.GetRow(e.RowHandle);
+            line.ID = Math.Min(lstStuffs.Min(m => m.ID), 0) - 1;
+            line.ActionOfItem = RowStatus.NewRow;
+            line.StatusCode = 1;
+        }
+
         private void toolStripBtnDelLine_Click(object sender, EventArgs e)
         {
             var line = gridViewStuffLine.GetFocusedRow() as StuffWarehouseInOutLine;
@@ -241,9 +253,9 @@ namespace SelraRio.WarehouseUI
         {
             try
             {
-                WarehouseInOutList WIOR = new WarehouseInOutList(-1, true, null);
+                // The documents of this type in the chosen store (the store-access list is the stuff moves').
+                WarehouseInOutList WIOR = new WarehouseInOutList(cmbStore.SelectedValue.ToInt32(), true, null);
                 WIOR.DocTypeID = DocTypeID.ToString();
-                WIOR.StoreIDFullAccess = cmbStore.SelectedValue?.ToString();
                 WIOR.ShowDialog();
                 if (WIOR.WarehouseInOutID > 0)
                 {

@@ -610,6 +610,7 @@ namespace SelraRio.WarehouseUI
             gridViewStuffLine.InvalidValueException += gridViewStuffLine_InvalidValueException;
             gridViewStuffLine.RowStyle += gridViewStuffLine_RowStyle;
             gridViewStuffLine.CellValueChanging += gridViewStuffLine_CellValueChanging;
+            gridViewStuffLine.InitNewRow += gridViewStuffLine_InitNewRow;
             // pnlStatus
             pnlStatus.Dock = DockStyle.Bottom;
             pnlStatus.Height = 22;

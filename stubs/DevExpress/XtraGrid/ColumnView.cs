@@ -374,7 +374,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsGroupRow(int rowHandle) => false;
         public bool IsFilterRow(int rowHandle) => rowHandle == GridControl.AutoFilterRowHandle;
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null;
+        public object GetRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle && pendingNew != null ? pendingNew : IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null;
         public DataRow GetDataRow(int rowHandle) { var r = GetRow(rowHandle); return (r as DataRowView)?.Row ?? r as DataRow; }
         public object GetFocusedRow() => GetRow(focused);
         public DataRow GetFocusedDataRow() => GetDataRow(focused);
