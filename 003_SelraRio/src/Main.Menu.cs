@@ -242,7 +242,18 @@ namespace SelraRio
 
         private void mnuSerialCardexReport_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ReportViewer.SerialCardexReport());
 
-        private void mnuSerialSetting_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.SubSerialsSettings(BusinessLogic.SerialFormatManager.SerialFormatList));
+        // The screen shows the sub-serial lengths in effect: the ones it saved, else the serial format's.
+        private void mnuSerialSetting_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () =>
+        {
+            var formats = BusinessLogic.SerialFormatManager.SerialFormatList;
+            int Len(string name, int format) => int.TryParse(Utility.Classes.RegisteryManager.GetStringValue(@"Software\Mirenix\IA", name), out int len) ? len : format;
+            return new SelraRio.SubSerialsSettings(formats)
+            {
+                SerialTypesCounterLen = Len("IA_SubS_CounterL", BusinessLogic.SerialFormatManager.GetSubSerialConfigLen(formats, "SubSerialCounter")),
+                SerialTypesDateLen = Len("IA_SubS_DateL", BusinessLogic.SerialFormatManager.GetSubSerialConfigLen(formats, "ProductDate")),
+                SerialTypesLen = Len("IA_SubS_TypesL", BusinessLogic.SerialFormatManager.GetSubSerialConfigLen(formats, new[] { "SubSerialCounter", "ProductDate" }))
+            };
+        });
 
         private void mnuShiftSupervisor_Click(object sender, ItemClickEventArgs e) => OpenChild(e, () => new SelraRio.ShiftSupervisor());
 

@@ -1,5 +1,6 @@
 // Stand-in for Janus.Windows.GridEX: a grid over the DataSource the code hands it (a DataTable or a
-// list of objects), with the root table's columns, sort keys, filters and selected rows.
+// list of objects) that follows the rows added to or removed from it, with the root table's columns, sort keys,
+// filters and selected rows.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -162,7 +163,23 @@ namespace Janus.Windows.GridEX
         }
 
         public GridEXTable RootTable { get; }
-        public object DataSource { get => dataSource; set { dataSource = value; Bind(); } }
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (Source() is IBindingList old) old.ListChanged -= SourceChanged;
+                dataSource = value;
+                if (Source() is IBindingList list) list.ListChanged += SourceChanged;
+                Bind();
+            }
+        }
+
+        // Rows added to or removed from the source show at once, as the grid follows its bound table.
+        void SourceChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemChanged) Bind();
+        }
 
         public InheritableBoolean AllowEdit { get => Grid.ReadOnly ? InheritableBoolean.False : InheritableBoolean.True; set => Grid.ReadOnly = value == InheritableBoolean.False; }
         public bool AlternatingColors { get; set; }

@@ -244,21 +244,45 @@ namespace SelraRio.Tests
             }
         }
 
-        // The good codes are listed as having sub-serials; one moved to those without stays there on reopening.
+        // The good codes are listed as having sub-serials; one moved to those without shows there at once and on reopening.
         [Fact]
         public void SubSerialSettingsListTheGoodCodesAndKeepOnesWithout()
         {
             foreach (var code in new[] { "SS-1", "SS-2" }) new BusinessLogic.GoodCodeManager().InsertGoodCode(code, 1, "");
-            List<string> Codes(Form form, string grid) => ((System.Data.DataTable)Session.Get<Janus.Windows.GridEX.GridEX>(form, grid).DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["GoodCode"].ToString()).ToList();
+            DataGridViewRowCollection Rows(Form form, string grid) => Session.Get<Janus.Windows.GridEX.GridEX>(form, grid).Controls.OfType<DataGridView>().Single().Rows;
+            List<string> Codes(Form form, string grid) => Rows(form, grid).Cast<DataGridViewRow>().Select(r => r.Cells["GoodCode"].Value.ToString()).ToList();
             using (var form = Session.Open(new SubSerialsSettings(BusinessLogic.SerialFormatManager.SerialFormatList), "CMDSerialSetting"))
             {
                 Assert.Equal(new[] { "SS-1", "SS-2" }, Codes(form, "GridHave").Where(c => c.StartsWith("SS-")));
-                var rows = Session.Get<Janus.Windows.GridEX.GridEX>(form, "GridHave").Controls.OfType<DataGridView>().Single().Rows;
-                rows.Cast<DataGridViewRow>().Single(r => r.Cells["GoodCode"].Value.ToString() == "SS-1").Selected = true;
+                Rows(form, "GridHave").Cast<DataGridViewRow>().Single(r => r.Cells["GoodCode"].Value.ToString() == "SS-1").Selected = true;
                 Session.Quiet(Session.Click(form, "btnNotSS"));
+                Assert.Equal(new[] { "SS-1" }, Codes(form, "GridNotHave"));
+                Assert.DoesNotContain("SS-1", Codes(form, "GridHave"));
             }
             using (var form = Session.Open(new SubSerialsSettings(BusinessLogic.SerialFormatManager.SerialFormatList), "CMDSerialSetting"))
                 Assert.Equal(new[] { "SS-1" }, Codes(form, "GridNotHave"));
+        }
+
+        // The sub-serial lengths saved in the screen Main opens show again when Main opens it anew; an empty box is saved as 0.
+        [Fact]
+        public void SubSerialLengthsSavedShowOnReopening()
+        {
+            new BusinessLogic.GoodCodeManager().InsertGoodCode("SL-1", 1, "");
+            Session.LogInAs("admin", "admin", main =>
+            {
+                SubSerialsSettings Open()
+                {
+                    Session.Quiet(Session.Dialogs(Session.Get<DevExpress.XtraBars.BarItem>(main, "CMDSerialSetting").PerformClick));
+                    return main.MdiChildren.OfType<SubSerialsSettings>().Single();
+                }
+                var form = Open();
+                Type(form, ("txtSerialTypesCounterLen", "6"), ("txtSerialTypesDateLen", ""));
+                Session.Quiet(Session.Click(form, "btnSaveSerialLenFormat"));
+                var date = Session.Get<Control>(form, "txtSerialTypesDateLen").Text;
+                form.Close();
+                form = Open();
+                Assert.Equal(("6", date), (Session.Get<Control>(form, "txtSerialTypesCounterLen").Text, Session.Get<Control>(form, "txtSerialTypesDateLen").Text));
+            });
         }
 
         // The product's properties for dividing and merging serials are kept and read back; a change tells BaseDefinition to reload.
