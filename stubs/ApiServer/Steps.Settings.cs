@@ -48,12 +48,12 @@ namespace ApiServer
             }
             // <Verb><X>sFor<Purpose> (GoodProperty/InsertPropsForSplitSerials): X's rows kept for a purpose, a list
             // apart from X's own rows and from another purpose's, keyed by <X>ID and read with the X row's columns
-            // (a merge property's NameEng and SelectionMode).
+            // (a merge property's NameEng and SelectionMode); a purpose none is kept for lists none.
             var purpose = Regex.Match(action, "^(Insert|Get|Delete)([A-Z][a-z]+s)For([A-Z]\\w*?)s?$");
             if (purpose.Success)
             {
                 string x = Singular(purpose.Groups[2].Value), e = Key(purpose.Groups[2].Value + "For" + purpose.Groups[3].Value), verb = purpose.Groups[1].Value;
-                if (verb == "Get" && !store.ContainsKey(e)) return null;
+                if (verb == "Get" && !store.ContainsKey(e)) return new List<JObject>();
                 if (!store.ContainsKey(e)) { store[e] = new List<JObject>(); names[e] = x + "For" + purpose.Groups[3].Value; }
                 if (verb == "Insert") return new List<JObject> { Upsert(e, new JObject(keys) { ["ID"] = Find(keys, x + "ID")?.Value }) };
                 if (verb == "Delete") { var gone = Filter(e, keys, out bool some).ToList(); if (some) store[e].RemoveAll(gone.Contains); return gone; }

@@ -176,5 +176,33 @@ namespace SelraRio.Tests
             Assert.Contains(said2, m => m.Contains("ابتدا سریال را وارد کنید"));
             Assert.Contains(said2, m => m.Contains("سریال وجود ندارد"));
         }
+
+        // The merge screen says its settings are not made while the product's properties hold no merge property; with
+        // one kept, a scanned serial is looked up by raw SQL (which the stand-in answers empty) and Merge asks for two serials.
+        [Fact]
+        public void MergeScreenNeedsItsSettingsAndTwoSerials()
+        {
+            List<string> Open(Func<Form, List<string>> work)
+            {
+                using (var form = new PackingUI.MergeGood { Name = "CMDMergeGood" })
+                {
+                    var said = Dialogs(() => { form.Show(); Application.DoEvents(); });
+                    if (!form.IsDisposed) said.AddRange(work(form));
+                    return said;
+                }
+            }
+            var manager = new GoodPropertyManager();
+            int prop = manager.SaveProp("", "عرض", "Width", Utility.General.ProductID.ToString(), "", "0", "0", "", "0", false, 1, 0, 0, null, 0, false, false, "");
+            Assert.Contains(Open(f => new List<string>()), m => m.Contains("تنظیمات مربوط به این فرم انجام نشده است"));
+            manager.InsertPropsForMergeSerials(prop, Utility.General.ProductID, true, "");
+            var said = Open(form =>
+            {
+                Get<Control>(form, "txtBarcode").Text = "M-1";
+                return Dialogs(() => Call(form, "txtBarcode_KeyDown", Get<Control>(form, "txtBarcode"), new KeyEventArgs(Keys.Return))).Concat(Click(form, "btnMerge")).ToList();
+            });
+            Assert.DoesNotContain(said, m => m.Contains("تنظیمات مربوط به این فرم انجام نشده است"));
+            Assert.Contains(said, m => m.Contains("سریال وجود ندارد"));
+            Assert.Contains(said, m => m.Contains("حداقل دو سریال"));
+        }
     }
 }
