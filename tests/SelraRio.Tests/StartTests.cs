@@ -28,13 +28,11 @@ namespace SelraRio.Tests
         {
             ["CMDEff_Machine"] = "its manager is empty in the tree: the grid gets no source",
             ["CMDEff_StopReason"] = "its manager is empty in the tree: the grid gets no source",
-            ["CMDPeoductWeighing"] = "needs the product's weighing properties",
-            ["CMDTrackingProcess"] = "needs the product's tracking property (closes itself without it)",
+            ["CMDPeoductWeighing"] = "needs the product's weighing property (BaseDefinition gives it: ProductPropertyScreensTests)",
+            ["CMDTrackingProcess"] = "needs the product's tracking property (closes itself without it; BaseDefinition gives it: ProductPropertyScreensTests)",
             ["CMDSerialSetting"] = "says so when no good code is defined (CMDGoodCode defines them)",
             ["CMDMergeGood"] = "says so and closes when its merge settings are not made (BaseDefinition's divide and merge settings make them)",
             ["CMDDivideSerial"] = "says so when its split settings are not made (BaseDefinition's divide and merge settings make them)",
-            ["CMDFixWarehouseInOut"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
-            ["CMDFixStuffWarehouse"] = "a count needs a period in counting state: the screen says so and closes in Load, which Mono's MDI breaks on",
             ["CMDAutomaticDoc"] = "needs a receipt and a draft of its first types: an empty list comes as a table without columns (JSON gives none without rows) and the screen says so",
         };
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
