@@ -1,6 +1,6 @@
 // Stand-in for the program's web API server: the warehouse steps computed from the stored rows:
 // goods in locations and stuff batches in the locations of a stuff store, a stuff move's issue and
-// receipt, a stuff document's number and lines, a count's next stage, goods on pallets and pallets in pallets, a serial's tracking of a sequence.
+// receipt, a warehouse or stuff document's number, a stuff document's lines, a count's next stage, goods on pallets and pallets in pallets, a serial's tracking of a sequence.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -197,10 +197,11 @@ namespace ApiServer
                         if (issue != null) Rows("StuffWarehouseInOutLine").RemoveAll(l => l == issue || (Num(l["ID"]) == Num(issue["ID"]) + 1 && Num(l["IOHeaderID"]) == Num(issue["IOHeaderID"]) + 1));
                         return new List<JObject>();
                     }
-                // A new stuff document saved without a number ("-1": none typed) takes the next in its type and period.
+                // A new warehouse or stuff document saved without a number ("-1": none typed) takes the next in its type and period.
+                case "WarehouseInOut/SaveWarehouseInOut":
                 case "StuffWarehouseInOut/SaveStuffWarehouseInOut":
                     if (NewID(Find(keys, "ID")?.Value) && K("DocNo") == "-1")
-                        Find(keys, "DocNo").Value = Numbers(Filter(Key("StuffWarehouseInOut"), new JObject { ["DocTypeID"] = K("DocTypeID"), ["PeriodID"] = K("PeriodID") }, out _), "DocNo").DefaultIfEmpty(0).Max() + 1;
+                        Find(keys, "DocNo").Value = Numbers(Filter(Key(controller), new JObject { ["DocTypeID"] = K("DocTypeID"), ["PeriodID"] = K("PeriodID") }, out _), "DocNo").DefaultIfEmpty(0).Max() + 1;
                     return null;
                 // A stuff document's lines (DT_WIOL) on its header: one with an ID above 0 is updated, the others are new, each
                 // stored as MaxID (the highest line ID before them) less its temporary ID, as the client counts them (-3 gives MaxID + 3).
