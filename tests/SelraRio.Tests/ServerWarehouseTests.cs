@@ -348,13 +348,16 @@ namespace SelraRio.Tests
         }
 
         // A receipt open in its screen is refused an edit once the document list finalizes it, and is
-        // saved again once the list returns it to temporary. It was saved without a number, as the screen posts an empty box, and took 1.
+        // saved again once the list returns it to temporary. It was saved without a number, as the screen posts an empty box, and took the next.
         [Fact]
         public void ReceiptFinalizedInTheListIsRefusedAnEditUntilReturnedToTemporary()
         {
             var manager = new BusinessLogic.WarehouseInOutManager();
-            int id = int.Parse(manager.SaveWarehouseInOut(-1, "1", "-1", "1405/02/01", "1", "1", "1", "", "", "", "", "", "", "", "", "", null, null, "", "", null, "", null, "", "",
-                "", "", "", "", null, null, "", null, 1).Rows[0][0].ToString());
+            var saved = manager.SaveWarehouseInOut(-1, "1", "-1", "1405/02/01", "1", "1", "1", "", "", "", "", "", "", "", "", "", null, null, "", "", null, "", null, "", "",
+                "", "", "", "", null, null, "", null, 1).Rows[0];
+            int id = int.Parse(saved[0].ToString());
+            string no = saved["DocNo"].ToString();
+            Assert.True(int.Parse(no) > 0, no);
             manager.SaveWarehouseInOutLine("-1", Good("F101"), id, null, null, null, 1);
             new BusinessLogic.CostCenterManager().SaveCostCenter("-1", "مرکز", "Center", "1");
             Session.LogInAs("admin", "admin", main =>
@@ -362,7 +365,7 @@ namespace SelraRio.Tests
                 Session.Dialogs(Session.Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(main, "ribG_DocType").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()
                     .Single(l => l.Item.Name == "_mnuReceipt" + BusinessLogic.ProductManager.Product.NameEng).Item.PerformClick);
                 var receipt = main.MdiChildren.OfType<WarehouseUI.WarehouseInOut>().Single();
-                Enter(receipt, "txtDocNo", "1");
+                Enter(receipt, "txtDocNo", no);
                 List<string> Save() => Session.Dialogs(() => receipt.btn_Click(Session.Get<object>(receipt, "btnSave"), EventArgs.Empty));
                 Session.Quiet(Session.Dialogs(Session.Get<DevExpress.XtraBars.BarItem>(main, "CMDListOfDocuments").PerformClick));
                 var list = main.MdiChildren.OfType<WarehouseUI.ListOfDocuments>().Single();
@@ -373,7 +376,7 @@ namespace SelraRio.Tests
                     Session.Quiet(Session.Click(list, "btnSearch"));
                     var docs = View(list, "grdViewRecDraft");
                     docs.ClearSelection();
-                    docs.SelectRow(Column(docs, "DocNo").IndexOf("1"));
+                    docs.SelectRow(Column(docs, "DocNo").IndexOf(no));
                     Session.Quiet(Session.Dialogs(Session.Get<DevExpress.XtraEditors.SimpleButton>(list, button).PerformClick));
                 }
                 Status("btnChangeDocStatus");
