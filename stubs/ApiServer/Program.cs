@@ -170,8 +170,9 @@ namespace ApiServer
             {
                 var byFields = Regex.Match(m.Groups[2].Value, "By([A-Z].*)$").Groups[1].Value.Split(new[] { "And" }, StringSplitOptions.RemoveEmptyEntries);
                 // An Update…By<fields> changes the rows with the posted fields' values; one posting no key changes every
-                // stored row, as an UPDATE without WHERE (pda/UpdateSetting: a settings table holds one row).
-                if (verb == "Update" && (byFields.Length > 0 ? !byFields.Contains("ID") && Find(keys, "ID") == null : list == null && store[entity].Count > 0 && !keys.Properties().Any(p => Column(entity, p.Name) == "ID")))
+                // stored row, as an UPDATE without WHERE (pda/UpdateSetting: a settings table holds one row); a posted list
+                // (…LinePriceByJson) updates the rows its items' IDs name.
+                if (verb == "Update" && (byFields.Length > 0 && list == null ? !byFields.Contains("ID") && Find(keys, "ID") == null : list == null && store[entity].Count > 0 && !keys.Properties().Any(p => Column(entity, p.Name) == "ID")))
                 {
                     rows = Filter(entity, new JObject(keys.Properties().Where(p => byFields.Contains(p.Name, StringComparer.OrdinalIgnoreCase))), out bool filtered).Where(r => filtered || byFields.Length == 0).ToList();
                     foreach (var row in rows) Write(entity, row, keys, byFields, true);

@@ -255,7 +255,8 @@ namespace ApiServer
         // (UserIPList's IP is ClientChangeData's ClientIP; B may be a joined <X>Name), "A=false"
         // or "A=0" that value, "A=@now" and "A=@time" the date and time the row was stored, "A=X.B" the B of the
         // first X row whose <Entity>ID is the row's (a request's DocNo is its document's), or else of the X row the row's XID
-        // names (a stuff line's GoodCodeID is its batch's), "A=B+C" B and C with a space
+        // names (a stuff line's GoodCodeID is its batch's), "A=sum X.B" the sum of B over those X rows (a permit line's
+        // ReadedQty of its reads), "A=B+C" B and C with a space
         // between (a party's Name of its first and last names).
         static JObject View(string entity, JObject row)
         {
@@ -272,6 +273,7 @@ namespace ApiServer
                     else if (ab[1].Split('.') is string[] xb && xb.Length == 2)
                     {
                         string own = (names.TryGetValue(entity, out string n) ? n : entity) + "ID";
+                        if (xb[0].StartsWith("sum ")) { copy[ab[0]] = (store.TryGetValue(Key(xb[0].Substring(4)), out var ys) ? ys : new List<JObject>()).Where(r => Text(Find(r, own)?.Value) == Text(row["ID"])).Sum(r => Decimal(Find(r, xb[1])?.Value)); continue; }
                         var other = store.TryGetValue(Key(xb[0]), out var xs) ? xs.FirstOrDefault(r => Text(Find(r, own)?.Value) == Text(row["ID"])) ?? Row(Key(xb[0]), Text(Find(copy, xb[0] + "ID")?.Value)) : null;
                         copy[ab[0]] = other == null ? JValue.CreateNull() : Find(other, xb[1])?.Value.DeepClone() ?? JValue.CreateNull();
                     }

@@ -178,7 +178,7 @@ namespace SelraRio.WarehouseUI
                     txtSubject4.Text = row["Subject4"].ToString() == "NULL" ? "" : row["Subject4"].ToString();
                     cmbSubject5.SelectedValue = row["Subject5"].ToString() == "NULL" || row["Subject5"].ToString() == "" ? 0 : row["Subject5"].ToInt32();
                     cmbSubject6.SelectedValue = row["Subject6"].ToString() == "NULL" || row["Subject6"].ToString() == "" ? 0 : row["Subject6"].ToInt32();
-                    cmbStatusOfDoc.SelectedValue = row["StatusOfDocID"].ToInt32();
+                    cmbStatusOfDoc.SelectedValue = row["StatusOfDocID"];
                     if (!row["PermissionID"].IsNullOrDBNullOrEmpty())
                         PermissionID = row["PermissionID"].ToInt32();
                     CreateDateTimeThisDoc = row["CreateDateTime"].ToDateTime("en-US");
