@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Reporting.WinForms (RDLC ReportViewer): the local report. It reads the
-// parameters, subreports and drillthrough links of the .rdlc file the code names, keeps the data
+// parameters, subreports, drillthrough links and external images of the .rdlc file the code names, keeps the data
 // sources and parameters the code hands it, and renders them (not the .rdlc layout) as pages.
 using System;
 using System.Collections.Generic;
@@ -64,7 +64,7 @@ namespace Microsoft.Reporting.WinForms
 
         internal IEnumerable<XElement> Elements(string name) => Definition.Descendants().Where(e => e.Name.LocalName == name);
 
-        static string Child(XElement e, string name) => e.Elements().FirstOrDefault(c => c.Name.LocalName == name)?.Value;
+        internal static string Child(XElement e, string name) => e.Elements().FirstOrDefault(c => c.Name.LocalName == name)?.Value;
 
         public ReportParameterInfoCollection GetParameters()
         {
@@ -116,6 +116,15 @@ namespace Microsoft.Reporting.WinForms
             foreach (var ds in DataSources) c.AddData(ds.Name, ds.Value);
             try
             {
+                // An external image bound to a parameter (=Parameters!X.Value) holding a file: URI as the code writes it
+                // ("file:" + a path with backslashes, which Mono's Uri refuses).
+                foreach (var image in EnableExternalImages ? Elements("Image").Where(i => Child(i, "Source") == "External") : new XElement[0])
+                {
+                    var par = System.Text.RegularExpressions.Regex.Match(Child(image, "Value") ?? "", @"^=Parameters!(\w+)\.Value$").Groups[1].Value;
+                    string uri = ParameterValues().FirstOrDefault(p => p.Key == par).Value?.FirstOrDefault() ?? "";
+                    string file = Uri.TryCreate(uri, UriKind.Absolute, out var u) && u.IsFile ? u.LocalPath : uri.StartsWith("file:") ? uri.Substring(5).Replace('\\', Path.DirectorySeparatorChar) : null;
+                    if (File.Exists(file)) c.Images.Add(System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(file))));
+                }
                 foreach (var sub in Elements("Subreport"))
                 {
                     var name = sub.Elements().FirstOrDefault(e => e.Name.LocalName == "ReportName")?.Value;

@@ -1,6 +1,6 @@
 // Stand-in helper shared by the report-engine stand-ins (Stimulsoft, Microsoft.Reporting.WinForms,
 // CrystalDecisions): it shows, pages, prints and writes out what the code handed a report, that is
-// its parameters/variables and the rows of each data source. The real engines' templates are not
+// its parameters/variables, its pictures and the rows of each data source. The real engines' templates are not
 // read for layout.
 using System;
 using System.Collections;
@@ -21,6 +21,7 @@ namespace StandIn.Reporting
         public readonly List<KeyValuePair<string, string>> Parameters = new List<KeyValuePair<string, string>>();
         public readonly List<DataTable> Tables = new List<DataTable>();
         public readonly List<string> Messages = new List<string>();
+        public readonly List<Image> Images = new List<Image>();
 
         public void AddParameter(string name, object value) =>
             Parameters.Add(new KeyValuePair<string, string>(name, value is IEnumerable e && !(value is string)
@@ -102,6 +103,7 @@ namespace StandIn.Reporting
             foreach (var p in c.Parameters) pars.Rows.Add(p.Key, p.Value);
             foreach (var m in c.Messages) pars.Rows.Add("!", m);
             AddGrid(string.IsNullOrEmpty(c.Title) ? "Parameters" : c.Title, pars);
+            foreach (var i in c.Images) tabs.TabPages.Add(new TabPage("Image") { Controls = { new PictureBox { Image = i, Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom } } });
             foreach (var t in c.Tables) AddGrid(t.TableName, t);
         }
 
@@ -127,7 +129,7 @@ namespace StandIn.Reporting
     {
         sealed class Line
         {
-            public string Text; public string[] Cells; public float[] Widths; public bool Bold;
+            public string Text; public string[] Cells; public float[] Widths; public bool Bold; public Image Image;
         }
 
         // A table wider than the page goes in bands of the columns that fit, each as wide as its longest value.
@@ -137,6 +139,7 @@ namespace StandIn.Reporting
             if (!string.IsNullOrEmpty(c.Title)) lines.Add(new Line { Text = c.Title, Bold = true });
             foreach (var p in c.Parameters) lines.Add(new Line { Text = p.Key + ": " + p.Value });
             foreach (var m in c.Messages) lines.Add(new Line { Text = m });
+            foreach (var i in c.Images) lines.Add(new Line { Image = i });
             foreach (var t in c.Tables)
             {
                 if (t.TableName != "") lines.AddRange(new[] { new Line { Text = "" }, new Line { Text = t.TableName, Bold = true } });
@@ -172,11 +175,18 @@ namespace StandIn.Reporting
             using (var bold = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold))
             {
                 float y = bounds.Top, h = font.GetHeight(g) + 2;
-                while (index < lines.Count && y + h <= bounds.Bottom)
+                // A picture is four lines high (narrower than the page), its width in its own proportion.
+                float High(Line l) => l.Image == null ? h : Math.Min(4 * h, bounds.Width * l.Image.Height / (float)l.Image.Width);
+                while (index < lines.Count && y + High(lines[index]) <= bounds.Bottom)
                 {
                     var line = lines[index++];
                     var f = line.Bold ? bold : font;
-                    if (line.Cells == null)
+                    if (line.Image != null)
+                    {
+                        g.DrawImage(line.Image, bounds.Left, y, High(line) * line.Image.Width / line.Image.Height, High(line));
+                        y += High(line) - h;
+                    }
+                    else if (line.Cells == null)
                         g.DrawString(Fit(g, line.Text, f, bounds.Width), f, Brushes.Black, bounds.Left, y);
                     else
                     {

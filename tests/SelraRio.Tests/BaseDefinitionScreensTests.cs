@@ -282,7 +282,7 @@ namespace SelraRio.Tests
         }
         // The grids that read image bytes declare their image column (Mono's grid makes none): BaseDefinition shows the
         // product's company name and a save keeps it; AssemblyTypesPrint lists the parts (types of property 117 linked to a parent)
-        // and previews a part's label (its barcode image written to the temp folder and read back).
+        // and previews a part's label (its barcode image written to the temp folder and read back, shown as a picture).
         [Fact]
         public void ImageGridsShowTheProductsCompanyAndTheAssemblyParts()
         {
@@ -306,7 +306,11 @@ namespace SelraRio.Tests
                 System.IO.File.Delete(System.IO.Path.Combine(Environment.GetEnvironmentVariable("temp"), "imgBarcode.jpg")); // none left by an earlier print
                 Session.Quiet(Session.Click(form, "btnPrint"));
                 using (var preview = Application.OpenForms.OfType<LabelReport>().Single())
+                {
                     Assert.Equal(part + "-R7-B3", Session.Get<Microsoft.Reporting.WinForms.ReportViewer>(preview, "reportViewer1").LocalReport.GetParameters()["Code"].Values[0]);
+                    IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Concat(new[] { x }));
+                    Assert.Contains(All(preview).OfType<PictureBox>(), p => p.Image != null); // the barcode picture the label's image item shows
+                }
             }
         }
     }

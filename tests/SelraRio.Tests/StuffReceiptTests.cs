@@ -1,6 +1,12 @@
 using System;
+using System.Data;
 using System.Linq;
+using System.Windows.Forms;
+using SelraRio.BusinessLogic;
+using SelraRio.WarehouseUI;
+using SharedLibrary.Enum;
 using Xunit;
+using static SelraRio.Tests.Session;
 
 namespace SelraRio.Tests
 {
@@ -48,6 +54,76 @@ namespace SelraRio.Tests
                 Session.InDialog<WarehouseUI.WarehouseInOutList>(() => Session.Click(form, "btnFindDoc"), list => Session.Click(list, "btnSelect"));
                 var lines = Session.Get<System.Collections.IList>(form, "lstStuffs").Cast<Model.Table.StuffWarehouse.StuffWarehouseInOutLine>();
                 Assert.Equal(new[] { (batch, 5m), (batch, 3m) }, lines.Select(l => (l.StuffBatchID ?? 0, l.Qty)));
+            });
+        }
+    }
+
+    /// <summary>A stuff receipt from a stuff receipt permit, on a stand-in of its own (its goods, batches and numbers stay apart).</summary>
+    [Collection("Api")]
+    public class StuffReceiptFromPermitTests : IClassFixture<ServerFixture>
+    {
+        public StuffReceiptFromPermitTests(ServerFixture server) { LogIn(server); }
+
+        // A stuff receipt made from the quantities read on a stuff receipt permit (two lines on their batches) saves, is
+        // saved again after an edit, and «ریالی کردن اسناد» lists its lines and prices one.
+        [Fact]
+        public void StuffReceiptFromAPermitIsSavedAndPriced()
+        {
+            PermitScreensTests.DefineStuff("PR-1", "PR-2");
+            foreach (var c in new[] { "PR-1", "PR-2" })
+                new StuffBatchManager().InsertUpdateStuffBatch("-1", new GoodCodeManager().GetGoodCodeByGoodCode(c, true).Rows[0]["ID"].ToString(), "B " + c, "", null, "", "", "True");
+            new CostCenterManager().SaveCostCenter("-1", "مرکز", "Center", "C9");
+            StuffManager.lstAllStuffAndStuffBatch = null;
+            using (var permit = new StuffPermission(false, PermissionFormType.ReciptStuff) { Name = "CMDStuffPermissionRecipt" })
+            {
+                Dialogs(permit.Show);
+                PermitScreensTests.Press(permit, "btnActions", "btnNew");
+                Get<Control>(permit, "txtPermissionNo").Text = "95";
+                var grid = Get<DataGridView>(permit, "grdPermission");
+                foreach (var code in new[] { "PR-1", "PR-2" })
+                {
+                    int i = grid.Rows.Add();
+                    grid.Rows[i].Cells["GoodCode"].Value = code;
+                    grid.Rows[i].Cells["Count"].Value = "10";
+                }
+                Get<ComboBox>(permit, "cmbFromTo").SelectedIndex = 0;
+                PermitScreensTests.Press(permit, "btnActions", "btnSave");
+                foreach (var (row, qty) in new[] { (1, "6"), (0, "4") })
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells["GoodCode"];
+                    Get<Control>(permit, "txtReadQty").Text = qty;
+                    Quiet(Dialogs(() => PermitScreensTests.Call(permit, "btnRead_Click", null, EventArgs.Empty)));
+                }
+            }
+            LogInAs("admin", "admin", main =>
+            {
+                var item = Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(main, "ribG_DocTypeStuff").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()
+                    .Single(l => l.Item.Name.StartsWith("_mnuStuffDocStuffReceipt")).Item;
+                Dialogs(() => item.PerformClick());
+                var form = main.MdiChildren.OfType<StuffWarehouseInOut>().Single();
+                Quiet(InDialog<PermissionBrowser>(() => Click(form, "btnPermissionFind"), b =>
+                {
+                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(b, "grdViewPermission").FocusedRowHandle = ((DataTable)Get<DevExpress.XtraGrid.GridControl>(b, "grdPermission").DataSource)
+                        .Rows.Cast<DataRow>().ToList().FindIndex(r => r["PermissionNo"].ToString() == "95");
+                    Click(b, "btnSelect");
+                }));
+                foreach (var note in new[] { "", "edited" })
+                {
+                    Get<Control>(form, "txtDescription").Text = note;
+                    Assert.Contains(Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("سند با موفقیت ثبت شد"));
+                }
+                form.Close();
+                using (var pricing = Open(new StuffWarehouseRecPricing(), "StuffWarehouseRecPricing"))
+                {
+                    Get<DevExpress.XtraEditors.SearchLookUpEdit>(pricing, "cmbStore").EditValue = 2;
+                    Quiet(InDialog<WarehouseInOutList>(() => Click(pricing, "btnFindDoc"), list => Click(list, "btnSelect")));
+                    var lines = Get<System.Collections.IList>(pricing, "lstWarehouseInOutLine").Cast<SharedLibrary.WarehouseInOutLine.StuffWarehouseRecPricingViewModel>();
+                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(pricing, "gridViewStuffLine");
+                    view.SetFocusedRowCellValue("Price", 100m);
+                    PermitScreensTests.Call(pricing, "gridViewStuffLine_ValidateRow", view, new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(0, lines.First()));
+                    Dialogs(() => pricing.btn_Click(Get<object>(pricing, "btnSave"), EventArgs.Empty));
+                    Assert.Equal(new[] { "ماده PR-2 6 100", "ماده PR-1 4 " }, lines.Select(l => l.GoodCodeName + " " + l.Qty + " " + l.Price));
+                }
             });
         }
     }
