@@ -94,21 +94,26 @@ namespace SelraRio.Tests
             Assert.Equal("کالای ویرایش شده", goods.GetGoodCodeByGoodCode("4321").Rows[0]["GoodCodeName"]);
         }
 
-        // Admin makes a user in Users and grants him New and Save of the loading types screen; reopened,
-        // Users shows them ticked and saves them again; logged in through the Login form, the user saves a
-        // loading type there and is refused Delete.
+        // Screens by their ribbon item, its caption and their button bar.
+        static readonly (string item, string caption, string bar)[] Screens = { ("CMDLoadingType", "نوع بارگیری", "btnActions"),
+            ("CMDGoodsError", "علت های رد/تایید محصول", "btnAction"), ("CMDCity", "شهر ها", "btnCityActions"), ("CMDDriver", "رانندگان", "btnActions") };
+
+        // Admin makes a user in Users and grants him New and Save of four screens, each found once in the tree under
+        // its menu caption; reopened, Users shows them ticked and saves them again; logged in through the Login form,
+        // the user opens each from the menu, where New and Save are his and Delete is refused.
         [Fact]
         public void ARightGrantedInUsersReachesTheUserAtHisNextLogin()
         {
-            // The clerk's rights tree: his New and Save nodes of the loading types screen.
+            // The clerk's rights tree: his New and Save nodes of the screens.
             List<DevExpress.XtraTreeList.Nodes.TreeListNode> Granted(Form form)
             {
                 var users = Get<GridView>(form, "grdViewUsers");
                 users.FocusedRowHandle = users.LocateByValue("UserName", "clerk");
                 Get<DevExpress.XtraTab.XtraTabControl>(form, "xtraTabControl1").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(form, "tabPermission");
                 Application.DoEvents();
-                return Get<DevExpress.XtraTreeList.TreeList>(form, "ObjectsTree").GetNodeList().Where(n => n.ParentNode?.GetValue("ObjectNameEng").ToString() == "CMDLoadingType"
-                    && new[] { "btnNew", "btnSave" }.Contains(n.GetValue("ObjectNameEng").ToString())).ToList();
+                var nodes = Get<DevExpress.XtraTreeList.TreeList>(form, "ObjectsTree").GetNodeList();
+                return Screens.SelectMany(s => nodes.Single(n => n.GetValue("ObjectName").ToString() == s.caption).Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>()
+                    .Where(n => new[] { "btnNew", "btnSave" }.Contains(n.GetValue("ObjectNameEng").ToString()))).ToList();
             }
             using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
             {
@@ -122,7 +127,7 @@ namespace SelraRio.Tests
             }
             using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
             {
-                Assert.Equal(new[] { true, true }, Granted(form).Select(n => n.Checked));
+                Assert.Equal(Enumerable.Repeat(true, 8), Granted(form).Select(n => n.Checked));
                 Dialogs(() => Get<DevExpress.XtraEditors.SimpleButton>(form, "btnSaveAccess").PerformClick());
             }
             var objects = new BusinessLogic.ObjectsManager().GetObjects(Utility.General.ProductID);
@@ -130,15 +135,19 @@ namespace SelraRio.Tests
             Assert.All(objects.Where(o => o.ParentID != null), o => Assert.Contains(objects, p => p.ID == o.ParentID));
             try
             {
-                LogInAs("clerk", "pw1");
-                Assert.Equal("clerk", Utility.General.CurrentUserName);
-                using (var form = Open(new WarehouseUI.LoadingType(), "CMDLoadingType"))
+                LogInAs("clerk", "pw1", main =>
                 {
-                    Quiet(Press(form, "btnActions", "btnNew"));
-                    Type(form, ("txtCode", "L9"), ("txtName", "فله"));
-                    Quiet(Press(form, "btnActions", "btnSave"));
-                    Assert.Contains(Press(form, "btnActions", "btnDelete"), d => d.Contains("عدم دسترسی"));
-                }
+                    Assert.Equal("clerk", Utility.General.CurrentUserName);
+                    foreach (var (item, _, bar) in Screens)
+                    {
+                        Quiet(Dialogs(() => Get<DevExpress.XtraBars.BarItem>(main, item).PerformClick()));
+                        using (var form = main.MdiChildren.Single(f => f.Name == item))
+                        {
+                            Assert.DoesNotContain(Press(form, bar, "btnNew").Concat(Press(form, bar, "btnSave")), d => d.Contains("عدم دسترسی"));
+                            Assert.Contains(Press(form, bar, "btnDelete"), d => d.Contains("عدم دسترسی"));
+                        }
+                    }
+                });
             }
             finally
             {

@@ -124,7 +124,7 @@ namespace SelraRio.Tests
             string last;
             // A first use: no mode is left in the registry, so the screen opens in none and the user picks plain packing.
             Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Mirenix\IA").DeleteValue("IA_PreSerial_State", false);
-            using (var form = Open(new SelraRio.PrintPreSerial()))
+            using (var form = Open(new SelraRio.PrintPreSerial(), "CMDPrintPreSerial"))
             {
                 Get<CheckBox>(form, "chkPaletPrinting").Checked = false;
                 Get<RadioButton>(form, "rdoPacking").Checked = true;
@@ -140,7 +140,7 @@ namespace SelraRio.Tests
             // The next print goes on from the product's last printed serial.
             using (var form = new SelraRio.PrintPreSerial())
             {
-                Open(form);
+                Open(form, "CMDPrintPreSerial");
                 Assert.Equal(last, Get<Label>(form, "lblLastSerial").Text);
             }
             Assert.NotNull(Printed(before));

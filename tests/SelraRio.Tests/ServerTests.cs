@@ -78,7 +78,7 @@ namespace SelraRio.Tests
         [Fact]
         public void SeededAdminMayUseTheButtonsOfADefinitionScreen()
         {
-            foreach (var (screen, button) in new[] { ("City", "btnSave"), ("CMDGoodCode", "btnEditCMDGoodCode"), ("CMDListOfDocuments", "btnChangeDocStatus"), ("CMDListOfDocuments", "btnChangeDocStatusToTemporary") })
+            foreach (var (screen, button) in new[] { ("CMDCity", "btnSave"), ("CMDGoodCode", "btnEditCMDGoodCode"), ("CMDListOfDocuments", "btnChangeDocStatus"), ("CMDListOfDocuments", "btnChangeDocStatusToTemporary") })
                 Assert.True(Utility.General.Instance.GetButtonPermission(new ObjectUserManager().GetrdsButtonsPermission(1, 1, screen), button), screen + " " + button);
         }
 
