@@ -113,7 +113,7 @@ namespace SelraRio.Tests
                     Assert.Contains(Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("سند با موفقیت ثبت شد"));
                 }
                 form.Close();
-                using (var pricing = Open(new StuffWarehouseRecPricing(), "StuffWarehouseRecPricing"))
+                using (var pricing = Open(new StuffWarehouseRecPricing(), "CMDStuffWarehouseRecPricing"))
                 {
                     Get<DevExpress.XtraEditors.SearchLookUpEdit>(pricing, "cmbStore").EditValue = 2;
                     Quiet(InDialog<WarehouseInOutList>(() => Click(pricing, "btnFindDoc"), list => Click(list, "btnSelect")));
