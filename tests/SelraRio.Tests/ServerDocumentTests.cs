@@ -66,16 +66,31 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { good }, Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs").Select(l => l.GoodCodeID));
             }
         }
-        // The sale, purchase and return items open the invoice screen under their own titles. A sale and a purchase
-        // invoice (the product's pricing type set, as the purchase asks) are saved; a return takes the saved sale
-        // invoice's lines by its number and is saved on it for part of the quantity. Each is listed under its type and
-        // reopens by its number as itself, with its own line.
+        // The sale, purchase and return items open the invoice screen under their own titles. The base definitions' warehouse
+        // settings are saved (the pricing type the purchase asks for, an invoice setting ticked, which shows ticked again); then a
+        // sale invoice and a purchase invoice of two lines are saved; a return takes the saved sale invoice's lines by its number
+        // and is saved on it for part of the quantity. Each is listed under its type and reopens by its number as itself, with its
+        // own lines.
         [Fact]
         public void SalePurchaseAndReturnInvoicesAreSavedListedAndReopened()
         {
             int good = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("INV-2", 1, "").Rows[0][0]);
-            BusinessLogic.TransactionManager.ExecuteQuery("Update Products Set PricingType = 1 Where ID = " + Utility.General.ProductID, false);
-            BusinessLogic.ProductManager.Product = null;
+            int nut = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("INV-3", 1, "").Rows[0][0]);
+            BaseDefinition Settings()
+            {
+                var form = Open(new BaseDefinition(), "CMDBaseDefinition");
+                Quiet(Dialogs(() => Get<TabControl>(form, "tabControl1").SelectedTab = Get<TabPage>(form, "WarehouseSettingTab")));
+                return form;
+            }
+            using (var form = Settings())
+            {
+                Get<ComboBox>(form, "cmbPricingType").SelectedIndex = 1; // میانگین موزون
+                Get<DevExpress.XtraEditors.CheckEdit>(form, "chkCheckRemainQtyForPermission").Checked = true;
+                Assert.Single(Click(form, "btnSaveWarehouseSetting"));
+                Quiet(Dialogs(form.Close));
+            }
+            using (var form = Settings())
+                Assert.True(Get<DevExpress.XtraEditors.CheckEdit>(form, "chkCheckRemainQtyForPermission").Checked && Get<ComboBox>(form, "cmbPricingType").SelectedIndex == 1);
             var saved = new Dictionary<SharedLibrary.Enum.InvoiceTypeItems, string>();
             try
             {
@@ -96,6 +111,7 @@ namespace SelraRio.Tests
                         var form = Item(name, title);
                         Set(form, "myFromToID", 1);
                         Lines(form).Add(new Model.Table.Invoice.InvoiceLine { GoodCodeID = good, Qty = qty[type], Price = 10, ActionOfItem = Model.Table.Invoice.ActionItems.NewInsert });
+                        if (type == SharedLibrary.Enum.InvoiceTypeItems.PurchaseInvoice) Lines(form).Add(new Model.Table.Invoice.InvoiceLine { GoodCodeID = nut, Qty = 2, Price = 5, ActionOfItem = Model.Table.Invoice.ActionItems.NewInsert });
                         Assert.Contains(Save(form), m => m.Contains("با موفقیت ثبت شد"));
                         saved[type] = Get<Control>(form, "txtInvoiceNo").Text;
                     }
@@ -120,11 +136,11 @@ namespace SelraRio.Tests
                         Quiet(Dialogs(() => form.btn_Click(Get<object>(form, "btnNew"), EventArgs.Empty)));
                         Get<Control>(form, "txtInvoiceNo").Text = doc.Value;
                         Quiet(Dialogs(() => Call(form, "txtInvoiceNo_KeyDown_1", form, new KeyEventArgs(Keys.Enter))));
-                        Assert.Equal(new[] { good + " " + qty[doc.Key] }, Lines(form).Select(l => l.GoodCodeID + " " + l.Qty));
+                        Assert.Equal(new[] { good + " " + qty[doc.Key] }.Concat(doc.Key == SharedLibrary.Enum.InvoiceTypeItems.PurchaseInvoice ? new[] { nut + " 2" } : new string[0]), Lines(form).Select(l => l.GoodCodeID + " " + l.Qty));
                     }
                 });
             }
-            finally { BusinessLogic.ProductManager.Product = null; }
+            finally { BusinessLogic.ProductManager.Product = null; BusinessLogic.InvoiceManager.InvoiceConfig = null; }
         }
 
             // A user's stores: the access tab lists every store; the ticked ones are saved with their
