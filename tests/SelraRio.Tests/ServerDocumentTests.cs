@@ -143,6 +143,46 @@ namespace SelraRio.Tests
             finally { BusinessLogic.ProductManager.Product = null; BusinessLogic.InvoiceManager.InvoiceConfig = null; }
         }
 
+        // Two parties saved in «طرف حساب ها», a company and a person, show their names in its list and in an invoice's
+        // party picker; the one picked there by its name is the invoice's customer.
+        [Fact]
+        public void NewPartiesShowTheirNamesAndArePickedByName()
+        {
+            var names = new[] { "Acme", "John Smith" };
+            using (var form = Open(new WarehouseUI.FromTo(), "CMDFromTo"))
+            {
+                foreach (var name in names)
+                {
+                    Quiet(PermitScreensTests.Press(form, "btnAction", "btnNew"));
+                    Get<RadioButton>(form, name == "Acme" ? "rdaCompany" : "rdaPersonal").Checked = true;
+                    Get<Control>(form, "txtFirstCompanyName").Text = name.Split(' ')[0];
+                    Get<Control>(form, "txtLastName").Text = name.Split(' ').Skip(1).FirstOrDefault() ?? "";
+                    Quiet(PermitScreensTests.Press(form, "btnAction", "btnSave"));
+                }
+                Assert.Subset(new HashSet<string>(Column(Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFromTo"), "FromToNameAndCompany")), new HashSet<string>(names));
+            }
+            using (var form = Open(new WarehouseUI.InvoiceForm(SharedLibrary.Enum.InvoiceTypeItems.PurchaseInvoice), "CMDPurchaseInvoice"))
+            using (var picker = new Timer { Interval = 100 })
+            {
+                List<string> listed = null;
+                picker.Tick += (s, e) =>
+                {
+                    foreach (var f in Application.OpenForms.OfType<WarehouseUI.FromToFilter>().Where(f => f.Visible).ToList())
+                    {
+                        var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdViewFromTo");
+                        listed = Column(view, "FromToNameAndCompany");
+                        view.FocusedRowHandle = listed.IndexOf(names[1]);
+                        view.SelectRow(view.FocusedRowHandle);
+                        Call(f, "grdViewFromTo_DoubleClick", null, EventArgs.Empty);
+                    }
+                };
+                picker.Start();
+                Call(form, "btnFromTo_Click", null, EventArgs.Empty);
+                Assert.Subset(new HashSet<string>(listed), new HashSet<string>(names));
+                Assert.Equal(names[1], Get<Control>(form, "txtFromToName").Text);
+            }
+        }
+
             // A user's stores: the access tab lists every store; the ticked ones are saved with their
         // access and come back linked when the tab opens again; a change updates the same link.
         [Fact]
