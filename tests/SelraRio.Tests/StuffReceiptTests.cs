@@ -118,9 +118,12 @@ namespace SelraRio.Tests
                     Get<DevExpress.XtraEditors.SearchLookUpEdit>(pricing, "cmbStore").EditValue = 2;
                     Quiet(InDialog<WarehouseInOutList>(() => Click(pricing, "btnFindDoc"), list => Click(list, "btnSelect")));
                     var lines = Get<System.Collections.IList>(pricing, "lstWarehouseInOutLine").Cast<SharedLibrary.WarehouseInOutLine.StuffWarehouseRecPricingViewModel>();
-                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(pricing, "gridViewStuffLine");
-                    view.SetFocusedRowCellValue("Price", 100m);
-                    PermitScreensTests.Call(pricing, "gridViewStuffLine_ValidateRow", view, new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(0, lines.First()));
+                    var grid = Get<DevExpress.XtraGrid.GridControl>(pricing, "gridStuffLine").Controls.OfType<DataGridView>().Single();
+                    grid.CurrentCell = grid.Rows[0].Cells["colPrice"]; // the price typed in the first line, then the second line clicked
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "100";
+                    grid.EndEdit();
+                    grid.CurrentCell = grid.Rows[1].Cells["colPrice"];
                     Dialogs(() => pricing.btn_Click(Get<object>(pricing, "btnSave"), EventArgs.Empty));
                     Assert.Equal(new[] { "ماده PR-2 6 100", "ماده PR-1 4 " }, lines.Select(l => l.GoodCodeName + " " + l.Qty + " " + l.Price));
                 }
