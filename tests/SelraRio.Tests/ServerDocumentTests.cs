@@ -66,6 +66,36 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { good }, Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs").Select(l => l.GoodCodeID));
             }
         }
+        // A good picked in the new item row's look-up («شرح کالا») makes a line with its code and unit; its quantity and
+        // price typed in their cells give its total after the discount, which the saved invoice shows again when reopened.
+        [Fact]
+        public void AGoodPickedInTheNewItemRowMakesALineThatReopensWithItsTotals()
+        {
+            int good = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("INV-3", 1, "").Rows[0][0]);
+            BusinessLogic.GoodCodeManager.lstAllVisibleGoodCode = null;
+            using (var form = Open(new WarehouseUI.InvoiceForm(SharedLibrary.Enum.InvoiceTypeItems.PreInvoice), "CMDPreInvoice"))
+            {
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewInvoiceLine");
+                List<Model.Table.Invoice.InvoiceLine> Lines() => Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs");
+                void Enter(int row, string field, object value) => Quiet(Dialogs(() =>
+                {
+                    view.FocusedRowHandle = row;
+                    view.FocusedColumn = view.Columns[field];
+                    view.ShowEditor();
+                    view.ActiveEditor.EditValue = value;
+                    view.CloseEditor();
+                }));
+                Enter(DevExpress.XtraGrid.GridControl.NewItemRowHandle, "GoodCodeID", good);
+                Assert.Equal(("INV-3", "عدد"), (Lines().Single().GoodCode, Lines().Single().Measure));
+                Enter(0, "Qty", "3");
+                Enter(0, "Price", "10");
+                Set(form, "myFromToID", 1);
+                Assert.Contains(Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("با موفقیت ثبت شد"));
+                Quiet(Dialogs(() => Call(form, "LoadInvoice", Get<int>(form, "InvoiceHeaderID"))));
+                Assert.Equal((good, 30m), (Lines().Single().GoodCodeID, Lines().Single().TotalPrice_Discount));
+            }
+        }
+
         // The sale, purchase and return items open the invoice screen under their own titles. A sale and a purchase
         // invoice (the product's pricing type set, as the purchase asks) are saved; a return takes the saved sale
         // invoice's lines by its number and is saved on it for part of the quantity. Each is listed under its type and

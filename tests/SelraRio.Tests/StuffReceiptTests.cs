@@ -12,8 +12,8 @@ namespace SelraRio.Tests
     {
         public StuffReceiptTests(ServerFixture server) { Session.LogIn(server); }
 
-        // The receipt (its type needs no base document) with two lines added in its grid on a batch saves, asking first for its
-        // counter-party; found again by its document search in the screen opened anew, it shows both lines.
+        // The receipt (its type needs no base document) with two lines added in its grid on a batch, their quantities typed in
+        // their cells, saves, asking first for its counter-party; found again by its document search in the screen opened anew, it shows both lines.
         [Fact]
         public void AStuffReceiptIsSavedFromItsScreen()
         {
@@ -34,7 +34,10 @@ namespace SelraRio.Tests
                     Session.Click(form, "toolStripBtnAddLine");
                     grid.SetFocusedRowCellValue("GoodCodeID", good);
                     grid.SetFocusedRowCellValue("StuffBatchID", batch);
-                    grid.SetFocusedRowCellValue("Qty", qty);
+                    grid.FocusedColumn = grid.Columns["Qty"];
+                    Session.Quiet(Session.Dialogs(grid.ShowEditor));
+                    grid.ActiveEditor.EditValue = qty.ToString();
+                    grid.CloseEditor();
                 }
                 string Save() => string.Join("\n", Session.Dialogs(() => form.btn_Click(Session.Get<object>(form, "btnSave"), EventArgs.Empty)));
                 Assert.Contains("طرف حساب مشخص نشده است", Save());

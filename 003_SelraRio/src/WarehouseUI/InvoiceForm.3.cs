@@ -299,21 +299,21 @@ namespace SelraRio.WarehouseUI
                 // The previous goods code is read before PostEditor commits the new one; an empty
                 // old value becomes 0, which matches no goods code and so counts as no previous
                 // goods.
-                int OldEditValue = ((GridLookUpEdit)sender).OldEditValue.IsNullOrEmpty()
+                int OldEditValue = ((GridLookUpEditBase)sender).OldEditValue.IsNullOrEmpty()
                     ? 0
-                    : ((GridLookUpEdit)sender).OldEditValue.ToInt32();
+                    : ((GridLookUpEditBase)sender).OldEditValue.ToInt32();
 
                 // Posting the editor first writes the new goods code into the row, so the cell
                 // values set below land on the committed row.
                 gridViewInvoiceLine.PostEditor();
 
 
-                if (((GridLookUpEdit)sender).EditValue.IsNullOrDBNullOrEmpty())
+                if (((GridLookUpEditBase)sender).EditValue.IsNullOrDBNullOrEmpty())
                 {
                     return;
                 }
 
-                ((GridLookUpEdit)sender).SelectAll();
+                ((GridLookUpEditBase)sender).SelectAll();
 
                 AllVisibleGoodCodeView objOldData =
                     lstAllVisibleGoodCode.FirstOrDefault(
@@ -322,7 +322,7 @@ namespace SelraRio.WarehouseUI
                 AllVisibleGoodCodeView objNewData =
                     lstAllVisibleGoodCode.FirstOrDefault(
                         F =>
-                            F.GoodCodeID == ((GridLookUpEdit)sender).EditValue.ToInt32());
+                            F.GoodCodeID == ((GridLookUpEditBase)sender).EditValue.ToInt32());
 
                 // Changing goods to a different category clears the line's store, since the old
                 // store may not hold goods of the new category; the first choice on a row has no

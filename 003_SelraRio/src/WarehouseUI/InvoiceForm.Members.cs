@@ -202,6 +202,7 @@ namespace SelraRio.WarehouseUI
             SetHeaderFromDT(dtHeader.Rows[0], InvoiceLoadHeaderMode.Edit);
             SetLineFromDT(objInvoice.GetInvoiceLineByInvoiceHeaderID(invoiceHeaderID), InvoiceLoadHeaderMode.Edit);
             SetgridViewStuffLineDataSource();
+            CalcAllLines();
             ShowDocInformation(invoiceHeaderID);
         }
 
@@ -217,6 +218,14 @@ namespace SelraRio.WarehouseUI
             resultHeader.ParentID = InvoiceHeaderID = invoiceHeaderID;
             SetLineFromDTForParent(objInvoice.GetInvoiceLineByInvoiceHeaderID(invoiceHeaderID));
             SetgridViewStuffLineDataSource();
+            CalcAllLines();
+        }
+
+        /// <summary>The totals of loaded lines (the server's lines carry no amount after the discount or final price).</summary>
+        private void CalcAllLines()
+        {
+            for (int j = 0; j < gridViewInvoiceLine.DataRowCount; j++)
+                CalcFinalPrice(j);
         }
 
         /// <summary>The warehouse and permission document numbers made for the invoice, in the status bar.</summary>

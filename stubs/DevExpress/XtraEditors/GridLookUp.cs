@@ -73,6 +73,7 @@ namespace DevExpress.XtraEditors
             var screen = Screen.FromControl(owner).WorkingArea;
             if (p.Y + size.Height > screen.Bottom) p.Y = owner.PointToScreen(Point.Empty).Y - size.Height;
             if (owner.RightToLeft == RightToLeft.Yes) p.X = owner.PointToScreen(new Point(owner.Width, 0)).X - size.Width;
+            p.X = Math.Max(screen.Left, Math.Min(p.X, screen.Right - size.Width));
             Location = p;
             var form = owner.FindForm();
             if (form != null && !ReferenceEquals(Owner, form)) Owner = form;
@@ -134,13 +135,13 @@ namespace DevExpress.XtraEditors
         }
         public override void ClosePopup() => popup?.ClosePopup();
         public override void CancelPopup() => ClosePopup();
-        /// <summary>The focused row of the popup view becomes the value.</summary>
+        /// <summary>The focused row of the popup view becomes the value; the editor takes the keys again.</summary>
         void ChooseFocused()
         {
             var row = Properties.PopupView.GetFocusedRow();
             if (row == null) return;
             object key = string.IsNullOrEmpty(Properties.ValueMember) ? row : Properties.Source.GetValue(row, Properties.ValueMember);
-            if (!MultiSelect) ClosePopup();
+            if (!MultiSelect) { ClosePopup(); Focus(); }
             ChangeEditValue(key, true);
             OnTextChanged(EventArgs.Empty);
         }

@@ -145,6 +145,13 @@ namespace DevExpress.XtraEditors.Repository
         protected internal bool RaiseQueryPopUp(object s) { var e = new CancelEventArgs(); QueryPopUp?.Invoke(s, e); return !e.Cancel; }
 
         /// <summary>An editor that uses this item (shared settings and events), as a grid cell editor.</summary>
+        public BaseEdit CreateEditor()
+        {
+            var t = typeof(BaseEdit).Assembly.GetType("DevExpress.XtraEditors." + EditorTypeName) ?? typeof(BaseEdit).Assembly.GetType("DevExpress.XtraEditors." + EditorTypeName + "Edit");
+            var edit = t != null && typeof(BaseEdit).IsAssignableFrom(t) && !t.IsAbstract ? (BaseEdit)Activator.CreateInstance(t) : new TextEdit();
+            edit.Properties.Assign(this);
+            return edit;
+        }
 
         public virtual void Assign(RepositoryItem item)
         {

@@ -99,8 +99,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewFilter ActiveFilter => new ViewFilter(this);
         public string FindFilterText => findText;
         public bool IsEditing => GridControl?.Grid.IsCurrentCellInEditMode ?? false;
-        public XtraEditors.BaseEdit ActiveEditor => null;
-        public object EditingValue { get => GridControl?.Grid.EditingControl?.Text; set { if (GridControl?.Grid.EditingControl != null) GridControl.Grid.EditingControl.Text = value?.ToString(); } }
+        public XtraEditors.BaseEdit ActiveEditor => GridControl?.MainView == this ? (GridControl.Grid.EditingControl as CellEditorHost)?.Editor : null;
+        public object EditingValue { get => ActiveEditor?.EditValue; set { if (ActiveEditor != null) ActiveEditor.EditValue = value; } }
         public string NewItemRowText { get; set; }
         public int TopRowIndex { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
@@ -448,7 +448,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle
         {
             get { Ensure(); return focused; }
-            set { Ensure(); UpdateFocus(IsValidRowHandle(value) || value == GridControl.InvalidRowHandle ? value : focused, false); SyncFocus(); }
+            set { Ensure(); UpdateFocus(IsValidRowHandle(value) || value == GridControl.InvalidRowHandle || value == GridControl.NewItemRowHandle && AllowNewItemRow ? value : focused, false); SyncFocus(); }
         }
         public GridColumn FocusedColumn
         {
@@ -564,7 +564,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ShowEditor() { var g = GridControl?.Grid; if (g?.CurrentCell != null && !g.IsCurrentCellInEditMode) g.BeginEdit(true); }
         public void HideEditor() => GridControl?.Grid.CancelEdit();
         public void CloseEditor() => GridControl?.Grid.EndEdit();
-        public bool PostEditor() { GridControl?.Grid.EndEdit(); return true; }
+        public bool PostEditor() { if (IsEditing) GridControl.Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); return true; }
         public bool UpdateCurrentRow() { PostEditor(); (GetFocusedRow() as DataRowView)?.EndEdit(); return true; }
         public void CancelUpdateCurrentRow() => HideEditor();
         public bool ValidateEditor() => true;
@@ -669,7 +669,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 bool check = t == typeof(bool) || c.ColumnEdit is XtraEditors.Repository.RepositoryItemCheckEdit;
                 var button = CellButton(c);
                 DataGridViewColumn dc = button != null ? new DataGridViewButtonColumn { Text = string.IsNullOrEmpty(button.Caption) ? button.Kind == XtraEditors.Controls.ButtonPredefines.Delete ? "X" : "..." : button.Caption, UseColumnTextForButtonValue = t == typeof(object) }
-                    : check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    : check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn { CellTemplate = new EditorCell() };
                 dc.HeaderText = string.IsNullOrEmpty(c.Caption) ? c.FieldName : c.Caption;
                 dc.Name = c.Name ?? c.FieldName; dc.Tag = c;
                 dc.Width = Math.Max(dc.MinimumWidth, c.Width > 0 ? c.Width : 75);
@@ -681,21 +681,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Columns.Add(dc);
             }
         }
-        /// <summary>A look-up cell being edited lists its editor's rows under the cell; the chosen row's value member is stored.</summary>
-        bool ShowLookUp(DataGridView g, int row, int column)
+        /// <summary>The editor of a cell being edited: the column's editor with the cell's value.</summary>
+        internal XtraEditors.BaseEdit CreateCellEditor(GridColumn column, int rowIndex)
         {
-            var c = ColOf(column, g);
-            if (!(c?.ColumnEdit is XtraEditors.Repository.RepositoryItemLookUpEditBase lk) || g.Columns[column].ReadOnly || g.ReadOnly || row >= rows.Count) return false;
-            lk.ResetSource();
-            var menu = new ContextMenuStrip { RightToLeft = g.RightToLeft };
-            for (int i = 0; i < lk.Source.Count; i++)
-            {
-                var key = lk.KeyOf(i);
-                menu.Items.Add(lk.DisplayTextOf(i), null, (s, a) => SetRowCellValue(row, c, key));
-            }
-            var r = g.GetCellDisplayRectangle(column, row, false);
-            menu.Show(g, new Point(r.Left, r.Bottom));
-            return true;
+            var edit = column.RealColumnEdit.CreateEditor();
+            edit.InitEditValue(rowIndex < Rows.Count ? GetValue(Rows[rowIndex], column) : null);
+            return edit;
         }
         /// <summary>A column whose editor is a button edit without its text box shows the editor's first button; a click raises its ButtonClick.</summary>
         static XtraEditors.Controls.EditorButton CellButton(GridColumn c)
@@ -712,13 +703,14 @@ namespace DevExpress.XtraGrid.Views.Base
             syncing = true;
             try
             {
-                if (IsValidRowHandle(focused) && focused < g.RowCount)
+                int row = IsValidRowHandle(focused) && focused < g.RowCount ? focused : focused == GridControl.NewItemRowHandle && g.AllowUserToAddRows ? g.RowCount - 1 : -1;
+                if (row >= 0)
                 {
                     int ci = focusedColumn == null ? -1 : g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == focusedColumn)?.Index ?? -1;
                     if (ci < 0) ci = g.CurrentCell?.ColumnIndex ?? g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible)?.Index ?? 0;
-                    if (g.CurrentCell == null || g.CurrentCell.RowIndex != focused || g.CurrentCell.ColumnIndex != ci) g.CurrentCell = g[ci, focused];
+                    if (g.CurrentCell == null || g.CurrentCell.RowIndex != row || g.CurrentCell.ColumnIndex != ci) g.CurrentCell = g[ci, row];
                 }
-                else if (g.CurrentCell != null && !(focused == GridControl.NewItemRowHandle && g.AllowUserToAddRows)) g.CurrentCell = null;
+                else if (g.CurrentCell != null) g.CurrentCell = null;
             }
             catch (Exception) { }
             finally { syncing = false; }
@@ -763,7 +755,8 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellValuePushed += (s, e) =>
             {
                 if (!Mine(g)) return;
-                if (e.RowIndex >= rows.Count)
+                int rowIndex = e.RowIndex;
+                if (rowIndex >= rows.Count)
                 {
                     // The user types into the new item row: the row is added to the source, then takes the value.
                     if (!AllowNewItemRow || syncing || ColOf(e.ColumnIndex, g) == null) return;
@@ -773,25 +766,30 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (added == null) return;
                     if (!ReferenceEquals(rows, watched)) { dirty = true; Ensure(); }
                     int h = IndexOfRow(added is DataRow ar ? (object)rows.Cast<object>().FirstOrDefault(o => o is DataRowView v && v.Row == ar) : added);
-                    if (h >= 0) SetRowCellValue(h, ColOf(e.ColumnIndex, g), e.Value);
                     if (g.IsHandleCreated) g.BeginInvoke((Action)(() => { Sync(); int at = IndexOfRow(added is DataRow a2 ? (object)rows.Cast<object>().FirstOrDefault(o => o is DataRowView v && v.Row == a2) : added); if (at >= 0) FocusedRowHandle = at; }));
-                    return;
+                    if (h < 0) return;
+                    UpdateFocus(h, false);
+                    rowIndex = h;
                 }
-                if (g.Columns[e.ColumnIndex].Tag as string == "select") { if (syncing) return; if (e.Value is bool b && b) SelectRow(e.RowIndex); else UnselectRow(e.RowIndex); return; }
+                if (g.Columns[e.ColumnIndex].Tag as string == "select") { if (syncing) return; if (e.Value is bool b && b) SelectRow(rowIndex); else UnselectRow(rowIndex); return; }
                 var c = ColOf(e.ColumnIndex, g);
-                if (c == null || syncing || Same(GetValue(rows[e.RowIndex], c), e.Value)) return;
+                if (c == null || syncing || Same(GetValue(rows[rowIndex], c), e.Value)) return;
                 var ve = new XtraEditors.Controls.BaseContainerValidateEditorEventArgs(e.Value);
                 ValidatingEditor?.Invoke(this, ve);
                 if (!ve.Valid) { InvalidValueException?.Invoke(this, new XtraEditors.Controls.InvalidValueExceptionEventArgs(ve.ErrorText, null, ve.Value)); return; }
-                try { SetRowCellValue(e.RowIndex, c, ve.Value); }
+                try { SetRowCellValue(rowIndex, c, ve.Value); }
                 catch (Exception ex)
                 {
-                    var ie = new InvalidRowExceptionEventArgs(e.RowIndex, rows[e.RowIndex], ex.Message, ex);
+                    var ie = new InvalidRowExceptionEventArgs(rowIndex, rows[rowIndex], ex.Message, ex);
                     InvalidRowException?.Invoke(this, ie);
                     if (InvalidRowException == null) MessageBox.Show(ex.Message);
                 }
             };
-            g.CellClick += (s, e) => { if (Mine(g) && e.RowIndex >= 0 && g.CurrentCell != null && g.CurrentCell.RowIndex == e.RowIndex && g.CurrentCell.ColumnIndex == e.ColumnIndex) ShowLookUp(g, e.RowIndex, e.ColumnIndex); };
+            g.CellClick += (s, e) =>
+            {
+                if (Mine(g) && e.RowIndex >= 0 && g.CurrentCell != null && g.CurrentCell.RowIndex == e.RowIndex && g.CurrentCell.ColumnIndex == e.ColumnIndex
+                    && ColOf(e.ColumnIndex, g)?.ColumnEdit is XtraEditors.Repository.RepositoryItemLookUpEditBase && (g.IsCurrentCellInEditMode || g.BeginEdit(true))) ActiveEditor?.ShowPopup();
+            };
             g.CellContentClick += (s, e) =>
             {
                 var c = Mine(g) && e.RowIndex >= 0 ? ColOf(e.ColumnIndex, g) : null;
@@ -806,7 +804,6 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellBeginEdit += (s, e) =>
             {
                 if (!Mine(g)) return;
-                if (ShowLookUp(g, e.RowIndex, e.ColumnIndex)) { e.Cancel = true; return; }
                 var ce = new CancelEventArgs();
                 ShowingEditor?.Invoke(this, ce);
                 e.Cancel = ce.Cancel;
