@@ -248,6 +248,27 @@ namespace SelraRio.Tests
             });
         }
 
+        // A store made in the store screen (its details disabled and cleared before New enables them) with «انبار تعدادی» ticked by
+        // a click where the user clicks is a stuff store: the stuff move's store picker offers it.
+        [Fact]
+        public void AStoreTickedAsAStuffStoreIsOfferedToTheStuffPickers()
+        {
+            using (var form = Session.Open(new WarehouseUI.Store(), "CMDStore"))
+            {
+                var actions = Session.Get<CustomControls.rdsButtons>(form, "btnStoreActions");
+                Session.Quiet(Session.Dialogs(actions.btnNew.PerformClick));
+                Session.Get<Control>(form, "txtCode").Text = "ST-9";
+                Session.Get<Control>(form, "txtName").Text = "انبار مواد";
+                var tick = Session.Get<Control>(form, "chkIsStuffStore");
+                var under = tick.GetChildAtPoint(new System.Drawing.Point(tick.Width / 2, tick.Height / 2), GetChildAtPointSkip.Disabled) ?? tick;
+                typeof(Control).GetMethod("OnClick", Own).Invoke(under, new object[] { EventArgs.Empty });
+                Session.Quiet(Session.Dialogs(actions.btnSave.PerformClick));
+            }
+            var picker = new ComboBox();
+            new WarehouseInOutClass().FillcmbStoreByUserAccess(picker, Utility.General.CurrentUserID, true, null, null, true, null);
+            Assert.Contains("ST-9", ((List<Model.Table.Store.StoreRow>)picker.DataSource).Select(s => s.Code));
+        }
+
         // Sequences, as the sequence definition saves them, with a property each: the levels screen
         // opens a level's tracking, where each serial has its own values and one serial's tracking
         // is deleted; the assembly tracking offers only the assembly sequences (the seeded one and

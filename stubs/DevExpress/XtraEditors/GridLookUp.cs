@@ -142,6 +142,7 @@ namespace DevExpress.XtraEditors
             object key = string.IsNullOrEmpty(Properties.ValueMember) ? row : Properties.Source.GetValue(row, Properties.ValueMember);
             if (!MultiSelect) ClosePopup();
             ChangeEditValue(key, true);
+            UpdateDisplay();
             OnTextChanged(EventArgs.Empty);
         }
         protected override void OnKeyDown(KeyEventArgs e)
@@ -239,6 +240,7 @@ namespace DevExpress.XtraEditors
             object key = string.IsNullOrEmpty(Properties.ValueMember) ? row : Properties.Source.GetValue(row, Properties.ValueMember);
             if (!Checking) ClosePopup();
             ChangeEditValue(key, true);
+            UpdateDisplay();
             OnTextChanged(EventArgs.Empty);
         }
         protected override void Dispose(bool disposing) { if (disposing) popup?.Dispose(); base.Dispose(disposing); }
