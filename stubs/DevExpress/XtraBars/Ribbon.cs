@@ -112,7 +112,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonControl : Panel, ISupportInitialize
     {
-        readonly MenuStrip strip = new MenuStrip { Dock = DockStyle.Fill, ShowItemToolTips = true };
+        readonly MenuStrip strip = new MenuStrip { Dock = DockStyle.Fill, ShowItemToolTips = true, LayoutStyle = ToolStripLayoutStyle.Flow };
         int init;
         public RibbonControl()
         {
@@ -154,6 +154,7 @@ namespace DevExpress.XtraBars.Ribbon
         public void EndInit() { if (--init <= 0) { init = 0; Rebuild(); } }
         public void ForceInitialize() => Rebuild();
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Height = strip.GetPreferredSize(new Size(Width, 0)).Height; }
 
         /// <summary>One menu per visible page; its drop-down lists each visible group's caption and items.</summary>
         internal void Rebuild()
