@@ -383,6 +383,12 @@ namespace SelraRio.Tests
                 Assert.Contains(Save(), m => m.Contains("برای ویرایش سند، لطفاً ابتدا از طریق فرم «لیست اسناد انبار» وضعیت سند را به حالت قابل ویرایش تغییر دهید"));
                 Status("btnChangeDocStatusToTemporary");
                 Assert.Contains(Save(), m => m.Contains("سند با موفقیت ثبت شد"));
+                // Finalized again, the list names its status, and the receipt reopened is refused under that name.
+                Status("btnChangeDocStatus");
+                Session.Quiet(Session.Click(list, "btnSearch"));
+                Assert.Equal("دائم", Column(View(list, "grdViewRecDraft"), "WarehouseStatusName")[Column(View(list, "grdViewRecDraft"), "DocNo").IndexOf(no)]);
+                Enter(receipt, "txtDocNo", no);
+                Assert.Contains(Save(), m => m.Contains("سند در وضعیت «دائم» قرار دارد"));
             });
         }
     }

@@ -33,7 +33,6 @@ namespace SelraRio.Tests
             ["CMDSerialSetting"] = "says so when no good code is defined (CMDGoodCode defines them)",
             ["CMDMergeGood"] = "says so and closes when its merge settings are not made (BaseDefinition's divide and merge settings make them)",
             ["CMDDivideSerial"] = "says so when its split settings are not made (BaseDefinition's divide and merge settings make them)",
-            ["CMDAutomaticDoc"] = "needs a receipt and a draft of its first types: an empty list comes as a table without columns (JSON gives none without rows) and the screen says so",
         };
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         readonly ServerFixture server;

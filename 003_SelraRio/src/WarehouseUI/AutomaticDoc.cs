@@ -112,6 +112,10 @@ namespace SelraRio.WarehouseUI
                 // Documents are filtered by the displayed customer name (rdsFromToName.Text), not
                 // by the ID stored in its Tag.
                 GridName.DataSource = objWarehouseInOut.GetWarehouseInOutByFilter(General.ProductID, DocTypeID, DocAction, "", "", rdsFromToName.Text, "");
+                // A type without documents answers an empty list, which comes without columns (its JSON has no row to
+                // name them), so there is nothing to hide or caption.
+                if (GridName.Columns.Count == 0)
+                    return;
                 GridName.Columns["ID"].Visible = false;
                 GridName.Columns["DocAction"].Visible = false;
                 GridName.Columns["NameEng"].Visible = false;

@@ -295,7 +295,7 @@ namespace SelraRio.WarehouseUI
                         grdPermissionLine.DataSource = null;
                         txtPermissionNo.Properties.ReadOnly = false;
                     }
-                    cmbStatusOfDoc.SelectedValue = doc["StatusID"].ToInt32();
+                    cmbStatusOfDoc.SelectedValue = Convert.ChangeType(doc["StatusID"], ((DataTable)cmbStatusOfDoc.DataSource).Columns[cmbStatusOfDoc.ValueMember].DataType);
                 }
 
                 string joinQ = "";
