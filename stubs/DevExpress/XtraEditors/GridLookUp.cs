@@ -143,6 +143,7 @@ namespace DevExpress.XtraEditors
             object key = string.IsNullOrEmpty(Properties.ValueMember) ? row : Properties.Source.GetValue(row, Properties.ValueMember);
             if (!MultiSelect) { ClosePopup(); Focus(); }
             ChangeEditValue(key, true);
+            UpdateDisplay();
             OnTextChanged(EventArgs.Empty);
         }
         protected override void OnKeyDown(KeyEventArgs e)
@@ -240,6 +241,7 @@ namespace DevExpress.XtraEditors
             object key = string.IsNullOrEmpty(Properties.ValueMember) ? row : Properties.Source.GetValue(row, Properties.ValueMember);
             if (!Checking) ClosePopup();
             ChangeEditValue(key, true);
+            UpdateDisplay();
             OnTextChanged(EventArgs.Empty);
         }
         protected override void Dispose(bool disposing) { if (disposing) popup?.Dispose(); base.Dispose(disposing); }
