@@ -127,11 +127,22 @@ namespace SelraRio.Tests
 
             using (var form = Open(new SelraRio.Asset.Config()))
             {
-                var table = (DataTable)Get<DataGridView>(form, "grdConfig").DataSource;
-                table.Rows.Add(null, "", "x");
+                // Typed into the grid's last row; a filled last row gets the next blank one.
+                var grid = Get<DataGridView>(form, "grdConfig");
+                void Type(int row, string column, string text)
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells[column];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = text;
+                    grid.EndEdit();
+                    Application.DoEvents();
+                }
+                int first = grid.RowCount - 1;
+                Type(first, "Value", "x");
                 Assert.Contains("نام تنظیم را وارد کنید", string.Join("", Click(form, "btnSave")));
-                table.Rows[table.Rows.Count - 1]["Name"] = "PelakLen";
-                table.Rows.Add(null, "HasSignature", "1");
+                Type(first, "Name", "PelakLen");
+                Type(grid.RowCount - 1, "Name", "HasSignature");
+                Type(grid.RowCount - 2, "Value", "1");
                 Assert.Contains("تنظیمات ذخیره شد", string.Join("", Click(form, "btnSave")));
             }
             using (var form = Open(new SelraRio.Asset.Config()))

@@ -22,7 +22,8 @@ namespace SelraRio.Asset
             this.btnCancel = new System.Windows.Forms.rdsButton();
             ((System.ComponentModel.ISupportInitialize)(this.grdConfig)).BeginInit();
             this.SuspendLayout();
-            this.grdConfig.AllowUserToAddRows = true;
+            this.grdConfig.AllowUserToAddRows = false;
+            this.grdConfig.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdConfig_CellEndEdit);
             this.grdConfig.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.grdConfig.Location = new System.Drawing.Point(12, 12);
             this.grdConfig.Name = "grdConfig";

@@ -32,6 +32,7 @@ namespace SelraRio.Asset
                 var dt = objAssetManager.GetConfig();
                 foreach (var column in new[] { "ID", "Name", "Value" }.Where(c => !dt.Columns.Contains(c)))
                     dt.Columns.Add(column, column == "ID" ? typeof(int) : typeof(string));
+                dt.Rows.Add(); // the row a new setting is typed into (Mono's DataGridView fails on its own new row)
                 grdConfig.DataSource = dt;
                 grdConfig.Columns["ID"].Visible = false;
                 grdConfig.Columns["Name"].HeaderText = "نام";
@@ -48,7 +49,7 @@ namespace SelraRio.Asset
             try
             {
                 grdConfig.EndEdit();
-                var rows = ((DataTable)grdConfig.DataSource).Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).ToList();
+                var rows = ((DataTable)grdConfig.DataSource).Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && !(r["Name"].IsNullOrDBNullOrEmpty() && r["Value"].IsNullOrDBNullOrEmpty())).ToList();
                 if (rows.Any(r => r["Name"].IsNullOrDBNullOrEmpty()))
                 {
                     rdsMessageBox.Show("نام تنظیم را وارد کنید", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
@@ -70,6 +71,13 @@ namespace SelraRio.Asset
             {
                 HandleException.GetError(ex);
             }
+        }
+
+        /// <summary>A setting typed into the last row gets the next blank row.</summary>
+        private void grdConfig_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex == grdConfig.Rows.Count - 1 && !grdConfig.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.IsNullOrDBNullOrEmpty())
+                BeginInvoke(new Action(() => ((DataTable)grdConfig.DataSource).Rows.Add()));
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
