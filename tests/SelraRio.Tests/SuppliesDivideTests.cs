@@ -89,10 +89,17 @@ namespace SelraRio.Tests
                     Get<Control>(form, "txtSuppliesSysNo").Text = no;
                     foreach (var code in codes)
                     {
-                        var row = grid.Rows[grid.Rows.Add()];
-                        row.Cells["GoodCode"].Value = code;
-                        Call(form, "grdSuppliesSys_CellEndEdit", grid, new DataGridViewCellEventArgs(0, row.Index));
-                        row.Cells["Qty1"].Value = "4";
+                        // The code typed into the grid's new row fills the good's name at once; then its quantity.
+                        var row = grid.Rows[grid.NewRowIndex];
+                        foreach (var (column, text) in new[] { ("GoodCode", code), ("Qty1", "4") })
+                            Quiet(Dialogs(() =>
+                            {
+                                grid.CurrentCell = row.Cells[column];
+                                grid.BeginEdit(true);
+                                grid.EditingControl.Text = text;
+                                grid.EndEdit();
+                            }));
+                        Assert.Equal("کالای " + code, row.Cells["GoodCodeName"].Value);
                     }
                     if (no == "602") Assert.Contains(Press(form, "btnSave"), m => m.Contains("طرف حساب انتخاب نشده است"));
                     Answer(() => Call(form, "btnFromTo_Click", Get<object>(form, "btnFromTo"), EventArgs.Empty));

@@ -202,6 +202,12 @@ namespace SelraRio.WarehouseUI
             {
                 if (grdSuppliesSys.Columns[e.ColumnIndex].Name != "GoodCode")
                     return;
+                // Mono ends the edit of its new row before the row is added, and that row's cells read empty until then.
+                if (e.RowIndex == grdSuppliesSys.NewRowIndex)
+                {
+                    BeginInvoke(new Action(() => { if (e.RowIndex != grdSuppliesSys.NewRowIndex) grdSuppliesSys_CellEndEdit(sender, e); }));
+                    return;
+                }
                 DataGridViewRow row = grdSuppliesSys.Rows[e.RowIndex];
                 DataTable dt = row.Cells["GoodCode"].Value.IsNullOrEmpty() ? new DataTable() : new GoodCodeManager().GetGoodCodeByGoodCodeOrSecGoodCode(row.Cells["GoodCode"].Value.ToString());
                 if (dt.Rows.Count == 0)
