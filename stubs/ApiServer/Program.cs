@@ -159,7 +159,7 @@ namespace ApiServer
             {
                 var all = Filter(entity, new JObject(keys.Properties().Where(p => !Any(entity, p))), out _, true).Where(r => Shown(m.Groups[2].Value, r)).ToList();
                 total = all.Count;
-                rows = Page(all, keys).Select(r => View(entity, r)).ToList();
+                rows = Page(all, keys).Select(r => View(entity, r)).Take(m.Groups[2].Value.StartsWith("FirstRowOf") ? 1 : int.MaxValue).ToList();
             }
             else if (verb == "Delete")
             {
@@ -186,14 +186,14 @@ namespace ApiServer
             else Send(ctx, 200, new JObject { ["root"] = Table(entity, rows) }.ToString(Formatting.None));
         }
 
-        // The entity the action names: Get[All|Any|Visible|Active]<Entity>[List|Cache|WithPaging|Tree][By…|For…]
+        // The entity the action names: Get[All|Any|Visible|Active|FirstRowOf]<Entity>[List|Cache|WithPaging|Tree][By…|For…]
         // (GetPermissionForUserXPermission lists permissions).
         // An Update may add field names after the entity (UpdateStoreIsCheckReturnDocByID) or name
         // only fields (Product/UpdateHasTracking): then the known entity it starts with, or the
         // controller, is meant.
         static string Entity(string rest, string controller, string verb, string area = "")
         {
-            rest = Regex.Replace(rest, "^((All|Any|Visible|Active|IsActive)(?=[A-Z]))+", "");
+            rest = Regex.Replace(rest, "^((All|Any|Visible|Active|IsActive|FirstRowOf)(?=[A-Z]))+", "");
             if (OwnArea(area)) { if (rest.Length > 0 && !rest.StartsWith(area)) rest = area + rest; if (!controller.StartsWith(area)) controller = area + controller; }
             // POD/Types/GetPODTypes: a name led by its area's name is the controller's entity.
             if (area.Length > 0 && rest.StartsWith(area) && rest.Length > area.Length && Key(rest.Substring(area.Length)) == Key(controller)) rest = controller;

@@ -81,5 +81,29 @@ namespace SelraRio.Tests
             }
             finally { ProductManager.Product = null; }
         }
+
+        // A part's property picked in the serial-part grid's combo is saved and shown by its name when the screen opens again.
+        [Fact]
+        public void ProductSerialsConfigSavesThePartPickedInItsGrid()
+        {
+            int model = Property("مدل", "Model", 1);
+            Property("شماره موتور", "MotorNo", 0);
+            new TypesManager().SaveTypes("-1", "M1", "مدل یک", "Model1", model.ToString(), true, null);
+            TypesManager.TypesList = null;
+            using (var form = Open(new PackingUI.ProductSerialsConfig(), "CMDProductSerialsConfig"))
+            {
+                Get<ComboBox>(form, "cmbRelatedPropID").SelectedValue = model;
+                Get<Control>(form, "txtSerialCount").Text = "1";
+                var grid = Get<DataGridView>(form, "grdPropIDForSerialPart");
+                grid.CurrentCell = grid.Rows[0].Cells["PropIDForSerialPart"];
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedIndex = 0;
+                grid.EndEdit();
+                Assert.Contains(Dialogs(() => form.GetType().GetMethod("btn_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new[] { Get<object>(form, "btnSave"), System.EventArgs.Empty })), d => d.Contains("اطلاعات با موفقیت ذخیره شد"));
+            }
+            using (var form = Open(new PackingUI.ProductSerialsConfig(), "CMDProductSerialsConfig"))
+                Assert.Equal("شماره موتور", Get<DataGridView>(form, "grdPropIDForSerialPart").Rows[0].Cells["PropIDForSerialPart"].FormattedValue);
+        }
     }
 }

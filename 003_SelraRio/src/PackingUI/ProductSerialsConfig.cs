@@ -531,6 +531,13 @@ namespace SelraRio.PackingUI
                 bool isModify = false;
                 if (grdPropIDForSerialPart.Columns[e.ColumnIndex].Name == "PropIDForSerialPart")
                 {
+                    // Mono's combo cell keeps the shown name: the cell takes the property's ID, as on Windows.
+                    var cell = grdPropIDForSerialPart.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    if (cell.Value is string name)
+                    {
+                        cell.Value = ((List<GoodPropertyModel>)((DataGridViewComboBoxColumn)cell.OwningColumn).DataSource).First(p => p.Name == name).ID;
+                        return;
+                    }
                     // Each property may appear in only one row. The current cell's value is
                     // compared with every other row, including hidden Deleted ones.
                     var selectedProp = grdPropIDForSerialPart.Rows.Cast<DataGridViewRow>().FirstOrDefault(fd => fd.Index != e.RowIndex && !fd.Cells["PropIDForSerialPart"].Value.IsNullOrDBNullOrEmpty() && fd.Cells["PropIDForSerialPart"].Value.ToInt32() == grdPropIDForSerialPart.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToInt32());
@@ -561,6 +568,15 @@ namespace SelraRio.PackingUI
             }
         }
 
+        /// <summary>Mono's combo cell shows its value as it is: the cell shows the property's name, as on Windows.</summary>
+        private void grdPropIDForSerialPart_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (grdPropIDForSerialPart.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn column && e.Value is int id)
+            {
+                e.Value = ((List<GoodPropertyModel>)column.DataSource).FirstOrDefault(p => p.ID == id)?.Name;
+                e.FormattingApplied = true;
+            }
+        }
         /// <summary>
         /// این روال برای فراخوانی خودکار کمبوباکس سطر در زیگرید تخصیص یافته است که بدون نیاز به کلیک مجدد کاربر منوی کشویی باز شود
         /// </summary>
@@ -806,6 +822,7 @@ namespace SelraRio.PackingUI
             this.grdPropIDForSerialPart.Size = new System.Drawing.Size(539, 203);
             this.grdPropIDForSerialPart.TabIndex = 6;
             this.grdPropIDForSerialPart.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdPropIDForSerialPart_CellValueChanged);
+            this.grdPropIDForSerialPart.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.grdPropIDForSerialPart_CellFormatting);
             this.grdPropIDForSerialPart.CurrentCellDirtyStateChanged += new System.EventHandler(this.grdPropIDForSerialPart_CurrentCellDirtyStateChanged);
             this.grdPropIDForSerialPart.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.grdPropIDForSerialPart_UserDeletingRow);
             this.grdPropIDForSerialPart.MouseMove += new System.Windows.Forms.MouseEventHandler(this.grdPropIDForSerialPart_MouseMove);
