@@ -594,7 +594,10 @@ namespace SelraRio
                 // removing rows does not change lstSelectedItem.
                 grdSelectedSerialItems.DataSource = lstSelectedItem.ToList();
                 foreach (DataGridViewColumn x in grdSelectedSerialItems.Columns)
+                {
                     x.Visible = false;
+                    x.ReadOnly = false; // Mono makes a plain list's columns read-only
+                }
                 grdSelectedSerialItems.Columns["ItemName"].Visible = true;
                 grdSelectedSerialItems.Columns["ItemName"].ReadOnly = true;
                 grdSelectedSerialItems.Columns["ItemLenght"].Visible = true;

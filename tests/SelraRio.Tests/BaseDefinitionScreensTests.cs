@@ -309,5 +309,29 @@ namespace SelraRio.Tests
                     Assert.Equal(part + "-R7-B3", Session.Get<Microsoft.Reporting.WinForms.ReportViewer>(preview, "reportViewer1").LocalReport.GetParameters()["Code"].Values[0]);
             }
         }
+
+        // A packing serial format: its items added from the list and their lengths typed into the selected items' grid, then saved.
+        [Fact]
+        public void PackingSerialFormatIsTypedAndSaved()
+        {
+            using (var form = Session.Open(new BaseDefinition(), "CMDBaseDefinition"))
+            {
+                Session.Get<TabControl>(form, "tabControl1").SelectedTab = Session.Get<TabPage>(form, "SerialFormatTab");
+                var items = Session.Get<DataGridView>(form, "grdSerialItems");
+                var grid = Session.Get<DataGridView>(form, "grdSelectedSerialItems");
+                foreach (var (item, length) in new[] { ("GoodCode", "4"), ("Serial", "8") })
+                {
+                    items.CurrentCell = items.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ItemNameEng"].Value.ToString() == item).Cells["ItemName"];
+                    Session.Quiet(Session.Click(form, "btnAddSerialItem"));
+                    grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells["ItemLenght"];
+                    Assert.True(grid.BeginEdit(true));
+                    grid.EditingControl.Text = length;
+                    grid.EndEdit();
+                }
+                Assert.Single(Session.Click(form, "btnSaveBarcode")); // its question only
+            }
+            Assert.Equal(new[] { "GoodCode 4", "Serial 8" }, new BusinessLogic.SerialFormatManager().GetFormatSerialByProductID(Utility.General.ProductID, true)
+                .Where(f => f.LabelGroup == "Packing").OrderBy(f => f.OrderNo).Select(f => f.ItemNameEng + " " + f.ItemLenght));
+        }
     }
 }
