@@ -314,7 +314,7 @@ namespace SelraRio.Tests
             }
         }
 
-        // A packing serial format: its items added from the list and their lengths typed into the selected items' grid, then saved.
+        // A packing serial format: its items added from the list, their lengths typed into the selected items' grid, its symbology picked, saved.
         [Fact]
         public void PackingSerialFormatIsTypedAndSaved()
         {
@@ -332,6 +332,7 @@ namespace SelraRio.Tests
                     grid.EditingControl.Text = length;
                     grid.EndEdit();
                 }
+                Session.Get<ComboBox>(form, "cmbSymbology").SelectedIndex = 0; // its symbology picked
                 Assert.Single(Session.Click(form, "btnSaveBarcode")); // its question only
             }
             Assert.Equal(new[] { "GoodCode 4", "Serial 8" }, new BusinessLogic.SerialFormatManager().GetFormatSerialByProductID(Utility.General.ProductID, true)
