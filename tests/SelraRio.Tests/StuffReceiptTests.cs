@@ -124,7 +124,7 @@ namespace SelraRio.Tests
                     var grid = Get<DevExpress.XtraGrid.GridControl>(pricing, "gridStuffLine").Controls.OfType<DataGridView>().Single();
                     grid.CurrentCell = grid.Rows[0].Cells["colPrice"]; // the price typed in the first line, then the second line clicked
                     grid.BeginEdit(true);
-                    grid.EditingControl.Text = "100";
+                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(pricing, "gridViewStuffLine").EditingValue = "100";
                     grid.EndEdit();
                     grid.CurrentCell = grid.Rows[1].Cells["colPrice"];
                     Dialogs(() => pricing.btn_Click(Get<object>(pricing, "btnSave"), EventArgs.Empty));
