@@ -5,7 +5,7 @@
 // the client reads for the URL (endpoints.tsv: typed RdApiResultModel<T> or GET_JSON, otherwise a
 // DataSet {"root":[...]}). Steps.cs computes what follows from the stored rows (next numbers, a
 // header's lines, joined names, a plain UPDATE or SELECT by one column); data.json's Aliases and Columns name the
-// entities and view columns readers take, its GuidKeys the entities keyed by a Guid. Other URLs (raw SQL, reports, processes) answer
+// entities and view columns readers take, its GuidKeys the entities keyed by a Guid, its Keys the column a save without an ID replaces a row by. Other URLs (raw SQL, reports, processes) answer
 // well-formed and empty.
 // Usage: mono ApiServer.exe PORT [TOKEN]
 using System;
@@ -37,6 +37,8 @@ namespace ApiServer
         static readonly Dictionary<string, List<string>> viewColumns = new Dictionary<string, List<string>>();
         // Entities the client's models key by a Guid (data.json "GuidKeys"): a new row gets a Guid whatever empty ID is posted.
         static readonly HashSet<string> guidKeys = new HashSet<string>();
+        // The column whose row an InsertUpdate posting no ID replaces (data.json "Keys": TypesValidWeight's one range per type).
+        static readonly Dictionary<string, string> naturalKeys = new Dictionary<string, string>();
 
         static int Main(string[] args)
         {
@@ -60,6 +62,7 @@ namespace ApiServer
             }
             foreach (var p in ((JObject)data["Columns"] ?? new JObject()).Properties()) viewColumns[Key(p.Name)] = p.Value.Values<string>().ToList();
             foreach (var e in data["GuidKeys"]?.Values<string>() ?? new string[0]) guidKeys.Add(Key(e));
+            foreach (var p in ((JObject)data["Keys"] ?? new JObject()).Properties()) naturalKeys[Key(p.Name)] = (string)p.Value;
             foreach (var f in File.ReadAllLines(Path.Combine(dir, "endpoints.tsv")).Select(l => l.Split('\t')).Where(f => f.Length > 1))
                 kinds[f[0]] = f[1];
 
@@ -338,6 +341,8 @@ namespace ApiServer
             string s = (string)v;
             var sample = rows.Select(r => r[col]).FirstOrDefault(t => t != null && t.Type != JTokenType.Null);
             if (sample != null && sample.Type == JTokenType.String) return s;
+            // The text null on a key column is NULL, as the server's SQL takes it (TypesValidWeight's TypesID for every type).
+            if (s == "null" && col.EndsWith("ID")) return JValue.CreateNull();
             // An empty value is NULL in a typed column, and in a flag (Is…/Has…, a bit column) before any value is stored.
             if (s.Length == 0) return sample == null && !Regex.IsMatch(col, "^(Is|Has)[A-Z]") ? (JToken)s : JValue.CreateNull();
             if (bool.TryParse(s, out bool b)) return b;

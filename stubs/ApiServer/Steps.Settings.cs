@@ -95,9 +95,10 @@ namespace ApiServer
                 // A property saved without a parent (GoodProperty/InsertUpdateProp: ParentID and RelationType -1) has none: its readers take a null ParentID.
                 if (Text(Find(keys, "ParentID")?.Value) == "-1" && Text(Find(keys, "RelationType")?.Value) == "-1") Find(keys, "ParentID").Value = JValue.CreateNull();
                 // A name/value row (PropertyName, PropertyValue) without its ID replaces the row of that name;
-                // a row posted with no ID at all but its product's (EmailInfo) replaces the product's row.
-                string natural = idKey != null && !NewID(idKey.Value) ? null : Find(keys, "PropertyName") != null ? "PropertyName" : idKey == null && save.Groups[1].Value == "InsertUpdate" && Find(keys, "ProductID") != null ? "ProductID" : null;
-                var same = natural == null ? null : store[e].FirstOrDefault(r => Text(Find(r, natural)?.Value) == Text(Find(keys, natural).Value));
+                // a row posted with no ID at all but its product's (EmailInfo) replaces the product's row, one posting its data.json key that key's row.
+                string natural = idKey != null && !NewID(idKey.Value) ? null : Find(keys, "PropertyName") != null ? "PropertyName" : idKey == null && save.Groups[1].Value == "InsertUpdate" && Find(keys, "ProductID") != null ? "ProductID"
+                    : idKey == null && naturalKeys.TryGetValue(e, out string nk) && Find(keys, nk) != null ? nk : null;
+                var same = natural == null ? null : store[e].FirstOrDefault(r => Text(Find(r, natural)?.Value) == Text(Value(Find(keys, natural).Value, store[e], natural)));
                 if (same != null) { Write(e, same, keys, idKey == null ? new string[0] : new[] { idKey.Name }); return new List<JObject> { same }; }
                 // A link (Types/SaveLink: ParentID, ChildID, flag 1 on an edit) replaces the child's link when edited.
                 if (Find(keys, "ParentID") != null && Find(keys, "ChildID") != null && Text(Find(keys, "flag")?.Value) == "1")

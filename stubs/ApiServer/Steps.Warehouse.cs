@@ -76,7 +76,7 @@ namespace ApiServer
                             .Select(GoodView).Concat(OnPallets(Rows("Palet").Where(p => codes.Contains(Text(p["PaletSerial"]))))).ToList();
                     }
                 case "Good/GetGoodIDByBarcode":
-                    return goods.Where(g => Text(g["Barcode"]) == K("ID") || Text(g["Barcode"]) == K("Barcode")).Take(1).Select(g => new JObject { ["ID"] = g["ID"] }).ToList();
+                    return goods.Where(g => Text(g["Barcode"]) is string b && (b == K("ID") || b == K("Barcode"))).Take(1).Select(g => new JObject { ["ID"] = g["ID"] }).ToList();
                 case "Good/GetGoodInfoByBarcode":
                     return goods.Where(g => Text(g["Barcode"]) == K("Barcode")).Select(GoodView).ToList();
 

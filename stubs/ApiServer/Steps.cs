@@ -269,11 +269,12 @@ namespace ApiServer
                     if (ab.Length < 2) { if (pass == 1) copy[ab[0]] = JValue.CreateNull(); }
                     else if (Regex.IsMatch(ab[1], "^(true|false|-?[0-9]+)$")) copy[ab[0]] = JToken.Parse(ab[1]);
                     else if (ab[1].Contains("+")) copy[ab[0]] = string.Join(" ", ab[1].Split('+').Select(c => Text(Find(copy, c)?.Value)).Where(v => !string.IsNullOrEmpty(v)));
-                    else if (ab[1].Split('.') is string[] xb && xb.Length == 2)
+                    // A=X.B: B of the X row naming this one by <Entity>ID, or of the one its XID names; A=K.X.B: of the X row its column K names.
+                    else if (ab[1].Split('.') is string[] xb && xb.Length >= 2)
                     {
-                        string own = (names.TryGetValue(entity, out string n) ? n : entity) + "ID";
-                        var other = store.TryGetValue(Key(xb[0]), out var xs) ? xs.FirstOrDefault(r => Text(Find(r, own)?.Value) == Text(row["ID"])) ?? Row(Key(xb[0]), Text(Find(copy, xb[0] + "ID")?.Value)) : null;
-                        copy[ab[0]] = other == null ? JValue.CreateNull() : Find(other, xb[1])?.Value.DeepClone() ?? JValue.CreateNull();
+                        string own = (names.TryGetValue(entity, out string n) ? n : entity) + "ID", x = xb[xb.Length - 2];
+                        var other = store.TryGetValue(Key(x), out var xs) ? (xb.Length > 2 ? null : xs.FirstOrDefault(r => Text(Find(r, own)?.Value) == Text(row["ID"]))) ?? Row(Key(x), Text(Find(copy, xb.Length > 2 ? xb[0] : x + "ID")?.Value)) : null;
+                        copy[ab[0]] = other == null ? JValue.CreateNull() : Find(other, xb[xb.Length - 1])?.Value.DeepClone() ?? JValue.CreateNull();
                     }
                     else if (Find(copy, ab[1]) != null) copy[ab[0]] = Text(Find(copy, ab[1]).Value) == "" ? JValue.CreateNull() : Find(copy, ab[1]).Value.DeepClone();
                     else if (pass == 1) copy[ab[0]] = JValue.CreateNull();

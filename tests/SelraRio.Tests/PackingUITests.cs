@@ -63,6 +63,61 @@ namespace SelraRio.Tests
             }
         }
 
+        // With shifts and a weight property whose valid range the packing settings give, Packing opens with its title and the
+        // weight box and saves an item in the shift that covers now; the shift that does not is refused (its CheckTimeOfShift).
+        [Fact]
+        public void PackingWithAShiftOpensAndSaves()
+        {
+            var shifts = new SelraRio.BusinessLogic.ShiftTimeManager();
+            for (int s = 1; s <= 2; s++)
+            {
+                shifts.InsertUpdateShift(0, s.ToString(), "S" + s, "S" + s, true, false);
+                for (int d = 1; d <= 7; d++) shifts.InsertUpdateShiftTime(s, d, s == 1 ? "00:00:00" : "01:00:00", s == 1 ? "23:59:59" : "01:00:01");
+            }
+            new SelraRio.BusinessLogic.ShiftSupervisorManager().InsertUpdateShiftSupervisor(0, "1", "Sup", "Sup", "1");
+            new SelraRio.BusinessLogic.ShiftPersonnelManager().InsertUpdateShiftPersonnel(0, "Per", "Per", 1, true, true);
+            new SelraRio.BusinessLogic.GoodCodeManager().InsertGoodCode("1001", 1, "", "");
+            int weight = new SelraRio.BusinessLogic.GoodPropertyManager().SaveProp("-1", "وزن", "Weight", "1", "-1", "-1", "4", "00", "1", false, 6, 1, -1, false, 0, false, false, "");
+            try
+            {
+                using (var form = Session.Open(new BaseDefinition(), "CMDBaseDefinition"))
+                {
+                    Session.Dialogs(() => Session.Get<System.Windows.Forms.TabControl>(form, "tabControl1").SelectedTab = Session.Get<System.Windows.Forms.TabPage>(form, "PackingSettingTab"));
+                    Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkPropIDForValidWeight").Checked = true;
+                    Session.Get<System.Windows.Forms.ComboBox>(form, "cmbWeightProp").SelectedValue = weight;
+                    Session.Get<System.Windows.Forms.RadioButton>(form, "rdoValidWeightForAll").Checked = true;
+                    Session.Get<System.Windows.Forms.Control>(form, "txtMinValidWeight").Text = "10";
+                    Session.Get<System.Windows.Forms.Control>(form, "txtMaxValidWeight").Text = "20";
+                    Session.Click(form, "btnSavePackingSetting");
+                    Session.Dialogs(form.Close);
+                }
+                SelraRio.BusinessLogic.ProductManager.Product = null;
+                Packing packing = null;
+                Session.Quiet(Session.Dialogs(() => packing = new Packing(1, new SharedLibrary.SubProduct.SubProductData(), PackingFormInterfaceMode.Normal)));
+                using (var form = Session.Open(packing, "_mnuActionDemo"))
+                {
+                    Assert.Equal("محصول نمونه", form.Text);
+                    var box = form.Controls.Find("txtWeight", true).OfType<System.Windows.Forms.rdsWeightTextBox>().Single();
+                    var status = Session.Get<System.Windows.Forms.ToolStripLabel>(form, "lblStatus");
+                    Session.Get<System.Windows.Forms.Control>(form, "txtGoodCode").Text = "1001";
+                    Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbShiftSupervisor").EditValue = 1;
+                    string Save(int shift)
+                    {
+                        Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbShift").EditValue = shift;
+                        box.txtWeight.Text = "15";
+                        status.Text = "";
+                        Session.Dialogs(() => typeof(Packing).GetMethod("btn_Click", Own).Invoke(form, new object[] { form.Controls.Find("btnSave", true)[0], EventArgs.Empty }));
+                        return status.Text;
+                    }
+                    // A saved item goes on to its label (none is set: "0 Label Was Printed").
+                    Assert.EndsWith("Was Printed", Save(1));
+                    Assert.EndsWith("Was Printed", Save(1));
+                    Assert.Equal("", Save(2));
+                }
+            }
+            finally { SelraRio.BusinessLogic.ProductManager.Product = null; }
+        }
+
         // A merge lists one quantity per merge property for each child serial (text that is no number counts 0).
         // With a fixed barcode a serial is refused only once the children already listed reach the limit (primary
         // quantity), so the serial that crosses it is still taken.
