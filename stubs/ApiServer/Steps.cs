@@ -256,7 +256,8 @@ namespace ApiServer
         // or "A=0" that value, "A=@now" and "A=@time" the date and time the row was stored, "A=X.B" the B of the
         // first X row whose <Entity>ID is the row's (a request's DocNo is its document's), or else of the X row the row's XID
         // names (a stuff line's GoodCodeID is its batch's), "A=sum X.B" the sum of B over those X rows (a permit line's
-        // ReadedQty of its reads), "A=B+C" B and C with a space
+        // ReadedQty of its reads), "A=K.X.B" the B of the X row the row's K names (a product's ValidWeightNameEng is the NameEng
+        // of its PropIDForValidWeight), "A=B+C" B and C with a space
         // between (a party's Name of its first and last names).
         static JObject View(string entity, JObject row)
         {
@@ -270,12 +271,12 @@ namespace ApiServer
                     if (ab.Length < 2) { if (pass == 1) copy[ab[0]] = JValue.CreateNull(); }
                     else if (Regex.IsMatch(ab[1], "^(true|false|-?[0-9]+)$")) copy[ab[0]] = JToken.Parse(ab[1]);
                     else if (ab[1].Contains("+")) copy[ab[0]] = string.Join(" ", ab[1].Split('+').Select(c => Text(Find(copy, c)?.Value)).Where(v => !string.IsNullOrEmpty(v)));
-                    else if (ab[1].Split('.') is string[] xb && xb.Length == 2)
+                    else if (ab[1].Split('.') is string[] xb && xb.Length >= 2)
                     {
-                        string own = (names.TryGetValue(entity, out string n) ? n : entity) + "ID";
+                        string own = (names.TryGetValue(entity, out string n) ? n : entity) + "ID", x = xb[xb.Length - 2];
                         if (xb[0].StartsWith("sum ")) { copy[ab[0]] = (store.TryGetValue(Key(xb[0].Substring(4)), out var ys) ? ys : new List<JObject>()).Where(r => Text(Find(r, own)?.Value) == Text(row["ID"])).Sum(r => Decimal(Find(r, xb[1])?.Value)); continue; }
-                        var other = store.TryGetValue(Key(xb[0]), out var xs) ? xs.FirstOrDefault(r => Text(Find(r, own)?.Value) == Text(row["ID"])) ?? Row(Key(xb[0]), Text(Find(copy, xb[0] + "ID")?.Value)) : null;
-                        copy[ab[0]] = other == null ? JValue.CreateNull() : Find(other, xb[1])?.Value.DeepClone() ?? JValue.CreateNull();
+                        var other = store.TryGetValue(Key(x), out var xs) ? (xb.Length > 2 ? null : xs.FirstOrDefault(r => Text(Find(r, own)?.Value) == Text(row["ID"]))) ?? Row(Key(x), Text(Find(copy, xb.Length > 2 ? xb[0] : x + "ID")?.Value)) : null;
+                        copy[ab[0]] = other == null ? JValue.CreateNull() : Find(other, xb[xb.Length - 1])?.Value.DeepClone() ?? JValue.CreateNull();
                     }
                     else if (Find(copy, ab[1]) != null) copy[ab[0]] = Text(Find(copy, ab[1]).Value) == "" ? JValue.CreateNull() : Find(copy, ab[1]).Value.DeepClone();
                     else if (pass == 1) copy[ab[0]] = JValue.CreateNull();
