@@ -705,6 +705,7 @@
             this.rdsGroupControl11.Text = "rdsGroupControl11";
             this.MenuTree.Name = "MenuTree";
             this.MenuTree.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MenuTree.CheckBoxes = true;
             this.MenuTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.MenuTree_AfterSelect);
             this.rdsGroupControl12.Name = "rdsGroupControl12";
             this.rdsGroupControl12.Dock = System.Windows.Forms.DockStyle.Bottom;

@@ -45,7 +45,7 @@ namespace SelraRio
             ribG_DocType.ItemLinks.Clear();
             ribG_DocTypeStuff.ItemLinks.Clear();
             ribG_Action.ItemLinks.Remove(ribG_Action.ItemLinks.Where(l => l.Item.Name.StartsWith("_mnuAction")).Select(l => l.Item).FirstOrDefault());
-            foreach (var group in new[] { ribG_TrackingAction, ribG_Reports })
+            foreach (var group in new[] { ribG_TrackingAction, ribG_Reports, ribG_Prop })
                 foreach (var item in group.ItemLinks.Cast<BarItemLink>().Select(l => l.Item).Where(i => i.Name.StartsWith("_mnu")).ToList())
                     group.ItemLinks.Remove(item);
         }
@@ -101,6 +101,16 @@ namespace SelraRio
                     report.ItemClick += isAssemble == 1 ? (ItemClickEventHandler)((s, e) => OpenChild(e, () => new SelraRio.ReportViewer.AssemblySequenceReport((int)e.Item.Tag))) : (s, e) => OpenChild(e, () => new SelraRio.ReportViewer.SequenceReport((int)e.Item.Tag));
                     ribG_Reports.ItemLinks.Add(report);
                 }
+            // Per property of the product: the screen of its values ("_mnu" + its Latin name) in ribG_Prop, by its
+            // relation as Users.cs's tree reads it: ParentChildTypes (1-1), ParentTypes (1-n, n-1), else BaseTypes.
+            var relation = new GoodPropertyManager();
+            foreach (var prop in GoodPropertyManager.PropertyList)
+            {
+                var item = new BarButtonItem(new BarManager(), prop.Name) { Name = "_mnu" + prop.NameEng, Tag = prop.ID };
+                item.ItemClick += (s, e) => OpenChild(e, () => relation.IsRelation_1_1((int)e.Item.Tag) ? new ParentChildTypes((int)e.Item.Tag)
+                    : relation.IsRelation_1_n((int)e.Item.Tag) || relation.IsRelation_n_1((int)e.Item.Tag) ? new ParentTypes((int)e.Item.Tag) : (Form)new BaseTypes((int)e.Item.Tag));
+                ribG_Prop.ItemLinks.Add(item);
+            }
         }
 
         private void mnuDocTypeDocument_Click(object sender, ItemClickEventArgs e) =>

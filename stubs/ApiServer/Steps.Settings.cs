@@ -77,6 +77,25 @@ namespace ApiServer
             // Delete<X>ByID posting Delete<X>ID (ShiftPersonnel) deletes by <X>ID.
             foreach (var p in keys.Properties().Where(p => Regex.IsMatch(p.Name, "^Delete[A-Z]\\w*ID$")).ToList())
                 if (Find(keys, p.Name.Substring(6)) == null) { p.Remove(); keys[p.Name.Substring(6)] = p.Value; }
+            // A row's columns posted as the server's SQL lists (GoodCode/InsertGoodCode, Good/InsertGood: FieldsName ",ColorID,SizeID"
+            // with FieldsValue ",5,6" or ", N'text'"; GoodCode/UpdateGoodCodeDetail: FieldsNameValue ",ColorID = 5,SizeID = 6") are those columns.
+            var fieldsName = Find(keys, "FieldsName");
+            var fieldsValue = Find(keys, "FieldsValue");
+            var pairs = Find(keys, "FieldsNameValue") ?? Find(keys, "FieldsName_value");
+            if (fieldsName != null && fieldsValue != null)
+            {
+                List<string> cols = SqlItems(Text(fieldsName.Value)), values = SqlItems(Text(fieldsValue.Value));
+                for (int i = 0; i < Math.Min(cols.Count, values.Count); i++)
+                    if (cols[i].Length > 0) keys[cols[i]] = SqlValue(values[i]);
+                fieldsName.Remove();
+                fieldsValue.Remove();
+            }
+            else if (pairs != null)
+            {
+                foreach (var pair in SqlItems(Text(pairs.Value)).Where(p => p.Contains("=")))
+                    keys[pair.Substring(0, pair.IndexOf('=')).Trim()] = SqlValue(pair.Substring(pair.IndexOf('=') + 1).Trim());
+                pairs.Remove();
+            }
             var save = Regex.Match(action, "^(InsertUpdate|Save)([A-Z]\\w*)$");
             if (save.Success && PostedTable(keys) == null)
             {
@@ -94,10 +113,19 @@ namespace ApiServer
                 }
                 // A property saved without a parent (GoodProperty/InsertUpdateProp: ParentID and RelationType -1) has none: its readers take a null ParentID.
                 if (Text(Find(keys, "ParentID")?.Value) == "-1" && Text(Find(keys, "RelationType")?.Value) == "-1") Find(keys, "ParentID").Value = JValue.CreateNull();
-                // A name/value row (PropertyName, PropertyValue) without its ID replaces the row of that name;
+                // One saved with no similar property (SimilarID -1) is its own: the readers take the values of the property SimilarID names.
+                if (Text(Find(keys, "SimilarID")?.Value) == "-1")
+                {
+                    var row = Upsert(e, keys);
+                    row[Find(row, "SimilarID").Name] = row["ID"];
+                    return new List<JObject> { row };
+                }
+                // A name/value row (PropertyName, PropertyValue) without its ID replaces the row of that name, a menu row
+                // (Menu/InsertUpdateMenu, ID -1 for each item of the base definitions' menu tab) the row of its item and product;
                 // a row posted with no ID at all but its product's (EmailInfo) replaces the product's row.
-                string natural = idKey != null && !NewID(idKey.Value) ? null : Find(keys, "PropertyName") != null ? "PropertyName" : idKey == null && save.Groups[1].Value == "InsertUpdate" && Find(keys, "ProductID") != null ? "ProductID" : null;
-                var same = natural == null ? null : store[e].FirstOrDefault(r => Text(Find(r, natural)?.Value) == Text(Find(keys, natural).Value));
+                string natural = idKey != null && !NewID(idKey.Value) ? null : Find(keys, "PropertyName") != null ? "PropertyName" : e == Key("Menu") ? "MenuName" : idKey == null && save.Groups[1].Value == "InsertUpdate" && Find(keys, "ProductID") != null ? "ProductID" : null;
+                var same = natural == null ? null : store[e].FirstOrDefault(r => Text(Find(r, natural)?.Value) == Text(Find(keys, natural).Value)
+                    && (natural != "MenuName" || Text(Find(r, "ProductID")?.Value) == Text(Find(keys, "ProductID")?.Value)));
                 if (same != null) { Write(e, same, keys, idKey == null ? new string[0] : new[] { idKey.Name }); return new List<JObject> { same }; }
                 // A link (Types/SaveLink: ParentID, ChildID, flag 1 on an edit) replaces the child's link when edited.
                 if (Find(keys, "ParentID") != null && Find(keys, "ChildID") != null && Text(Find(keys, "flag")?.Value) == "1")
@@ -134,6 +162,26 @@ namespace ApiServer
                 if (flag != null) { flag.Value = !(bool)flag.Value; return new List<JObject> { row }; }
             }
             return null;
+        }
+
+        // The items of an SQL list, split at the commas outside quotes ("" before a leading comma).
+        static List<string> SqlItems(string list)
+        {
+            var items = new List<string> { "" };
+            bool quoted = false;
+            foreach (char c in list ?? "")
+            {
+                if (c == '\'') quoted = !quoted;
+                if (c == ',' && !quoted) items.Add(""); else items[items.Count - 1] += c;
+            }
+            return items.Select(i => i.Trim()).ToList();
+        }
+
+        // An SQL value as posted text: a quoted literal (N'…') unquoted.
+        static string SqlValue(string v)
+        {
+            var quoted = Regex.Match(v, "^N?'(.*)'$", RegexOptions.Singleline);
+            return quoted.Success ? quoted.Groups[1].Value.Replace("''", "'") : v;
         }
 
         // ---- Operator performance (POD): types, links, headers, lines, time sheets, teams ----
