@@ -282,7 +282,7 @@ namespace SelraRio.Tests
         }
         // The grids that read image bytes declare their image column (Mono's grid makes none): BaseDefinition shows the
         // product's company name and a save keeps it; AssemblyTypesPrint lists the parts (types of property 117 linked to a parent)
-        // and previews a part's label (its barcode image written to the temp folder and read back).
+        // and previews a part's label (its barcode image written to the temp folder and read back, shown as a picture).
         [Fact]
         public void ImageGridsShowTheProductsCompanyAndTheAssemblyParts()
         {
@@ -306,8 +306,37 @@ namespace SelraRio.Tests
                 System.IO.File.Delete(System.IO.Path.Combine(Environment.GetEnvironmentVariable("temp"), "imgBarcode.jpg")); // none left by an earlier print
                 Session.Quiet(Session.Click(form, "btnPrint"));
                 using (var preview = Application.OpenForms.OfType<LabelReport>().Single())
+                {
                     Assert.Equal(part + "-R7-B3", Session.Get<Microsoft.Reporting.WinForms.ReportViewer>(preview, "reportViewer1").LocalReport.GetParameters()["Code"].Values[0]);
+                    IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Concat(new[] { x }));
+                    Assert.Contains(All(preview).OfType<PictureBox>(), p => p.Image != null); // the barcode picture the label's image item shows
+                }
             }
+        }
+
+        // A packing serial format: its items added from the list, their lengths typed into the selected items' grid, its symbology picked, saved.
+        [Fact]
+        public void PackingSerialFormatIsTypedAndSaved()
+        {
+            using (var form = Session.Open(new BaseDefinition(), "CMDBaseDefinition"))
+            {
+                Session.Get<TabControl>(form, "tabControl1").SelectedTab = Session.Get<TabPage>(form, "SerialFormatTab");
+                var items = Session.Get<DataGridView>(form, "grdSerialItems");
+                var grid = Session.Get<DataGridView>(form, "grdSelectedSerialItems");
+                foreach (var (item, length) in new[] { ("GoodCode", "4"), ("Serial", "8") })
+                {
+                    items.CurrentCell = items.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ItemNameEng"].Value.ToString() == item).Cells["ItemName"];
+                    Session.Quiet(Session.Click(form, "btnAddSerialItem"));
+                    grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells["ItemLenght"];
+                    Assert.True(grid.BeginEdit(true));
+                    grid.EditingControl.Text = length;
+                    grid.EndEdit();
+                }
+                Session.Get<ComboBox>(form, "cmbSymbology").SelectedIndex = 0; // its symbology picked
+                Assert.Single(Session.Click(form, "btnSaveBarcode")); // its question only
+            }
+            Assert.Equal(new[] { "GoodCode 4", "Serial 8" }, new BusinessLogic.SerialFormatManager().GetFormatSerialByProductID(Utility.General.ProductID, true)
+                .Where(f => f.LabelGroup == "Packing").OrderBy(f => f.OrderNo).Select(f => f.ItemNameEng + " " + f.ItemLenght));
         }
     }
 }
