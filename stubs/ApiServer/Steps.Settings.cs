@@ -122,9 +122,11 @@ namespace ApiServer
                 }
                 // A name/value row (PropertyName, PropertyValue) without its ID replaces the row of that name, a menu row
                 // (Menu/InsertUpdateMenu, ID -1 for each item of the base definitions' menu tab) the row of its item and product;
-                // a row posted with no ID at all but its product's (EmailInfo) replaces the product's row.
-                string natural = idKey != null && !NewID(idKey.Value) ? null : Find(keys, "PropertyName") != null ? "PropertyName" : e == Key("Menu") ? "MenuName" : idKey == null && save.Groups[1].Value == "InsertUpdate" && Find(keys, "ProductID") != null ? "ProductID" : null;
-                var same = natural == null ? null : store[e].FirstOrDefault(r => Text(Find(r, natural)?.Value) == Text(Find(keys, natural).Value)
+                // a row posted with no ID at all but its product's (EmailInfo) replaces the product's row, one posting its data.json key that key's row.
+                string natural = idKey != null && !NewID(idKey.Value) ? null : Find(keys, "PropertyName") != null ? "PropertyName" : e == Key("Menu") ? "MenuName"
+                    : idKey == null && save.Groups[1].Value == "InsertUpdate" && Find(keys, "ProductID") != null ? "ProductID"
+                    : idKey == null && naturalKeys.TryGetValue(e, out string nk) && Find(keys, nk) != null ? nk : null;
+                var same = natural == null ? null : store[e].FirstOrDefault(r => Text(Find(r, natural)?.Value) == Text(Value(Find(keys, natural).Value, store[e], natural))
                     && (natural != "MenuName" || Text(Find(r, "ProductID")?.Value) == Text(Find(keys, "ProductID")?.Value)));
                 if (same != null) { Write(e, same, keys, idKey == null ? new string[0] : new[] { idKey.Name }); return new List<JObject> { same }; }
                 // A link (Types/SaveLink: ParentID, ChildID, flag 1 on an edit) replaces the child's link when edited.
