@@ -71,7 +71,7 @@ namespace DevExpress.XtraGrid.Views.Base
         DataView ownView;             // the rows when the source is a table (live: follows the table)
         IBindingList watched;
         bool dirty = true, syncing, columnsDirty = true;
-        int focused = GridControl.InvalidRowHandle, updateCount;
+        int focused = GridControl.InvalidRowHandle, updateCount, edited = -1;
         object focusedObject;
         GridColumn focusedColumn;
         readonly HashSet<int> selected = new HashSet<int>();
@@ -777,7 +777,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 var ve = new XtraEditors.Controls.BaseContainerValidateEditorEventArgs(e.Value);
                 ValidatingEditor?.Invoke(this, ve);
                 if (!ve.Valid) { InvalidValueException?.Invoke(this, new XtraEditors.Controls.InvalidValueExceptionEventArgs(ve.ErrorText, null, ve.Value)); return; }
-                try { SetRowCellValue(rowIndex, c, ve.Value); }
+                try { SetRowCellValue(rowIndex, c, ve.Value); edited = rowIndex; }
                 catch (Exception ex)
                 {
                     var ie = new InvalidRowExceptionEventArgs(rowIndex, rows[rowIndex], ex.Message, ex);
@@ -812,7 +812,9 @@ namespace DevExpress.XtraGrid.Views.Base
             g.CellEndEdit += (s, e) => { if (Mine(g)) HiddenEditor?.Invoke(this, EventArgs.Empty); };
             g.RowValidating += (s, e) =>
             {
-                if (!Mine(g) || syncing || ValidateRow == null || e.RowIndex >= rows.Count) return;
+                if (!Mine(g)) return;
+                edited = -1;
+                if (syncing || ValidateRow == null || e.RowIndex >= rows.Count) return;
                 var ve = new ValidateRowEventArgs(e.RowIndex, rows[e.RowIndex]);
                 ValidateRow(this, ve);
                 if (!ve.Valid) { var ie = new InvalidRowExceptionEventArgs(e.RowIndex, rows[e.RowIndex], ve.ErrorText, null); InvalidRowException?.Invoke(this, ie); e.Cancel = ie.ExceptionMode != XtraEditors.Controls.ExceptionMode.Ignore && ie.ExceptionMode != XtraEditors.Controls.ExceptionMode.NoAction; if (e.Cancel && InvalidRowException == null) MessageBox.Show(ve.ErrorText); }
@@ -824,6 +826,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 var col = cell == null ? null : ColOf(cell.ColumnIndex, g);
                 if (col != null && col != focusedColumn) { var old = focusedColumn; focusedColumn = col; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(old, col)); }
                 if (cell == null || cell.RowIndex == focused) return;
+                // Mono's grid raises no RowValidating for a row whose edit was ended (Enter) before another row is clicked: it is validated as it is left.
+                if (edited == focused && IsValidRowHandle(focused)) { edited = -1; ValidateRow?.Invoke(this, new ValidateRowEventArgs(focused, rows[focused])); }
                 if (cell.RowIndex >= rows.Count) { if (g.ContainsFocus) UpdateFocus(GridControl.NewItemRowHandle, false); return; }
                 // The grid moves its current cell by itself when it is shown or laid out; only a user's move (the grid has the focus) moves the focused row.
                 if (g.ContainsFocus || Control.MouseButtons != MouseButtons.None) UpdateFocus(cell.RowIndex, false);
