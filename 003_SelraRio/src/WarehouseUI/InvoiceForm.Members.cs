@@ -218,14 +218,15 @@ namespace SelraRio.WarehouseUI
             resultHeader.ParentID = InvoiceHeaderID = invoiceHeaderID;
             SetLineFromDTForParent(objInvoice.GetInvoiceLineByInvoiceHeaderID(invoiceHeaderID));
             SetgridViewStuffLineDataSource();
-            CalcAllLines();
         }
 
-        /// <summary>The totals of loaded lines (the server's lines carry no amount after the discount or final price).</summary>
+        /// <summary>The totals of a reopened invoice's lines (the server's lines carry no amount after the discount or final
+        /// price), and the grid's footer sums of them.</summary>
         private void CalcAllLines()
         {
             for (int j = 0; j < gridViewInvoiceLine.DataRowCount; j++)
                 CalcFinalPrice(j);
+            gridViewInvoiceLine.RefreshData();
         }
 
         /// <summary>The warehouse and permission document numbers made for the invoice, in the status bar.</summary>
