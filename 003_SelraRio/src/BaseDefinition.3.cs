@@ -200,7 +200,7 @@ namespace SelraRio
                     grdSerialItems.Columns.Add("ProductID", "ProductID");
                     grdSerialItems.Columns.Add("ItemName", "نام");
                     grdSerialItems.Columns.Add("ItemNameEng", "ItemNameEng");
-                    objWarehouseInOutClass.FillcmbSymbologyLable(cmbSymbology, dt);
+                    objWarehouseInOutClass.FillcmbSymbologyLable(cmbSymbology, dt.Copy()); // its own copy: the grid's symbology combo, bound to dt, would move it
                     FillcmbLabelGroup();
 
                     chkISSeparateBarcodeItem.Checked = model.IsSeparateBarcodeItem;

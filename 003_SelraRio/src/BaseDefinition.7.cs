@@ -504,6 +504,23 @@ END
                 HandleException.GetError(ex, "", "", false);
             }
         }
+        /// <summary>Mono's combo cell neither parses a picked name into its ID (its edit fails and stays open) nor shows an ID by its name: the row takes the picked ID and the cell shows the name, as on Windows.</summary>
+        private void grdSelectedSerialItems_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            if (grdSelectedSerialItems.EditingControl is ComboBox combo && combo.SelectedValue is int id)
+            {
+                ((SerialFormatClass)grdSelectedSerialItems.Rows[e.RowIndex].DataBoundItem).SymbologyID = id;
+                grdSelectedSerialItems.CancelEdit();
+            }
+        }
+        private void grdSelectedSerialItems_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (grdSelectedSerialItems.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn column && e.Value is int id)
+            {
+                e.Value = ((DataTable)column.DataSource).Rows.Cast<DataRow>().FirstOrDefault(r => (int)r["ID"] == id)?["SymbologyName"];
+                e.FormattingApplied = true;
+            }
+        }
         private void cmbSymbology_SelectedIndexChanged(object sender, EventArgs e)
         {
             try

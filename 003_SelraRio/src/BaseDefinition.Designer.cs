@@ -1185,6 +1185,8 @@
             this.grdSelectedSerialItems.Size = new System.Drawing.Size(440, 160);
             this.grdSelectedSerialItems.AllowUserToAddRows = false;
             this.grdSelectedSerialItems.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.grdSelectedSerialItems.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grdSelectedSerialItems_DataError);
+            this.grdSelectedSerialItems.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.grdSelectedSerialItems_CellFormatting);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Location = new System.Drawing.Point(316, 498);
             this.pictureBox1.Size = new System.Drawing.Size(24, 24);

@@ -314,7 +314,7 @@ namespace SelraRio.Tests
             }
         }
 
-        // A packing serial format: its items added from the list, their lengths typed into the selected items' grid, its symbology picked, saved.
+        // A packing serial format with a symbology for each item: its items added from the list, their lengths typed and symbologies picked in the selected items' grid, saved.
         [Fact]
         public void PackingSerialFormatIsTypedAndSaved()
         {
@@ -323,6 +323,8 @@ namespace SelraRio.Tests
                 Session.Get<TabControl>(form, "tabControl1").SelectedTab = Session.Get<TabPage>(form, "SerialFormatTab");
                 var items = Session.Get<DataGridView>(form, "grdSerialItems");
                 var grid = Session.Get<DataGridView>(form, "grdSelectedSerialItems");
+                var separate = Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkISSeparateBarcodeItem");
+                separate.Checked = true;
                 foreach (var (item, length) in new[] { ("GoodCode", "4"), ("Serial", "8") })
                 {
                     items.CurrentCell = items.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ItemNameEng"].Value.ToString() == item).Cells["ItemName"];
@@ -331,12 +333,18 @@ namespace SelraRio.Tests
                     Assert.True(grid.BeginEdit(true));
                     grid.EditingControl.Text = length;
                     grid.EndEdit();
+                    grid.CurrentCell = grid.Rows[grid.RowCount - 1].Cells["SymbologyID"];
+                    Assert.True(grid.BeginEdit(true));
+                    ((ComboBox)grid.EditingControl).SelectedIndex = 1; // Code 128
+                    grid.EndEdit();
+                    Assert.False(grid.IsCurrentCellInEditMode);
                 }
-                Session.Get<ComboBox>(form, "cmbSymbology").SelectedIndex = 0; // its symbology picked
+                Assert.Equal(new object[] { "Code 128", "Code 128" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["SymbologyID"].FormattedValue));
                 Assert.Single(Session.Click(form, "btnSaveBarcode")); // its question only
+                separate.Checked = false;
             }
-            Assert.Equal(new[] { "GoodCode 4", "Serial 8" }, new BusinessLogic.SerialFormatManager().GetFormatSerialByProductID(Utility.General.ProductID, true)
-                .Where(f => f.LabelGroup == "Packing").OrderBy(f => f.OrderNo).Select(f => f.ItemNameEng + " " + f.ItemLenght));
+            Assert.Equal(new[] { "GoodCode 4 2", "Serial 8 2" }, new BusinessLogic.SerialFormatManager().GetFormatSerialByProductID(Utility.General.ProductID, true)
+                .Where(f => f.LabelGroup == "Packing").OrderBy(f => f.OrderNo).Select(f => f.ItemNameEng + " " + f.ItemLenght + " " + f.SymbologyID));
         }
     }
 }
