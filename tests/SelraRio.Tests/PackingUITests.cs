@@ -97,6 +97,7 @@ namespace SelraRio.Tests
                 using (var form = Session.Open(packing, "_mnuActionDemo"))
                 {
                     Assert.Equal("محصول نمونه", form.Text);
+                    Assert.True(((System.Windows.Forms.ScrollableControl)Session.Get<System.Windows.Forms.Control>(form, "grpFields1")).VerticalScroll.Visible); // area 1 scrolls to the weight below its fields
                     var box = form.Controls.Find("txtWeight", true).OfType<System.Windows.Forms.rdsWeightTextBox>().Single();
                     var status = Session.Get<System.Windows.Forms.ToolStripLabel>(form, "lblStatus");
                     Session.Get<System.Windows.Forms.Control>(form, "txtGoodCode").Text = "1001";
