@@ -28,6 +28,16 @@ public static class rdsMessageBox
 
     public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
     {
-        return MessageBox.Show(text, caption, buttons, icon, defaultButton, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+        // Mono's box throws on a typed "i" (its "Ignore" key) where it has no third button; Windows' box ignores it.
+        var noIgnoreKey = new NoIgnoreKey { ThreeButtons = buttons == MessageBoxButtons.AbortRetryIgnore || buttons == MessageBoxButtons.YesNoCancel };
+        Application.AddMessageFilter(noIgnoreKey);
+        try { return MessageBox.Show(text, caption, buttons, icon, defaultButton, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading); }
+        finally { Application.RemoveMessageFilter(noIgnoreKey); }
+    }
+
+    private class NoIgnoreKey : IMessageFilter
+    {
+        public bool ThreeButtons;
+        public bool PreFilterMessage(ref Message m) => !ThreeButtons && m.Msg == 0x102 && char.ToLower((char)m.WParam.ToInt32()) == 'i';
     }
 }
