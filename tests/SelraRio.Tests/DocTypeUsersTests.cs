@@ -154,6 +154,16 @@ namespace SelraRio.Tests
                 LogInAs("admin", "admin");
             }
             Assert.Equal(1, Utility.General.CurrentUserID);
+            // «بازسازی منوها» rebuilds the tree from Main's ribbon with each screen's buttons, and no message.
+            LogInAs("admin", "admin", main =>
+            {
+                using (var form = Open(new Users(Utility.General.ProductID, false), "CMDUsers"))
+                {
+                    Quiet(Dialogs(() => Get<DevExpress.XtraEditors.SimpleButton>(form, "btnReloadObject").PerformClick()));
+                    var nodes = Get<DevExpress.XtraTreeList.TreeList>(form, "ObjectsTree").GetNodeList();
+                    Assert.All(Screens, s => Assert.Contains(nodes.Single(n => n.GetValue("ObjectNameEng").ToString() == s.item).Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>(), n => n.GetValue("ObjectNameEng").ToString() == "btnSave"));
+                }
+            });
         }
     }
 }
