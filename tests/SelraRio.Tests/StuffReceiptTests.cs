@@ -19,14 +19,15 @@ namespace SelraRio.Tests
         public StuffReceiptTests(ServerFixture server) { Session.LogIn(server); }
 
         // The receipt (its type needs no base document) with two lines added in its grid on a batch, their quantities typed in
-        // their cells, saves, asking first for its counter-party; found again by its document search in the screen opened anew, it shows both lines.
+        // their cells, saves, asking first for its counter-party; found again by its document search in the screen opened anew, it shows both lines
+        // and the cost centre picked by its name (the two of «مرکز هزینه»).
         [Fact]
         public void AStuffReceiptIsSavedFromItsScreen()
         {
             PermitScreensTests.DefineStuff("SR-1");
             int good = Convert.ToInt32(new BusinessLogic.GoodCodeManager().GetGoodCodeByGoodCode("SR-1", true).Rows[0]["ID"]);
             int batch = new BusinessLogic.StuffBatchManager().InsertUpdateStuffBatch("-1", good.ToString(), "بچ ۱", "", null, "", "", "True");
-            new BusinessLogic.CostCenterManager().SaveCostCenter("-1", "مرکز", "Center", "C1");
+            foreach (var (name, code) in new[] { ("اداری", "C1"), ("فنی", "C2") }) new BusinessLogic.AssetManager().SaveCostCenter("-1", name, code);
             BusinessLogic.StuffManager.lstAllStuffAndStuffBatch = null;
             Session.LogInAs("admin", "admin", main =>
             {
@@ -45,6 +46,7 @@ namespace SelraRio.Tests
                     grid.ActiveEditor.EditValue = qty.ToString();
                     grid.CloseEditor();
                 }
+                Session.Get<ComboBox>(form, "cmbCostCenter").SelectedIndex = 1;
                 string Save() => string.Join("\n", Session.Dialogs(() => form.btn_Click(Session.Get<object>(form, "btnSave"), EventArgs.Empty)));
                 Assert.Contains("طرف حساب مشخص نشده است", Save());
                 Session.Get<System.Windows.Forms.Control>(form, "txtFromToName").Tag = 1;
@@ -57,6 +59,7 @@ namespace SelraRio.Tests
                 Session.InDialog<WarehouseUI.WarehouseInOutList>(() => Session.Click(form, "btnFindDoc"), list => Session.Click(list, "btnSelect"));
                 var lines = Session.Get<System.Collections.IList>(form, "lstStuffs").Cast<Model.Table.StuffWarehouse.StuffWarehouseInOutLine>();
                 Assert.Equal(new[] { (batch, 5m), (batch, 3m) }, lines.Select(l => (l.StuffBatchID ?? 0, l.Qty)));
+                Assert.Equal("فنی", Session.Get<ComboBox>(form, "cmbCostCenter").Text);
             });
         }
     }

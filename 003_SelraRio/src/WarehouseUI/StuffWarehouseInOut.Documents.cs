@@ -179,6 +179,8 @@ namespace SelraRio.WarehouseUI
                     cmbSubject5.SelectedValue = row["Subject5"].ToString() == "NULL" || row["Subject5"].ToString() == "" ? 0 : row["Subject5"].ToInt32();
                     cmbSubject6.SelectedValue = row["Subject6"].ToString() == "NULL" || row["Subject6"].ToString() == "" ? 0 : row["Subject6"].ToInt32();
                     cmbStatusOfDoc.SelectedValue = row["StatusOfDocID"];
+                    if (!row["CostCenterID"].IsNullOrDBNullOrEmpty())
+                        cmbCostCenter.SelectedValue = row["CostCenterID"].ToInt32();
                     if (!row["PermissionID"].IsNullOrDBNullOrEmpty())
                         PermissionID = row["PermissionID"].ToInt32();
                     CreateDateTimeThisDoc = row["CreateDateTime"].ToDateTime("en-US");
