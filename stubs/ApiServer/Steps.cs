@@ -285,12 +285,15 @@ namespace ApiServer
         }
 
         // A row of an entity whose view has "A=@now"/"A=@time" is stamped when saved with A empty or missing (a log's
-        // DocDate, a warehouse document's TransDate, which its screen posts empty).
+        // DocDate, a warehouse document's TransDate, which its screen posts empty); one whose view has "A=true" or "A=0" takes
+        // that value then once other rows hold A, as the column's default (a good code Packing inserts after «کد کالا» saved
+        // goods, which hold Visible, is Visible).
         static void Stamp(string entity, JObject row)
         {
             if (!viewColumns.TryGetValue(entity, out var cols)) return;
-            foreach (var ab in cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && ab[1].StartsWith("@") && string.IsNullOrEmpty(Text(row[ab[0]]))))
-                row[ab[0]] = DateTime.Now.ToString(ab[1] == "@now" ? "yyyy-MM-ddTHH:mm:ss" : "HH:mm:ss");
+            foreach (var ab in cols.Select(c => c.Split('=')).Where(ab => ab.Length > 1 && string.IsNullOrEmpty(Text(row[ab[0]]))))
+                if (ab[1].StartsWith("@")) row[ab[0]] = DateTime.Now.ToString(ab[1] == "@now" ? "yyyy-MM-ddTHH:mm:ss" : "HH:mm:ss");
+                else if (ViewConstant(entity, ab[0]) is JToken value && store[entity].Any(r => r != row && r[ab[0]] != null)) row[ab[0]] = value;
         }
 
         // A posted key naming a view column "A=B" filters on B (AssetLocation's GroupLocationID on ParentID); "A=false" names no column.

@@ -65,6 +65,7 @@ namespace SelraRio.Tests
 
         // With shifts and a weight property whose valid range the packing settings give, Packing opens with its title and the
         // weight box and saves an item in the shift that covers now; the shift that does not is refused (its CheckTimeOfShift).
+        // With a list property in the good code and a good saved in «کد کالا», two new codes typed with two values are inserted.
         [Fact]
         public void PackingWithAShiftOpensAndSaves()
         {
@@ -76,7 +77,10 @@ namespace SelraRio.Tests
             }
             new SelraRio.BusinessLogic.ShiftSupervisorManager().InsertUpdateShiftSupervisor(0, "1", "Sup", "Sup", "1");
             new SelraRio.BusinessLogic.ShiftPersonnelManager().InsertUpdateShiftPersonnel(0, "Per", "Per", 1, true, true);
-            new SelraRio.BusinessLogic.GoodCodeManager().InsertGoodCode("1001", 1, "", "");
+            var goods = new SelraRio.BusinessLogic.GoodCodeManager();
+            goods.UpdateGoodCode(new SharedLibrary.GoodCode.UpdateGoodCodeModel { ID = Convert.ToInt32(goods.InsertGoodCode("1001", 1, "", "").Rows[0][0]), GoodCode = "1001", GoodCodeName = "کالا", GoodCodeUnitID = 1, Visible = true });
+            int color = new SelraRio.BusinessLogic.GoodPropertyManager().SaveProp("-1", "رنگ", "Color", "1", "-1", "-1", "1", "00", "1", false, 6, 1, -1, null, 0, false, false, "");
+            var colors = new[] { "قرمز", "آبی" }.Select(n => new SelraRio.BusinessLogic.TypesManager().SaveTypes("-1", "", n, "", color.ToString(), true, null)[0].ToInt32()).ToArray();
             int weight = new SelraRio.BusinessLogic.GoodPropertyManager().SaveProp("-1", "وزن", "Weight", "1", "-1", "-1", "4", "00", "1", false, 6, 1, -1, false, 0, false, false, "");
             try
             {
@@ -100,10 +104,11 @@ namespace SelraRio.Tests
                     Assert.True(((System.Windows.Forms.ScrollableControl)Session.Get<System.Windows.Forms.Control>(form, "grpFields1")).VerticalScroll.Visible); // area 1 scrolls to the weight below its fields
                     var box = form.Controls.Find("txtWeight", true).OfType<System.Windows.Forms.rdsWeightTextBox>().Single();
                     var status = Session.Get<System.Windows.Forms.ToolStripLabel>(form, "lblStatus");
-                    Session.Get<System.Windows.Forms.Control>(form, "txtGoodCode").Text = "1001";
                     Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbShiftSupervisor").EditValue = 1;
-                    string Save(int shift)
+                    string Save(int shift, string code = "1001", int value = 0)
                     {
+                        Session.Get<System.Windows.Forms.Control>(form, "txtGoodCode").Text = code;
+                        ((DevExpress.XtraEditors.LookUpEdit)form.Controls.Find("cmbColor", true).Single()).EditValue = colors[value];
                         Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbShift").EditValue = shift;
                         box.txtWeight.Text = "15";
                         status.Text = "";
@@ -112,8 +117,14 @@ namespace SelraRio.Tests
                     }
                     // A saved item goes on to its label (none is set: "0 Label Was Printed").
                     Assert.EndsWith("Was Printed", Save(1));
-                    Assert.EndsWith("Was Printed", Save(1));
+                    Assert.EndsWith("Was Printed", Save(1, "2001"));
+                    Assert.EndsWith("Was Printed", Save(1, "2002", 1));
                     Assert.Equal("", Save(2));
+                }
+                using (var form = Session.Open(new GoodCode(false), "CMDGoodCode"))
+                {
+                    var view = Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewProp");
+                    Assert.Equal(colors, new[] { "2001", "2002" }.Select(c => view.GetRowCellValue(view.LocateByValue("GoodCode", c), "ColorID").ToInt32()));
                 }
             }
             finally { SelraRio.BusinessLogic.ProductManager.Product = null; }
