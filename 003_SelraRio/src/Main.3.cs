@@ -477,7 +477,7 @@ namespace SelraRio
 
             string formName = e.Item.Name;
 
-            PackingUI.PaletStable frm = new PackingUI.PaletStable();
+            PackingUI.PalletStableRemovalConfig frm = new PackingUI.PalletStableRemovalConfig();
             frm.Name = formName;
             frm.Text = e.Item.Caption;
             frm.MdiParent = this;

@@ -626,7 +626,7 @@ namespace SelraRio
                         break;
 
                     case "CMDPaletStable":
-                        kls.FindButtonInForm(new PaletStable());
+                        kls.FindButtonInForm(new PalletStableRemovalConfig());
 
                         break;
                     case "CMDPreInvoice":

@@ -29,7 +29,7 @@ namespace ApiServer
         static readonly Dictionary<string, string> names = new Dictionary<string, string>();
         static string token;
         // Change<Field>Of<Entity>By<Keys> (ChangeStatusOfDocWarehouseInOutByIDs) is an Update…By<Keys>.
-        static readonly Regex Verb = new Regex("^(Get|InsertUpdate|InserUpdate|InsretUpdate|Insert|Add|Save|Update|Delete|Change[A-Z]\\w*?Of(?=[A-Z]\\w*By[A-Z]))(.*)$");
+        static readonly Regex Verb = new Regex("^(Get|InsertUpdate|InserUpdate|InsretUpdate|Insert|Add|Save|Upsert|Update|Delete|Change[A-Z]\\w*?Of(?=[A-Z]\\w*By[A-Z]))(.*)$");
         // Entities a reader names otherwise than its writer, where no rule below relates the names (data.json "Aliases";
         // "Asset/Location" names the Location of controller Asset only: the assets' places are not a store's).
         static readonly Dictionary<string, string> aliases = new Dictionary<string, string>();

@@ -142,6 +142,35 @@ namespace SelraRio.Tests
             }
         }
 
+        // «پالت ثابت» from Main's menu lists the document types; the removal ticks of two types and the product's
+        // automatic emptying come back when it opens again, and a document's save reads the ticks of its type.
+        [Fact]
+        public void PalletStableListsTheDocumentTypesAndKeepsTheirTicks()
+        {
+            Session.LogInAs("admin", "admin", main =>
+            {
+                PackingUI.PalletStableRemovalConfig Open() { Session.Quiet(Session.Dialogs(() => Session.Get<DevExpress.XtraBars.BarItem>(main, "CMDPaletStable").PerformClick())); return main.MdiChildren.OfType<PackingUI.PalletStableRemovalConfig>().Single(); }
+                DevExpress.XtraGrid.Views.Grid.GridView View(Form f) => Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "grdViewDocType");
+                int Row(Form f, string type) => View(f).LocateByValue(0, View(f).Columns["DocTypeName"], type);
+                using (var form = Open())
+                {
+                    Assert.True(Row(form, "حواله") >= 0 && Row(form, "رسید کالا") >= 0);
+                    foreach (var (type, column) in new[] { ("حواله", "RemoveFromPalletAfterReadBySerial"), ("رسید کالا", "RemoveFromPalletAfterReadByPallet") })
+                        Session.Quiet(Session.Dialogs(() => View(form).SetRowCellValue(Row(form, type), column, true)));
+                    Session.Quiet(Session.Dialogs(() => Session.Get<CheckBox>(form, "chkIsPaletAutoNull").Checked = true));
+                    form.Close();
+                }
+                using (var form = Open())
+                {
+                    Assert.Equal((true, false), ((bool)View(form).GetRowCellValue(Row(form, "حواله"), "RemoveFromPalletAfterReadBySerial"), (bool)View(form).GetRowCellValue(Row(form, "حواله"), "RemoveFromPalletAfterReadByPallet")));
+                    Assert.True((bool)View(form).GetRowCellValue(Row(form, "رسید کالا"), "RemoveFromPalletAfterReadByPallet"));
+                    Assert.True(Session.Get<CheckBox>(form, "chkIsPaletAutoNull").Checked);
+                }
+            });
+            var read = new BusinessLogic.PaletManager().GetPalletStableRemovalConfigByDocTypeID(3); // the seeded حواله
+            Assert.Equal((true, false), (read.RemoveFromPalletAfterReadBySerial, read.RemoveFromPalletAfterReadByPallet));
+        }
+
         // A line of a produce permit on a product without the auto-request option fills in: the
         // BOM columns its lines and save read are there (hidden), and the line has no BOM.
         [Fact]
