@@ -66,12 +66,14 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { good }, Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs").Select(l => l.GoodCodeID));
             }
         }
-        // A good picked in the new item row's look-up («شرح کالا») makes a line with its code and unit; its quantity and
-        // price typed in their cells give its total after the discount, which the saved invoice shows again when reopened.
+        // Goods picked one after the other in the new item row's look-up («شرح کالا») make lines in pick order, each with its
+        // code and unit; the quantity and price typed right after each pick give that line's total after the discount, which the
+        // saved invoice shows again when reopened.
         [Fact]
-        public void AGoodPickedInTheNewItemRowMakesALineThatReopensWithItsTotals()
+        public void GoodsPickedInTheNewItemRowStayInPickOrderAndReopenWithTheirTotals()
         {
             int good = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("INV-4", 1, "").Rows[0][0]);
+            int nut = Convert.ToInt32(new BusinessLogic.GoodCodeManager().InsertGoodCode("INV-5", 1, "").Rows[0][0]);
             BusinessLogic.GoodCodeManager.lstAllVisibleGoodCode = null;
             using (var form = Open(new WarehouseUI.InvoiceForm(SharedLibrary.Enum.InvoiceTypeItems.PreInvoice), "CMDPreInvoice"))
             {
@@ -85,14 +87,17 @@ namespace SelraRio.Tests
                     view.ActiveEditor.EditValue = value;
                     view.CloseEditor();
                 }));
-                Enter(DevExpress.XtraGrid.GridControl.NewItemRowHandle, "GoodCodeID", good);
-                Assert.Equal(("INV-4", "عدد"), (Lines().Single().GoodCode, Lines().Single().Measure));
-                Enter(0, "Qty", "3");
-                Enter(0, "Price", "10");
+                foreach (var (id, qty) in new[] { (good, "3"), (nut, "2") })
+                {
+                    Enter(DevExpress.XtraGrid.GridControl.NewItemRowHandle, "GoodCodeID", id);
+                    Enter(view.FocusedRowHandle, "Qty", qty);
+                    Enter(view.FocusedRowHandle, "Price", "10");
+                }
+                Assert.Equal(new[] { "INV-4 عدد 1 3", "INV-5 عدد 2 2" }, Enumerable.Range(0, view.RowCount).Select(i => (Model.Table.Invoice.InvoiceLine)view.GetRow(i)).Select(l => $"{l.GoodCode} {l.Measure} {l.OrderNo} {l.Qty:0}"));
                 Set(form, "myFromToID", 1);
                 Assert.Contains(Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("با موفقیت ثبت شد"));
                 Quiet(Dialogs(() => Call(form, "LoadInvoice", Get<int>(form, "InvoiceHeaderID"))));
-                Assert.Equal((good, 30m), (Lines().Single().GoodCodeID, Lines().Single().TotalPrice_Discount));
+                Assert.Equal(new[] { (good, 30m), (nut, 20m) }, Lines().Select(l => (l.GoodCodeID, l.TotalPrice_Discount)));
             }
         }
 

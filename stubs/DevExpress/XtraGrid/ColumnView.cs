@@ -436,9 +436,22 @@ namespace DevExpress.XtraGrid.Views.Base
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
             syncing = true;
             try { SetValue(row, column, value); } finally { syncing = false; }
+            // A new value in a sort or group column moves its row to its place at once (ImmediateUpdateRowPosition).
+            if (rowHandle >= 0 && SortColumns().Contains(column) && (this as Views.Grid.GridView)?.OptionsBehavior.ImmediateUpdateRowPosition != false) { Resort(); rowHandle = IndexOfRow(row); }
             if (rowHandle >= 0 && GridControl != null && rowHandle < GridControl.Grid.RowCount) GridControl.Grid.InvalidateRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, GetValue(row, column)));
             GridControl?.UpdateFooter();
+        }
+        /// <summary>Sorts the rows again; the focus stays on the row it was on, and the grid's current cell follows it.</summary>
+        void Resort()
+        {
+            object kept = focusedObject;
+            dirty = true; Ensure();
+            var g = GridControl?.Grid;
+            if (g == null) return;
+            g.Invalidate();
+            Action refocus = () => { int at = IndexOfRow(kept); if (at >= 0) FocusedRowHandle = at; };
+            if (g.IsHandleCreated) g.BeginInvoke(refocus); else refocus();
         }
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(focused, fieldName, value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(focused, column, value);
@@ -777,7 +790,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 var ve = new XtraEditors.Controls.BaseContainerValidateEditorEventArgs(e.Value);
                 ValidatingEditor?.Invoke(this, ve);
                 if (!ve.Valid) { InvalidValueException?.Invoke(this, new XtraEditors.Controls.InvalidValueExceptionEventArgs(ve.ErrorText, null, ve.Value)); return; }
-                try { SetRowCellValue(rowIndex, c, ve.Value); edited = rowIndex; }
+                var pushed = rows[rowIndex];
+                try { SetRowCellValue(rowIndex, c, ve.Value); edited = IndexOfRow(pushed); }
                 catch (Exception ex)
                 {
                     var ie = new InvalidRowExceptionEventArgs(rowIndex, rows[rowIndex], ex.Message, ex);
