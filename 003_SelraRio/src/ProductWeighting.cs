@@ -170,7 +170,7 @@ namespace SelraRio
                     // Rows[0] is read before the row count check that follows, so an empty result
                     // throws here and goes to the catch.
                     PalletID = dt.Rows[0]["ID"].ToString();
-                    var ReportPath = @".\labels\" + General.CompanyName + "\\Weight\\WeightLabel.rdlc";
+                    var ReportPath = @".\Labels\" + General.CompanyName + "\\Weight\\WeightLabel.rdlc";
 
                     List<Barcode_SymbologyClass> lstBarcodeSymbology = new List<Barcode_SymbologyClass>();
                     string GoodCode = dt.Rows[0]["GoodCode"].ToString();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -243,6 +244,50 @@ namespace SelraRio.Tests
                 Assert.Equal(2, ((System.Collections.IList)Get<DevExpress.XtraEditors.CheckedListBoxControl>(screen, "chlPeriodID").DataSource).Count);
                 Assert.NotEmpty((System.Collections.IList)Get<DevExpress.XtraEditors.GridLookUpEdit>(screen, "cmbFromTo").Properties.DataSource);
             });
+        }
+        // The labels that print a barcode picture (Printing writes it, the imgBarcode parameter names it) place it: a loading mouth's, printed
+        // from «دهانه های بارگیری» for each of two rows, shows that row's picture; a machine's (Eff_Machine's manager is empty, so the row is
+        // the test's) and a weighing's (ProductWeighting prints it for a serial the stand-in's SQL does not find) show one too.
+        [Fact]
+        public void LabelsShowTheBarcodePictureOfTheirRow()
+        {
+            string Picture(Func<List<string>> print)
+            {
+                Quiet(print());
+                using (var preview = Application.OpenForms.OfType<LabelReport>().Last())
+                using (var png = new MemoryStream())
+                {
+                    IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => All(x).Concat(new[] { x }));
+                    All(preview).OfType<PictureBox>().Single().Image.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                    return Convert.ToBase64String(png.ToArray());
+                }
+            }
+            var pictures = new List<string>();
+            using (var form = Open(new SelraRio.WarehouseUI.LoadingMouth(), "CMDLoadingMouth"))
+                foreach (var code in new[] { "L71", "L72" })
+                {
+                    PermitScreensTests.Press(form, "btnActions", "btnNew");
+                    Get<Control>(form, "txtCode").Text = code;
+                    Get<Control>(form, "txtName").Text = "دهانه " + code;
+                    Assert.Contains(PermitScreensTests.Press(form, "btnActions", "btnSave"), d => d.Contains("اطلاعات با موفقیت ثیت گردید"));
+                    var grid = Get<DataGridView>(form, "grdMouth");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Code"].Value.ToString() == code).Cells["Name"];
+                    pictures.Add(Picture(() => PermitScreensTests.Press(form, "btnActions", "btnPrint")));
+                }
+            Assert.NotEqual(pictures[0], pictures[1]);
+            using (var form = new SelraRio.Efficiency.Eff_Machine { Name = "CMDEff_Machine" })
+            {
+                Dialogs(form.Show);
+                var machines = new System.Data.DataTable();
+                foreach (var column in new[] { "MachineID", "MachineCode", "MachineName", "MachineNameEng" }) machines.Columns.Add(column);
+                machines.Rows.Add("3", "M3", "پرس", "Press");
+                Quiet(Dialogs(() => Get<DataGridView>(form, "grdMachine").DataSource = machines));
+                Picture(() => PermitScreensTests.Press(form, "btnActions", "btnPrint"));
+            }
+            var weight = @".\Labels\Demo\Weight\WeightLabel.rdlc";
+            var barcode = new List<Barcode_SymbologyClass> { new Barcode_SymbologyClass { strBarcodeName = "Barcode", strBarcodeValue = "1", strSymbologyID = 1 } };
+            Picture(() => Dialogs(() => new Printing().Run(weight, "", barcode, "", new PackingClass(null, Utility.General.ProductID).MakeParameterForLabel(1, weight,
+                new Dictionary<string, string>(), barcode), new System.Data.DataTable(), "", rdsTextBox.Languages.English, true)));
         }
     }
 }
