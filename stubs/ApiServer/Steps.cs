@@ -68,15 +68,16 @@ namespace ApiServer
             }
             // Get[All]<X>And<Y> (Public/Stable/GetAllStuffAndStuffBatch): each row of X with each of
             // its Y rows (by <X>ID or GoodCodeID), Y's own columns suffixed with Y's last word
-            // (CommentBatch); a row without any Y comes once, with the view's Y columns empty.
-            var pair = Regex.Match(action, "^Get(?:All)?([A-Z]\\w*?)And([A-Z]\\w*)$");
-            if (pair.Success && store.ContainsKey(Key(pair.Groups[1].Value)) && store.ContainsKey(Key(pair.Groups[2].Value)))
+            // (CommentBatch); a row without any Y comes once, with the view's Y columns empty, also while no Y is stored.
+            // A Y with a By part (LineByHeaderID) is no entity.
+            var pair = Regex.Match(action, "^Get(?:All)?([A-Z]\\w*?)And(?!\\w*By[A-Z])([A-Z]\\w*)$");
+            if (pair.Success && store.ContainsKey(Key(pair.Groups[1].Value)))
             {
                 string x = pair.Groups[1].Value, y = pair.Groups[2].Value, suffix = Regex.Match(y, "[A-Z][a-z0-9]*$").Value;
                 var result = new List<JObject>();
                 foreach (var row in Stored(Key(x)).Select(r => View(Key(x), r)))
                 {
-                    var subs = store[Key(y)].Where(b => new[] { x + "ID", "GoodCodeID" }.Any(c => Find(b, c) != null && Text(Find(b, c).Value) == Text(row["ID"]))).ToList();
+                    var subs = Rows(y).Where(b => new[] { x + "ID", "GoodCodeID" }.Any(c => Find(b, c) != null && Text(Find(b, c).Value) == Text(row["ID"]))).ToList();
                     foreach (var sub in subs.DefaultIfEmpty())
                     {
                         var joined = new JObject(row);

@@ -18,6 +18,15 @@ namespace SelraRio.Tests
     {
         public StuffReceiptTests(ServerFixture server) { Session.LogIn(server); }
 
+        /// <summary>A new stuff receipt, opened from Main's stuff document item.</summary>
+        internal static StuffWarehouseInOut Receipt(Main main)
+        {
+            var item = Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(main, "ribG_DocTypeStuff").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()
+                .Single(l => l.Item.Name.StartsWith("_mnuStuffDocStuffReceipt")).Item;
+            Dialogs(() => item.PerformClick());
+            return main.MdiChildren.OfType<StuffWarehouseInOut>().Single();
+        }
+
         // The receipt (its type needs no base document) with two lines added in its grid on a batch, their quantities typed in
         // their cells, saves, asking first for its counter-party; found again by its document search in the screen opened anew, it shows both lines.
         [Fact]
@@ -130,6 +139,27 @@ namespace SelraRio.Tests
                     Dialogs(() => pricing.btn_Click(Get<object>(pricing, "btnSave"), EventArgs.Empty));
                     Assert.Equal(new[] { "ماده PR-2 6 100", "ماده PR-1 4 " }, lines.Select(l => l.GoodCodeName + " " + l.Qty + " " + l.Price));
                 }
+            });
+        }
+    }
+
+    /// <summary>A stuff receipt on a stand-in of its own, where no batch was ever made.</summary>
+    [Collection("Api")]
+    public class StuffReceiptWithoutBatchesTests : IClassFixture<ServerFixture>
+    {
+        public StuffReceiptWithoutBatchesTests(ServerFixture server) { LogIn(server); }
+
+        // Two goods of «تعریف گروه مواد» without a batch are offered in the receipt's «کالا» list.
+        [Fact]
+        public void GoodsWithoutABatchAreOffered()
+        {
+            PermitScreensTests.DefineStuff("NB-1", "NB-2");
+            StuffManager.lstAllStuffAndStuffBatch = null;
+            LogInAs("admin", "admin", main =>
+            {
+                var form = StuffReceiptTests.Receipt(main);
+                var offered = (System.Collections.IEnumerable)Get<DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit>(form, "repositoryItemGridLookUpEditStuff").DataSource;
+                Assert.Equal(new[] { "NB-1", "NB-2" }, offered.Cast<Model.Table.StuffAndStuffBatch.StuffAndStuffBatchRow>().Select(r => r.GoodCode));
             });
         }
     }
