@@ -1,7 +1,8 @@
 // Stand-in for the program's web API server: steps with a plain meaning that the URL convention
 // gets wrong, computed from the stored rows: an edit of one column, a bulk insert, a total permit
-// dissolved, a stuff good's stock per batch, a document against the documents made from it, the
-// goods with their bills of materials or sub-serial exceptions, and where-clause readers.
+// dissolved, a permit's reads not yet received, a stuff good's stock per batch, a document against
+// the documents made from it, the goods with their bills of materials or sub-serial exceptions, and
+// where-clause readers.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -136,6 +137,12 @@ namespace ApiServer
                         var rows = store[e].Where(r => Text(r["FormTypeID"]) == K("FormTypeID") && Text(r["FieldName"]) == K("FieldName")).ToList();
                         foreach (var r in rows) Write(e, r, new JObject(keys.Properties().Where(p => p.Name == "Name" || p.Name == "InputLanguage")), new string[0]);
                         return rows;
+                    }
+                // A permit's reads that no stuff document has taken yet (HasStuffWarehouseDoc 0): what a receipt from it takes.
+                case "StuffPermission/GetStuffPermissionByPermissionID":
+                    {
+                        string e = Entity("StuffPermission", controller, "Get");
+                        return Filter(e, new JObject(keys) { ["HasStuffWarehouseDoc"] = 0 }, out _).Select(r => View(e, r)).ToList();
                     }
             }
             return null;

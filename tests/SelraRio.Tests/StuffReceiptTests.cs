@@ -81,44 +81,11 @@ namespace SelraRio.Tests
         [Fact]
         public void StuffReceiptFromAPermitIsSavedAndPriced()
         {
-            PermitScreensTests.DefineStuff("PR-1", "PR-2");
-            foreach (var c in new[] { "PR-1", "PR-2" })
-                new StuffBatchManager().InsertUpdateStuffBatch("-1", new GoodCodeManager().GetGoodCodeByGoodCode(c, true).Rows[0]["ID"].ToString(), "B " + c, "", null, "", "", "True");
             new CostCenterManager().SaveCostCenter("-1", "مرکز", "Center", "C9");
-            StuffManager.lstAllStuffAndStuffBatch = null;
-            using (var permit = new StuffPermission(false, PermissionFormType.ReciptStuff) { Name = "CMDStuffPermissionRecipt" })
-            {
-                Dialogs(permit.Show);
-                PermitScreensTests.Press(permit, "btnActions", "btnNew");
-                Get<Control>(permit, "txtPermissionNo").Text = "95";
-                var grid = Get<DataGridView>(permit, "grdPermission");
-                foreach (var code in new[] { "PR-1", "PR-2" })
-                {
-                    int i = grid.Rows.Add();
-                    grid.Rows[i].Cells["GoodCode"].Value = code;
-                    grid.Rows[i].Cells["Count"].Value = "10";
-                }
-                Get<ComboBox>(permit, "cmbFromTo").SelectedIndex = 0;
-                PermitScreensTests.Press(permit, "btnActions", "btnSave");
-                foreach (var (row, qty) in new[] { (1, "6"), (0, "4") })
-                {
-                    grid.CurrentCell = grid.Rows[row].Cells["GoodCode"];
-                    Get<Control>(permit, "txtReadQty").Text = qty;
-                    Quiet(Dialogs(() => PermitScreensTests.Call(permit, "btnRead_Click", null, EventArgs.Empty)));
-                }
-            }
+            OnPermit("95", new[] { "PR-1", "PR-2" }, (1, "6"), (0, "4"));
             LogInAs("admin", "admin", main =>
             {
-                var item = Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(main, "ribG_DocTypeStuff").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()
-                    .Single(l => l.Item.Name.StartsWith("_mnuStuffDocStuffReceipt")).Item;
-                Dialogs(() => item.PerformClick());
-                var form = main.MdiChildren.OfType<StuffWarehouseInOut>().Single();
-                Quiet(InDialog<PermissionBrowser>(() => Click(form, "btnPermissionFind"), b =>
-                {
-                    Get<DevExpress.XtraGrid.Views.Grid.GridView>(b, "grdViewPermission").FocusedRowHandle = ((DataTable)Get<DevExpress.XtraGrid.GridControl>(b, "grdPermission").DataSource)
-                        .Rows.Cast<DataRow>().ToList().FindIndex(r => r["PermissionNo"].ToString() == "95");
-                    Click(b, "btnSelect");
-                }));
+                var form = FromPermit(main, "95");
                 foreach (var note in new[] { "", "edited" })
                 {
                     Get<Control>(form, "txtDescription").Text = note;
@@ -139,6 +106,92 @@ namespace SelraRio.Tests
                     Dialogs(() => pricing.btn_Click(Get<object>(pricing, "btnSave"), EventArgs.Empty));
                     Assert.Equal(new[] { "ماده PR-2 6 100", "ماده PR-1 4 " }, lines.Select(l => l.GoodCodeName + " " + l.Qty + " " + l.Price));
                 }
+            });
+        }
+
+        // On the stuff receipt permit screen: a new permit numbered no with a line of 10 of each of the new stuff goods (each
+        // with a batch), or the permit of that number found again where no goods are given; then the quantities read on its lines.
+        internal static void OnPermit(string no, string[] codes, params (int row, string qty)[] reads)
+        {
+            if (codes != null)
+            {
+                PermitScreensTests.DefineStuff(codes);
+                foreach (var c in codes)
+                    new StuffBatchManager().InsertUpdateStuffBatch("-1", new GoodCodeManager().GetGoodCodeByGoodCode(c, true).Rows[0]["ID"].ToString(), "B " + c, "", null, "", "", "True");
+                StuffManager.lstAllStuffAndStuffBatch = null;
+            }
+            using (var permit = new StuffPermission(false, PermissionFormType.ReciptStuff) { Name = "CMDStuffPermissionRecipt" })
+            {
+                Dialogs(permit.Show);
+                var number = Get<Control>(permit, "txtPermissionNo");
+                var grid = Get<DataGridView>(permit, "grdPermission");
+                if (codes == null)
+                {
+                    number.Text = no;
+                    Quiet(Dialogs(() => PermitScreensTests.Call(permit, "txtPermissionNo_KeyDown", number, new KeyEventArgs(Keys.Enter))));
+                }
+                else
+                {
+                    PermitScreensTests.Press(permit, "btnActions", "btnNew");
+                    number.Text = no;
+                    foreach (var code in codes)
+                    {
+                        int i = grid.Rows.Add();
+                        grid.Rows[i].Cells["GoodCode"].Value = code;
+                        grid.Rows[i].Cells["Count"].Value = "10";
+                    }
+                    Get<ComboBox>(permit, "cmbFromTo").SelectedIndex = 0;
+                    PermitScreensTests.Press(permit, "btnActions", "btnSave");
+                }
+                foreach (var (row, qty) in reads)
+                {
+                    grid.CurrentCell = grid.Rows[row].Cells["GoodCode"];
+                    Get<Control>(permit, "txtReadQty").Text = qty;
+                    Quiet(Dialogs(() => PermitScreensTests.Call(permit, "btnRead_Click", null, EventArgs.Empty)));
+                }
+            }
+        }
+
+        // A stuff receipt opened from Main's menu, with the permit numbered no picked in its permit browser.
+        internal static StuffWarehouseInOut FromPermit(Main main, string no)
+        {
+            var form = StuffReceiptTests.Receipt(main);
+            Quiet(InDialog<PermissionBrowser>(() => Click(form, "btnPermissionFind"), b =>
+            {
+                Get<DevExpress.XtraGrid.Views.Grid.GridView>(b, "grdViewPermission").FocusedRowHandle = ((DataTable)Get<DevExpress.XtraGrid.GridControl>(b, "grdPermission").DataSource)
+                    .Rows.Cast<DataRow>().ToList().FindIndex(r => r["PermissionNo"].ToString() == no);
+                Click(b, "btnSelect");
+            }));
+            return form;
+        }
+    }
+
+    /// <summary>Two stuff receipts from one permit, on a stand-in of its own (the pricing above finds the only receipt of its store).</summary>
+    [Collection("Api")]
+    public class StuffReceiptsFromOnePermitTests : IClassFixture<ServerFixture>
+    {
+        public StuffReceiptsFromOnePermitTests(ServerFixture server) { LogIn(server); }
+
+        // After a receipt took a permit's two reads, a second receipt from that permit brings none of them; after one more read
+        // on the permit, it brings only that read.
+        [Fact]
+        public void ASecondReceiptFromAPermitTakesOnlyTheReadsNotReceived()
+        {
+            new CostCenterManager().SaveCostCenter("-1", "مرکز", "Center", "C8");
+            StuffReceiptFromPermitTests.OnPermit("96", new[] { "PS-1", "PS-2" }, (1, "6"), (0, "4"));
+            LogInAs("admin", "admin", main =>
+            {
+                var form = StuffReceiptFromPermitTests.FromPermit(main, "96");
+                System.Collections.Generic.IEnumerable<string> Lines() => Get<System.Collections.IList>(form, "lstStuffs").Cast<Model.Table.StuffWarehouse.StuffWarehouseInOutLine>().Select(l => l.GoodCode + " " + l.Qty);
+                Assert.Equal(new[] { "PS-2 6", "PS-1 4" }, Lines());
+                Assert.Contains(Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("سند با موفقیت ثبت شد"));
+                form.Close();
+                form = StuffReceiptFromPermitTests.FromPermit(main, "96");
+                Assert.Empty(Lines());
+                form.Close();
+                StuffReceiptFromPermitTests.OnPermit("96", null, (1, "2"));
+                form = StuffReceiptFromPermitTests.FromPermit(main, "96");
+                Assert.Equal(new[] { "PS-2 2" }, Lines());
             });
         }
     }
