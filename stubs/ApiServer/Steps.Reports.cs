@@ -14,6 +14,9 @@ namespace ApiServer
         // null when the action is none of these.
         static List<JObject> ReportsStep(string action, string controller, JObject keys)
         {
+            // A period read's UserID (GetAllPeriodCache, GetPeriodByProductID) is the reader, whose stores' periods it asks;
+            // a period's own UserID is the user who saved it (SavePeriod): it selects none.
+            if (controller == "Period" && action.StartsWith("Get")) Find(keys, "UserID")?.Remove();
             // Period/GetAllPeriod posts only the product (no store, no user): the product's periods, with one
             // current period, the first store's active one (the stores' own active periods come with a user:
             // GetAllPeriodCache, GetPeriodByProductID).

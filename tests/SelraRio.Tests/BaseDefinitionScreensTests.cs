@@ -68,7 +68,7 @@ namespace SelraRio.Tests
                 Assert.Contains("شیفت الف", Column(view, "ShiftPersonnelName"));
             }
         }
-            // Periods: two defined for a store, listed on reopening; btnActive locks one and opens it
+        // Periods: two defined for a store, listed on reopening with their status; btnActive locks one and opens it
         // again; one deleted; a nameless one refused.
         [Fact]
         public void PeriodDefinesListsLocksAndDeletes()
@@ -87,10 +87,14 @@ namespace SelraRio.Tests
                 Assert.Contains(Press(form, "btnSave"), d => d.Contains("نام وارد نشده است"));
                 Press(form, "btnCancel");
             }
+            // At the next login the store keeps its open period; the new ones list as new.
+            Session.LogInAs("admin", "admin");
+            Assert.Contains(Utility.General.ActivePeriod.Values, p => p.StoreID == 1 && p.Name == "1405");
             using (var form = Session.Open(new Period(), "CMDPeriod"))
             {
                 var view = Session.Get<GridView>(form, "grdViewPeriod");
                 Assert.Subset(new HashSet<string>(Column(view, "Name")), new HashSet<string> { "1406", "1407" });
+                Assert.All(new[] { "1406", "1407" }, n => Assert.Equal("جدید", view.GetRowCellValue(Column(view, "Name").IndexOf(n), "PeriodStatusName")));
                 string Locked(string name) => view.GetRowCellValue(Column(view, "Name").IndexOf(name), "IsLock").ToString();
                 Focus(view, "Name", "1406");
                 Assert.Empty(Session.Click(form, "btnActive"));
