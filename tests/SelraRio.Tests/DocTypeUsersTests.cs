@@ -75,6 +75,22 @@ namespace SelraRio.Tests
             }
         }
 
+        // «نوع عمل» reads its rights under "DocType": the admin saves two invoice types there, listed on reopening.
+        [Fact]
+        public void TheAdminDefinesInvoiceTypes()
+        {
+            var types = new[] { ("81", "فروش نقدی"), ("82", "خرید امانی") };
+            using (var form = Open(new InvoiceUI.InvoiceType(Utility.General.ProductID), "CMDInvoiceType"))
+                foreach (var (code, name) in types)
+                {
+                    Quiet(Press(form, "rdsButtons1", "btnNew"));
+                    Type(form, ("txtCode", code), ("txtName", name), ("txtNameEng", "I" + code));
+                    Quiet(Press(form, "rdsButtons1", "btnSave"));
+                }
+            using (var form = Open(new InvoiceUI.InvoiceType(Utility.General.ProductID), "CMDInvoiceType"))
+                Assert.All(types, t => Assert.Equal(t.Item1, Row(form, t.Item2)?.Cells["Code"].Value.ToString()));
+        }
+
         // The admin edits a good in the good codes screen: its edit button (btnEditCMDGoodCode) is his, and the
         // good's use in documents is counted before its properties open.
         [Fact]
