@@ -529,7 +529,6 @@
             this.GoodCodeTab.Controls.Add(this.label11);
             this.GoodCodeTab.Controls.Add(this.txt);
             this.GoodCodeTab.Controls.Add(this.grpProps);
-            this.GoodCodeTab.Controls.Add(this.grpResult);
             this.rdsGroupControl4.Name = "rdsGroupControl4";
             this.rdsGroupControl4.Location = new System.Drawing.Point(10, 8);
             this.rdsGroupControl4.Size = new System.Drawing.Size(920, 62);
@@ -554,8 +553,9 @@
             this.btnEditFormat.Click += new System.EventHandler(this.btnEditFormat_Click);
             this.grpProps.Name = "grpProps";
             this.grpProps.Location = new System.Drawing.Point(10, 102);
-            this.grpProps.Size = new System.Drawing.Size(920, 211);
+            this.grpProps.Size = new System.Drawing.Size(920, 281);
             this.grpProps.Text = "ویژگی ها";
+            this.grpProps.Controls.Add(this.grpResult);
             this.grpProps.Controls.Add(this.lblA);
             this.grpProps.Controls.Add(this.lblB);
             this.grpProps.Controls.Add(this.lblC);
@@ -606,8 +606,8 @@
             this.txtNum.Size = new System.Drawing.Size(60, 20);
             this.txtNum.TextChanged += new System.EventHandler(this.txtNum_TextChanged);
             this.grpResult.Name = "grpResult";
-            this.grpResult.Location = new System.Drawing.Point(10, 319);
-            this.grpResult.Size = new System.Drawing.Size(920, 60);
+            this.grpResult.Location = new System.Drawing.Point(10, 211);
+            this.grpResult.Size = new System.Drawing.Size(900, 60);
             this.grpResult.Text = "ساختار کد";
             this.label10.Name = "label10";
             this.label10.Location = new System.Drawing.Point(10, 76);

@@ -77,6 +77,12 @@ namespace ApiServer
             // Delete<X>ByID posting Delete<X>ID (ShiftPersonnel) deletes by <X>ID.
             foreach (var p in keys.Properties().Where(p => Regex.IsMatch(p.Name, "^Delete[A-Z]\\w*ID$")).ToList())
                 if (Find(keys, p.Name.Substring(6)) == null) { p.Remove(); keys[p.Name.Substring(6)] = p.Value; }
+            // GoodCodeFormat/SaveGoodCodeFormat: a slot of the good code holds a property's character or (IsConstChar 1) a fixed one,
+            // the other's columns NULL; GetGoodCodeFormatByProductID answers the slots in their order (the screen saves them last first).
+            if (action == "SaveGoodCodeFormat")
+                foreach (var c in Text(Find(keys, "IsConstChar")?.Value) == "1" ? new[] { "PropID", "CharNo" } : new[] { "ConstChar" }) keys[c] = JValue.CreateNull();
+            if (action == "GetGoodCodeFormatByProductID")
+                return Filter(Key("GoodCodeFormat"), keys, out _).OrderBy(r => Decimal(r["OrderNo"])).Select(r => View(Key("GoodCodeFormat"), r)).ToList();
             // A row's columns posted as the server's SQL lists (GoodCode/InsertGoodCode, Good/InsertGood: FieldsName ",ColorID,SizeID"
             // with FieldsValue ",5,6" or ", N'text'"; GoodCode/UpdateGoodCodeDetail: FieldsNameValue ",ColorID = 5,SizeID = 6") are those columns.
             var fieldsName = Find(keys, "FieldsName");

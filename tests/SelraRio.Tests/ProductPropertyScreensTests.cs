@@ -105,5 +105,32 @@ namespace SelraRio.Tests
             using (var form = Open(new PackingUI.ProductSerialsConfig(), "CMDProductSerialsConfig"))
                 Assert.Equal("شماره موتور", Get<DataGridView>(form, "grdPropIDForSerialPart").Rows[0].Cells["PropIDForSerialPart"].FormattedValue);
         }
+
+        // «ساختار کد»: a list property's character dropped on the first slot is saved with the fixed slots and comes back on reopening,
+        // first in the format Packing makes its codes by.
+        [Fact]
+        public void GoodCodeFormatTakesAPropertysCharacter()
+        {
+            int color = Property("رنگ", "Color", 1);
+            Label Slot(Form form, int i) => (Label)form.Controls.Find("lblFormat" + i, true).Single();
+            BaseDefinition OpenFormat()
+            {
+                var form = Open(new BaseDefinition(), "CMDBaseDefinition");
+                Quiet(Dialogs(() => Show(form, "GoodCodeTab")));
+                return form;
+            }
+            using (var form = OpenFormat())
+            {
+                Click(form, "btnEditFormat");
+                var character = Get<Control>(form, "grpProps").Controls.OfType<Label>().First(l => l.Tag?.ToString() == color + "~0");
+                character.Location = Get<Control>(form, "grpResult").Location + (System.Drawing.Size)Slot(form, 0).Location;
+                typeof(BaseDefinition).GetMethod("lblField_MouseUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { character, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                Assert.Single(Click(form, "btnSaveFormat")); // its question only
+            }
+            using (var form = OpenFormat())
+                Assert.Equal(new[] { color + "~0", "0", "0", "0" }, Enumerable.Range(0, 4).Select(i => i == 0 ? Slot(form, i).Tag?.ToString() : Slot(form, i).Text));
+            Assert.Equal(new[] { "Color", "0", "0", "0" }, new GoodCodeFormatManager().GetFormatGoodCodeByProductID(1, true).Select(f => f.NameEng ?? f.ConstChar));
+        }
     }
 }
