@@ -306,5 +306,37 @@ namespace SelraRio.Tests
                 Assert.NotNull(Get<DataGridView>(form, "grdFix").DataSource);
             }
         }
+
+        // «دهانه های بارگیری»: after two saves and after a cancel, the list takes the user's clicks (its browse mode locked the
+        // group holding the list, not the detail fields), and an edit saves the clicked row.
+        [Fact]
+        public void LoadingMouthListTakesClicksAfterSaveAndCancel()
+        {
+            using (var form = Open(new LoadingMouth(), "CMDLoadingMouth"))
+            {
+                var grid = Get<DataGridView>(form, "grdMouth");
+                void ClickRow(string code)
+                {
+                    var at = grid.GetCellDisplayRectangle(grid.Columns["Name"].Index, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Code"].Value.ToString() == code).Index, false);
+                    MouseClick(grid, new System.Drawing.Point(at.X + at.Width / 2, at.Y + at.Height / 2));
+                    Assert.Equal(code, grid.CurrentRow.Cells["Code"].Value.ToString());
+                }
+                foreach (var code in new[] { "L81", "L82" })
+                {
+                    Press(form, "btnActions", "btnNew");
+                    Get<Control>(form, "txtCode").Text = code;
+                    Get<Control>(form, "txtName").Text = "دهانه " + code;
+                    Press(form, "btnActions", "btnSave");
+                }
+                ClickRow("L81");
+                Press(form, "btnActions", "btnNew");
+                Press(form, "btnActions", "btnCancel");
+                ClickRow("L82");
+                Press(form, "btnActions", "btnEdit");
+                Get<Control>(form, "txtName").Text = "دهانه دوم";
+                Press(form, "btnActions", "btnSave");
+                Assert.Equal("دهانه دوم", new LoadingMouthManager().GetLoadingMouthByCode("L82").Rows[0]["Name"]);
+            }
+        }
     }
 }

@@ -122,6 +122,28 @@ namespace SelraRio.Tests
             type.GetMethod(button + "_Click", Own | BindingFlags.DeclaredOnly).Invoke(form, new[] { sender, EventArgs.Empty });
         });
 
+        /// <summary>Clicks a point of a control as the mouse does: a left button press and release sent to its X window, which
+        /// Mono dispatches as a user's click (a disabled control's goes to its first enabled parent).</summary>
+        public static void MouseClick(Control control, System.Drawing.Point at)
+        {
+            var display = XOpenDisplay(IntPtr.Zero);
+            var screen = control.PointToScreen(at);
+            foreach (var type in new[] { 4, 5 })
+            {
+                var e = new byte[192]; // an XButtonEvent in the XEvent union (64-bit): type, window, x, y, x_root, y_root, state, button, same_screen
+                foreach (var (offset, value) in new[] { (0, type), (64, at.X), (68, at.Y), (72, screen.X), (76, screen.Y), (80, type == 5 ? 0x100 : 0), (84, 1), (88, 1) })
+                    BitConverter.GetBytes(value).CopyTo(e, offset);
+                BitConverter.GetBytes((long)control.Handle).CopyTo(e, 32);
+                XSendEvent(display, control.Handle, false, IntPtr.Zero, e);
+            }
+            XCloseDisplay(display);
+            for (var i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern int XSendEvent(IntPtr display, IntPtr window, bool propagate, IntPtr mask, byte[] e);
+        [System.Runtime.InteropServices.DllImport("libX11")] static extern int XCloseDisplay(IntPtr display);
+
         public static T Get<T>(object o, string name)
         {
             for (var t = o.GetType(); t != null; t = t.BaseType)

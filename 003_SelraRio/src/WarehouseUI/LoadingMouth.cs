@@ -173,7 +173,7 @@ namespace SelraRio.WarehouseUI
             try
             {
                 grdMouth.Enabled = true;
-                grpDetail.Enabled = false;
+                groupPanel2.Enabled = false;
             }
             catch (System.Exception ex)
             {
@@ -191,7 +191,7 @@ namespace SelraRio.WarehouseUI
             try
             {
                 grdMouth.Enabled = false;
-                grpDetail.Enabled = true;
+                groupPanel2.Enabled = true;
                 EditBool = true;
                 txtCode.Focus();
             }
@@ -285,7 +285,7 @@ namespace SelraRio.WarehouseUI
             try
             {
                 grdMouth.Enabled = false;
-                grpDetail.Enabled = true;
+                groupPanel2.Enabled = true;
                 EditBool = false;
                 txtCode.Focus();
             }
