@@ -344,8 +344,8 @@ namespace ApiServer
             if (sample != null && sample.Type == JTokenType.String) return s;
             // The text null on a key column is NULL, as the server's SQL takes it (TypesValidWeight's TypesID for every type).
             if (s == "null" && col.EndsWith("ID")) return JValue.CreateNull();
-            // An empty value is NULL in a typed column, and in a flag (Is…/Has…, a bit column) before any value is stored.
-            if (s.Length == 0) return sample == null && !Regex.IsMatch(col, "^(Is|Has)[A-Z]") ? (JToken)s : JValue.CreateNull();
+            // An empty value is NULL in a typed column, and in a flag (Is…/Has…, a bit column) or a key (…ID: Packing's FromToID) before any value is stored.
+            if (s.Length == 0) return sample == null && !Regex.IsMatch(col, "^(Is|Has)[A-Z]|ID$") ? (JToken)s : JValue.CreateNull();
             if (bool.TryParse(s, out bool b)) return b;
             if (Regex.IsMatch(s, @"^-?(0|[1-9][0-9]{0,17})$")) return long.Parse(s);
             if (Regex.IsMatch(s, @"^-?[0-9]+\.[0-9]+$")) return decimal.Parse(s, CultureInfo.InvariantCulture);

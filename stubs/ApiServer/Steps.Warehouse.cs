@@ -75,6 +75,21 @@ namespace ApiServer
                         return goods.Where(g => codes.Contains(Text(g["Barcode"])) || codes.Contains(Text(g["Serial"])))
                             .Select(GoodView).Concat(OnPallets(Rows("Palet").Where(p => codes.Contains(Text(p["PaletSerial"]))))).ToList();
                     }
+                // A warehouse document's scan, by its BarcodeType: the goods on the pallets from BarcodeData to ToBarcode (0, 1), of
+                // the serials listed in BarcodeData (4), or whose serial or barcode lies from BarcodeData to ToBarcode.
+                case "Good/GetGoodByBarcodeAndPalletWithWarehouseFields":
+                    {
+                        string from = K("BarcodeData") ?? "", to = string.IsNullOrEmpty(K("ToBarcode")) ? from : K("ToBarcode");
+                        bool In(JToken t) => from.Length > 0 && Text(t) is string s && string.CompareOrdinal(s, from) >= 0 && string.CompareOrdinal(s, to) <= 0;
+                        if (K("BarcodeType") == "0" || K("BarcodeType") == "1") return OnPallets(Rows("Palet").Where(p => In(p["PaletSerial"])));
+                        return goods.Where(g => K("BarcodeType") == "4" ? InList(from).Contains(Text(g["Serial"])) : In(g["Serial"]) || In(g["Barcode"])).Select(GoodView).ToList();
+                    }
+                // Packing's new good takes the serial typed (SerialNo) or the next, as long as the packing serial format's Serial item.
+                case "Good/InsertGood":
+                    if (string.IsNullOrEmpty(K("Serial")))
+                        keys["Serial"] = string.IsNullOrEmpty(K("SerialNo")) ? (goods.Select(g => long.TryParse(Text(g["Serial"]), out long v) ? v : 0).DefaultIfEmpty(0).Max() + 1)
+                            .ToString().PadLeft((int)Num(Rows("SerialFormat").FirstOrDefault(f => Text(f["LabelGroup"]) == "Packing" && Text(f["ItemNameEng"]) == "Serial")?["ItemLenght"]), '0') : K("SerialNo");
+                    return null;
                 case "Good/GetGoodIDByBarcode":
                     return goods.Where(g => Text(g["Barcode"]) is string b && (b == K("ID") || b == K("Barcode"))).Take(1).Select(g => new JObject { ["ID"] = g["ID"] }).ToList();
                 case "Good/GetGoodInfoByBarcode":

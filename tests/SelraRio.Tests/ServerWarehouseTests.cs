@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static SelraRio.Tests.ServerWarehouseTests;
 
 namespace SelraRio.Tests
 {
@@ -15,21 +16,21 @@ namespace SelraRio.Tests
     [Collection("Api")]
     public class ServerWarehouseTests : IClassFixture<ServerFixture>
     {
-        const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        internal const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
         public ServerWarehouseTests(ServerFixture server) { Session.LogIn(server); }
 
-        static void Enter(Form form, string box, string text)
+        internal static void Enter(Form form, string box, string text)
         {
             var c = Session.Get<Control>(form, box);
             c.Text = text;
             Session.Dialogs(() => form.GetType().GetMethod(box + "_KeyDown", Own).Invoke(form, new object[] { c, new KeyEventArgs(Keys.Enter) }));
         }
 
-        static List<string> Column(DevExpress.XtraGrid.Views.Grid.GridView view, string field) =>
+        internal static List<string> Column(DevExpress.XtraGrid.Views.Grid.GridView view, string field) =>
             Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToList();
 
-        static DevExpress.XtraGrid.Views.Grid.GridView View(Form form, string name) => Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, name);
+        internal static DevExpress.XtraGrid.Views.Grid.GridView View(Form form, string name) => Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, name);
 
         /// <summary>A packed good, as packing stores it.</summary>
         static string Good(string serial, string goodCodeID = "1") =>
@@ -411,6 +412,67 @@ namespace SelraRio.Tests
                 Enter(receipt, "txtDocNo", no);
                 Assert.Contains(Save(), m => m.Contains("سند در وضعیت «دائم» قرار دارد"));
             });
+        }
+    }
+
+    /// <summary>A warehouse receipt of the goods Packing makes, on a stand-in of its own (Packing places no field of a property saved
+    /// without its place, as the tracking test's is).</summary>
+    [Collection("Api")]
+    public class PackedGoodsReceiptTests : IClassFixture<ServerFixture>
+    {
+        public PackedGoodsReceiptTests(ServerFixture server) { Session.LogIn(server); }
+
+        // Two items Packing saves take the next serials of the packing serial format; a receipt on «انبار» scanning them, their
+        // quantities typed, saves and reopens with both, and a serial Packing never gave is listed «تعریف نشده» and left out.
+        [Fact]
+        public void PackedItemsAreReceivedByTheirSerials()
+        {
+            var shifts = new BusinessLogic.ShiftTimeManager();
+            shifts.InsertUpdateShift(0, "1", "S1", "S1", true, false);
+            for (int d = 1; d <= 7; d++) shifts.InsertUpdateShiftTime(1, d, "00:00:00", "23:59:59");
+            new BusinessLogic.ShiftSupervisorManager().InsertUpdateShiftSupervisor(0, "1", "Sup", "Sup", "1");
+            new BusinessLogic.ShiftPersonnelManager().InsertUpdateShiftPersonnel(0, "Per", "Per", 1, true, true);
+            var codes = new BusinessLogic.GoodCodeManager();
+            codes.UpdateGoodCode(new SharedLibrary.GoodCode.UpdateGoodCodeModel { ID = Convert.ToInt32(codes.InsertGoodCode("1001", 1, "", "").Rows[0][0]), GoodCode = "1001", GoodCodeName = "کالا", GoodCodeUnitID = 1, Visible = true });
+            new BusinessLogic.CostCenterManager().SaveCostCenter("-1", "مرکز", "Center", "1");
+            new BusinessLogic.SerialFormatManager().AddSerialFormat(Utility.General.ProductID, "Packing", "سریال محصول", "Serial", "6", "0", null, 1, "1", "");
+            BusinessLogic.SerialFormatManager.SerialFormatList = null;
+            BusinessLogic.ProductManager.Product = null;
+            try
+            {
+                Packing packing = null;
+                Session.Quiet(Session.Dialogs(() => packing = new Packing(1, new SharedLibrary.SubProduct.SubProductData(), PackingFormInterfaceMode.Normal)));
+                using (var form = Session.Open(packing, "_mnuActionDemo"))
+                {
+                    Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbShiftSupervisor").EditValue = 1;
+                    Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbShift").EditValue = 1;
+                    for (int i = 0; i < 2; i++)
+                    {
+                        Session.Get<Control>(form, "txtGoodCode").Text = "1001";
+                        Session.Dialogs(() => typeof(Packing).GetMethod("btn_Click", Own).Invoke(form, new object[] { form.Controls.Find("btnSave", true)[0], EventArgs.Empty }));
+                    }
+                }
+                Session.LogInAs("admin", "admin", main =>
+                {
+                    Session.Dialogs(Session.Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(main, "ribG_DocType").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()
+                        .Single(l => l.Item.Name == "_mnuReceipt" + BusinessLogic.ProductManager.Product.NameEng).Item.PerformClick);
+                    var receipt = main.MdiChildren.OfType<WarehouseUI.WarehouseInOut>().Single();
+                    var serials = View(receipt, "grdViewSerial");
+                    foreach (var serial in new[] { "000001", "000002", "000009" })
+                    {
+                        Session.Get<Control>(receipt, "txtSerialFrom").Text = serial;
+                        Session.Quiet(Session.Dialogs(() => receipt.GetType().GetMethod("txtSerial_KeyDown", Own).Invoke(receipt, new object[] { null, new KeyEventArgs(Keys.Enter) })));
+                        serials.SetRowCellValue(serials.RowCount - 1, "Qty", 1m);
+                    }
+                    Assert.Equal(new[] { "معتبر", "معتبر", "تعریف نشده" }, Column(serials, "StatusName"));
+                    Enter(receipt, "txtFromToCode", "1");
+                    Session.Get<ComboBox>(receipt, "cmbCostCenter").SelectedIndex = 0;
+                    Assert.Contains(Session.Dialogs(() => receipt.btn_Click(Session.Get<object>(receipt, "btnSave"), EventArgs.Empty)), m => m.Contains("سند با موفقیت ثبت شد"));
+                    Enter(receipt, "txtDocNo", Session.Get<Control>(receipt, "txtDocNo").Text);
+                    Assert.Equal(new[] { "000001", "000002" }, Column(serials, "Serial"));
+                });
+            }
+            finally { BusinessLogic.SerialFormatManager.SerialFormatList = null; }
         }
     }
 }
