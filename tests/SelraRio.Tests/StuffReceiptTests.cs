@@ -29,7 +29,7 @@ namespace SelraRio.Tests
 
         // The receipt (its type needs no base document) with two lines added in its grid on a batch, their quantities typed in
         // their cells, saves, asking first for its counter-party; found again by its document search in the screen opened anew, it shows both lines
-        // and the cost centre picked by its name (the two of «مرکز هزینه»).
+        // and the cost centre picked by its name (the two of «مرکز هزینه») and its counter-party, and saves again a line's new quantity.
         [Fact]
         public void AStuffReceiptIsSavedFromItsScreen()
         {
@@ -69,6 +69,11 @@ namespace SelraRio.Tests
                 var lines = Session.Get<System.Collections.IList>(form, "lstStuffs").Cast<Model.Table.StuffWarehouse.StuffWarehouseInOutLine>();
                 Assert.Equal(new[] { (batch, 5m), (batch, 3m) }, lines.Select(l => (l.StuffBatchID ?? 0, l.Qty)));
                 Assert.Equal("فنی", Session.Get<ComboBox>(form, "cmbCostCenter").Text);
+                Assert.Equal("شرکت نمونه", Session.Get<System.Windows.Forms.Control>(form, "txtFromToName").Text);
+                Session.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewStuffLine").SetRowCellValue(0, "Qty", 6m);
+                Assert.Contains("سند با موفقیت ثبت شد", Save());
+                Session.InDialog<WarehouseUI.WarehouseInOutList>(() => Session.Click(form, "btnFindDoc"), list => Session.Click(list, "btnSelect"));
+                Assert.Equal(new[] { 6m, 3m }, lines.Select(l => l.Qty));
             });
         }
     }

@@ -457,6 +457,8 @@ namespace SelraRio.WarehouseUI
             {
                 var view = (GridView)sender;
                 var model = ((StuffWarehouseInOutLine)view.GetFocusedRow());
+                // A saved line changed in the grid is saved again, as the tracking dialog marks it.
+                if (model != null && model.ActionOfItem == RowStatus.None) { model.ActionOfItem = RowStatus.Edited; model.StatusCode = 1; }
                 // The change is recorded only for the Qty column and only when a line object is
                 // focused, such as an existing or newly added row.
                 if (e.Column.FieldName == "Qty" && !model.IsNullOrDBNull())

@@ -181,6 +181,13 @@ namespace SelraRio.WarehouseUI
                     cmbStatusOfDoc.SelectedValue = row["StatusOfDocID"];
                     if (!row["CostCenterID"].IsNullOrDBNullOrEmpty())
                         cmbCostCenter.SelectedValue = row["CostCenterID"].ToInt32();
+                    if (!FillStoreDestination && row["FromToID"].ToInt32() > 0)
+                    {
+                        var fromTo = objFromTo.GetFromToByID(row["FromToID"].ToInt32());
+                        txtFromToName.Tag = fromTo?.ID;
+                        txtFromToName.Text = fromTo?.Name;
+                        txtFromToCode.Text = fromTo?.Code;
+                    }
                     if (!row["PermissionID"].IsNullOrDBNullOrEmpty())
                         PermissionID = row["PermissionID"].ToInt32();
                     CreateDateTimeThisDoc = row["CreateDateTime"].ToDateTime("en-US");
