@@ -37,7 +37,7 @@ namespace SelraRio.Tests
         }
 
         /// <summary>Logs in through the Login form, shown again as Main's logout shows it; the Main it opens is closed again
-        /// (after <paramref name="inMain"/>, when given, has run on it).</summary>
+        /// (after <paramref name="inMain"/>, when given, has run on it), and Login with it, as Main's closing closes Login.</summary>
         public static void LogInAs(string user, string password, Action<Main> inMain = null)
         {
             var cached = typeof(PackingUI.FormProvider).GetField("_loginM", BindingFlags.Static | BindingFlags.NonPublic);
@@ -58,6 +58,8 @@ namespace SelraRio.Tests
             finally
             {
                 foreach (var main in Application.OpenForms.OfType<Main>().ToList()) main.Dispose();
+                (cached.GetValue(null) as Form)?.Close();
+                cached.SetValue(null, null);
             }
         }
 
