@@ -28,8 +28,9 @@ namespace SelraRio.Tests
             Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToList();
 
         // Pre-invoices saved in the invoice screen take consecutive numbers; the invoice document
-        // list pages them by their type and shows the focused one's lines; one reopens in the
-        // invoice screen with its customer's name and its line. No customer: the screen's message.
+        // list pages them by their type and shows the focused one's lines; one, picked in the list that the number's find
+        // button opens, reopens in the invoice screen with its number, its customer's name and its line. No customer: the
+        // screen's message.
         [Fact]
         public void PreInvoicesAreNumberedListedWithTheirLinesAndReopened()
         {
@@ -61,7 +62,15 @@ namespace SelraRio.Tests
             }
             using (var form = Open(new WarehouseUI.InvoiceForm(SharedLibrary.Enum.InvoiceTypeItems.PreInvoice), "CMDPreInvoice"))
             {
-                Assert.Empty(Dialogs(() => Call(form, "LoadInvoice", first)));
+                var no = Get<DevExpress.XtraEditors.SpinEdit>(form, "txtInvoiceNo");
+                var find = no.Controls.Cast<Control>().Single(c => !(c is TextBox) && c.Text == ""); // the find16 button beside the spin
+                Quiet(InDialog<WarehouseUI.InvoiceList>(() => MouseClick(find, new System.Drawing.Point(find.Width / 2, find.Height / 2)), list =>
+                {
+                    var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(list, "grdViewInvoice");
+                    view.FocusedRowHandle = Column(view, "ID").IndexOf(first.ToString());
+                    Quiet(Click(list, "btnSelect"));
+                }));
+                Assert.Equal("1", no.Text);
                 Assert.Equal("شرکت نمونه", Get<Control>(form, "txtFromToName").Text);
                 Assert.Equal(new[] { good }, Get<List<Model.Table.Invoice.InvoiceLine>>(form, "lstStuffs").Select(l => l.GoodCodeID));
             }

@@ -215,8 +215,8 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-    /// <summary>A number editor with up/down buttons; EditValue and Value are decimals.</summary>
-    public class SpinEdit : TextEdit
+    /// <summary>A number editor: a ButtonEdit whose Combo button is the up/down pair, its number at the far side; EditValue and Value are decimals.</summary>
+    public class SpinEdit : ButtonEdit
     {
         readonly GlyphButton up = new GlyphButton { Text = "+", Dock = DockStyle.Right };
         readonly GlyphButton down = new GlyphButton { Text = "-", Dock = DockStyle.Right };
@@ -226,12 +226,14 @@ namespace DevExpress.XtraEditors
             down.Click += (s, e) => DoSpin(false);
             Controls.Add(down); Controls.Add(up);
             textBox.BringToFront();
+            textBox.TextAlign = HorizontalAlignment.Right;
             base.EditValue = 0m;
         }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
         public event SpinEventHandler Spin { add => Properties.Spin += value; remove => Properties.Spin -= value; }
-        public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
+        /// <summary>The Combo button is the spin (up/down) pair; the other buttons stand beside it.</summary>
+        protected override bool IsOwnButton(EditorButton b) => b.Kind == ButtonPredefines.Combo;
         public decimal Value
         {
             get { try { return EditValue == null || EditValue is DBNull ? 0 : Convert.ToDecimal(EditValue); } catch (Exception) { return 0; } }
