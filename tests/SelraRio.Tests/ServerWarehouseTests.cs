@@ -458,10 +458,12 @@ namespace SelraRio.Tests
                         .Single(l => l.Item.Name == "_mnuReceipt" + BusinessLogic.ProductManager.Product.NameEng).Item.PerformClick);
                     var receipt = main.MdiChildren.OfType<WarehouseUI.WarehouseInOut>().Single();
                     var serials = View(receipt, "grdViewSerial");
+                    var box = Session.Get<Control>(receipt, "txtSerialFrom");
                     foreach (var serial in new[] { "000001", "000002", "000009" })
                     {
-                        Session.Get<Control>(receipt, "txtSerialFrom").Text = serial;
-                        Session.Quiet(Session.Dialogs(() => receipt.GetType().GetMethod("txtSerial_KeyDown", Own).Invoke(receipt, new object[] { null, new KeyEventArgs(Keys.Enter) })));
+                        // Typed key by key and Enter, as the keyboard reaches the box (WM_CHAR, WM_KEYDOWN).
+                        Session.Quiet(Session.Dialogs(() => { foreach (var (msg, key) in serial.Select(c => (0x102, (int)c)).Concat(new[] { (0x100, 13), (0x102, 13) }))
+                            typeof(Control).GetMethod("WndProc", Own).Invoke(box, new object[] { Message.Create(box.Handle, msg, (IntPtr)key, IntPtr.Zero) }); }));
                         serials.SetRowCellValue(serials.RowCount - 1, "Qty", 1m);
                     }
                     Assert.Equal(new[] { "معتبر", "معتبر", "تعریف نشده" }, Column(serials, "StatusName"));

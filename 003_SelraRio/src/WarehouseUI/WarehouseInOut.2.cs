@@ -449,9 +449,9 @@ namespace SelraRio.WarehouseUI
         {
             if (!string.IsNullOrEmpty(txtSerialFrom.Text))
             {
-                // A paste or Enter that leaves only a line break is cleared so it is not treated
-                // as a serial list.
-                if (txtSerialFrom.Text == "\r\n")
+                // A paste or Enter that leaves only a line break (the platform's, "\n" under Mono) is
+                // cleared so it is not treated as a serial list with the next serial typed.
+                if (txtSerialFrom.Text == Environment.NewLine)
                 {
                     txtSerialFrom.Text = "";
                 }
