@@ -87,7 +87,7 @@ namespace ApiServer
                 // Packing's new good takes the serial typed (SerialNo) or the next, as long as the packing serial format's Serial item.
                 case "Good/InsertGood":
                     if (string.IsNullOrEmpty(K("Serial")))
-                        keys["Serial"] = string.IsNullOrEmpty(K("SerialNo")) ? (goods.Select(g => long.TryParse(Text(g["Serial"]), out long v) ? v : 0).DefaultIfEmpty(0).Max() + 1)
+                        keys["Serial"] = string.IsNullOrEmpty(K("SerialNo")) ? (Numbers(goods, "Serial").DefaultIfEmpty(0).Max() + 1)
                             .ToString().PadLeft((int)Num(Rows("SerialFormat").FirstOrDefault(f => Text(f["LabelGroup"]) == "Packing" && Text(f["ItemNameEng"]) == "Serial")?["ItemLenght"]), '0') : K("SerialNo");
                     return null;
                 case "Good/GetGoodIDByBarcode":
