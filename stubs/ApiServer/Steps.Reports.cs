@@ -57,7 +57,8 @@ namespace ApiServer
                 return result;
             }
             // Get<X>LineBy<X>ID (WarehouseInOut/GetWarehouseInOutLineByWarehouseInOutID): X's lines, each
-            // with the Serial, Barcode and GoodCodeID of its good (GoodID).
+            // with the Serial, Barcode and GoodCodeID of its good (GoodID) and its good code's view columns (GoodCodeName,
+            // GoodUnitName …, which X line's view names as the readers take them: UnitName, SecUnitName).
             var lineOf = Regex.Match(action, "^Get([A-Z]\\w*)LineBy([A-Z]\\w*)ID$");
             if (lineOf.Success && lineOf.Groups[1].Value == lineOf.Groups[2].Value && store.TryGetValue(Key(lineOf.Groups[1].Value + "Line"), out var own) && own.Any(l => Find(l, "GoodID") != null))
             {
@@ -65,10 +66,12 @@ namespace ApiServer
                 var id = new JObject(keys.Properties().Where(p => p.Name.Equals(lineOf.Groups[1].Value + "ID", StringComparison.OrdinalIgnoreCase)));
                 return Filter(e, id, out _).Select(l =>
                 {
-                    var row = new JObject(View(e, l));
+                    var row = new JObject(l);
                     if (Row("good", Text(Find(l, "GoodID")?.Value)) is JObject good)
                         foreach (var c in new[] { "Serial", "Barcode", "GoodCodeID" }) if (Find(row, c) == null && Find(good, c) != null) row[c] = Find(good, c).Value.DeepClone();
-                    return row;
+                    if (Row(Key("GoodCode"), Text(Find(row, "GoodCodeID")?.Value)) is JObject code)
+                        foreach (var p in View(Key("GoodCode"), code).Properties().Where(p => p.Name != "ID" && Find(row, p.Name) == null)) row[p.Name] = p.Value.DeepClone();
+                    return View(e, row);
                 }).ToList();
             }
             // Get<Information>DocBySerial (WarehouseInOut/GetInformationDocBySerial): the documents whose

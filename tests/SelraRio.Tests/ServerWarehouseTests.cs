@@ -422,8 +422,9 @@ namespace SelraRio.Tests
     {
         public PackedGoodsReceiptTests(ServerFixture server) { Session.LogIn(server); }
 
-        // Two items Packing saves take the next serials of the packing serial format; a receipt on «انبار» scanning them, their
-        // quantities typed, saves and reopens with both, and a serial Packing never gave is listed «تعریف نشده» and left out.
+        // Two items Packing saves, of two good codes, take the next serials of the packing serial format; a receipt on «انبار» scanning
+        // them, their quantities typed, saves and reopens with both, each with its good's name and unit, and a serial Packing never
+        // gave is listed «تعریف نشده» and left out.
         [Fact]
         public void PackedItemsAreReceivedByTheirSerials()
         {
@@ -433,7 +434,8 @@ namespace SelraRio.Tests
             new BusinessLogic.ShiftSupervisorManager().InsertUpdateShiftSupervisor(0, "1", "Sup", "Sup", "1");
             new BusinessLogic.ShiftPersonnelManager().InsertUpdateShiftPersonnel(0, "Per", "Per", 1, true, true);
             var codes = new BusinessLogic.GoodCodeManager();
-            codes.UpdateGoodCode(new SharedLibrary.GoodCode.UpdateGoodCodeModel { ID = Convert.ToInt32(codes.InsertGoodCode("1001", 1, "", "").Rows[0][0]), GoodCode = "1001", GoodCodeName = "کالا", GoodCodeUnitID = 1, Visible = true });
+            foreach (var (code, name, unit) in new[] { ("1001", "کالا", 1), ("1002", "کالای دوم", 2) })
+                codes.UpdateGoodCode(new SharedLibrary.GoodCode.UpdateGoodCodeModel { ID = Convert.ToInt32(codes.InsertGoodCode(code, 1, "", "").Rows[0][0]), GoodCode = code, GoodCodeName = name, GoodCodeUnitID = unit, Visible = true });
             new BusinessLogic.CostCenterManager().SaveCostCenter("-1", "مرکز", "Center", "1");
             new BusinessLogic.SerialFormatManager().AddSerialFormat(Utility.General.ProductID, "Packing", "سریال محصول", "Serial", "6", "0", null, 1, "1", "");
             BusinessLogic.SerialFormatManager.SerialFormatList = null;
@@ -448,7 +450,7 @@ namespace SelraRio.Tests
                     Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbShift").EditValue = 1;
                     for (int i = 0; i < 2; i++)
                     {
-                        Session.Get<Control>(form, "txtGoodCode").Text = "1001";
+                        Session.Get<Control>(form, "txtGoodCode").Text = "100" + (i + 1);
                         Session.Dialogs(() => typeof(Packing).GetMethod("btn_Click", Own).Invoke(form, new object[] { form.Controls.Find("btnSave", true)[0], EventArgs.Empty }));
                     }
                 }
@@ -472,6 +474,8 @@ namespace SelraRio.Tests
                     Assert.Contains(Session.Dialogs(() => receipt.btn_Click(Session.Get<object>(receipt, "btnSave"), EventArgs.Empty)), m => m.Contains("سند با موفقیت ثبت شد"));
                     Enter(receipt, "txtDocNo", Session.Get<Control>(receipt, "txtDocNo").Text);
                     Assert.Equal(new[] { "000001", "000002" }, Column(serials, "Serial"));
+                    Assert.Equal(new[] { "کالا", "کالای دوم" }, Column(serials, "GoodCodeName"));
+                    Assert.Equal(new[] { "عدد", "کیلوگرم" }, Column(serials, "UnitName"));
                 });
             }
             finally { BusinessLogic.SerialFormatManager.SerialFormatList = null; }
