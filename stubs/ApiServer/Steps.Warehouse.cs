@@ -1,6 +1,6 @@
 // Stand-in for the program's web API server: the warehouse steps computed from the stored rows:
 // goods in locations and stuff batches in the locations of a stuff store, a stuff move's issue and
-// receipt, a warehouse or stuff document's number, a stuff document's lines, a count's next stage, goods on pallets and pallets in pallets, a serial's tracking of a sequence.
+// receipt, a warehouse or stuff document's number and lines, a count's next stage, goods on pallets and pallets in pallets, a serial's tracking of a sequence.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -218,16 +218,18 @@ namespace ApiServer
                     if (NewID(Find(keys, "ID")?.Value) && K("DocNo") == "-1")
                         Find(keys, "DocNo").Value = Numbers(Filter(Key(controller), new JObject { ["DocTypeID"] = K("DocTypeID"), ["PeriodID"] = K("PeriodID") }, out _), "DocNo").DefaultIfEmpty(0).Max() + 1;
                     return null;
-                // A stuff document's lines (DT_WIOL) on its header: one with an ID above 0 is updated, the others are new, each
-                // stored as MaxID (the highest line ID before them) less its temporary ID, as the client counts them (-3 gives MaxID + 3).
+                // A warehouse or stuff document's lines (DT_WIOL) on its header (a warehouse line's WarehouseInOutID, a stuff line's
+                // IOHeaderID): one with an ID above 0 is updated, the others are new, each stored as MaxID (the highest line ID
+                // before them) less its temporary ID, as the client counts them (-3 gives MaxID + 3).
+                case "WarehouseInOut/SaveWarehouseInOutLineByDT":
                 case "StuffWarehouseInOut/SaveStuffWarehouseInOutLineByDT":
                     {
-                        var max = (long)Rows("StuffWarehouseInOutLine").Select(l => Num(l["ID"])).DefaultIfEmpty(0).Max();
+                        var max = (long)Rows(controller + "Line").Select(l => Num(l["ID"])).DefaultIfEmpty(0).Max();
                         foreach (var line in Posted(keys, "DT_WIOL"))
                         {
-                            line["IOHeaderID"] = K("StuffWarehouseInOutID");
+                            line[controller == "WarehouseInOut" ? "WarehouseInOutID" : "IOHeaderID"] = K(controller + "ID");
                             if (Num(line["ID"]) <= 0) line["ID"] = max - (long)Num(line["ID"]);
-                            Upsert(Key("StuffWarehouseInOutLine"), line);
+                            Upsert(Key(controller + "Line"), line);
                         }
                         return new List<JObject> { new JObject { ["MaxID"] = max } };
                     }

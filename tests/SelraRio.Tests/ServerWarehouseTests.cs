@@ -422,8 +422,9 @@ namespace SelraRio.Tests
     {
         public PackedGoodsReceiptTests(ServerFixture server) { Session.LogIn(server); }
 
-        // Two items Packing saves take the next serials of the packing serial format; a receipt on «انبار» scanning them, their
-        // quantities typed, saves and reopens with both, and a serial Packing never gave is listed «تعریف نشده» and left out.
+        // Four items Packing saves take the next serials of the packing serial format; a receipt on «انبار» scanning two, their
+        // quantities typed, saves and reopens with both, and a serial Packing never gave is listed «تعریف نشده» and left out;
+        // a second receipt of the other two and a havale of the first two each reopen with their own lines, the first receipt with its two.
         [Fact]
         public void PackedItemsAreReceivedByTheirSerials()
         {
@@ -446,7 +447,7 @@ namespace SelraRio.Tests
                 {
                     Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbShiftSupervisor").EditValue = 1;
                     Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbShift").EditValue = 1;
-                    for (int i = 0; i < 2; i++)
+                    for (int i = 0; i < 4; i++)
                     {
                         Session.Get<Control>(form, "txtGoodCode").Text = "1001";
                         Session.Dialogs(() => typeof(Packing).GetMethod("btn_Click", Own).Invoke(form, new object[] { form.Controls.Find("btnSave", true)[0], EventArgs.Empty }));
@@ -454,24 +455,43 @@ namespace SelraRio.Tests
                 }
                 Session.LogInAs("admin", "admin", main =>
                 {
-                    Session.Dialogs(Session.Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(main, "ribG_DocType").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()
-                        .Single(l => l.Item.Name == "_mnuReceipt" + BusinessLogic.ProductManager.Product.NameEng).Item.PerformClick);
-                    var receipt = main.MdiChildren.OfType<WarehouseUI.WarehouseInOut>().Single();
-                    var serials = View(receipt, "grdViewSerial");
-                    var box = Session.Get<Control>(receipt, "txtSerialFrom");
-                    foreach (var serial in new[] { "000001", "000002", "000009" })
+                    WarehouseUI.WarehouseInOut Document(string type)
                     {
-                        // Typed key by key and Enter, as the keyboard reaches the box (WM_CHAR, WM_KEYDOWN).
-                        Session.Quiet(Session.Dialogs(() => { foreach (var (msg, key) in serial.Select(c => (0x102, (int)c)).Concat(new[] { (0x100, 13), (0x102, 13) }))
-                            typeof(Control).GetMethod("WndProc", Own).Invoke(box, new object[] { Message.Create(box.Handle, msg, (IntPtr)key, IntPtr.Zero) }); }));
-                        serials.SetRowCellValue(serials.RowCount - 1, "Qty", 1m);
+                        Session.Dialogs(Session.Get<DevExpress.XtraBars.Ribbon.RibbonPageGroup>(main, "ribG_DocType").ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>()
+                            .Single(l => l.Item.Name == "_mnu" + type + BusinessLogic.ProductManager.Product.NameEng).Item.PerformClick);
+                        return main.MdiChildren.OfType<WarehouseUI.WarehouseInOut>().Last();
                     }
-                    Assert.Equal(new[] { "معتبر", "معتبر", "تعریف نشده" }, Column(serials, "StatusName"));
-                    Enter(receipt, "txtFromToCode", "1");
-                    Session.Get<ComboBox>(receipt, "cmbCostCenter").SelectedIndex = 0;
-                    Assert.Contains(Session.Dialogs(() => receipt.btn_Click(Session.Get<object>(receipt, "btnSave"), EventArgs.Empty)), m => m.Contains("سند با موفقیت ثبت شد"));
-                    Enter(receipt, "txtDocNo", Session.Get<Control>(receipt, "txtDocNo").Text);
-                    Assert.Equal(new[] { "000001", "000002" }, Column(serials, "Serial"));
+                    // The serials typed key by key and Enter, as the keyboard reaches the box (WM_CHAR, WM_KEYDOWN), then saved; the number saved.
+                    string Save(WarehouseUI.WarehouseInOut doc, string[] serials, string[] statuses)
+                    {
+                        var box = Session.Get<Control>(doc, "txtSerialFrom");
+                        foreach (var serial in serials)
+                        {
+                            Session.Quiet(Session.Dialogs(() => { foreach (var (msg, key) in serial.Select(c => (0x102, (int)c)).Concat(new[] { (0x100, 13), (0x102, 13) }))
+                                typeof(Control).GetMethod("WndProc", Own).Invoke(box, new object[] { Message.Create(box.Handle, msg, (IntPtr)key, IntPtr.Zero) }); }));
+                            View(doc, "grdViewSerial").SetRowCellValue(View(doc, "grdViewSerial").RowCount - 1, "Qty", 1m);
+                        }
+                        Assert.Equal(statuses, Column(View(doc, "grdViewSerial"), "StatusName"));
+                        Enter(doc, "txtFromToCode", "1");
+                        Session.Get<ComboBox>(doc, "cmbCostCenter").SelectedIndex = 0;
+                        Assert.Contains(Session.Dialogs(() => doc.btn_Click(Session.Get<object>(doc, "btnSave"), EventArgs.Empty)), m => m.Contains("سند با موفقیت ثبت شد"));
+                        return Session.Get<Control>(doc, "txtDocNo").Text;
+                    }
+                    void Shows(WarehouseUI.WarehouseInOut doc, string number, params string[] serials)
+                    {
+                        Enter(doc, "txtDocNo", number);
+                        Assert.Equal(serials, Column(View(doc, "grdViewSerial"), "Serial"));
+                    }
+                    var receipt = Document("Receipt");
+                    string first = Save(receipt, new[] { "000001", "000002", "000009" }, new[] { "معتبر", "معتبر", "تعریف نشده" });
+                    Shows(receipt, first, "000001", "000002");
+                    Session.Dialogs(() => receipt.btn_Click(Session.Get<object>(receipt, "btnNew"), EventArgs.Empty));
+                    string second = Save(receipt, new[] { "000003", "000004" }, new[] { "معتبر", "معتبر" });
+                    Shows(receipt, first, "000001", "000002");
+                    Shows(receipt, second, "000003", "000004");
+                    var draft = Document("Draft");
+                    Shows(draft, Save(draft, new[] { "000001", "000002" }, new[] { "معتبر", "معتبر" }), "000001", "000002");
+                    Shows(receipt, first, "000001", "000002");
                 });
             }
             finally { BusinessLogic.SerialFormatManager.SerialFormatList = null; }
