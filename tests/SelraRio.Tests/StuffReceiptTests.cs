@@ -204,6 +204,41 @@ namespace SelraRio.Tests
         }
     }
 
+    /// <summary>A stuff receipt opened before its goods, batches and permit are made, on a stand-in of its own.</summary>
+    [Collection("Api")]
+    public class StuffReceiptGoodsRefreshTests : IClassFixture<ServerFixture>
+    {
+        public StuffReceiptGoodsRefreshTests(ServerFixture server) { LogIn(server); }
+
+        // With the receipt screen open, two goods with a batch each and a permit with reads on them are made; the refresh button
+        // of the «کالا» cell's editor, clicked, reloads the goods (offered in that cell) and batches, so the receipt from the
+        // permit shows both batches and saves, found again with both lines.
+        [Fact]
+        public void TheGoodsRefreshButtonBringsBatchesMadeAfterTheScreenOpened()
+        {
+            new CostCenterManager().SaveCostCenter("-1", "مرکز", "Center", "C7");
+            LogInAs("admin", "admin", main =>
+            {
+                var form = StuffReceiptTests.Receipt(main);
+                StuffReceiptFromPermitTests.OnPermit("97", new[] { "RF-1", "RF-2" }, (1, "6"), (0, "4"));
+                var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewStuffLine");
+                Click(form, "toolStripBtnAddLine");
+                grid.FocusedColumn = grid.Columns["GoodCodeID"];
+                Quiet(Dialogs(grid.ShowEditor));
+                var refresh = grid.ActiveEditor.Controls.Cast<Control>().Single(c => c.Text == "Refresh");
+                MouseClick(refresh, new System.Drawing.Point(refresh.Width / 2, refresh.Height / 2));
+                var offered = (System.Collections.IEnumerable)((DevExpress.XtraEditors.GridLookUpEdit)grid.ActiveEditor).Properties.DataSource;
+                Assert.Equal(new[] { "RF-1", "RF-2" }, offered.Cast<Model.Table.StuffAndStuffBatch.StuffAndStuffBatchRow>().Select(r => r.GoodCode));
+                StuffReceiptFromPermitTests.FromPermit(main, "97");
+                System.Collections.Generic.IEnumerable<string> Batches() => Enumerable.Range(0, grid.RowCount).Select(i => grid.GetRowCellDisplayText(i, "StuffBatchID"));
+                Assert.Equal(new[] { "B RF-2", "B RF-1" }, Batches());
+                Assert.Contains(Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("سند با موفقیت ثبت شد"));
+                Quiet(InDialog<WarehouseInOutList>(() => Click(form, "btnFindDoc"), list => Click(list, "btnSelect")));
+                Assert.Equal(new[] { "B RF-2", "B RF-1" }, Batches());
+            });
+        }
+    }
+
     /// <summary>A stuff receipt on a stand-in of its own, where no batch was ever made.</summary>
     [Collection("Api")]
     public class StuffReceiptWithoutBatchesTests : IClassFixture<ServerFixture>

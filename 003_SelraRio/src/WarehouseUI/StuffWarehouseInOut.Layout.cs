@@ -597,6 +597,8 @@ namespace SelraRio.WarehouseUI
             repositoryItemGridLookUpEditStuff.DisplayMember = "GoodCodeName";
             repositoryItemGridLookUpEditStuff.EditValueChanged += repositoryItemGridLookUpEditStuff_EditValueChanged;
             repositoryItemGridLookUpEditStuff.AutoSearch += repositoryItemGridLookUpEditStuff_AutoSearch;
+            repositoryItemGridLookUpEditStuff.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+                new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph, "Refresh", -1, true, true, false, new DevExpress.XtraEditors.Controls.EditorButtonImageOptions(), new DevExpress.Utils.KeyShortcut(Keys.None), null, null, null, null, "به روز رسانی کالاها", null, null, DevExpress.Utils.ToolTipAnchor.Object) });
             repositoryItemGridLookUpEditStuff.ButtonClick += repositoryItemGridLookUpEditStuff_ButtonClick;
             repositoryItemLookUpEditBatch.ValueMember = "StuffBatchID";
             repositoryItemLookUpEditBatch.DisplayMember = "StuffBatchName";

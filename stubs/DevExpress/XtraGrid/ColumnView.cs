@@ -694,11 +694,16 @@ namespace DevExpress.XtraGrid.Views.Base
                 g.Columns.Add(dc);
             }
         }
-        /// <summary>The editor of a cell being edited: the column's editor with the cell's value.</summary>
+        /// <summary>The editor of a cell being edited: the column's editor with the cell's value. While it is shown it takes the
+        /// changed settings of the column's repository item (rows reloaded from its own button), once the event that changed them is done.</summary>
         internal XtraEditors.BaseEdit CreateCellEditor(GridColumn column, int rowIndex)
         {
-            var edit = column.RealColumnEdit.CreateEditor();
+            var item = column.RealColumnEdit;
+            var edit = item.CreateEditor();
             edit.InitEditValue(rowIndex < Rows.Count ? GetValue(Rows[rowIndex], column) : null);
+            EventHandler changed = (s, e) => { if (edit.IsHandleCreated) edit.BeginInvoke((Action)(() => { if (!edit.IsDisposed) edit.Properties.Assign(item); })); };
+            item.PropertiesChanged += changed;
+            edit.Disposed += (s, e) => item.PropertiesChanged -= changed;
             return edit;
         }
         /// <summary>A column whose editor is a button edit without its text box shows the editor's first button; a click raises its ButtonClick.</summary>
