@@ -76,13 +76,22 @@ namespace ApiServer
                             .Select(GoodView).Concat(OnPallets(Rows("Palet").Where(p => codes.Contains(Text(p["PaletSerial"]))))).ToList();
                     }
                 // A warehouse document's scan, by its BarcodeType: the goods on the pallets from BarcodeData to ToBarcode (0, 1), of
-                // the serials listed in BarcodeData (4), or whose serial or barcode lies from BarcodeData to ToBarcode.
+                // the serials listed in BarcodeData (4), or whose serial or barcode lies from BarcodeData to ToBarcode; each with its stock
+                // (IsExist, IsExistQty2): its lines' Qty (Qty2), stored as Qty × DocAction, in the documents that move stock of the posted period.
                 case "Good/GetGoodByBarcodeAndPalletWithWarehouseFields":
                     {
                         string from = K("BarcodeData") ?? "", to = string.IsNullOrEmpty(K("ToBarcode")) ? from : K("ToBarcode");
                         bool In(JToken t) => from.Length > 0 && Text(t) is string s && string.CompareOrdinal(s, from) >= 0 && string.CompareOrdinal(s, to) <= 0;
-                        if (K("BarcodeType") == "0" || K("BarcodeType") == "1") return OnPallets(Rows("Palet").Where(p => In(p["PaletSerial"])));
-                        return goods.Where(g => K("BarcodeType") == "4" ? InList(from).Contains(Text(g["Serial"])) : In(g["Serial"]) || In(g["Barcode"])).Select(GoodView).ToList();
+                        var found = K("BarcodeType") == "0" || K("BarcodeType") == "1" ? OnPallets(Rows("Palet").Where(p => In(p["PaletSerial"])))
+                            : goods.Where(g => K("BarcodeType") == "4" ? InList(from).Contains(Text(g["Serial"])) : In(g["Serial"]) || In(g["Barcode"])).Select(GoodView).ToList();
+                        var docs = Rows("WarehouseInOut").Where(d => (K("PeriodID") == null || Text(d["PeriodID"]) == K("PeriodID")) && Num(Row(Key("DocType"), Text(d["DocTypeID"]))?["DocAction"]) != 0).Select(d => Text(d["ID"])).ToList();
+                        foreach (var g in found)
+                        {
+                            var lines = Rows("WarehouseInOutLine").Where(l => Text(l["GoodID"]) == Text(g["GoodID"]) && docs.Contains(Text(l["WarehouseInOutID"]))).ToList();
+                            g["IsExist"] = lines.Sum(l => Num(l["Qty"]));
+                            g["IsExistQty2"] = lines.Sum(l => Num(l["Qty2"]));
+                        }
+                        return found;
                     }
                 // Packing's new good takes the serial typed (SerialNo) or the next, as long as the packing serial format's Serial item.
                 case "Good/InsertGood":

@@ -424,8 +424,8 @@ namespace SelraRio.Tests
 
         // Four items Packing saves, of two good codes, take the next serials of the packing serial format; a receipt on «انبار» scanning
         // two, their quantities typed, saves and reopens with both, each with its good's name and unit, and a serial Packing never gave
-        // is listed «تعریف نشده» and left out; a second receipt of the other two and a havale of the first two each reopen with their own
-        // lines, the first receipt with its two.
+        // is listed «تعریف نشده» and left out; a second receipt of the other two (the first's serial again «قبلا رسيد شده است») and a havale
+        // of the first two, their quantities their stock, each reopen with their own lines, the first receipt with its two.
         [Fact]
         public void PackedItemsAreReceivedByTheirSerials()
         {
@@ -463,7 +463,7 @@ namespace SelraRio.Tests
                             .Single(l => l.Item.Name == "_mnu" + type + BusinessLogic.ProductManager.Product.NameEng).Item.PerformClick);
                         return main.MdiChildren.OfType<WarehouseUI.WarehouseInOut>().Last();
                     }
-                    // The serials typed key by key and Enter, as the keyboard reaches the box (WM_CHAR, WM_KEYDOWN), then saved; the number saved.
+                    // The serials typed key by key and Enter, as the keyboard reaches the box (WM_CHAR, WM_KEYDOWN), a receipt's quantities typed, then saved; the number saved.
                     string Save(WarehouseUI.WarehouseInOut doc, string[] serials, string[] statuses)
                     {
                         var box = Session.Get<Control>(doc, "txtSerialFrom");
@@ -471,7 +471,7 @@ namespace SelraRio.Tests
                         {
                             Session.Quiet(Session.Dialogs(() => { foreach (var (msg, key) in serial.Select(c => (0x102, (int)c)).Concat(new[] { (0x100, 13), (0x102, 13) }))
                                 typeof(Control).GetMethod("WndProc", Own).Invoke(box, new object[] { Message.Create(box.Handle, msg, (IntPtr)key, IntPtr.Zero) }); }));
-                            View(doc, "grdViewSerial").SetRowCellValue(View(doc, "grdViewSerial").RowCount - 1, "Qty", 1m);
+                            if (doc.DocAction > 0) View(doc, "grdViewSerial").SetRowCellValue(View(doc, "grdViewSerial").RowCount - 1, "Qty", 1m);
                         }
                         Assert.Equal(statuses, Column(View(doc, "grdViewSerial"), "StatusName"));
                         Enter(doc, "txtFromToCode", "1");
@@ -490,7 +490,7 @@ namespace SelraRio.Tests
                     Assert.Equal(new[] { "کالا", "کالای دوم" }, Column(View(receipt, "grdViewSerial"), "GoodCodeName"));
                     Assert.Equal(new[] { "عدد", "کیلوگرم" }, Column(View(receipt, "grdViewSerial"), "UnitName"));
                     Session.Dialogs(() => receipt.btn_Click(Session.Get<object>(receipt, "btnNew"), EventArgs.Empty));
-                    string second = Save(receipt, new[] { "000003", "000004" }, new[] { "معتبر", "معتبر" });
+                    string second = Save(receipt, new[] { "000003", "000004", "000001" }, new[] { "معتبر", "معتبر", "قبلا رسيد شده است " });
                     Shows(receipt, first, "000001", "000002");
                     Shows(receipt, second, "000003", "000004");
                     var draft = Document("Draft");

@@ -48,7 +48,7 @@ namespace SelraRio.WarehouseUI
             }
             if (aValidGoodCodeForStore != null && !aValidGoodCodeForStore.Contains(goodInfo.GoodCodeID.ToString()))
                 StatusName = "انبار نامعتبر";
-            else if ((goodInfo.IsExist + DocAction) == 0)
+            else if (DocAction != 0 && (DocAction > 0 ? GoodIsExist > 0 : GoodIsExist <= 0))
                 StatusName = DocAction > 0 ? "قبلا رسيد شده است " : "در انبار موجود نیست";
             else if (VerifiedStatusId != null && VerifiedStatusId < 1)
                 StatusName = VerifiedStatusId == 0 ? "رد کیفیت شده است" : "کنترل کیفیت نشده است";
