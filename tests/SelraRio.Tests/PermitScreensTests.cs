@@ -43,7 +43,8 @@ namespace SelraRio.Tests
             {
                 var tree = Get<DevExpress.XtraTreeList.TreeList>(form, "treeLstStuffG");
                 if (tree.Nodes.Count == 0) Quiet(Dialogs(() => Call(form, "TStripMnuItmAction_Click", Get<ToolStripMenuItem>(form, "TStripMnuItmNew"), EventArgs.Empty)));
-                tree.FocusedNode = tree.Nodes[0];
+                var at = tree.ViewInfo.RowsInfo[tree.Nodes[0]].Bounds;
+                MouseClick(tree.Controls[0], new System.Drawing.Point(at.X + at.Width / 2, at.Y + at.Height / 2));
                 foreach (var code in codes)
                 {
                     Press(form, "btnAction", "btnNew");
@@ -52,6 +53,17 @@ namespace SelraRio.Tests
                     Quiet(Press(form, "btnAction", "btnSave"));
                 }
             }
+        }
+
+        // The stuff screen opened again on the group made before (its node clicked) takes a second good into that group.
+        [Fact]
+        public void TheStuffScreenOpenedAgainAddsAGoodToItsGroup()
+        {
+            DefineStuff("S-601");
+            DefineStuff("S-602");
+            var group = new StuffManager().GetStuffGroups().Rows[0]["StuffGroupID"].ToString();
+            Assert.Equal(new[] { "S-601", "S-602" }, new StuffManager().GetStuffByStuffGroupID(group).Rows.Cast<DataRow>().Select(r => r["GoodCode"].ToString())
+                .Where(c => c.StartsWith("S-6")).OrderBy(c => c));
         }
 
         // The move permit asks for a destination store besides the source store, refuses the same

@@ -430,7 +430,7 @@ namespace DevExpress.XtraTreeList
         {
             if (node == focused && !force) return;
             var old = focused; focused = node;
-            if (node?.TreeNode != null && View.SelectedNode != node.TreeNode) { syncing = true; try { View.SelectedNode = node.TreeNode; } finally { syncing = false; } }
+            if (View.SelectedNode != node?.TreeNode) { syncing = true; try { View.SelectedNode = node?.TreeNode; } finally { syncing = false; } }
             if (old != node) { FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node)); AfterFocusNode?.Invoke(this, new NodeEventArgs(node)); }
         }
         internal IEnumerable<TreeListNode> AllNodes() { foreach (var n in Nodes) foreach (var d in n.Self()) yield return d; }
