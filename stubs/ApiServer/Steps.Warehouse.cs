@@ -1,6 +1,6 @@
 // Stand-in for the program's web API server: the warehouse steps computed from the stored rows:
-// goods in locations and stuff batches in the locations of a stuff store, a stuff move's issue and
-// receipt, a warehouse or stuff document's number and lines, a count's next stage, goods on pallets and pallets in pallets, a serial's tracking of a sequence.
+// goods in locations and stuff batches in the locations of a stuff store, a warehouse or stuff move's
+// issue and receipt, a warehouse or stuff document's number and lines, a count's next stage, goods on pallets and pallets in pallets, a serial's tracking of a sequence.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -182,15 +182,18 @@ namespace ApiServer
                 case "StuffBatch/GetFullLocations":
                     return Rows("Location").Where(l => Text(l["StoreID"]) == K("StoreID") && Num(l["CapacityLoc"]) > 0 && Held(l) >= Num(l["CapacityLoc"])).Select(LocationView).ToList();
 
-                // A stuff move: its issue (document type -4) from StoreID and, numbered next as the client pairs them, its receipt
-                // (type -3) into StoreDestinationID, each in its posted period and numbered on in its type and period; the receipt holds its issue (MovWarehouseHavID).
+                // A warehouse (stuff) move: its issue (document type -2, a stuff move's -4) from StoreID and, numbered next as the client
+                // pairs them, its receipt (type -1, -3) into StoreDestinationID, each in its posted period and numbered on in its type and
+                // period; the receipt holds its issue (MovWarehouseHavID).
+                case "WarehouseInOut/SaveWarehouseMobilityInOut":
                 case "StuffWarehouseInOut/SaveStuffWarehouseMobilityInOut":
                     {
-                        var heads = new[] { ("Hav", "-4", K("StoreID"), K("PeriodID_Hav")), ("Rec", "-3", K("StoreDestinationID"), K("PeriodID_Rec")) }.Select(s =>
+                        bool stuff = controller == "StuffWarehouseInOut";
+                        var heads = new[] { ("Hav", stuff ? "-4" : "-2", K("StoreID"), K("PeriodID_Hav")), ("Rec", stuff ? "-3" : "-1", K("StoreDestinationID"), K("PeriodID_Rec")) }.Select(s =>
                         {
                             var head = new JObject(keys.Properties().Where(p => !p.Name.Contains("_"))) { ["ID"] = K("ID_" + s.Item1), ["DocTypeID"] = s.Item2, ["StoreID"] = s.Item3, ["PeriodID"] = s.Item4 };
-                            if (NewID(head["ID"])) head["DocNo"] = Numbers(Filter(Key("StuffWarehouseInOut"), new JObject { ["DocTypeID"] = s.Item2, ["PeriodID"] = s.Item4 }, out _), "DocNo").DefaultIfEmpty(0).Max() + 1;
-                            return Upsert(Key("StuffWarehouseInOut"), head);
+                            if (NewID(head["ID"])) head["DocNo"] = Numbers(Filter(Key(controller), new JObject { ["DocTypeID"] = s.Item2, ["PeriodID"] = s.Item4 }, out _), "DocNo").DefaultIfEmpty(0).Max() + 1;
+                            return Upsert(Key(controller), head);
                         }).ToList();
                         heads[1]["MovWarehouseHavID"] = heads[0]["ID"];
                         return new List<JObject> { new JObject { ["ID"] = heads[0]["ID"], ["ID_Hav"] = heads[0]["ID"], ["ID_Rec"] = heads[1]["ID"] } };

@@ -425,7 +425,8 @@ namespace SelraRio.Tests
         // Four items Packing saves, of two good codes, take the next serials of the packing serial format; a receipt on «انبار» scanning
         // two, their quantities typed, saves and reopens with both, each with its good's name and unit, and a serial Packing never gave
         // is listed «تعریف نشده» and left out; a second receipt of the other two (the first's serial again «قبلا رسيد شده است») and a havale
-        // of the first two, their quantities their stock, each reopen with their own lines, the first receipt with its two.
+        // of the first two, their quantities their stock, each reopen with their own lines, the first receipt with its two; a move saves
+        // and reopens a serial in stock.
         [Fact]
         public void PackedItemsAreReceivedByTheirSerials()
         {
@@ -463,14 +464,19 @@ namespace SelraRio.Tests
                             .Single(l => l.Item.Name == "_mnu" + type + BusinessLogic.ProductManager.Product.NameEng).Item.PerformClick);
                         return main.MdiChildren.OfType<WarehouseUI.WarehouseInOut>().Last();
                     }
-                    // The serials typed key by key and Enter, as the keyboard reaches the box (WM_CHAR, WM_KEYDOWN), a receipt's quantities typed, then saved; the number saved.
-                    string Save(WarehouseUI.WarehouseInOut doc, string[] serials, string[] statuses)
+                    // A serial typed key by key and Enter, as the keyboard reaches the serial box (WM_CHAR, WM_KEYDOWN).
+                    void Type(Form doc, string serial)
                     {
                         var box = Session.Get<Control>(doc, "txtSerialFrom");
+                        Session.Quiet(Session.Dialogs(() => { foreach (var (msg, key) in serial.Select(c => (0x102, (int)c)).Concat(new[] { (0x100, 13), (0x102, 13) }))
+                            typeof(Control).GetMethod("WndProc", Own).Invoke(box, new object[] { Message.Create(box.Handle, msg, (IntPtr)key, IntPtr.Zero) }); }));
+                    }
+                    // The serials typed, a receipt's quantities typed, then saved; the number saved.
+                    string Save(WarehouseUI.WarehouseInOut doc, string[] serials, string[] statuses)
+                    {
                         foreach (var serial in serials)
                         {
-                            Session.Quiet(Session.Dialogs(() => { foreach (var (msg, key) in serial.Select(c => (0x102, (int)c)).Concat(new[] { (0x100, 13), (0x102, 13) }))
-                                typeof(Control).GetMethod("WndProc", Own).Invoke(box, new object[] { Message.Create(box.Handle, msg, (IntPtr)key, IntPtr.Zero) }); }));
+                            Type(doc, serial);
                             if (doc.DocAction > 0) View(doc, "grdViewSerial").SetRowCellValue(View(doc, "grdViewSerial").RowCount - 1, "Qty", 1m);
                         }
                         Assert.Equal(statuses, Column(View(doc, "grdViewSerial"), "StatusName"));
@@ -496,6 +502,22 @@ namespace SelraRio.Tests
                     var draft = Document("Draft");
                     Shows(draft, Save(draft, new[] { "000001", "000002" }, new[] { "معتبر", "معتبر" }), "000001", "000002");
                     Shows(receipt, first, "000001", "000002");
+                    // A move from «انبار» to «انبار ۲» (picked as the screen opens) of a received serial and of one the havale issued, saved,
+                    // holds the first on its issue and on its receipt (so it has left «انبار»), and reopens from its list with it.
+                    Session.InDialog<SelectStore>(Session.Get<DevExpress.XtraBars.BarItem>(main, "CMDMobility").PerformClick, d => { Session.Get<ComboBox>(d, "cmbDestinationStore").SelectedValue = 3; d.AcceptButton.PerformClick(); });
+                    var move = main.MdiChildren.OfType<WarehouseUI.WarehouseMobility>().Single();
+                    Type(move, "000003");
+                    Type(move, "000001");
+                    Assert.Equal(new[] { "معتبر", "در انبار موجود نیست" }, Column(View(move, "grdViewSerial"), "StatusName"));
+                    Session.Get<ComboBox>(move, "cmbCostCenter").SelectedIndex = 0;
+                    Assert.Contains(Session.Dialogs(() => move.btn_Click(Session.Get<object>(move, "btnSave"), EventArgs.Empty)), m => m.Contains("جابه جایی بین انبار با موفقیت ثبت شد"));
+                    foreach (var id in new[] { move.HavWarehouseInOutID, move.RecieptWarehouseInOutID })
+                        Assert.Equal("000003", new BusinessLogic.WarehouseInOutManager().GetWarehouseInOutLineByWarehouseInOutID(new SharedLibrary.WarehouseInOut.WarehouseInOutLineQueryModel { WarehouseInOutID = id }).Single().Serial);
+                    Session.Dialogs(() => move.btn_Click(Session.Get<object>(move, "btnNew"), EventArgs.Empty));
+                    Type(move, "000003");
+                    Assert.Equal(new[] { "در انبار موجود نیست" }, Column(View(move, "grdViewSerial"), "StatusName"));
+                    Session.InDialog<WarehouseUI.WarehouseInOutList>(() => Session.Click(move, "btnFindDoc"), list => Session.Click(list, "btnSelect"));
+                    Assert.Equal(("1", "000003"), (Session.Get<Control>(move, "txtDocNo").Text, string.Join(" ", Column(View(move, "grdViewSerial"), "Serial"))));
                 });
             }
             finally { BusinessLogic.SerialFormatManager.SerialFormatList = null; }

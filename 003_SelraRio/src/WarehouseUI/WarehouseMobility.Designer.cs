@@ -670,6 +670,7 @@ namespace SelraRio.WarehouseUI
             this.Text = "سند جابه جایی انبار";
             this.barDockControlTop.Height = this.barDockControlBottom.Height = this.barDockControlLeft.Width = this.barDockControlRight.Width = 0;
             this.Load += new System.EventHandler(this.WarehouseInOut_Load);
+            this.Shown += (s, e) => btn_Click(btnNew, System.EventArgs.Empty);
             this.btnNew.Click += new System.EventHandler(this.btn_Click);
             this.btnSave.Click += new System.EventHandler(this.btn_Click);
             this.btnDelete.Click += new System.EventHandler(this.btn_Click);
@@ -678,6 +679,7 @@ namespace SelraRio.WarehouseUI
             this.btnShowAttachment.Click += new System.EventHandler(this.btn_Click);
             this.btnConvertToExcel.Click += new System.EventHandler(this.btn_Click);
             this.btnFindDoc.Click += new System.EventHandler(this.btnFindDoc_Click);
+            this.txtSerialFrom.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSerial_KeyDown);
             this.cmbDocNo.SelectedIndexChanged += new System.EventHandler(this.cmbDocNo_SelectedIndexChanged);
             this.grdViewSerial.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.grdViewSerial_FocusedRowChanged);
             this.ClientSize = new System.Drawing.Size(1000, 850);

@@ -112,6 +112,25 @@ namespace SelraRio.WarehouseUI
             }
         }
 
+        /// <summary>
+        /// A serial typed in the serial box and Enter is listed with its status, as WarehouseInOut's
+        /// box hands its serial on; InsertSerialToGrid looks it up in the source store.
+        /// </summary>
+        private void txtSerial_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter || string.IsNullOrEmpty(txtSerialFrom.Text)) return;
+            try
+            {
+                InsertSerialToGrid(null, txtSerialFrom.Text, string.IsNullOrEmpty(cmbDocNo.Text) ? "-1" : cmbDocNo.Text, cmbStore.EditValue.ToInt32(), null, false);
+            }
+            catch (Exception ex)
+            {
+                HandleException.GetError(ex);
+            }
+            txtSerialFrom.Text = "";
+            SetgrdSerialDataSource();
+        }
+
         private void grdViewSerial_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             try
