@@ -371,8 +371,8 @@ namespace ApiServer
             return Rows("Good").Where(g => ids.Contains(Text(g["PaletID"]) ?? "")).Select(GoodView).ToList();
         }
 
-        // A good as the server's good views give it: with its good code's columns, its pallet's
-        // serial and its location's name.
+        // A good as the server's good views give it: with its good code's columns (its units as UnitName and SecUnitName), its
+        // pallet's serial and its location's name.
         static JObject GoodView(JObject good)
         {
             var row = new JObject(View(Key("Good"), good));
@@ -380,6 +380,8 @@ namespace ApiServer
             if (code != null)
                 foreach (var p in View(Key("GoodCode"), code).Properties().Where(p => p.Name != "ID" && row[p.Name] == null)) row[p.Name] = p.Value.DeepClone();
             if (row["GoodID"] == null) row["GoodID"] = good["ID"];
+            if (row["UnitName"] == null) row["UnitName"] = row["GoodUnitName"];
+            if (row["SecUnitName"] == null) row["SecUnitName"] = row["SecGoodUnitName"];
             if (row["Palet"] == null) row["Palet"] = Row(Key("Palet"), Text(good["PaletID"]))?["PaletSerial"];
             var location = Row(Key("Location"), Text(good["LocationID"]));
             if (location != null) row["LocationName"] = LocationName(location);

@@ -509,6 +509,7 @@ namespace SelraRio.Tests
                     Type(move, "000003");
                     Type(move, "000001");
                     Assert.Equal(new[] { "معتبر", "در انبار موجود نیست" }, Column(View(move, "grdViewSerial"), "StatusName"));
+                    Assert.Equal(new[] { "عدد", "عدد" }, Column(View(move, "grdViewSerial"), "UnitName"));
                     Session.Get<ComboBox>(move, "cmbCostCenter").SelectedIndex = 0;
                     Assert.Contains(Session.Dialogs(() => move.btn_Click(Session.Get<object>(move, "btnSave"), EventArgs.Empty)), m => m.Contains("جابه جایی بین انبار با موفقیت ثبت شد"));
                     foreach (var id in new[] { move.HavWarehouseInOutID, move.RecieptWarehouseInOutID })
