@@ -35,7 +35,10 @@ namespace SelraRio.Tests
             });
             var ready = server.StandardOutput.ReadLineAsync();
             if (!ready.Wait(TimeSpan.FromSeconds(30)) || ready.Result == null)
+            {
+                Dispose(); // no Dispose follows a constructor that throws: a server left running would outlive the test run
                 throw new InvalidOperationException("ApiServer did not start");
+            }
             BaseUrl = "http://127.0.0.1:" + port + "/";
         }
 

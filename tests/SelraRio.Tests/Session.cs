@@ -78,26 +78,40 @@ namespace SelraRio.Tests
         public static void Quiet(List<string> said) => Assert.True(said.Count == 0, string.Join("\n", said));
 
         /// <summary>Runs the action and returns the texts of the modal windows it raised (message boxes, dialogs),
-        /// each answered with its accept button where it has one, else closed.</summary>
+        /// each answered with its accept button where it has one, else closed. A window raised by an answer is answered by a
+        /// closer of its own (Mono fires no timer again while its Tick runs), one that refuses its accept button is closed when
+        /// seen again, and an exception thrown in an answer is thrown again once the action is done, so none waits for good.</summary>
         public static List<string> Dialogs(Action action)
         {
             var said = new List<string>();
             var before = Application.OpenForms.Cast<Form>().ToList();
+            var accepted = new List<Form>();
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo failed = null;
             using (var closer = new Timer { Interval = 100 })
             {
                 closer.Tick += (s, e) =>
                 {
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f) && f.GetType().Name != "Splash").ToList())
                     {
-                        if (answering != null && answering(f)) continue;
-                        said.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", Texts(f).Concat(f.GetType().GetFields(Own).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)))));
-                        if (f.AcceptButton != null) f.AcceptButton.PerformClick(); else f.Close();
+                        if (accepted.Contains(f)) { f.Close(); continue; }
+                        try
+                        {
+                            said.AddRange(Dialogs(() =>
+                            {
+                                if (answering != null && answering(f)) return;
+                                said.Add(f.GetType().Name + ": " + f.Text + " " + string.Join(" ", Texts(f).Concat(f.GetType().GetFields(Own).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f)))));
+                                accepted.Add(f);
+                                if (f.AcceptButton != null) f.AcceptButton.PerformClick(); else f.Close();
+                            }));
+                        }
+                        catch (Exception ex) { failed = failed ?? System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex); }
                     }
                 };
                 closer.Start();
                 action();
                 Application.DoEvents();
             }
+            failed?.Throw();
             return said;
         }
 
@@ -139,7 +153,13 @@ namespace SelraRio.Tests
                 XSendEvent(display, control.Handle, false, IntPtr.Zero, e);
             }
             XCloseDisplay(display);
-            for (var i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            // The X server hands the events back when it gets to them (late on a busy machine): pumped until the control has had
+            // its button release and 20 rounds after it, 10 s at most.
+            var released = false;
+            MouseEventHandler up = (s, e) => released = true;
+            control.MouseUp += up;
+            for (int i = 0, after = 0; after < 20 && i < 1000; i++, after += released ? 1 : 0) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            control.MouseUp -= up;
         }
 
         [System.Runtime.InteropServices.DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
