@@ -115,9 +115,9 @@ namespace API.OtherCompaniesAPI
                 }
                 catch (Exception ex)
                 {
-                    // A non-array token is detected by matching the cast exception's message text,
+                    // A non-array token is detected by the cast exception's type,
                     // so other failures, including a missing key, are rethrown.
-                    if (!ex.Message.Contains("Invalid cast from"))
+                    if (!(ex is InvalidCastException))
                         throw ex;
                     else
                         isString = true;
