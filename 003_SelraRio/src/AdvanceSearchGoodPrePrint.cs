@@ -253,14 +253,14 @@ namespace SelraRio
 
                     if (FromDate.Value.HasValue || FromDate.Value.HasValue)
                     {
-                        WhereClause += " AND (FORMAT(GoodPrePrint.CreateDateTime,'yyyy-MM-dd HH:mm:ss') >= '" + FromDate.Value.Value.ToEnglishDate("yyyy/MM/dd") + " " + FromTime.Value.ToString("HH:mm:ss") + "') ";
+                        WhereClause += " AND (FORMAT(GoodPrePrint.CreateDateTime,'yyyy-MM-dd HH:mm:ss') >= '" + FromDate.Value.Value.ToEnglishDate("yyyy-MM-dd") + " " + FromTime.Value.ToString("HH:mm:ss") + "') ";
                     }
                 }
                 if (chkEnableToTime.Checked)
                 {
                     if (ToDate.Value.HasValue || ToDate.Value.HasValue)
                     {
-                        WhereClause += " AND (FORMAT(GoodPrePrint.CreateDateTime,'yyyy-MM-dd HH:mm:ss') <= '" + ToDate.Value.Value.ToEnglishDate("yyyy/MM/dd") + " " + ToTime.Value.ToString("HH:mm:ss") + "') ";
+                        WhereClause += " AND (FORMAT(GoodPrePrint.CreateDateTime,'yyyy-MM-dd HH:mm:ss') <= '" + ToDate.Value.Value.ToEnglishDate("yyyy-MM-dd") + " " + ToTime.Value.ToString("HH:mm:ss") + "') ";
                     }
                 }
 
@@ -316,6 +316,7 @@ namespace SelraRio
                 {
                     if (HaveSelectedSerials)
                     {
+                        SelectedGoodsID = "";
                         foreach (var row in grdViewGoodPrePrint.GetSelectedRows())
                         {
                             SelectedGoodsID += string.Format("'{0}',", grdViewGoodPrePrint.GetRowCellValue(row, "ID"));
