@@ -87,6 +87,27 @@ namespace SelraRio.Tests
                 Assert.Equal(persons["P1"], Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbPerson").EditValue.ToInt32());
             }
         }
+
+        // A sub group of the location tree, edited through the tree's menu and saved, stays under its group.
+        [Fact]
+        public void AnEditedLocationGroupStaysUnderItsGroup()
+        {
+            var manager = new BusinessLogic.AssetManager();
+            string ID(string code) => manager.GetLocationTree().Rows.Cast<DataRow>().Single(r => r["Code"].ToString() == code)["ID"].ToString();
+            manager.SaveLocation("-1", "ساختمان", "LG1", null);
+            manager.SaveLocation("-1", "طبقه", "LG2", ID("LG1"));
+            using (var form = Open(new SelraRio.Asset.Location(), "CMDAssetLocation"))
+            {
+                var tree = Get<DevExpress.XtraTreeList.TreeList>(form, "treeLocation");
+                tree.FocusedNode = tree.FindNodeByFieldValue("ID", ID("LG2").ToInt32());
+                Quiet(Dialogs(() => form.GetType().GetMethod("TStripMnuItmAction_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { Get<ToolStripMenuItem>(form, "TStripMnuItmEdit"), System.EventArgs.Empty })));
+                form.Controls.Find("txtNameGroupStuff", true).Single().Text = "طبقه اول";
+                Quiet(Dialogs(((DevExpress.XtraEditors.SimpleButton)form.Controls.Find("btnSaveGroupStuff", true).Single()).PerformClick));
+            }
+            var saved = manager.GetLocationTree().Rows.Cast<DataRow>().Single(r => r["Code"].ToString() == "LG2");
+            Assert.Equal(("طبقه اول", ID("LG1")), (saved["Name"].ToString(), saved["ParentID"].ToString()));
+        }
     
 
         // Two persons are saved with their cost centres (one without a name is refused), listed on reopening,

@@ -649,8 +649,8 @@ namespace SelraRio.Asset
                     // failure after this point, including a failure in the save itself.
                     TransactionManager.BeginTransaction();
                     // "-1" marks a new record. An empty parent ID saves the group at root level,
-                    // which happens only when no plain node is focused.
-                    objAssetManager.SaveLocation(IsEditGroup ? Node.GetValue("ID").ToString() : "-1", txtName.Text, txtCode.Text, Node.IsNull() ? "" : Node.GetValue("ID").ToString());
+                    // which happens when no plain node is focused or when a root group is edited.
+                    objAssetManager.SaveLocation(IsEditGroup ? Node.GetValue("ID").ToString() : "-1", txtName.Text, txtCode.Text, Node.IsNull() ? "" : IsEditGroup ? (Node.ParentNode.IsNull() ? "" : Node.ParentNode.GetValue("ID").ToString()) : Node.GetValue("ID").ToString());
                     TransactionManager.EndTransaction();
                     this.Controls.Find("pnlActionGroupStuff", true)[0].Dispose();
                     treeLocation.DataSource = objAssetManager.GetLocationTree();
