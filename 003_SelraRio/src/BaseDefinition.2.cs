@@ -115,15 +115,19 @@ namespace SelraRio
             string filters = "'" + "IsExist1" + "'" + ",'" + "StrSubject" + "'";
             DataTable dtTypesExtraField = objTypes.GetTypesExtraFieldCaptionByFieldAndPropID(filters, PropID);
             // The grid always starts with two placeholder rows, IsExist1 and StrSubject, with
-            // caption ID -1 and an empty caption. Stored captions overwrite these rows by
-            // position, in the order they are returned. A row left at -1 is treated as new by
+            // caption ID -1 and an empty caption. Each stored caption overwrites the row with
+            // the same field name. A row left at -1 is treated as new by
             // SaveTypesExtraFieldCaption.
             grdTypesExtraField.Rows.Clear();
             grdTypesExtraField.Rows.Add(-1, "IsExist1", "");
             grdTypesExtraField.Rows.Add(-1, "StrSubject", "");
             for (int i = 0; i < dtTypesExtraField.Rows.Count; i++)
             {
-                grdTypesExtraField.Rows[i].SetValues(dtTypesExtraField.Rows[i]["ID"], dtTypesExtraField.Rows[i]["Field"], dtTypesExtraField.Rows[i]["Caption"]);
+                foreach (DataGridViewRow row in grdTypesExtraField.Rows)
+                {
+                    if (string.Equals(row.Cells["Field"].Value as string, dtTypesExtraField.Rows[i]["Field"].ToString()))
+                        row.SetValues(dtTypesExtraField.Rows[i]["ID"], dtTypesExtraField.Rows[i]["Field"], dtTypesExtraField.Rows[i]["Caption"]);
+                }
             }
         }
 
