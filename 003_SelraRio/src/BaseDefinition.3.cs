@@ -196,10 +196,14 @@ namespace SelraRio
                         DataSource = dt
                     };
 
-                    grdSelectedSerialItems.Columns.Add(symbologyId);
-                    grdSerialItems.Columns.Add("ProductID", "ProductID");
-                    grdSerialItems.Columns.Add("ItemName", "نام");
-                    grdSerialItems.Columns.Add("ItemNameEng", "ItemNameEng");
+                    if (!grdSelectedSerialItems.Columns.Contains("SymbologyID"))
+                        grdSelectedSerialItems.Columns.Add(symbologyId);
+                    if (!grdSerialItems.Columns.Contains("ProductID"))
+                    {
+                        grdSerialItems.Columns.Add("ProductID", "ProductID");
+                        grdSerialItems.Columns.Add("ItemName", "نام");
+                        grdSerialItems.Columns.Add("ItemNameEng", "ItemNameEng");
+                    }
                     objWarehouseInOutClass.FillcmbSymbologyLable(cmbSymbology, dt.Copy()); // its own copy: the grid's symbology combo, bound to dt, would move it
                     FillcmbLabelGroup();
 
@@ -480,7 +484,7 @@ namespace SelraRio
                     chkQtyChkPermissionInReceipt.Checked = chkInType2[3] == '0' ? false : true;
                     chkFromToChkPermissionInReceipt.Checked = chkInType2[4] == '0' ? false : true;
 
-                    chkShowBtnSyncInPermission.Checked = model.ShowBtnSyncInPermission.Value;
+                    chkShowBtnSyncInPermission.Checked = model.ShowBtnSyncInPermission ?? false;
                     chkAutoLocByGoodC.Checked = model.AutoLocByGoodCodeAfterRec ?? false;
                     chkAutoLocByGoodForStuff.Checked = model.AutoLocByGoodCodeAfterStuffRec;
                     chkIsActiveLevel4InLocation.Checked = model.IsActiveLevel4InLocation;
