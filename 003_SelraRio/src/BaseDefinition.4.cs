@@ -887,10 +887,9 @@ namespace SelraRio
         }
 
         /// <summary>
-        /// Disposing a control also takes it out of grpProps.Controls while the foreach is still
-        /// walking it. Each pass therefore skips the control that follows each removed one, and the
-        /// pass is repeated so the generated "_" controls left behind by earlier passes are removed
-        /// too. Only controls whose Name starts with "_" are generated here; fixed controls such as
+        /// Disposing a control also takes it out of grpProps.Controls, so the first pass walks a
+        /// copy of the collection and removes every generated "_" control; the later passes then
+        /// find none left. Only controls whose Name starts with "_" are generated here; fixed controls such as
         /// the lblFormat cells are kept. A control with an empty Name makes Substring throw, and
         /// the handler catches it.
         /// </summary>
@@ -899,7 +898,7 @@ namespace SelraRio
             try
             {
 
-                foreach (Control item in grpProps.Controls)
+                foreach (Control item in grpProps.Controls.Cast<Control>().ToList())
                 {
                     if (item.Name.Substring(0, 1) == "_")
                     {
