@@ -736,6 +736,7 @@ namespace SelraRio
                 {
                     foreach (DataGridViewRow row in grdLabels.Rows)
                     {
+                        if (row.Cells["LabelPath"].Value == null || row.Cells["PrinterName"].Value == null) continue;
                         objProductLabel.InsertUpdateProductLabel(ProductID.ToString(), row.Cells["LabelPath"].Value.ToString(), row.Cells["PrinterName"].Value.ToString());
                     }
                 }
