@@ -109,7 +109,7 @@ namespace SelraRio
                         SymbologyID= chkISSeparateBarcodeItem.Checked ? 1 : Convert.ToInt32(cmbSymbology.SelectedValue),
                     });
 
-                    if (new SubProductManager().GetSubProductByProductID(ProductID, true).Count > 0)
+                    if (!lstSelectedItem.Any(a => a.ItemNameEng == "SubProductCode") && new SubProductManager().GetSubProductByProductID(ProductID, true).Count > 0)
                         lstSelectedItem.Add(new SerialFormatClass
                         {
                             ProductID = row.ProductID,
