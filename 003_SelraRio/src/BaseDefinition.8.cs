@@ -517,10 +517,9 @@ namespace SelraRio
             }
             catch (Exception ex)
             {
-                // Unlike the other handlers, this one rethrows instead of reporting through
-                // HandleException. An empty selection or a failed delete therefore reaches the
-                // caller of the event.
-                throw ex;
+                // Like the other handlers, this one reports through HandleException. An empty
+                // selection or a failed delete is therefore shown to the user.
+                HandleException.GetError(ex);
             }
         }
 
