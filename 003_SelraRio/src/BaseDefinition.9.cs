@@ -260,9 +260,9 @@ namespace SelraRio
                     // Single quotes are doubled because the menu name is put straight into the SQL
                     // text.
                     string menuName = (MenuTree.SelectedNode.Name ?? string.Empty).Replace("'", "''");
-                    // Only ever sets HasCustomization to 1; unchecking the box does not clear it
-                    // in the database.
-                    TransactionManager.ExecuteQuery($"UPDATE dbo.Menu SET HasCustomization = 1 WHERE MenuName = '{menuName}'", false);
+                    // Stores the check box state as HasCustomization: 1 when checked, 0 when
+                    // cleared.
+                    TransactionManager.ExecuteQuery($"UPDATE dbo.Menu SET HasCustomization = {(chkHasCustomization.Checked ? 1 : 0)} WHERE MenuName = '{menuName}'", false);
                 }
             }
             catch (Exception ex)

@@ -318,6 +318,25 @@ namespace SelraRio.Tests
             }
         }
 
+        // The menu tab's customization box ticked for a menu and cleared again: the menu shows it cleared when selected again.
+        [Fact]
+        public void AMenusCustomizationClearedStaysCleared()
+        {
+            Session.LogInAs("admin", "admin", main =>
+            {
+                foreach (var (shown, tick) in new[] { (false, true), (true, false), (false, false) })
+                    using (var form = Session.Open(new BaseDefinition(), "CMDBaseDefinition"))
+                    {
+                        Session.Get<TabControl>(form, "tabControl1").SelectedTab = Session.Get<TabPage>(form, "MenuTab");
+                        var tree = Session.Get<TreeView>(form, "MenuTree");
+                        tree.SelectedNode = tree.Nodes.Find("CMDAssetLocation", true).Single();
+                        var box = Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkHasCustomization");
+                        Assert.Equal(shown, box.Checked);
+                        box.Checked = tick;
+                    }
+            });
+        }
+
         // A packing serial format with a symbology for each item: its items added from the list, their lengths typed and symbologies picked in the selected items' grid, saved.
         [Fact]
         public void PackingSerialFormatIsTypedAndSaved()
