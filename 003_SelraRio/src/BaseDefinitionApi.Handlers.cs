@@ -235,7 +235,7 @@ namespace SelraRio
                     OptinalParameter += "  " + (OptinalParameter == "{\n" ? "" : ",") + "\"" + row.Cells["ParameterName"].Value.ToString() + "\":" +
                       "{\"IsRequired\":" + row.Cells["IsRequired"].Value.ToString().ToLower() +
                       ",\"IsActive\":" + row.Cells["IsActive"].Value.ToString().ToLower() +
-                      ",\"DefaultValue\":" + "\"" + row.Cells["DefaultValue"].Value + "\"" + "}\n";
+                      ",\"DefaultValue\":" + "\"" + row.Cells["DefaultValue"].Value.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"" + "}\n";
                 }
             }
             return OptinalParameter + "}";
