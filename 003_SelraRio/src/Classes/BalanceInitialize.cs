@@ -453,7 +453,7 @@ namespace SelraRio.Classes
         {
             try
             {
-                txtWeight.Text = "Tersus";
+                Debug.WriteLine("Tersus");
                 if (balanceName.ScaleType == BalanceScaleType.Smd5Cel&&serialPort.IsOpen)
                 {
                     string line = serialPort.ReadLine();
@@ -471,16 +471,17 @@ namespace SelraRio.Classes
         {
             try
             {
-                txtWeight.Text = "Tozin";
+                Debug.WriteLine("Tozin");
 
-                // Up to BUFSIZE bytes are read. The scan below looks for byte 147, and the four
-                // bytes after it are stored in reverse order, last byte into buf[0]. If 147 is at
-                // the end, the reads past it may pick up stale bytes from an earlier frame, or
-                // throw, which the catch swallows.
-                TozinSerialPort.Read(Buff, 0, BUFSIZE);
+                // Up to BUFSIZE bytes are read. The scan below looks for byte 147 in the bytes just
+                // read, and the four bytes after it are stored in reverse order, last byte into
+                // buf[0]. If 147 is missing or fewer than four bytes follow it, the data is ignored.
+                int count = TozinSerialPort.Read(Buff, 0, BUFSIZE);
                 byte[] buf = new Byte[4];
-                for (BufIdx = 0; BufIdx < BUFSIZE; )
+                for (BufIdx = 0; BufIdx < count; )
                     if (Buff[BufIdx++] == 147) break;
+                if (BufIdx + 4 > count)
+                    return;
                 buf[3] = Buff[BufIdx++]; buf[2] = Buff[BufIdx++]; buf[1] = Buff[BufIdx++]; buf[0] = Buff[BufIdx++];
                 ConvertTozin(buf);
             }
@@ -563,14 +564,13 @@ namespace SelraRio.Classes
                             this.BeginInvoke(new SetWeightDeleg(si_DataReceived), new object[] { (Res / 1).ToString() });
 
                         }
-                        // This acts on serialPort, not PandSerialPort, and only for small readings
-                        // whose text is five characters long with the point at index 1, such as
-                        // "1.234".
+                        // This reopens PandSerialPort, only for small readings whose text is five
+                        // characters long with the point at index 1, such as "1.234".
                         if (Res < 2 && Res.ToString().Trim().Length == 5 && Res.ToString().IndexOf(".") == 1)
                         {
-                            serialPort.Close();
+                            PandSerialPort.Close();
                             bufIdx = 0;
-                            serialPort.Open();
+                            PandSerialPort.Open();
                         }
 
                         bufIdx = 0;
@@ -805,13 +805,16 @@ namespace SelraRio.Classes
         {
             try
             {
-                // This only reopens ports that InitializePort already configured. Faran, Faran2,
-                // Faran3 and Pand6400S fall to default and are not reopened.
+                // This only reopens ports that InitializePort already configured. Pand6400S falls
+                // to default and is not reopened.
                 switch (scaleType)
                 {
                     case BalanceScaleType.Pand6400:
                     case BalanceScaleType.Pand15000:
                     case BalanceScaleType.Afzoodar:
+                    case BalanceScaleType.Faran:
+                    case BalanceScaleType.Faran2:
+                    case BalanceScaleType.Faran3:
                     case BalanceScaleType.Pioneer:
                     case BalanceScaleType.Parspoyandeh:
                     case BalanceScaleType.Core:
@@ -829,6 +832,7 @@ namespace SelraRio.Classes
                     case BalanceScaleType.Telmarco:
                         if (!SadrSerialPort.IsOpen)
                             SadrSerialPort.Open();
+                        SadrTimer.Enabled = true;
                         break;
                     default:
                         break;
