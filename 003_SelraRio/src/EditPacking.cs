@@ -623,16 +623,16 @@ namespace SelraRio
             }
         }
         /// <summary>
-        /// Compares the hash of the typed password with the Password of the first supervisor row
-        /// for the chosen personnel. That row, not the supervisor selected in the combo, decides
-        /// the result.
+        /// Compares the hash of the typed password with the Password of the supervisor row, for
+        /// the chosen personnel, that matches the supervisor selected in the combo.
         /// </summary>
         private void btnAcceptEdith_Click(object sender, EventArgs e)
         {
             try
             {
-                if (objShiftSupervisor.GetShiftSupervisorByPersonnelID(Convert.ToInt32(cmbShiftPersonnel.EditValue))
-                    .Rows[0]["Password"].ToString() == General.GetHashPass(txtPassword.Text))
+                DataRow supervisorRow = objShiftSupervisor.GetShiftSupervisorByPersonnelID(Convert.ToInt32(cmbShiftPersonnel.EditValue))
+                    .Rows.Cast<DataRow>().FirstOrDefault(r => r["ID"].ToString() == Convert.ToString(cmbShiftSupervisor.EditValue));
+                if (supervisorRow != null && supervisorRow["Password"].ToString() == General.GetHashPass(txtPassword.Text))
                 {
                     // Setting DialogResult on the modal host ends its ShowDialog with OK.
                     txtPassword.Text = lblErrorSupervisor.Text = "";
@@ -711,7 +711,7 @@ namespace SelraRio
                 if (!EditSpecProperties.Item1 && drProduct.ChkPermissionInLabling)
                 {
                     DataTable dtPermissionLine = objPermissionLogic.GetPermissionLineBySerialNumber(txtSerial.Text);
-                    if (dtPermissionLine.Rows.Count > 0 && dtPermissionLine.Rows[0][0].ToString() != dt.Rows[0]["ID"].ToString())
+                    if (dtPermissionLine.Rows.Count > 0 && dtPermissionLine.Rows[0][0].ToString() != (IsStuffBatchFromlabeling ? dtGoodInfo.Rows[0]["GoodCodeID"].ToString() : dt.Rows[0]["ID"].ToString()))
                     {
                         ShowMessageBoxIgnoreTopMost("امکان تغییر محصول با توجه به مجوز وجود ندارد", "توجه", MessageBoxIcon.Warning);
                         return;
