@@ -172,6 +172,8 @@ namespace SelraRio
                     if (item != null)
                     {
                         item.OrderPoint = ((Control)txtOPOrderPoint).Text.ToDecimal();
+                        item.StoreID = storeID;
+                        item.StoreName = storeName;
                     }
                 }
                 else
@@ -185,7 +187,7 @@ namespace SelraRio
 
                     LstOrderPointGoodCodeXStore.Add(new OrderPointGoodCodeXStore.OrderPointGoodCodeXStoreViewModel()
                     {
-                        ID = (LstOrderPointGoodCodeXStore.Count > 0 ? LstOrderPointGoodCodeXStore.Min(x => x.ID) : 0) - 1,
+                        ID = (LstOrderPointGoodCodeXStore.Count > 0 ? Math.Min(LstOrderPointGoodCodeXStore.Min(x => x.ID), 0) : 0) - 1,
                         GoodCodeID = SelectedID.Value,
                         StoreID = storeID,
                         OrderPoint = ((Control)txtOPOrderPoint).Text.ToDecimal(),

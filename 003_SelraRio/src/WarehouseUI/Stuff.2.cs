@@ -536,7 +536,7 @@ namespace SelraRio.WarehouseUI
 
                     LstOrderPointGoodCodeXStore.Add(new SharedLibrary.OrderPointGoodCodeXStore.OrderPointGoodCodeXStoreViewModel()
                     {
-                        ID = (LstOrderPointGoodCodeXStore.Count > 0 ? LstOrderPointGoodCodeXStore.Min(x => x.ID) : 0) - 1,
+                        ID = (LstOrderPointGoodCodeXStore.Count > 0 ? Math.Min(LstOrderPointGoodCodeXStore.Min(x => x.ID), 0) : 0) - 1,
                         GoodCodeID = SelectedID.Value,
                         StoreID = storeID,
                         OrderPoint = txtOPOrderPoint.Text.ToDecimal(),
