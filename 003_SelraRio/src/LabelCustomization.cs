@@ -242,8 +242,8 @@ namespace SelraRio
                             listOfLabel = GetAllLabel(fm1);
                             // For this screen the menu node itself is also editable: its caption
                             // is stored as a label row keyed by the menu name, under the parent
-                            // node's ID.
-                            LabelCustomizationRow? lblCustomize = listLabel.SingleOrDefault(sd => sd.LabelName == ParentNode.GetValue("MenuName").ToString());
+                            // node's ID (the page group's, which Main reads its caption by), and read from there.
+                            LabelCustomizationRow? lblCustomize = objLabelCustomization.GetLabelCustomization(CultureManager.CultureID, ParentNode.ParentNode.GetValue("ID").ToString()!).SingleOrDefault(sd => sd.LabelName == ParentNode.GetValue("MenuName").ToString());
                             ParentNode.Tag = lblCustomize ?? new LabelCustomizationRow("Regular")
                             {
                                 ID = Guid.Empty,

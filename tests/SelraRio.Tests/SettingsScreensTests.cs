@@ -376,6 +376,26 @@ namespace SelraRio.Tests
             });
         }
 
+        // The import screen's menu caption (its menu node in label customization) saved, saved again on reopening, and shown
+        // on its ribbon item at the next login.
+        [Fact]
+        public void TheImportScreensMenuCaptionIsSavedAndShownOnItsItem()
+        {
+            BusinessLogic.TransactionManager.ExecuteQuery("UPDATE dbo.Menu SET HasCustomization = 1 WHERE MenuName = 'CMDImportFileFromExcel'", false);
+            Session.LogInAs("admin", "admin", main =>
+            {
+                foreach (var text in new[] { "ورود اکسل", "ورود فایل" })
+                    using (var form = Session.Open(new LabelCustomization()))
+                    {
+                        var tree = Session.Get<DevExpress.XtraTreeList.TreeList>(form, "MenuTree");
+                        tree.FocusedNode = tree.FindNodeByFieldValue("MenuName", "CMDImportFileFromExcel");
+                        Type(form, ("txtTextOfControl", text));
+                        Assert.Equal(new[] { "MessageBoxForm: پیام OK اطلاعات با موفقیت ثبت شد" }, Session.Dialogs(Session.Get<DevExpress.XtraEditors.SimpleButton>(form, "btnSaveConfig").PerformClick).Select(d => d.Trim()));
+                    }
+            });
+            Session.LogInAs("admin", "admin", main => Assert.Equal("ورود فایل", Session.Get<DevExpress.XtraBars.BarButtonItem>(main, "CMDImportFileFromExcel").Caption));
+        }
+
         // CMDBalanceSetting: two scales of this client saved, listed when the item opens the screen again, one edited and
         // one deleted; a stuff document of this client weighs with the one left; a scale needs its name and type.
         [Fact]
