@@ -68,10 +68,9 @@ namespace SelraRio
             {
                 for (int i = 0; commands.Count > i; i++)
                 {
-                    // Every link is cast to BarButtonItem before its type name is read, so the
-                    // switch only sees items of that type or derived from it; any other item kind
-                    // throws an InvalidCastException here.
-                    switch (((BarButtonItem)commands[i].Item).GetType().Name)
+                    // The type name of each link's item is read without a cast, so every item
+                    // kind reaches the switch.
+                    switch (commands[i].Item.GetType().Name)
                     {
                         case "RibbonCheckBox":
                         case "RibbonComboBox":
@@ -82,9 +81,9 @@ namespace SelraRio
                                 // SingleOrDefault throws if two visible entries share this item
                                 // name, so each menu name may appear at most once among the
                                 // visible entries of lstMenu.
-                                if (lstMenu.SingleOrDefault(p => p.MenuName == (((BarButtonItem)commands[i].Item)).Name && p.Visible) != null)
+                                if (lstMenu.SingleOrDefault(p => p.MenuName == commands[i].Item.Name && p.Visible) != null)
                                 {
-                                    commands[i].Visible = lstMenu.SingleOrDefault(p => p.MenuName == (((BarButtonItem)commands[i].Item).Name) && p.Visible).Visible;
+                                    commands[i].Visible = lstMenu.SingleOrDefault(p => p.MenuName == commands[i].Item.Name && p.Visible).Visible;
                                 }
                                 else
                                 {
@@ -140,7 +139,7 @@ namespace SelraRio
                                 // The type names listed above are the only ones handled; a new
                                 // item type only shows this message and keeps its current
                                 // visibility.
-                                rdsMessageBox.Show((((BarButtonItem)commands[i].Item).GetType().Name) + "در قسمت سوئیچ وارد شود. SetMenuVisibleOrInvisible نوع جدید ،لطفا در تابع", "");
+                                rdsMessageBox.Show((commands[i].Item.GetType().Name) + "در قسمت سوئیچ وارد شود. SetMenuVisibleOrInvisible نوع جدید ،لطفا در تابع", "");
                                 break;
                             }
                     }
