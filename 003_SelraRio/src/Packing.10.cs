@@ -12,6 +12,8 @@ namespace SelraRio
 {
     public partial class Packing : DevExpress.XtraBars.Ribbon.RibbonForm
     {
+        private bool _setPropInFormCancelled;
+
         private void tlsSetProperty_Click(object sender, EventArgs e)
         {
             try
@@ -32,6 +34,7 @@ namespace SelraRio
                     var dtGoodCodeInfo = objGoodCode.GetGoodCodeByID(dtGoodInfo.Rows[0]["GoodCodeID"].ToInt32());
 
                     SetPropInForm(dtGoodCodeInfo, dtGoodInfo);
+                    if (_setPropInFormCancelled) return;
 
                     #region Set Pallet
 
@@ -272,6 +275,8 @@ namespace SelraRio
 
         private void SetPropInForm(DataTable dtGoodCodeInfo, DataTable dtGoodInfo)
         {
+            _setPropInFormCancelled = false;
+
             #region Reset HereditaryPart
 
             // The parent's Tag records that a tracking serial was chosen before. Replacing the
@@ -284,6 +289,7 @@ namespace SelraRio
                 {
                     // Returning here skips all the binding below, so the form keeps its earlier
                     // values.
+                    _setPropInFormCancelled = true;
                     return; //ۀ انتخ اگر قبلا سریال دارم
                 }
 
@@ -314,6 +320,7 @@ namespace SelraRio
                             MessageBoxButtons.YesNo, MessageBoxIcon.Warning,
                             MessageBoxDefaultButton.Button1) == DialogResult.No)
                     {
+                        _setPropInFormCancelled = true;
                         return;
                     }
 
