@@ -436,6 +436,9 @@ namespace SelraRio
                     AdamCount = ((System.Collections.ICollection)cmbPropIDForAdam.Properties.DataSource).Count;
 
                     m_Adam6000Type = Adam6000Type.Adam6050;
+                    if (adamModbus != null)
+                        foreach (AdamSocket oldSocket in adamModbus)
+                            if (oldSocket != null) oldSocket.Disconnect();
                     adamModbus = new AdamSocket[AdamCount];
                     adamModbus[0] = new AdamSocket();
                     // Timeouts are in milliseconds, so 1000 gives each socket operation one second
