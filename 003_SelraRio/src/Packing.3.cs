@@ -338,6 +338,11 @@ namespace SelraRio
                         // every chunk so no manual serial is reused.
                         CurrentSerial = "";
                         var GoodIDs = SaveGoodInformation(packCount, CurrentSerial);
+                        if (GoodIDs == "-1")
+                        {
+                            TransactionManager.RollBackTransaction();
+                            return;
+                        }
 
                         SaveGoodPropPicture(GoodIDs);
 
@@ -589,11 +594,11 @@ namespace SelraRio
                     }
                 }
                 #region Sub Palleting
-                // Only the single-item path reaches here one item at a time, yet group saves also
-                // bump the counter by one.
+                // The single-item path adds one to the counter, while group saves add the number
+                // of items saved.
                 if (ActivePalettingDuringPro && drProduct.PropID4PalettingDuringPro != -2)
                 {
-                    lblCounter_PalletNav.Text = (lblCounter_PalletNav.Text.ToInt32() + 1).ToString();
+                    lblCounter_PalletNav.Text = (lblCounter_PalletNav.Text.ToInt32() + (BusinessLogic.ProductManager.Product.EnableGroupPrinting ? PrintingCount : 1)).ToString();
                 }
                 #endregion
 
