@@ -137,7 +137,7 @@ do
 						// Uses the on-screen label text without its colon, or the property name
 						// when no label is found.
 						dt.Select("PropIDForSerialPart = " + item.ID)[0]["lblName"] = lblProp.Length > 0 ? lblProp[0].Text.Trim(':').Trim() : item.Name;
-						dt.Select("PropIDForSerialPart = " + item.ID)[0]["Value"] = null;
+						dt.Select("PropIDForSerialPart = " + item.ID)[0]["Value"] = DBNull.Value;
 					}
 				}
 			}
