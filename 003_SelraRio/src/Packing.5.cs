@@ -165,10 +165,9 @@ namespace SelraRio
                                     // present, otherwise Qty2, otherwise 1.
                                     string maxFinsish = dtPermissionSerial.Rows[0]["Qty"].IsNullOrDBNullOrEmpty() ? (dtPermissionSerial.Rows[0]["Qty2"].IsNullOrDBNullOrEmpty() ? "1" : dtPermissionSerial.Rows[0]["Qty2"].ToString()) : dtPermissionSerial.Rows[0]["Qty"].ToString();
                                     gridPermission.QtyReservation = gridPermission.QtyReservation - maxFinsish.ToDecimal();
-                                    // QtyRemainCount is a string, so += appends text rather than
-                                    // adding numbers. For example, "5" becomes "52" when 2 is
-                                    // returned.
-                                    gridPermission.QtyRemainCount += maxFinsish.ToDecimal().ToString();
+                                    // QtyRemainCount is a string, so it is parsed, added to
+                                    // numerically and stored back as text.
+                                    gridPermission.QtyRemainCount = ((gridPermission.QtyRemainCount.ToDecimalNull() ?? 0) + maxFinsish.ToDecimal()).ToString();
                                 }
                             }
                         }
