@@ -213,9 +213,9 @@ namespace SelraRio
                     //Get cmb Types
                     LookUpEdit cmb = this.Controls.Find("cmb" + SimilarName, true)[0] as LookUpEdit;
 
-                    if (lstValidWeight.Where(p => p.TypesID == cmb.EditValue.ToString()).Any())
-                        if (Convert.ToSingle(lstValidWeight.Where(p => p.TypesID == cmb.EditValue.ToString()).Single().MinWeight) > Weight ||
-                            Convert.ToSingle(lstValidWeight.Where(p => p.TypesID == cmb.EditValue.ToString()).Single().MaxWeight) < Weight)
+                    if (lstValidWeight.Where(p => p.TypesID == cmb.EditValue?.ToString()).Any())
+                        if (Convert.ToSingle(lstValidWeight.Where(p => p.TypesID == cmb.EditValue?.ToString()).Single().MinWeight) > Weight ||
+                            Convert.ToSingle(lstValidWeight.Where(p => p.TypesID == cmb.EditValue?.ToString()).Single().MaxWeight) < Weight)
                         {
                             return false;
                         }
