@@ -33,9 +33,9 @@ namespace SelraRio
                 Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Comment3", txtComment3.Text, true);
                 Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_PrintCount", txtPrintCount.Text, true);
                 Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Packing_EnableLED", chkEnableLED.Checked.ToString(), true);
-                // SelectedItem is null when no port is chosen, and ToString then throws, so the
-                // writes after this one are skipped and the error message is shown.
-                Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Packing_LEDPort", cmbLEDPort.SelectedItem.ToString(), true);
+                // SelectedItem is null when no port is chosen, and that is stored as an empty
+                // string.
+                Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Packing_LEDPort", Convert.ToString(cmbLEDPort.SelectedItem), true);
                 Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_Packing_CreateComment", txtLEDComment.Text.ToString(), true);
                 Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_PeoductWeigt", chkEnableTozin.Checked.ToString(), true);
                 // An empty or non-positive timer value is stored as empty; text that is not a
