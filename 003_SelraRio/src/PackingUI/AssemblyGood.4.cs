@@ -383,8 +383,8 @@ namespace SelraRio.PackingUI
                                 if (dtLink.Rows.Count > 0)
                                 {
                                     var status = objStuffWareHouseInOut.GetStuffWarehouesStatusofDocByStuffWarehouseInOutID(SharedLibrary.Extension.ToInt32(dtLink.Rows[0]["IOHeaderID"]));
-                                    // Bulk update paths compare against MaxStuffStatusDoc, while
-                                    // bulk delete paths compare against MaxSerialStatusDoc.
+                                    // Stuff documents compare against MaxStuffStatusDoc, serial
+                                    // documents against MaxSerialStatusDoc.
                                     if (status > 0 && status == MaxStuffStatusDoc)
                                         throw new Exception("وضعیت اسناد قطعی شده است و امکان ویرایش وجود ندارد");
 
@@ -436,7 +436,7 @@ namespace SelraRio.PackingUI
                                 if (dtLink.Rows.Count > 0)
                                 {
                                     var status = objWareHouseInOut.GetWarehouesStatusofDocByWarehouseInOutID(SharedLibrary.Extension.ToInt32(dtLink.Rows[0]["WarehouseInOutID"]));
-                                    if (status > 0 && status == MaxStuffStatusDoc)
+                                    if (status > 0 && status == MaxSerialStatusDoc)
                                         throw new Exception("وضعیت اسناد قطعی شده است و امکان ویرایش وجود ندارد");
 
                                     // In the shared-document mode, one line per good gathers
@@ -455,7 +455,7 @@ namespace SelraRio.PackingUI
                                         // between the saved and the new quantity taken off, stored
                                         // as negative. Example: a line at -10, SavedQty 4,
                                         // ReadedQty 6 gives -(10 - (4 - 6)) = -12.
-                                        objWareHouseInOut.SaveWarehouseInOutLine(itm.ID.ToString(), UpdateItem.ChildID.Value.ToString(), WarehouseInOutID, null, null, null,
+                                        objWareHouseInOut.SaveWarehouseInOutLine(itm.ID.ToString(), UpdateItem.ChildID.Value.ToString(), SharedLibrary.Extension.ToInt32(dtLink.Rows[0]["WarehouseInOutID"]), null, null, null,
                                             (Math.Abs(itm.Qty) - (UpdateItem.SavedQty.Value - UpdateItem.ReadedQty)) * -1);
                                     }
                                     else
@@ -1065,7 +1065,7 @@ namespace SelraRio.PackingUI
                                 if (dtLink.Rows.Count > 0)
                                 {
                                     var status = objWareHouseInOut.GetWarehouesStatusofDocByWarehouseInOutID(SharedLibrary.Extension.ToInt32(dtLink.Rows[0]["WarehouseInOutID"]));
-                                    if (status > 0 && status == MaxStuffStatusDoc)
+                                    if (status > 0 && status == MaxSerialStatusDoc)
                                         throw new Exception("وضعیت اسناد قطعی شده است و امکان ویرایش وجود ندارد");
 
                                     if (!objConfigModel.AutoDocConfigTypeInAssemblyGood)
@@ -1075,7 +1075,7 @@ namespace SelraRio.PackingUI
                                             WarehouseInOutID = SharedLibrary.Extension.ToInt32(dtLink.Rows[0]["WarehouseInOutID"])
                                         });
                                         var itm = lst.First(w => w.GoodID == UpdateItem.ChildID.Value);
-                                        objWareHouseInOut.SaveWarehouseInOutLine(itm.ID.ToString(), UpdateItem.ChildID.Value.ToString(), WarehouseInOutID, null, null, null,
+                                        objWareHouseInOut.SaveWarehouseInOutLine(itm.ID.ToString(), UpdateItem.ChildID.Value.ToString(), SharedLibrary.Extension.ToInt32(dtLink.Rows[0]["WarehouseInOutID"]), null, null, null,
                                             (Math.Abs(itm.Qty) - (UpdateItem.SavedQty.Value - UpdateItem.ReadedQty)) * -1);
                                     }
                                     else
@@ -1095,7 +1095,7 @@ namespace SelraRio.PackingUI
                             UpdateItem.State = RowStatus.Normal;
                         }
 
-                        if (objConfigModel.Serial.IsActive)
+                        if (!SharedLibrary.Extension.IsNull(objConfigModel) && objConfigModel.Serial.IsActive)
                         {
                             if (lstBomEx.Any(x => x.State == RowStatus.Insert && !x.IsStuff && x.ChildID != null))
                             {
@@ -1181,7 +1181,7 @@ namespace SelraRio.PackingUI
                             }
                         }
 
-                        if (objConfigModel.Stuff.IsActive)
+                        if (!SharedLibrary.Extension.IsNull(objConfigModel) && objConfigModel.Stuff.IsActive)
                         {
                             if (lstBomEx.Any(x => x.State == RowStatus.Insert && x.IsStuff && x.ReadedQty > 0))
                             {
