@@ -486,7 +486,7 @@ namespace SelraRio.PackingUI
                                     }
                                     // Only the first matched row is tested for a positive quantity
                                     // before removal goes ahead.
-                                    if (BomEx != null && BomEx.Count > 0 && BomEx[0].ReadedQty > 0)
+                                    if (BomEx != null && BomEx.Count > 0 && (AutoDocForBOM == 0 || BomEx[0].ReadedQty > 0))
                                     {
                                         decimal? DeletedQty = null;
                                         if (!FormClosing)
