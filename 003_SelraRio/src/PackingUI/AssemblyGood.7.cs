@@ -355,9 +355,9 @@ namespace SelraRio.PackingUI
                 {
                     string currentCaption = info.Column.Caption;
                     if (info.Column.Caption == string.Empty) currentCaption = info.Column.ToString();
-                    // Uses the same per-unit or scaled rule as the list build, so the header
-                    // matches the line quantities.
-                    var QtyAllowed = TotalGoodProductionQty == -1 ? row._Qty : row._Qty * TotalGoodProductionQty.ToDecimal();
+                    // The line quantity already carries the per-unit or scaled rule of the list
+                    // build, so the header matches the line quantities.
+                    var QtyAllowed = row._Qty;
                     info.GroupText = string.Format("{1} تعداد مجاز : {0} :  (تعداد= {2})", QtyAllowed, info.GroupValueText, _PrintCountAllowed);
                 }
                 else
