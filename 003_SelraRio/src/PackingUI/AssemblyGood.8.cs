@@ -87,9 +87,9 @@ namespace SelraRio.PackingUI
                 {
                     case "colTelorance":
                         var GCID_ = ((object)grdViewBOM.GetFocusedRowCellValue("GoodCodeID")).ToInt32();
-                        // A tolerance change is refused on any row whose good has a main row, so
-                        // tolerance can only be set from goods without one.
-                        if (lstBomEx.Any(f => f.GoodCodeID == GCID_ && f.IsMain))
+                        // A tolerance change is refused on any row whose good has no main row, so
+                        // tolerance can only be set from goods with one.
+                        if (!lstBomEx.Any(f => f.GoodCodeID == GCID_ && f.IsMain))
                         {
                             e.ErrorText = "امکان تغییر تلرانس وجود ندارد";
                             e.Valid = false;
@@ -261,7 +261,7 @@ namespace SelraRio.PackingUI
                                     }
                                     // Unlike the admin path, the stock check here is given the
                                     // previous saved quantity, not the group total.
-                                    var result = CheckQty(dt, 0, SavedQty.Value, 0, true, focusedRow, ((object)e.Value).ToDecimal(), false);
+                                    var result = CheckQty(dt, 0, SavedQty ?? 0, 0, true, focusedRow, ((object)e.Value).ToDecimal(), false);
                                     if (!result.Item2)
                                     {
                                         if (result.Item1 == -1)
@@ -308,7 +308,7 @@ namespace SelraRio.PackingUI
                                 // not exceed the row's _Qty, which is its MainQty plus tolerance.
                                 // For example, with 8 loaded and _Qty 12, at most 4 may be
                                 // entered.
-                                if (AutoDocForBOM != 0 && !AdminMode && !EditInUserMode)
+                                if (!AdminMode && !EditInUserMode)
                                 {
                                     var GCID = ((object)grdViewBOM.GetFocusedRowCellValue("GoodCodeID")).ToInt32();
                                     var Qty = lstBomEx.Where(x => x.GoodCodeID == GCID && x.State == RowStatus.Loaded).Sum(x => x.ReadedQty);
