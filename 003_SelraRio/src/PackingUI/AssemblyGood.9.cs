@@ -120,9 +120,9 @@ namespace SelraRio.PackingUI
                     }
                 }
 
-                // This runs even when an earlier answer has already set Cancel. A Yes here never
-                // clears it, but a confirmed delete would still run while the form stays open.
-                if (lstBomEx.Any(a => a.IsRequired == true && a.ReadedQty <= 0))
+                // This is skipped once an earlier answer has already set Cancel, so a confirmed
+                // delete never runs while the form stays open.
+                if (e.Cancel == false && lstBomEx.Any(a => a.IsRequired == true && a.ReadedQty <= 0))
                 {
                     DialogResult message3 = rdsMessageBox.Show("برخی از آیتم های اجباری وارد نشده اند \nو با بستن فرم تمامی آیتم ها حذف میگردد \nآیا از بستن فرم اطمینان دارید؟", "توجه", MessageBoxButtons.YesNo,
                         MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
