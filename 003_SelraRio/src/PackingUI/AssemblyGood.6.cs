@@ -211,14 +211,16 @@ namespace SelraRio.PackingUI
                                     // source for tolerances, the QC flag and the required flag.
                                     if (SB.IsNullOrEmpty())
                                         SB = lstBomEx.FirstOrDefault(x => x.GoodCodeID == dtGood.Rows[0]["GoodCodeID"].ToInt32());
-                                    // A row marked CheckQC blocks the scan every time and only
-                                    // reports the part's QC state: a status of 0 means rejected,
-                                    // anything else means not yet checked.
+                                    // A row marked CheckQC blocks the scan of a part that was
+                                    // rejected (status 0) or not yet checked (no status).
                                     if (SB.CheckQC)
                                     {
                                         int? isQC = new VerifiedGoodsManager(General.ProductID).GetVerifiedStatusByID(dtGood.Rows[0]["ID"].ToInt32());
-                                        lblError.Text = isQC.HasValue && isQC == 0 ? "رد کیفیت شده است" : "کنترل کیفیت نشده است";
-                                        return;
+                                        if (isQC == null || isQC == 0)
+                                        {
+                                            lblError.Text = isQC.HasValue && isQC == 0 ? "رد کیفیت شده است" : "کنترل کیفیت نشده است";
+                                            return;
+                                        }
                                     }
                                     var dtBom = objGoodCodeLogic.GetGoodCodeByID(dtGood.Rows[0]["GoodCodeID"].ToInt32());
                                     //ساخت مقدار جدید

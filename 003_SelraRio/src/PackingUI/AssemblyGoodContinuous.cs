@@ -467,9 +467,9 @@ namespace SelraRio.PackingUI
                                 // is accepted against 12. Scanning 6 gives 13, which is rejected.
                                 string Msgval = CheckUserQty(goodCodeID: dtGood.Rows[0]["GoodCodeID"].ToInt32(), totalQty: qtyOfBarcode + ValidQty, validQty: ReadedQty, qtyOfBarcode: qtyOfBarcode);
 
-                                // In admin mode the quantity message is ignored and any amount is
-                                // accepted.
-                                if (!AdminMode && Msgval.Length > 0)
+                                // In admin mode or without a BOM the quantity message is ignored
+                                // and any amount is accepted.
+                                if (!AdminMode && !NoBom && Msgval.Length > 0)
                                 {
                                     lblError.Text = Msgval;
                                     return;
@@ -489,8 +489,11 @@ namespace SelraRio.PackingUI
                                     // The verified status decides which QC message is shown. A
                                     // status of 0 gets the rejection text.
                                     int? VerifiedStatus = new VerifiedGoodsManager(General.ProductID).GetVerifiedStatusByID(dtGood.Rows[0]["ID"].ToInt32());
-                                    lblError.Text = VerifiedStatus == 0 ? "رد کیفیت شده است" : "کنترل کیفیت نشده است";
-                                    return;
+                                    if (VerifiedStatus == null || VerifiedStatus == 0)
+                                    {
+                                        lblError.Text = VerifiedStatus == 0 ? "رد کیفیت شده است" : "کنترل کیفیت نشده است";
+                                        return;
+                                    }
                                 }
 
                                 // The first scan for a BOM line fills the empty placeholder row
@@ -1146,10 +1149,10 @@ namespace SelraRio.PackingUI
                             {
                                 // تعداد موجودی در لیست مونتاژ که قبلا مرتبط با این کالا اسکن شده
                                 int goodCodeID = grdViewBOM.GetFocusedRowCellValue("GoodCodeID").ToInt32();
-                                // Only rows in New state are added to the entered value. The sum
+                                // Only other rows in New state are added to the entered value. The sum
                                 // must not exceed this row's planned quantity. Example: _Qty 10,
                                 // New rows reading 6, entering 5 gives 11, which is rejected.
-                                decimal savedQty = lstBomForGrid.Where(x => x.GoodCodeID == goodCodeID && x.State == RowStatus.New).Sum(x => x.ReadedQty);
+                                decimal savedQty = lstBomForGrid.Where(x => x.GoodCodeID == goodCodeID && x.State == RowStatus.New && x != (grdViewBOM.GetFocusedRow() as BOMForSerial)).Sum(x => x.ReadedQty);
 
                                 if (e.Value.ToDecimal() + savedQty > grdViewBOM.GetFocusedRowCellValue("_Qty").ToDecimal())
                                 {
