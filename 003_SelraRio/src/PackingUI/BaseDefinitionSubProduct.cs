@@ -140,10 +140,10 @@ namespace SelraRio.PackingUI
 
                 if (grdViewSubProduct.FocusedRowHandle != DevExpress.XtraGrid.GridControl.InvalidRowHandle && columnCanEdit.Contains(grdViewSubProduct.FocusedColumn))
                 {
-                    RowStatus rowStatus = (RowStatus)grdViewSubProduct.GetRowCellValue(grdViewSubProduct.FocusedRowHandle, ColStateRow);
-                    // Data columns open an editor only on a Modified row; Saved rows must go
-                    // through the Edit button first.
-                    e.Cancel = (rowStatus != RowStatus.Modified);                 
+                    RowStatus? rowStatus = grdViewSubProduct.GetRowCellValue(grdViewSubProduct.FocusedRowHandle, ColStateRow) as RowStatus?;
+                    // Data columns open an editor only on a New, Modified or not yet initialized
+                    // row; Saved rows must go through the Edit button first.
+                    e.Cancel = !(rowStatus == null || rowStatus == RowStatus.Modified || rowStatus == RowStatus.New);
                 }
             }
             catch (Exception exc)
@@ -158,7 +158,7 @@ namespace SelraRio.PackingUI
                 var state = grdViewSubProduct.GetRowCellValue(grdViewSubProduct.FocusedRowHandle, ColStateRow);
 
                 // The button Tag ("D", "E", "S", "C") set in the designer selects the action; Edit
-                // and Save swap the Tag to toggle one another.
+                // and Save toggle through the row status shown by CustomRowCellEdit.
                 switch (e.Button.Tag)
                 {
                     #region Delete Row
@@ -187,7 +187,6 @@ namespace SelraRio.PackingUI
                                 // Marking the row Modified makes CustomRowCellEdit show Save, and
                                 // lets ShowingEditor allow its data cells.
                                 grdViewSubProduct.SetFocusedRowCellValue(ColStateRow, RowStatus.Modified);
-                                e.Button.Tag = "S";
                                 // Enabling the bottom group allows property ticks for this row and
                                 // freezes the property list against focus changes until Save or
                                 // Cancel.
@@ -223,7 +222,6 @@ namespace SelraRio.PackingUI
 
                             grdViewSubProduct.SetFocusedRowCellValue(colID, iD);
                             grdViewSubProduct.SetFocusedRowCellValue(ColStateRow, RowStatus.Saved);
-                            e.Button.Tag = "E";
                             grdViewSubProduct.FocusedColumn = colName;
                             grpBottom.Enabled = false;
 
