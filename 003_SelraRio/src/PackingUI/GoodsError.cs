@@ -203,6 +203,8 @@ namespace SelraRio.PackingUI
                         break;
                     case "btnSave":
                         SaveMode();
+                        if (btnAction.Cancel)
+                            break;
                         EditBool = false;
                         grpDetailUser.Enabled = false;
                         grpError.Enabled = true;
