@@ -337,9 +337,9 @@ namespace SelraRio.PackingUI
             if (lstPropForCheckSame == null)
             {
                 lstPropForCheckSame = new List<GoodPropertyModel>();
-                // The condition groups as (ProductID match AND IsTracking null) OR IsTracking
-                // false.
-                var props = GoodPropertyManager.PropertyList.Where(p => (p.ProductID == General.ProductID && p.IsTracking == null || p.IsTracking == false)).ToList();
+                // The condition groups as ProductID match AND (IsTracking null OR IsTracking
+                // false).
+                var props = GoodPropertyManager.PropertyList.Where(p => (p.ProductID == General.ProductID && (p.IsTracking == null || p.IsTracking == false))).ToList();
                 foreach (var prop in props)
                 {
                     if (!prop.IsMultiValue && !PropsForMergeSerial.Rows.Cast<DataRow>().Any(a => a["ID"].ToInt32() == prop.ID) &&
