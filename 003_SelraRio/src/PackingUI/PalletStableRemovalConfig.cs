@@ -48,7 +48,7 @@ namespace SelraRio.PackingUI
                 List<PalletStableRemovalConfigViewModel> list = objPallet.GetPalletStableRemovalConfig();
                 // Only document types with a positive ID, plus the single -2 entry, are listed;
                 // zero and every other negative ID are hidden from editing.
-                grdDocType.DataSource = list.Where(w => w.DocTypeID > 0 || w.DocTypeID == -2); ;
+                grdDocType.DataSource = list.Where(w => w.DocTypeID > 0 || w.DocTypeID == -2).ToList(); ;
             }
             catch (Exception ex)
             {
