@@ -106,6 +106,37 @@ namespace SelraRio.Tests
                 Assert.Equal("شماره موتور", Get<DataGridView>(form, "grdPropIDForSerialPart").Rows[0].Cells["PropIDForSerialPart"].FormattedValue);
         }
 
+        // Saved a second time without picking the item again, the item's serial part is stored once: the first save's rows
+        // are no longer new. (The related property of a stored configuration is kept, so that no save asks to drop it.)
+        [Fact]
+        public void ProductSerialsConfigSavedTwiceStoresThePartOnce()
+        {
+            var stored = new TypesManager().GetFirstRowOfProductSerialConfig();
+            int kind = stored.Rows.Count > 0 ? System.Convert.ToInt32(stored.Rows[0]["RelatedPropID"]) : Property("نوع", "Kind", 1);
+            Property("شماره شاسی", "ChassisNo", 0);
+            new TypesManager().SaveTypes("-1", "K1", "نوع یک", "Kind1", kind.ToString(), true, null);
+            TypesManager.TypesList = null;
+            var own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (var form = Open(new PackingUI.ProductSerialsConfig(), "CMDProductSerialsConfig"))
+            {
+                Get<ComboBox>(form, "cmbRelatedPropID").SelectedValue = kind;
+                var items = Get<DataGridView>(form, "grdTypesIDForParent");
+                Utility.General.SetGridSelectedIndex(items, items.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Code"].Value.ToString() == "K1").Index);
+                form.GetType().GetMethod("grdTypesIDForParent_Click", own).Invoke(form, new object[] { items, System.EventArgs.Empty });
+                Get<Control>(form, "txtSerialCount").Text = "1";
+                var grid = Get<DataGridView>(form, "grdPropIDForSerialPart");
+                grid.CurrentCell = grid.Rows[0].Cells["PropIDForSerialPart"];
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedIndex = 0;
+                grid.EndEdit();
+                for (int i = 0; i < 2; i++)
+                    Assert.Contains(Dialogs(() => form.GetType().GetMethod("btn_Click", own).Invoke(form, new[] { Get<object>(form, "btnSave"), System.EventArgs.Empty })),
+                        d => d.Contains("اطلاعات با موفقیت ذخیره شد"));
+                int item = System.Convert.ToInt32(items.SelectedRows[0].Cells["ID"].Value);
+                Assert.Equal(1, new TypesManager().GetProductSerialConfigByTypesIDForParent(item).Rows.Count);
+            }
+        }
+
         // «ساختار کد»: a list property's character dropped on the first slot is saved with the fixed slots and comes back on reopening,
         // first in the format Packing makes its codes by.
         [Fact]

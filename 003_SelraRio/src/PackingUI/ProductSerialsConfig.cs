@@ -407,31 +407,35 @@ namespace SelraRio.PackingUI
                 int typesIDForParent = grdTypesIDForParent.SelectedRows[0].Cells["ID"].Value.ToInt32();
                 int relatedPropID = cmbRelatedPropID.SelectedValue.ToInt32();
                 bool isAllProductValue = this.rdoConfigAllProduct.Checked;
+                bool deleteAllStored = false;
 
                 // The stored first row is read again so that the check below compares against the
                 // database, not against the grid's copy.
-                DtProductSerialConfig = objTypesManager.GetFirstRowOfProductSerialConfig();
-                if (DtProductSerialConfig.Rows.Count > 0)
+                DataTable dtFirstRow = objTypesManager.GetFirstRowOfProductSerialConfig();
+                if (dtFirstRow.Rows.Count > 0)
                 {
                     // Changing the related property or the mode makes every stored row invalid.
-                    // After confirmation, all stored rows are deleted and every grid row is marked
-                    // Added so it is inserted again. This delete runs before BeginTransaction, so
-                    // a rollback does not bring the rows back.
-                    if (DtProductSerialConfig.Rows[0]["RelatedPropID"].ToInt32() != relatedPropID
-                        || DtProductSerialConfig.Rows[0]["ConfigAllPorduct"].ToBoolean() != this.rdoConfigAllProduct.Checked)
+                    // After confirmation, all stored rows are deleted and every grid row that is
+                    // not Deleted is marked Added so it is inserted again. This delete runs inside
+                    // the transaction, so a rollback brings the rows back.
+                    if (dtFirstRow.Rows[0]["RelatedPropID"].ToInt32() != relatedPropID
+                        || dtFirstRow.Rows[0]["ConfigAllPorduct"].ToBoolean() != this.rdoConfigAllProduct.Checked)
                     {
                         if (rdsMessageBox.Show("دیتای قبلی از بین خواهد رفت، آیا ادامه می دهید؟", "هشدار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.No)
                         {
                             return;
                         }
-                        objTypesManager.DeleteAllProductSerialConfig();
+                        deleteAllStored = true;
                         for (int i = 0; i < grdPropIDForSerialPart.Rows.Count; i++)
                         {
-                            grdPropIDForSerialPart.Rows[i].Tag = RowState.Added;
+                            if ((RowState)grdPropIDForSerialPart.Rows[i].Tag != RowState.Deleted)
+                                grdPropIDForSerialPart.Rows[i].Tag = RowState.Added;
                         }
                     }
                 }
                 TransactionManager.BeginTransaction();
+                if (deleteAllStored)
+                    objTypesManager.DeleteAllProductSerialConfig();
                 // Serial indexes are renumbered from 1 in grid order. Deleted rows and rows with
                 // no property do not consume a number, so stored indexes stay contiguous. For
                 // example, rows A, deleted B and C are saved as A=1 and C=2.
@@ -448,7 +452,7 @@ namespace SelraRio.PackingUI
                         {
                             // An existing ID is reused only for a Modified row under the same
                             // related property. Otherwise -1 is passed, so a new row is inserted.
-                            id = DtProductSerialConfig.Rows.Count > 0 && DtProductSerialConfig.Rows[0]["RelatedPropID"].ToInt32() == relatedPropID && ((RowState)grdPropIDForSerialPart.Rows[i].Tag == RowState.Modified) ?
+                            id = dtFirstRow.Rows.Count > 0 && dtFirstRow.Rows[0]["RelatedPropID"].ToInt32() == relatedPropID && ((RowState)grdPropIDForSerialPart.Rows[i].Tag == RowState.Modified) ?
                                 grdPropIDForSerialPart.Rows[i].Cells["ID"].Value.ToInt32() : -1;
                             int propIDForSerialPart = Convert.ToInt32(grdPropIDForSerialPart.Rows[i].Cells["PropIDForSerialPart"].Value);
                             objTypesManager.InsertUpdateProductSerialConfig(id, typesIDForParent, propIDForSerialPart, serialIndex, relatedPropID, isAllProductValue);
@@ -460,6 +464,7 @@ namespace SelraRio.PackingUI
                     }
                 }
                 TransactionManager.EndTransaction();
+                grdTypesIDForParent_Click(null, null);
                 rdsMessageBox.Show("اطلاعات با موفقیت ذخیره شد", "");
             }
             catch (Exception ex)
@@ -549,6 +554,7 @@ namespace SelraRio.PackingUI
                     {
                         selectedProp.Tag = RowState.Unchanged;
                         selectedProp.Visible = true;
+                        grdPropIDForSerialPart.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = null;
                     }
                     else
                     {
