@@ -177,7 +177,7 @@ namespace SelraRio.PackingUI
             // colExpireDate
             // 
             this.colExpireDate.Caption = "تاریخ انقضاء";
-            this.colExpireDate.DisplayFormat.FormatString = "yyyy/MM/dd  hh:mm:ss";
+            this.colExpireDate.DisplayFormat.FormatString = "yyyy/MM/dd  HH:mm:ss";
             this.colExpireDate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.colExpireDate.FieldName = "ExpireAfter";
             this.colExpireDate.Name = "colExpireDate";
