@@ -121,7 +121,7 @@ GROUP BY GC.GoodCode, GC.SecGoodCode, GC.GoodCodeName, GC.GoodCodeHeight,
        T.Name, T.Code		 
 ";
         /// <summary>
-        /// The join to palet C is an inner join, so goods without a palet return no row here.
+        /// The join to palet C is a left join, so goods without a palet still return a row here.
         /// </summary>
         private static string sql_SerialInfo = @"SELECT        Good.ID, 
 	Good.Serial,  
@@ -149,7 +149,7 @@ GROUP BY GC.GoodCode, GC.SecGoodCode, GC.GoodCodeName, GC.GoodCodeHeight,
                          Shift WITH (nolock) ON Good.ShiftID = Shift.ID INNER JOIN 
                          ShiftPersonnel WITH (nolock) ON Good.ShiftPersonnelID = ShiftPersonnel.ShiftPersonnelID INNER JOIN 
                          ShiftSupervisor WITH (nolock) ON Good.ShiftSupervisorID = ShiftSupervisor.ShiftSupervisorID LEFT OUTER JOIN 
-                         FromTo WITH (nolock) ON Good.FromToID = FromTo.ID INNER JOIN 
+                         FromTo WITH (nolock) ON Good.FromToID = FromTo.ID LEFT OUTER JOIN 
 						 Palet as C on Good.PaletID=C.PaletID Left join 
 						 palet as Z On C.ParentID=Z.PaletID Left join  
                          GoodCodeUnit WITH (nolock) ON GoodCode.GoodCodeUnitID = GoodCodeUnit.GoodCodeUnitID LEFT OUTER JOIN 
@@ -350,9 +350,10 @@ order by [DocDate]";
             {
                 string sourceField = e.Column.FieldName.Split(new char[] { '_' }, 2)[1];
                 // The source name is everything after the first underscore, so a column named
-                // Create_Date maps back to "Create_Date" whole. A DBNull value would make this
-                // conversion throw.
-                e.Value = Convert.ToDateTime(((DataRowView)e.Row).Row[sourceField]).TimeOfDay;
+                // Create_Date maps back to "Create_Date" whole. A DBNull value gives an empty
+                // cell.
+                object rawValue = ((DataRowView)e.Row).Row[sourceField];
+                e.Value = rawValue == DBNull.Value ? (object)null : Convert.ToDateTime(rawValue).TimeOfDay;
                 return;
             }
         }
