@@ -125,8 +125,8 @@ GROUP BY GC.GoodCode, GC.SecGoodCode, GC.GoodCodeName, GC.GoodCodeHeight,
 ";
 
         /// <summary>
-        /// Palet is joined again as C with an INNER JOIN, so a good that has no pallet is dropped
-        /// even though the earlier Palet join is an outer join. One good can give several rows
+        /// Palet is joined again as C with an outer join, so a good that has no pallet is kept,
+        /// as with the earlier Palet join. One good can give several rows
         /// because there is one row per SubSerial.
         /// </summary>
         private string sql_SerialInfo =
@@ -156,7 +156,7 @@ GROUP BY GC.GoodCode, GC.SecGoodCode, GC.GoodCodeName, GC.GoodCodeHeight,
                          Shift WITH (nolock) ON Good.ShiftID = Shift.ID INNER JOIN 
                          ShiftPersonnel WITH (nolock) ON Good.ShiftPersonnelID = ShiftPersonnel.ShiftPersonnelID INNER JOIN 
                          ShiftSupervisor WITH (nolock) ON Good.ShiftSupervisorID = ShiftSupervisor.ShiftSupervisorID LEFT OUTER JOIN 
-                         FromTo WITH (nolock) ON Good.FromToID = FromTo.ID INNER JOIN 
+                         FromTo WITH (nolock) ON Good.FromToID = FromTo.ID LEFT OUTER JOIN 
 						 Palet as C on Good.PaletID=C.PaletID Left join 
 						 palet as Z On C.ParentID=Z.PaletID Left join  
                          GoodCodeUnit WITH (nolock) ON GoodCode.GoodCodeUnitID = GoodCodeUnit.GoodCodeUnitID LEFT OUTER JOIN 
@@ -380,9 +380,10 @@ order by [DocDate]";
             {
                 // Strips the "TimeUnbound_" prefix by splitting at the first underscore only, so a
                 // source column whose own name contains underscores is still found; for
-                // "TimeUnbound_Good_Date" the looked-up column is "Good_Date". Convert.ToDateTime
-                // throws on a DBNull or non-date value, so a null date in any row fails here.
-                e.Value = Convert.ToDateTime(((System.Data.DataRowView)e.Row).Row[e.Column.FieldName.Split(new[] { '_' }, 2)[1]]).TimeOfDay;
+                // "TimeUnbound_Good_Date" the looked-up column is "Good_Date". A DBNull date gives
+                // a null value; Convert.ToDateTime still throws on a non-date value.
+                var rawValue = ((System.Data.DataRowView)e.Row).Row[e.Column.FieldName.Split(new[] { '_' }, 2)[1]];
+                e.Value = rawValue == DBNull.Value ? (object)null : Convert.ToDateTime(rawValue).TimeOfDay;
             }
         }
 
