@@ -487,9 +487,10 @@ namespace SelraRio
                 // links again.
                 TypesManager.TypesAllList = null;
                 TypesManager.TypesList = null;
-                // The list is cleared only when the user answers Yes. If the user declines, the
-                // pending entries stay in the list.
-                lstLink.Clear();
+                // The list is brought in line with the saved links only when the user answers Yes.
+                // If the user declines, the pending entries stay in the list.
+                lstLink.RemoveAll(r => r.Action == (int)General.EnumAction.Delete);
+                lstLink.ForEach(f => f.Action = (int)General.EnumAction.Non);
             }
         }
 
