@@ -301,7 +301,9 @@ namespace SelraRio
                             {
                                 byte[] b = r["TypesImage"].FromBase64String();
                                 picTypesImage.Image = Image.FromStream(new MemoryStream(b));
-                                TypesManager.TypesList.Single(p => p.ID == grdViewProp.GetFocusedRowCellValue("ID").ToInt32()).TypesImage = r["TypesImage"].FromBase64String();
+                                var cachedType = TypesManager.TypesList.SingleOrDefault(p => p.ID == grdViewProp.GetFocusedRowCellValue("ID").ToInt32());
+                                if (cachedType != null)
+                                    cachedType.TypesImage = r["TypesImage"].FromBase64String();
 
                             }
                             else
@@ -389,9 +391,9 @@ namespace SelraRio
             try
             {
                 dtLabelGroup = objTypesLabel.GetLabelGroup();
-                cmbLabelGroup.DataSource = dtLabelGroup;
                 cmbLabelGroup.ValueMember = "ID";
                 cmbLabelGroup.DisplayMember = "GroupName";
+                cmbLabelGroup.DataSource = dtLabelGroup;
                 // Selecting index 0 requires at least one label group row. With none, the
                 // exception skips the printer list below.
                 cmbLabelGroup.SelectedIndex = 0;
@@ -536,7 +538,7 @@ namespace SelraRio
                                 imgBytes = General.ImageToByteArray(NewImage, true);
 
                                 var result = objTypesLogic.SaveTypes(id, txtCodeProp.Text, txtNameProp.Text, txtNameEngProp.Text, PropertyID.ToString(), (grdViewProp.SelectedRowsCount > 0 && grdViewProp.GetFocusedRowCellValue("ID") != null) ?
-                                    Convert.ToBoolean(grdViewProp.GetFocusedRowCellValue("ID")) : false, true,
+                                    Convert.ToBoolean(grdViewProp.GetFocusedRowCellValue(EditBool ? "Visible" : "ID")) : false, true,
                                     EditBool, imgBytes, null, true, SuperEditBool: SuperEditBool);
                                 foreach (var item in rdsGroupControlDetailProp.Controls)
                                 {
