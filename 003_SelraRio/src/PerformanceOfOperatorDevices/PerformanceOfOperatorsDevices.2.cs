@@ -57,9 +57,9 @@ namespace SelraRio.PerformanceOfOperatorDevices
                         var timeSheetWithChildIDs = lstTimeSheet.Where(x => x.ChildID == grdViewPOD.GetFocusedRowCellValue("ChildID").ToInt32() && x.ID != timeSheetId).ToList();
                         if (timeSheetWithChildIDs.Count > 0)
                         {
-                            // The neighbour with the highest ID is the only one checked. The other
-                            // records with the same ChildID are not compared.
-                            var timeSheetLast = timeSheetWithChildIDs.OrderByDescending(x => x.ID).FirstOrDefault();
+                            // The neighbour with the highest ID below this record's is the only one
+                            // checked. The other records with the same ChildID are not compared.
+                            var timeSheetLast = timeSheetWithChildIDs.Where(x => x.ID < timeSheetId).OrderByDescending(x => x.ID).FirstOrDefault();
                             if (!timeSheetLast.IsNullOrEmpty())
                             {
                                 if (timeSheetLast.EndDateTime.HasValue)
@@ -132,7 +132,7 @@ namespace SelraRio.PerformanceOfOperatorDevices
                         var timeSheetWithChildIDs = lstTimeSheet.Where(x => x.ChildID == grdViewPOD.GetFocusedRowCellValue("ChildID").ToInt32() && x.ID != timeSheetId).ToList();
                         if (timeSheetWithChildIDs.Count > 0)
                         {
-                            var timeSheetLast = timeSheetWithChildIDs.OrderByDescending(x => x.ID).FirstOrDefault();
+                            var timeSheetLast = timeSheetWithChildIDs.Where(x => x.ID > timeSheetId).OrderBy(x => x.ID).FirstOrDefault();
                             if (!timeSheetLast.IsNullOrEmpty())
                             {
                                 if (timeSheetLast.StartDateTime.HasValue)
