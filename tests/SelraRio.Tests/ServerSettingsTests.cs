@@ -54,6 +54,29 @@ namespace SelraRio.Tests
             }
         }
 
+        // A sheet ended before it was started, confirmed as started and ended at once, is stored
+        // ended with both its start and its end time.
+        [Fact]
+        public void PerformanceSheetEndedBeforeItsStartKeepsBothTimes()
+        {
+            var pod = new Logic.BusinessLogic.PerformanceOfOperatorsDevicesManager();
+            int zone = pod.SaveTypes(null, 4, "سالن سه", "Z3", true), station = pod.SaveTypes(null, 3, "ایستگاه برش", "S8", true);
+            pod.SaveLink(null, zone, station);
+            int header = pod.SavePODHeader(null, zone, station, 0, "REF-8");
+            pod.SaveTimeSheet(null, pod.SavePODLine(null, header, pod.SaveTypes(null, 1, "نادر", "N8", true), null), null, null, null);
+            using (var form = Open(new PerformanceOfOperatorsDevices(), "CMDPerformanceOfOperatorDevices"))
+            {
+                Session.Dialogs(() => Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbZone").EditValue = zone);
+                Session.Dialogs(() => Get<DevExpress.XtraEditors.LookUpEdit>(form, "cmbStation").EditValue = station);
+                Get<TextBox>(form, "txtReferenceNo").Text = "REF-8";
+                Assert.Empty(Click(form, "btnSearch"));
+                Assert.Contains(Session.Dialogs(() => Handler(form, "repoEnd_ButtonClick").Invoke(form, new object[] { form, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(null) })),
+                    d => d.Contains("هنوز شروع نشده است"));
+                var sheet = Assert.Single(Get<List<SharedLibrary.POD.TimeSheet.ViewModel>>(form, "lstTimeSheet"));
+                Assert.True(sheet.Status == 2 && sheet.StartDateTime != null && sheet.EndDateTime != null, sheet.Status + " " + sheet.StartDateTime + " " + sheet.EndDateTime);
+            }
+        }
+
         // Colour systems: two composed of a part and its base colour, listed on reopening and read
         // back with their parts and colours; one deleted. Weighing finds a part's colour by the
         // part's code with the colour's name and marks it weighed by the user.

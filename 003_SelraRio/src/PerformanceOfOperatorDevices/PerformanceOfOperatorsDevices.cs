@@ -85,12 +85,13 @@ namespace SelraRio.PerformanceOfOperatorDevices
                 // and paused rows end without a prompt.
                 if (status == 1 || status == 3 || (status == 0 && rdsMessageBox.Show("هنوز شروع نشده است، آیا شروع و پایان خودکار و در یک زمان ثبت شود؟", "?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.Yes))
                 {
-                    // A row with no start time gets only its start time written here, with status
-                    // 2. An entry ended before it started thus gets equal start and end, e.g. both
+                    // A row with no start time gets its start and end times written here, with
+                    // status 2. An entry ended before it started thus gets equal start and end, e.g. both
                     // at the click time.
                     if (grdViewPOD.GetFocusedRowCellValue("StartDateTime").IsNullOrEmpty())
                     {
                         objPOD.UpdateEndAndStartDate(grdViewPOD.GetFocusedRowCellValue("ID").ToInt32(), DateTime.Now, null, 2);
+                        objPOD.UpdateEndAndStartDate(grdViewPOD.GetFocusedRowCellValue("ID").ToInt32(), null, DateTime.Now, 2);
                     }
                     else if(grdViewPOD.GetFocusedRowCellValue("StartDateTime").ToDateTime("en-US").ToEnglishDate().ToDateTime("en-US").CompareTo(DateTime.Now) >= 0)
                     {
@@ -392,8 +393,9 @@ namespace SelraRio.PerformanceOfOperatorDevices
                                 else
                                 {
                                     rdsMessageBox.Show("ابتدا علت توقف را انتخاب کنید!");
-                                    // Return skips FillGrid, so the grid can show stale rows for
-                                    // entries changed earlier in this pass.
+                                    // The grid is refreshed before returning, so entries changed
+                                    // earlier in this pass show their new state.
+                                    FillGrid();
                                     return;
                                 }
                             }
