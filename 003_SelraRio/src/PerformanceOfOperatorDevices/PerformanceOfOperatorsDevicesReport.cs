@@ -370,10 +370,14 @@ namespace SelraRio.PerformanceOfOperatorDevices
                     // The name box is hidden again once the name is recorded. The next save then
                     // skips this block until the plus button is pressed.
                     txtLayoutName.Visible = lblLayoutName.Visible = false;
-                }
 
-                //save grid
-                SaveLayoutToRegistry();
+                    grdViewPODReport.SaveLayoutToRegistry(regSubKey + @"\" + layoutName);
+                }
+                else
+                {
+                    //save grid
+                    SaveLayoutToRegistry();
+                }
 
                 //get config name
                 if (!string.IsNullOrEmpty(RegisteryManager.GetStringValue(@"Software\Mirenix\IA", "IA_POD_GridConfigNames")))
