@@ -512,9 +512,9 @@ namespace SelraRio
             {
                 throw new Exception("طول آخرین سریال نامعتبر");
             }
-            // The counter is taken from the composed text, starting at the total width of the
-            // items before the "Palet" item.
-            key1 = long.Parse(lblLastSerial.Text.Substring(sumLen4SerialWithoutSerialCounter, ItmSerialCounter.ItemLenght));
+            // The counter is taken from the composed text, starting after the prefix character
+            // and the total width of the items before the "Palet" item.
+            key1 = long.Parse(lblLastSerial.Text.Substring(sumLen4SerialWithoutSerialCounter + 1, ItmSerialCounter.ItemLenght));
         }
 
         bool PrintMoq(ListSerialObject4Print.SerialObject4Print[] lstObjectSerials)
@@ -543,7 +543,10 @@ namespace SelraRio
                     {
                         // Tracking labels print as "#" + product code + "-" + serial. The save
                         // below splits on '-' to recover the bare serial.
-                        item.Serial = "#" + ProductCode + "-" + item.Serial;
+                        if (!item.Serial.StartsWith("#"))
+                        {
+                            item.Serial = "#" + ProductCode + "-" + item.Serial;
+                        }
                     }
                 }
                 else

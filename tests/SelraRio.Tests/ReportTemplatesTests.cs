@@ -147,6 +147,30 @@ namespace SelraRio.Tests
             Assert.NotNull(Printed(before));
         }
 
+        // A tracking batch printed again by reprint keeps its serials, so the next opening goes on
+        // from the batch's last serial.
+        [Fact]
+        public void TrackingSerialsReprintedGoOnFromTheBatch()
+        {
+            string last;
+            using (var form = Open(new SelraRio.PrintPreSerial(), "CMDPrintPreSerial"))
+            {
+                Get<CheckBox>(form, "chkPaletPrinting").Checked = false;
+                Get<RadioButton>(form, "rdoTracking").Checked = true;
+                Get<CheckBox>(form, "chkPreview").Checked = false;
+                Assert.Empty(Click(form, "btnSave"));
+                last = Get<Label>(form, "lblLastSerial").Text;
+                Assert.Empty(Click(form, "btnRePrint"));
+                form.Close();
+            }
+            using (var form = new SelraRio.PrintPreSerial())
+            {
+                Open(form, "CMDPrintPreSerial");
+                Get<RadioButton>(form, "rdoTracking").Checked = true;
+                Assert.Equal(last, Get<Label>(form, "lblLastSerial").Text);
+            }
+        }
+
         // A grid's print (the users list, printed from its preview) reaches the PDF printer with the grid's values.
         [Fact]
         public void GridPrintHoldsItsValuesInThePdf()
