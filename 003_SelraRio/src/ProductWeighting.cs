@@ -42,6 +42,7 @@ namespace SelraRio
         decimal SumValuePropWeight;
         bool HasSerial;
         string Serial;
+        bool Saved;
         #endregion
 
         public ProductWeighting()
@@ -66,6 +67,7 @@ namespace SelraRio
             : this()
         {
             canClose = _canClose;
+            ItmProduct = ProductManager.Product;
             txtSerial.Text = serial.ToString();
             SerialValid();
         }
@@ -141,7 +143,7 @@ namespace SelraRio
                         }
                         // A form opened this way closes after saving and never prints a label (see
                         // the canClose checks before PrintLablePalet).
-                        if (canClose)
+                        if (canClose && Saved)
                         {
                             this.Close();
                             this.Dispose();
@@ -287,6 +289,7 @@ namespace SelraRio
                  // packaging sum or the pair list.
                  SumValuePropWeight = 0;
                  UpdateItem = "";
+                 Saved = false;
 
                  foreach (Control cont in pnlPropWeight.Controls)
                  {
@@ -327,6 +330,7 @@ namespace SelraRio
                          if (Convert.ToDecimal((cont as rdsWeightTextBox).txtWeight.Text) - SumValuePropWeight <= FixWeight + Tolerances && Convert.ToDecimal((cont as rdsWeightTextBox).txtWeight.Text) - SumValuePropWeight >= FixWeight - Tolerances)
                          {
                              ObjGood.UpdateGoodWeight_PropWeightBySerial(Serial, UpdateItem,Extension.ToInt32(cmbOperator.SelectedValue),Date.Text );
+                             Saved = true;
 
                              if (!canClose) PrintLablePalet();
 
@@ -455,6 +459,11 @@ namespace SelraRio
                     ObjGood.UpdateGoodWeight_PropWeightBySerial(Serial, UpdateItem, Extension.ToInt32(cmbOperator.SelectedValue), Date.Text);
                     if (!canClose) PrintLablePalet();
                     txtPassword.Text = "";
+                    if (canClose)
+                    {
+                        this.Close();
+                        this.Dispose();
+                    }
                 }
                 else
                 {
