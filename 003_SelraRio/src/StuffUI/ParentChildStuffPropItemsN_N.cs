@@ -358,7 +358,8 @@ namespace SelraRio.StuffUI
             }
             // The cached item list is cleared so the next read picks up the changed links.
             StuffPropItemsManager.StuffPropItemsAllList = null;
-            this.lstLink.Clear();
+            this.lstLink.RemoveAll(l => l.Action < 0);
+            this.lstLink.ForEach(l => l.Action = 0);
         }
 
 
