@@ -80,8 +80,10 @@ namespace SelraRio
         }
         private void CloseWindow()
         {
-            // CurrentRow is null when the grid has no rows, and that throws here. The form hides
+            // CurrentRow is null when the grid has no rows, and then nothing is picked. The form hides
             // rather than closes, so the caller can still read both properties.
+            if (grdDocs.CurrentRow == null)
+                return;
             ConfirmationID = Convert.ToInt32(grdDocs.CurrentRow.Cells["ConfirmationID"].Value.ToString());
             ConfirmationDesc = grdDocs.CurrentRow.Cells["ConfirmationDesc"].Value.ToString();
             this.Hide();
