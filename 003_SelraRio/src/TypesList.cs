@@ -65,10 +65,19 @@ namespace SelraRio
         }
         private void FillGrid(string filter)
         {
-            // Every call replaces the list with a fresh query, so ticks made before a filter
-            // change or an edit are not carried over.
+            // Every call replaces the list with a fresh query; ticks made before are carried over,
+            // and ticked rows outside the current filter are kept in the list.
+            List<TypesFieldRow> ticked = lstTypesFiled.Where(w => w.IsSelected).ToList();
             lstTypesFiled = IsStuffProp ? objStuffPropItems.GetStuffPropItemsListByPropID(PropertyID, filter) :
                 objTypes.GetTypesListByPropID(PropertyID.ToString(), filter);
+            foreach (TypesFieldRow r in ticked)
+            {
+                TypesFieldRow match = lstTypesFiled.FirstOrDefault(p => p.ID == r.ID);
+                if (match != null)
+                    match.IsSelected = true;
+                else if (filter != "")
+                    lstTypesFiled.Add(r);
+            }
             grdTypes.DataSource = lstTypesFiled;
             // These columns only exist after DataSource is set, and the column names must match
             // TypesFieldRow properties, or the indexer returns null.
@@ -103,9 +112,13 @@ namespace SelraRio
         }
         private void TypesList_KeyDown(object sender, KeyEventArgs e)
         {
-            // Escape closes without clearing ticks, unlike Cancel.
+            // Escape clears ticks and closes, like Cancel.
             if (e.KeyCode == Keys.Escape)
+            {
+                foreach (TypesFieldRow r in lstTypesFiled)
+                    r.IsSelected = false;
                 this.Close();
+            }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
