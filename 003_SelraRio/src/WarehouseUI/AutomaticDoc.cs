@@ -444,8 +444,10 @@ namespace SelraRio.WarehouseUI
         {
             // The chosen types are saved under the same registry keys that AutomaticDoc_Load
             // reads, so the selection is restored next time.
-            Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_cmbDraft_AutomaticDoc", cmbDraft.SelectedValue.ToString(), true);
-            Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_cmbReceipt_AutomaticDoc", cmbReceipt.SelectedValue.ToString(), true);
+            if (cmbDraft.SelectedValue != null)
+                Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_cmbDraft_AutomaticDoc", cmbDraft.SelectedValue.ToString(), true);
+            if (cmbReceipt.SelectedValue != null)
+                Utility.Classes.RegisteryManager.WriteStringValue("Software\\Mirenix\\IA", "IA_cmbReceipt_AutomaticDoc", cmbReceipt.SelectedValue.ToString(), true);
         }
     }
 }
