@@ -1233,16 +1233,16 @@ namespace SelraRio.WarehouseUI
                     // Entries for columns that are missing or have no caption are skipped, so
                     // stale saved names do no harm.
                     if (gridViewFromTo.Columns.Select(s => s.Name).Contains(itmCol[0]) &&
-                        (!gridViewFromTo.Columns[itmCol[0]]?.Caption.IsNullOrEmpty() ?? false))
+                        (!gridViewFromTo.Columns.ColumnByName(itmCol[0])?.Caption.IsNullOrEmpty() ?? false))
                     {
-                        gridViewFromTo.Columns[itmCol[0]].Visible = itmCol[1].ToBoolean();
-                        gridViewFromTo.Columns[itmCol[0]].Width = itmCol[2].ToInt32();
-                        gridViewFromTo.Columns[itmCol[0]].VisibleIndex = itmCol[3].ToInt32();
+                        gridViewFromTo.Columns.ColumnByName(itmCol[0]).Visible = itmCol[1].ToBoolean();
+                        gridViewFromTo.Columns.ColumnByName(itmCol[0]).Width = itmCol[2].ToInt32();
+                        gridViewFromTo.Columns.ColumnByName(itmCol[0]).VisibleIndex = itmCol[3].ToInt32();
                         // A grouped column is restored as group 0 and remembered in the Tag, so
                         // the config panel shows it checked.
                         if (itmCol[4].ToBoolean())
                         {
-                            gridViewFromTo.Columns[itmCol[0]].GroupIndex = 0;
+                            gridViewFromTo.Columns.ColumnByName(itmCol[0]).GroupIndex = 0;
                             chkDefColGroupingGrid.Tag = itmCol[0];
                         }
                     }
