@@ -145,9 +145,9 @@ namespace SelraRio.WarehouseUI
                 var frm = new FromToArea();
                 frm.Name = "CMD" + frm.Name;
                 frm.ShowDialog();
-                // FirstEnter is still whatever the last typing left it, so after editing areas
-                // this refill may show the old cached list rather than the edited one.
-                FillGrid("");
+                // Reload from FromToAreaManager so the edited areas show, keeping the current filter.
+                FirstEnter = true;
+                FillGrid(txtFilter.Text);
                 frm.Dispose();
             }
             catch (Exception ex)
