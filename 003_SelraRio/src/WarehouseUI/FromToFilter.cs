@@ -309,6 +309,8 @@ namespace SelraRio.WarehouseUI
                         txtPagingCurrentPage.Text = CurrentPage.ToString();
                         ISPageChanged = true;
                         txtPagingCurrentPage.EditValueChanging += new ChangingEventHandler(this.txtPagingCurrentPage_EditValueChanging);
+                        FillGrid(sortDirection, sortColumn, Filter, CurrentPage);
+                        return;
                     }
 
                     // With no rows the page box shows 0 and the grid is unbound; a later page
