@@ -33,6 +33,7 @@ namespace SelraRio.WarehouseUI
         private FromToPropType fromToProp;
         private int FromToID;
         private bool HasEditAccess;
+        private bool saveDeclined;
         #endregion
 
 
@@ -261,6 +262,7 @@ namespace SelraRio.WarehouseUI
                 DialogResult result = rdsMessageBox.Show(!isEdit ? "آيا مي خواهيد اضافه کنيد؟" : "آيا مايل به ويرايش هستيد؟", "ذخیره اطلاعات"
                                 , MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 // Any answer other than Yes cancels the save, and no validation runs.
+                saveDeclined = result != DialogResult.Yes;
                 if (result != DialogResult.Yes)
                     return;
 
@@ -370,10 +372,11 @@ namespace SelraRio.WarehouseUI
 
                     int focusedID = grdViewCompeleteDetail.GetFocusedRowCellValue(colID).ToInt32();
                     BindingList<FromToItemViewModel> lstFromToItems = grdCompeleteDetail.DataSource as BindingList<FromToItemViewModel>;
-                    // Save and delete are refused while any other row has pending changes. Rows
-                    // are told apart only by ID, so when the focused row is new (ID 0), other new
-                    // rows with ID 0 are also skipped by this check.
-                    if (lstFromToItems?.Any(a => a.RowStatus != RowStatus.NotChanged && a.ID != focusedID) == true)
+                    // Save and delete are refused while any other row has pending changes. The
+                    // focused row is told apart by reference, so other new rows with ID 0 are
+                    // still checked.
+                    object focusedRow = grdViewCompeleteDetail.GetFocusedRow();
+                    if (lstFromToItems?.Any(a => a.RowStatus != RowStatus.NotChanged && !ReferenceEquals(a, focusedRow)) == true)
                     {
                         throw new Exception("ابتدا سطر ویرایش/جدید را ذخیره کنید.");
                     }
@@ -390,6 +393,8 @@ namespace SelraRio.WarehouseUI
                         if (grdViewCompeleteDetail.GetFocusedRowCellValue(colID).ToInt32() == 0)  // new row
                             insertOrUpdateFromToItem(false);
                         else insertOrUpdateFromToItem(true);
+                        if (saveDeclined)
+                            return;
                         break;
                     case DevExpress.XtraEditors.Controls.ButtonPredefines.Delete:
                         // A new row has nothing to revert to, so cancel removes it from the grid.
