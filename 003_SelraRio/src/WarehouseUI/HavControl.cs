@@ -208,6 +208,7 @@ namespace SelraRio.WarehouseUI
                         InsertSerialToGrid(data.Split(',')[0], data.Split(',')[1].ToString()); // اضافه کردن سریال خوانده شده از دستگاه پرتابل و شماره سند آن به متغیر جنریک تعریف شده
                     }
                 }
+                objStreamReader.Close();
 
 
                 // Builds a comma-separated serial list, for example "S1,S2,S3", for a single
@@ -413,10 +414,9 @@ namespace SelraRio.WarehouseUI
 
                 // Adds scanned goods that are not in the order at all. AllQty is fixed at "0" and
                 // Difference is the negated scan count; for example, 4 serials give Count "4" and
-                // Difference "-4". These rows take serials from every document, because this loop
-                // does not filter lstSerialsInfo by HavNo. The Count filter compares the stored
-                // code with the upper-cased key exactly.
-                foreach (var result in lstSerialsInfo.GroupBy(z => new
+                // Difference "-4". These rows take only the serials of HavNo. The Count filter
+                // compares the trimmed, upper-cased stored code with the key.
+                foreach (var result in lstSerialsInfo.Where(z => z.DocNo == HavNo).GroupBy(z => new
                 {
                     GoodCode = z.GoodCode.Trim().ToUpper(),
                     Map = z.Map.Trim(),
@@ -434,8 +434,8 @@ namespace SelraRio.WarehouseUI
                             Size = result.Key.Size,
                             BackColor = result.Key.BackColor,
                             AllQty = "0",
-                            Count = lstSerialsInfo.Where(r => r.GoodCode == result.Key.GoodCode).Count().ToString(),                                                                                           // تعداد خوانده شده        
-                            Difference = (-lstSerialsInfo.Where(r => r.GoodCode == result.Key.GoodCode).Count()).ToString()                 // تفاضل کالاهای  حواله با تعداد خوانده شده 
+                            Count = lstSerialsInfo.Where(r => r.DocNo == HavNo && r.GoodCode.Trim().ToUpper() == result.Key.GoodCode).Count().ToString(),                                                                                           // تعداد خوانده شده        
+                            Difference = (-lstSerialsInfo.Where(r => r.DocNo == HavNo && r.GoodCode.Trim().ToUpper() == result.Key.GoodCode).Count()).ToString()                 // تفاضل کالاهای  حواله با تعداد خوانده شده 
                         });
                     }
 
