@@ -736,9 +736,9 @@ namespace SelraRio.WarehouseUI
 
 										}
 									}
-									// Lines that have tracking entries skip the delete handling
-									// below, because of the continue.
-									if (!SharedLibrary.Extension.IsNullOrEmpty(item.lstTracking) && item.lstTracking.Count > 0)
+									// Saved lines that have tracking entries skip the delete
+									// handling below, because of the continue.
+									if (item.ActionOfItem != Model.Table.Invoice.ActionItems.Delete && !SharedLibrary.Extension.IsNullOrEmpty(item.lstTracking) && item.lstTracking.Count > 0)
 									{
 										foreach (var newtracking in item.lstTracking.Where(x => x.ActionOfItem == SharedLibrary.RowStatus.New))
 										{
@@ -769,6 +769,10 @@ namespace SelraRio.WarehouseUI
 												{
 													objInvoice.DeleteInvoiceXPermissionXWarehouseXStuffWareHouseByInvoiceLineID(item.InvoiceLineID);
 												}
+											}
+											if (item.IsTrackingNo && !SharedLibrary.Extension.IsNullOrEmpty(item.lstTracking) && item.lstTracking.Any())
+											{
+												objInvoice.DeleteInvoiceTrackingNoTmpByInvoiceLineID(item.InvoiceLineID);
 											}
 
 											objInvoice.DeleteInvoiceLineByID(item.InvoiceLineID);
