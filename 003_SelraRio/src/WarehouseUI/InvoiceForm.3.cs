@@ -150,7 +150,7 @@ namespace SelraRio.WarehouseUI
                     if (dt.Rows.Count > 0 && !dt.Rows[0]["OfficialInvoiceNo"].IsNullOrDBNull() &&
                        dt.Rows[0]["OfficialInvoiceNo"].ToInt32() > 0)
                     {
-                        txtOfficialInvoiceNo.Text = dt.Rows[0]["OfficialInvoiceNo"].ToString();
+                        txtOfficialInvoiceNo.Text = (dt.Rows[0]["OfficialInvoiceNo"].ToInt32() + 1).ToString();
                     }
                     else
                     {

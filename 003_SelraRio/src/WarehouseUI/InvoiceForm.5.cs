@@ -175,11 +175,11 @@ namespace SelraRio.WarehouseUI
                 {
                     DataTable dt = objInvoice.GetLastOfficialInvoiceNo((int)InvoiceTypeID);
                     // Falls back to 1 when there is no previous number, it is DBNull, or it is
-                    // zero or negative. For example, a stored value of 57 is shown as 57
-                    // unchanged.
+                    // zero or negative. For example, a stored value of 57 is shown as 58, the
+                    // next number.
                     if (dt.Rows.Count > 0 && dt.Rows[0]["OfficialInvoiceNo"].IsNullOrDBNull() == false && dt.Rows[0]["OfficialInvoiceNo"].ToInt32() > 0)
                     {
-                        txtOfficialInvoiceNo.Text = dt.Rows[0]["OfficialInvoiceNo"].ToString();
+                        txtOfficialInvoiceNo.Text = (dt.Rows[0]["OfficialInvoiceNo"].ToInt32() + 1).ToString();
                     }
                     else
                     {
