@@ -392,10 +392,10 @@ namespace SelraRio.WarehouseUI
                                     x => x.InvoiceLineID ==
                                          gridViewInvoiceLine.GetFocusedRowCellValue(nameof(InvoiceLineID)).ToInt32()).ActionOfItem;
                             var invoiceQty = gridViewInvoiceLine.GetFocusedRowCellValue(nameof(InvoiceQty)).ToDecimal();
-                            // This differs from the invoice quantity check above. Here a stored
-                            // line's full new quantity, not only the increase, is compared with
+                            // As in the invoice quantity check above, only a stored line's
+                            // increase over its saved quantity is compared with
                             // the remaining stock.
-                            if (invoiceLineItem == ActionItems.None && qty1 > savedQty && qty1 > invoiceQty)
+                            if (invoiceLineItem == ActionItems.None && qty1 > savedQty && qty1 - savedQty > invoiceQty)
                             {
                                 e.ErrorText = "مقدار واحد از موجودی قابل فروش بیشتر است";
                                 e.Valid = false;
