@@ -259,7 +259,7 @@ namespace SelraRio.WarehouseUI
                 // When forceGetQtyFromDB is true this stays null, so the quantities are always
                 // read from the database. Only when it is false is an existing line for the same
                 // good code reused, and only if its MainQty already has a value.
-                var qtyForStoreAndGooc = forceGetQtyFromDB ? null : lstStuffs.FirstOrDefault(l => l.GoodCodeID == selectedRow.GoodCodeID && selectedRow.StoreID == SelectedStore);
+                var qtyForStoreAndGooc = forceGetQtyFromDB ? null : lstStuffs.FirstOrDefault(l => l.GoodCodeID == selectedRow.GoodCodeID && l.StoreID == SelectedStore);
                 if (qtyForStoreAndGooc == null || !qtyForStoreAndGooc.MainQty.HasValue)
                 {
                     // Values are passed as strings, and the invoice header is passed so this
