@@ -1436,7 +1436,7 @@ namespace SelraRio.WarehouseUI
             this.TotalPriceTax.OptionsColumn.ReadOnly = true;
             this.TotalPriceTax.Summary.AddRange(new global::DevExpress.XtraGrid.GridSummaryItem[] {
             new global::DevExpress.XtraGrid.GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType.Sum, "TotalPriceTax", "{0:N}")});
-            this.TotalPriceTax.UnboundExpression = "[Price] * [Qty] * [HeaderTax] * [Discount]";
+            this.TotalPriceTax.UnboundExpression = "([Price] * [Qty] - [Discount]) * [HeaderTax]";
             this.TotalPriceTax.UnboundType = global::DevExpress.Data.UnboundColumnType.Decimal;
             this.TotalPriceTax.Visible = true;
             this.TotalPriceTax.VisibleIndex = 10;
@@ -1457,7 +1457,7 @@ namespace SelraRio.WarehouseUI
             this.TotalPriceComplications.OptionsColumn.ReadOnly = true;
             this.TotalPriceComplications.Summary.AddRange(new global::DevExpress.XtraGrid.GridSummaryItem[] {
             new global::DevExpress.XtraGrid.GridColumnSummaryItem(global::DevExpress.Data.SummaryItemType.Sum, "TotalPriceComplications", "{0:N}")});
-            this.TotalPriceComplications.UnboundExpression = "[Price] * [Qty] * [HeaderComplications] * [Discount]";
+            this.TotalPriceComplications.UnboundExpression = "([Price] * [Qty] - [Discount]) * [HeaderComplications]";
             this.TotalPriceComplications.UnboundType = global::DevExpress.Data.UnboundColumnType.Decimal;
             this.TotalPriceComplications.Visible = true;
             this.TotalPriceComplications.VisibleIndex = 12;
