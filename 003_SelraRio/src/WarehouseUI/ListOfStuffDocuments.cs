@@ -593,7 +593,7 @@ namespace SelraRio.WarehouseUI
 								{
 									result2 = nornevel.InsertInventoryDelivery(StuffDocID, -1, ((StoreRow)cmbStore.Properties.GetDataSourceRowByKeyValue(((DevExpress.XtraEditors.BaseEdit)cmbStore).EditValue)).Code, WarehouseCode, true, itmApiCompanyMethod.OptionalParameter, UseForConfig2);
 								}
-								else if (DocTypeActionCode < 0 && UseForConfig2.TryGetValue("IsReturnHav", out var theValue) && Extension.ToBoolean(theValue))
+								else if (DocTypeActionCode < 0 && UseForConfig2 != null && UseForConfig2.TryGetValue("IsReturnHav", out var theValue) && Extension.ToBoolean(theValue))
 								{
 									result2 = nornevel.InsertInventoryReceipt(StuffDocID, 1, ((StoreRow)cmbStore.Properties.GetDataSourceRowByKeyValue(((DevExpress.XtraEditors.BaseEdit)cmbStore).EditValue)).Code, WarehouseCode, itmApiCompanyMethod.OptionalParameter, UseForConfig2);
 								}
@@ -676,7 +676,7 @@ namespace SelraRio.WarehouseUI
 								{
 									result5 = nornevelRd.InsertInventoryDelivery(true, StuffDocID, -1, ((StoreRow)cmbStore.Properties.GetDataSourceRowByKeyValue(((DevExpress.XtraEditors.BaseEdit)cmbStore).EditValue)).Code, WarehouseCode, true, UseForConfig6, reSent);
 								}
-								else if (DocTypeActionCode < 0 && UseForConfig6.TryGetValue("IsReturnHav", out var theValue2) && Extension.ToBoolean(theValue2))
+								else if (DocTypeActionCode < 0 && UseForConfig6 != null && UseForConfig6.TryGetValue("IsReturnHav", out var theValue2) && Extension.ToBoolean(theValue2))
 								{
 									result5 = nornevelRd.InsertInventoryReceipt(true, StuffDocID, 1, ((StoreRow)cmbStore.Properties.GetDataSourceRowByKeyValue(((DevExpress.XtraEditors.BaseEdit)cmbStore).EditValue)).Code, WarehouseCode, UseForConfig6, reSent);
 								}
