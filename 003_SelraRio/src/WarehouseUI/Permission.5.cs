@@ -258,12 +258,9 @@ namespace SelraRio.WarehouseUI
                                                 grdPermission.CurrentRow.Cells["Count"].Selected = true;
                                                 grdPermission.CurrentRow.Cells["Count"].Value = PLine.Qty;
                                                 grdPermission.CurrentRow.Cells["Comment"].Value = PLine.Comment;
-                                            }
 
-                                            // This runs even when the store lookup found nothing.
-                                            // In that case TypesID is written to whatever row is
-                                            // current, which may be an earlier line or none at
-                                            // all.
+                                            // This runs only when the store lookup found the good,
+                                            // so TypesID is written to the line just added.
                                             if (isUsePropCodeInPermission)
                                             {
                                                 var fi = TypesManager.TypesList.FirstOrDefault(fd => fd.PropID == propForPermissionLine.ID && fd.Code == PLine.TypesCode);
@@ -272,6 +269,7 @@ namespace SelraRio.WarehouseUI
                                                     grdPermission.CurrentRow.Cells["TypesID"].Value = fi.ID;
                                                 else
                                                     notFindPropMsg += PLine.TypesCode + ",";
+                                            }
                                             }
                                         }
                                         else
@@ -339,16 +337,16 @@ namespace SelraRio.WarehouseUI
             }
             catch (Exception ex)
             {
+                failed = rowInserted;
                 rdsMessageBox.Show(ex.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
             finally
             {
-                // failed is never changed from 0 here, so the message reports 0 as the saved
-                // count.
+                // The saved count is the total less the failed permits.
                 if (rowInserted != -1)
                 {
                     string msgResult = "از مجموع " + rowInserted +
-                                    " مجوز وارده از فایل اکسل مقدار " + failed +
+                                    " مجوز وارده از فایل اکسل مقدار " + (rowInserted - failed) +
                                     " مجوز به درستی ذخیره گردید.";
 
                     rdsMessageBox.Show(msgResult, "مجوز", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
