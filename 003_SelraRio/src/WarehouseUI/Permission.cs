@@ -527,7 +527,7 @@ namespace SelraRio.WarehouseUI
                         ((DataGridViewComboBoxCell)grdPermission.Rows[RowIndex].Cells["RevisionID"]).DataSource = lstRevisionIDs;
                         if (lstRevisionIDs?.Count > 0)
                         {
-                            grdPermission.Rows[RowIndex].Cells["RevisionID"].Value = lstRevisionIDs.FirstOrDefault(x => x.IsDefault).RevisionID;
+                            grdPermission.Rows[RowIndex].Cells["RevisionID"].Value = lstRevisionIDs.FirstOrDefault(x => x.IsDefault)?.RevisionID;
                             grdPermission.Rows[RowIndex].Cells["HaveBom"].Value = true;
                         }
                         else
