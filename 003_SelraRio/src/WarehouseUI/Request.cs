@@ -339,6 +339,7 @@ namespace SelraRio.WarehouseUI
                         EnabelFormControls(true);
                         btnAdd_Click(this.btnAdd, new EventArgs());
                         EditBool = false;
+                        RequestID = 0;
                         lblDate.Text = General.SolarDateNow().ToString();
                         break;
                     case "btnDelete":
