@@ -171,6 +171,32 @@ namespace SelraRio.Tests
             }
         }
 
+        // An order point being edited takes the store picked in its store box, not only its new value.
+        [Fact]
+        public void EditedOrderPointKeepsThePickedStore()
+        {
+            using (var form = new Stuff(false))
+            {
+                form.Show();
+                var t = typeof(Stuff);
+                form.SelectedID = 1;
+                var point = new SharedLibrary.OrderPointGoodCodeXStore.OrderPointGoodCodeXStoreViewModel { ID = 5, GoodCodeID = 1, StoreID = 1, StoreName = "A", OrderPoint = 3 };
+                var points = new List<SharedLibrary.OrderPointGoodCodeXStore.OrderPointGoodCodeXStoreViewModel> { point };
+                var store = (DevExpress.XtraEditors.LookUpEdit)t.GetField("cmbOPStore", Own).GetValue(form);
+                store.Properties.ValueMember = "StoreID";
+                store.Properties.DisplayMember = "Name";
+                store.Properties.DataSource = new List<Model.Table.Store.StoreRow> { new Model.Table.Store.StoreRow { StoreID = 1, Name = "A" }, new Model.Table.Store.StoreRow { StoreID = 2, Name = "B" } };
+                t.GetField("LstOrderPointGoodCodeXStore", Own).SetValue(form, points);
+                ((DevExpress.XtraGrid.GridControl)t.GetField("grdOrderPointGoodCodeXStore", Own).GetValue(form)).DataSource = points;
+                ((DevExpress.XtraGrid.Views.Grid.GridView)t.GetField("grdViewOrderPointGoodCodeXStore", Own).GetValue(form)).FocusedRowHandle = 0;
+                t.GetMethod("OrderPointEditMode", Own).Invoke(form, null);
+                store.EditValue = 2;
+                ((Control)t.GetField("txtOPOrderPoint", Own).GetValue(form)).Text = "7";
+                t.GetMethod("InsertUpdateOrderPointGoodCodeXStore", Own).Invoke(form, null);
+                Assert.Equal((7m, 2, "B"), (point.OrderPoint, point.StoreID, point.StoreName));
+            }
+        }
+
         // Before a stuff document is saved, a line on a tracked batch needs exactly one tracking
         // serial per unit of its quantity; serials marked deleted do not count.
         [Fact]

@@ -523,7 +523,11 @@ namespace SelraRio.WarehouseUI
 
                     SharedLibrary.OrderPointGoodCodeXStore.OrderPointGoodCodeXStoreViewModel orderPointGoodCodeXStore = LstOrderPointGoodCodeXStore.FirstOrDefault(x => x.ID == ((SharedLibrary.OrderPointGoodCodeXStore.OrderPointGoodCodeXStoreViewModel)grdViewOrderPointGoodCodeXStore.FocusedRowObject).ID);
                     if (orderPointGoodCodeXStore != null)
+                    {
                         orderPointGoodCodeXStore.OrderPoint = txtOPOrderPoint.Text.ToDecimal();
+                        orderPointGoodCodeXStore.StoreID = storeID;
+                        orderPointGoodCodeXStore.StoreName = storeName;
+                    }
                 }
                 else
                 {
