@@ -249,28 +249,28 @@ namespace SelraRio.WarehouseUI
                                 sw = new System.IO.StreamWriter(fs.Name);
                                 // Each row becomes one _InvTrans element, and the listed columns
                                 // become its attributes. The column values are written as their
-                                // raw ToString text.
+                                // ToString text, escaped for XML.
                                 sw.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\" ?> ");
                                 sw.WriteLine("<_XPXML>");
                                 //====================================
                                 foreach (DataRow dr in dt.Rows)
                                 {
                                     sw.Write("<_InvTrans TransKind=\"");
-                                    sw.Write(dr["TransKind"].ToString());
+                                    sw.Write(System.Security.SecurityElement.Escape(dr["TransKind"].ToString()));
                                     sw.Write("\" Stock=\"");
-                                    sw.Write(dr["Stock"].ToString());
+                                    sw.Write(System.Security.SecurityElement.Escape(dr["Stock"].ToString()));
                                     sw.Write("\" IC=\"");
-                                    sw.Write(dr["IC"].ToString());
+                                    sw.Write(System.Security.SecurityElement.Escape(dr["IC"].ToString()));
                                     sw.Write("\" Mat=\"");
-                                    sw.Write(dr["Mat"].ToString());
+                                    sw.Write(System.Security.SecurityElement.Escape(dr["Mat"].ToString()));
                                     sw.Write("\" Amount=\"");
-                                    sw.Write(dr["Amount"].ToString());
+                                    sw.Write(System.Security.SecurityElement.Escape(dr["Amount"].ToString()));
                                     sw.Write("\" Price=\"");
-                                    sw.Write(dr["Price"].ToString());
+                                    sw.Write(System.Security.SecurityElement.Escape(dr["Price"].ToString()));
                                     sw.Write("\" OppKind=\"");
-                                    sw.Write(dr["OppKind"].ToString());
+                                    sw.Write(System.Security.SecurityElement.Escape(dr["OppKind"].ToString()));
                                     sw.Write("\" Desc=\"");
-                                    sw.Write(dr["Desc"].ToString());
+                                    sw.Write(System.Security.SecurityElement.Escape(dr["Desc"].ToString()));
                                     sw.WriteLine("\" />");
                                 }
                                 //====================================
@@ -321,7 +321,7 @@ namespace SelraRio.WarehouseUI
                                 // These are the fixed column widths of the nine fields, in the
                                 // order they are written below: CustomerCode, CustomerNo, OrderNo,
                                 // GoodsTypeCode, Qty, Date, Time, Serial and WarehouseCode. Every
-                                // value is left-padded with spaces up to its width.
+                                // value is cut to its width or left-padded with spaces up to it.
                                 Arr[0] = 5;
                                 Arr[1] = 4;
                                 Arr[2] = 7;
@@ -347,6 +347,7 @@ namespace SelraRio.WarehouseUI
                                     i = 0;
                                     int N = 0;
                                     MiddleStr = dr["CustomerCode"].ToString();
+                                    if (MiddleStr.Length > Arr[N]) MiddleStr = MiddleStr.Substring(0, Arr[N]);
                                     while (MiddleStr.Length < Arr[N])
                                     {
                                         MiddleStr = " " + MiddleStr;
@@ -361,6 +362,7 @@ namespace SelraRio.WarehouseUI
                                         b[i++] = (byte)cw;
                                     }
                                     MiddleStr = dr["CustomerNo"].ToString();
+                                    if (MiddleStr.Length > Arr[N]) MiddleStr = MiddleStr.Substring(0, Arr[N]);
                                     while (MiddleStr.Length < Arr[N])
                                     {
                                         MiddleStr = " " + MiddleStr;
@@ -372,6 +374,7 @@ namespace SelraRio.WarehouseUI
                                         b[i++] = (byte)cw;
                                     }
                                     MiddleStr = dr["OrderNo"].ToString();
+                                    if (MiddleStr.Length > Arr[N]) MiddleStr = MiddleStr.Substring(0, Arr[N]);
                                     while (MiddleStr.Length < Arr[N])
                                     {
                                         MiddleStr = " " + MiddleStr;
@@ -384,6 +387,7 @@ namespace SelraRio.WarehouseUI
                                         b[i++] = (byte)cw;
                                     }
                                     MiddleStr = dr["GoodsTypeCode"].ToString();
+                                    if (MiddleStr.Length > Arr[N]) MiddleStr = MiddleStr.Substring(0, Arr[N]);
                                     while (MiddleStr.Length < Arr[N])
                                     {
                                         MiddleStr = " " + MiddleStr;
@@ -395,6 +399,7 @@ namespace SelraRio.WarehouseUI
                                         b[i++] = (byte)cw;
                                     }
                                     MiddleStr = dr["Qty"].ToString();
+                                    if (MiddleStr.Length > Arr[N]) MiddleStr = MiddleStr.Substring(0, Arr[N]);
                                     while (MiddleStr.Length < Arr[N])
                                     {
                                         MiddleStr = " " + MiddleStr;
@@ -406,6 +411,7 @@ namespace SelraRio.WarehouseUI
                                         b[i++] = (byte)cw;
                                     }
                                     MiddleStr = dr["Date"].ToString();
+                                    if (MiddleStr.Length > Arr[N]) MiddleStr = MiddleStr.Substring(0, Arr[N]);
                                     while (MiddleStr.Length < Arr[N])
                                     {
                                         MiddleStr = " " + MiddleStr;
@@ -417,6 +423,7 @@ namespace SelraRio.WarehouseUI
                                         b[i++] = (byte)cw;
                                     }
                                     MiddleStr = dr["Time"].ToString();
+                                    if (MiddleStr.Length > Arr[N]) MiddleStr = MiddleStr.Substring(0, Arr[N]);
                                     while (MiddleStr.Length < Arr[N])
                                     {
                                         MiddleStr = " " + MiddleStr;
@@ -428,6 +435,7 @@ namespace SelraRio.WarehouseUI
                                         b[i++] = (byte)cw;
                                     }
                                     MiddleStr = dr["Serial"].ToString();
+                                    if (MiddleStr.Length > Arr[N]) MiddleStr = MiddleStr.Substring(0, Arr[N]);
                                     while (MiddleStr.Length < Arr[N])
                                     {
                                         MiddleStr = " " + MiddleStr;
@@ -439,6 +447,7 @@ namespace SelraRio.WarehouseUI
                                         b[i++] = (byte)cw;
                                     }
                                     MiddleStr = dr["WarehouseCode"].ToString();
+                                    if (MiddleStr.Length > Arr[N]) MiddleStr = MiddleStr.Substring(0, Arr[N]);
                                     while (MiddleStr.Length < Arr[N])
                                     {
                                         MiddleStr = " " + MiddleStr;
