@@ -54,7 +54,7 @@ namespace SelraRio.WarehouseUI
                 // an empty list.
                 if (lstStuffs.Where(x => x.GoodCodeID == GoodCodeID && x.StuffBatchID == StuffBatchID).Count() > 1)
                 {
-                    choosenLineLst = lstStuffs.Where(x => x.GoodCodeID == GoodCodeID && x.StuffBatchID == StuffBatchID && x.lstTracking != null).ToList();
+                    choosenLineLst = lstStuffs.Where(x => x.GoodCodeID == GoodCodeID && x.StuffBatchID == StuffBatchID && x.lstTracking != null && (int)x.ActionOfItem != -1).ToList();
                     if (choosenLineLst.Count > 0)
                     {
                         foreach (var item in choosenLineLst.Select(x => x.lstTracking))
@@ -320,8 +320,8 @@ namespace SelraRio.WarehouseUI
         /// <summary>
         /// Builds new lines from the selected permission's unread remainder (Qty minus ReadedQty).
         /// New lines get IDs below the lowest negative ID already in use, so they never collide
-        /// with stored rows. Only lines that are not deleted count, so the IDs of deleted unsaved
-        /// lines can be reused.
+        /// with stored rows. Deleted unsaved lines count too, since they stay in the list, so
+        /// their IDs are not reused.
         /// </summary>
         public void AddPermissionToList()
         {
@@ -331,8 +331,8 @@ namespace SelraRio.WarehouseUI
                 if (dtPermissionLine.Rows.Count > 0)
                 {
                     int NegativeID = 0;
-                    if (lstStuffs.Where(x => x.ID < 0 && (int)x.ActionOfItem != -1).Count() > 0)
-                        NegativeID = lstStuffs.Where(x => x.ID < 0 && (int)x.ActionOfItem != -1).OrderBy(x => x.ID).FirstOrDefault().ID;
+                    if (lstStuffs.Where(x => x.ID < 0).Count() > 0)
+                        NegativeID = lstStuffs.Where(x => x.ID < 0).OrderBy(x => x.ID).FirstOrDefault().ID;
                     foreach (DataRow item in dtPermissionLine.Rows)
                     {
                         if (item["Qty"].ToDecimal() - item["ReadedQty"].ToDecimal() > 0)
