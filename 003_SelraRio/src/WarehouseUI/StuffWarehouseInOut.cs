@@ -621,7 +621,7 @@ namespace SelraRio.WarehouseUI
                                             .Select(s => new
                                             {
                                                 GoodCodeID = s.Key.GoodCodeID,
-                                                StuffBatchID = s.Key.StuffBatchID.Value,
+                                                StuffBatchID = s.Key.StuffBatchID ?? -1,
                                                 Qty = s.Sum(c => (this.dtPermission.Rows[0]["IsCheckPermissionsBySecondUnit"].ToBoolean()) ? c.Qty2 : c.Qty).ToDecimal()
                                             }
                                          );
@@ -657,8 +657,10 @@ namespace SelraRio.WarehouseUI
                                         }
                                         else
                                         {
-                                            var item_qty = (from P_QTY in Permission_QTY
-                                                            join ch_qty in Include_GST on new { P_QTY.GoodCodeID } equals
+                                            var item_qty = (from P_QTY in Permission_QTY.GroupBy(x => x.GoodCodeID)
+                                                                .Select(y => new { GoodCodeID = y.Key, GoodCode = y.First().GoodCode, Qty = y.Sum(x => x.Qty), ReadedQty = y.Sum(x => x.ReadedQty) })
+                                                            join ch_qty in Include_GST.GroupBy(x => x.GoodCodeID)
+                                                                .Select(y => new { GoodCodeID = y.Key, Qty = y.Sum(x => x.Qty) }) on new { P_QTY.GoodCodeID } equals
                                                                                            new { ch_qty.GoodCodeID } into request
                                                             from sm in request.DefaultIfEmpty()
                                                             select new
