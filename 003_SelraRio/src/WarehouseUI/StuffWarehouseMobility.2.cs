@@ -163,13 +163,13 @@ namespace SelraRio.WarehouseUI
                                 decimal calcTechOutputqty = e.Value.ToDecimal();
                                 var st = lstAllStuffAndStuffBatch.FirstOrDefault(fd => fd.GoodCodeID == goodCodeID1.ToInt32() && fd.StuffBatchID == stuffBatchID1.ToInt32());
 
-                                // calcTechOutputqty starts as the typed value but becomes the sum
+                                // calcTechOutputqty starts as the typed value and adds the sum
                                 // of the other non-deleted lines with the same good and batch,
-                                // excluding this line by ID. For example, other lines of 3 and 4
-                                // give 7, whatever was typed.
+                                // excluding this line by ID. For example, a typed 2 with other
+                                // lines of 3 and 4 gives 9.
                                 if (lstStuffs.Count > 0)
                                 {
-                                    calcTechOutputqty = lstStuffs.Where(fd => fd.ID != WLineID.ToInt32() && fd.GoodCodeID == goodCodeID1.ToInt32() && fd.StuffBatchID == stuffBatchID1.ToInt32() && fd.ActionOfItem != RowStatus.Deleted).Sum(x => x.NewQty);
+                                    calcTechOutputqty += lstStuffs.Where(fd => fd.ID != WLineID.ToInt32() && fd.GoodCodeID == goodCodeID1.ToInt32() && fd.StuffBatchID == stuffBatchID1.ToInt32() && fd.ActionOfItem != RowStatus.Deleted).Sum(x => x.NewQty);
                                 }
                                 // Stock is reloaded from the store as of this document's creation
                                 // time, so HStoredMainUnit reflects current ledger figures before
@@ -198,10 +198,10 @@ namespace SelraRio.WarehouseUI
                                 {
 
                                     var sLine = lstStuffs.FirstOrDefault(fd => fd.ID == WLineID.ToInt32());
-                                    // The negated filter keeps this line plus any lines of another
-                                    // good, batch or deleted state, so the shown remainder
-                                    // subtracts those quantities from the stock.
-                                    var CalcOldQty = lstStuffs.Where(fd => !(fd.ID != WLineID.ToInt32() && fd.GoodCodeID == goodCodeID1.ToInt32() && fd.StuffBatchID == stuffBatchID1.ToInt32() && fd.ActionOfItem != RowStatus.Deleted)).Sum(x => x.NewQty);
+                                    // The filter keeps the other non-deleted lines of the same
+                                    // good and batch, so the shown remainder subtracts those
+                                    // quantities from the stock.
+                                    var CalcOldQty = lstStuffs.Where(fd => fd.ID != WLineID.ToInt32() && fd.GoodCodeID == goodCodeID1.ToInt32() && fd.StuffBatchID == stuffBatchID1.ToInt32() && fd.ActionOfItem != RowStatus.Deleted).Sum(x => x.NewQty);
 
                                     e.ErrorText = "مقدار وارده بیش از موجودی می باشد" +
                                                   $"\nموجودی : {st.HStoredMainUnit - CalcOldQty}";
