@@ -741,10 +741,10 @@ namespace SelraRio.WarehouseUI
                                             // is recorded as -12 against the batch's location.
                                             objlocation.SaveLocationXGood(item.StuffBatchID.ToString(), null, item.LocationID.ToString(), (-1M * ((object)item.Qty).ToDecimal()).ToString(), General.CurrentUserID.ToString(), "false");
                                         }
-                                        if ( item.ActionOfItem != RowStatus.Deleted)
+                                        if ( item.ActionOfItem != RowStatus.Deleted && !item.lstTracking.IsNullOrDBNullOrEmpty())
                                         {
-                                            // A line with no tracking list skips the rest of this
-                                            // iteration, permission bookkeeping included.
+                                            // A line with no tracking list skips only the serial
+                                            // handling below.
                                             if (item.lstTracking.IsNullOrDBNullOrEmpty())
                                                 continue;
                                             foreach (var sn in item.lstTracking.Where(x => x.ActionOfItem == RowStatus.Deleted))
@@ -809,7 +809,7 @@ namespace SelraRio.WarehouseUI
                                             }
                                             else if (item.StuffPermissionID != 0)
                                             {
-                                                var dt = objStuffPermission.GetStuffPermissionReadedByPermissionLineIDAndBatchID(item.PermissionLineID.ToString(), (item.SavedQty != 0 && item.SavedQty.ToDecimal() != item.SavedQty ? item.SavedQty.ToString() : item.Qty.ToString()), item.StuffBatchID.ToString(), "0");
+                                                var dt = objStuffPermission.GetStuffPermissionReadedByPermissionLineIDAndBatchID(item.PermissionLineID.ToString(), (item.SavedQty != 0 && item.SavedQty != item.Qty ? item.SavedQty.ToString() : item.Qty.ToString()), item.StuffBatchID.ToString(), "0");
                                                 if (dt.Rows.Count > 0)
                                                     objStuffPermission.InsertUpdateStuffPermissionReaded(item.StuffPermissionID.ToString(), item.PermissionLineID.ToString(), General.CurrentUserID.ToString(), item.Qty.ToString(),
                                                         item.Qty2.ToString(), dt.Rows[0]["StuffBatchID"].ToString(), "1");
