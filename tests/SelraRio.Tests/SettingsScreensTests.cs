@@ -244,6 +244,32 @@ namespace SelraRio.Tests
             }
         }
 
+        // An item of a stuff warehouse subject saved hidden, then edited by name after another (shown) item was saved,
+        // stays hidden.
+        [Fact]
+        public void AnEditedSubjectItemKeepsItsVisibleFlag()
+        {
+            var field = BusinessLogic.SubjectManager.AllListFormSubjectsFieldName.First(f => f.FormTypeID == 3 && f.SubjectName == "Subject5");
+            using (var form = Session.Open(new WarehouseUI.StuffWarehouseSubjects(field.FieldNameID), "CMDStuffWarehouseSubject5"))
+            {
+                void Save(string name, bool visible)
+                {
+                    ProductionScreensTests.Act(form, "btnNew");
+                    Session.Get<Control>(form, "txtName").Text = name;
+                    Session.Get<DevExpress.XtraEditors.CheckEdit>(form, "chkVisible").Checked = visible;
+                    Session.Quiet(ProductionScreensTests.Act(form, "btnSave"));
+                }
+                Save("پنهان", false);
+                Save("پیدا", true);
+                ProductionScreensTests.Focus(form, "grdMain", "Name", "پنهان");
+                ProductionScreensTests.Act(form, "btnEdit");
+                Session.Get<Control>(form, "txtName").Text = "پنهان دوم";
+                Session.Quiet(ProductionScreensTests.Act(form, "btnSave"));
+            }
+            var row = new BusinessLogic.SubjectManager().GetStuffWarehouseSubjectItemsByFieldNameID(field.FieldNameID.ToString()).Rows.Cast<System.Data.DataRow>().Single(r => r["Name"].ToString() == "پنهان دوم");
+            Assert.False(System.Convert.ToBoolean(row["Visible"]));
+        }
+
         // The good codes are listed as having sub-serials; one moved to those without shows there at once and on reopening.
         [Fact]
         public void SubSerialSettingsListTheGoodCodesAndKeepOnesWithout()

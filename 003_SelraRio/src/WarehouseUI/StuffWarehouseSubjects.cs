@@ -268,11 +268,12 @@ namespace SelraRio.WarehouseUI
         {
             try
             {
-                // Only the name is copied from the selected row; chkVisible keeps its last value
-                // until New resets it to true.
+                // The name and the Visible flag are copied from the selected row; a null flag
+                // shows as checked.
                 if (grdMain.SelectedRows.Count > 0)
                 {
                     txtName.Text = grdMain.SelectedRows[0].Cells["Name"].Value.ToString();
+                    chkVisible.Checked = grdMain.SelectedRows[0].Cells["Visible"].Value.IsNullOrDBNull() ? true : grdMain.SelectedRows[0].Cells["Visible"].Value.ToBoolean();
 
                     grpDetail.Text = (grdMain.SelectedRows[0].Index + 1).ToString() + "/" + ((System.Data.DataTable)grdMain.DataSource).Rows.Count.ToString();
 
