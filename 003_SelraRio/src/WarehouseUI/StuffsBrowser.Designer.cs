@@ -306,6 +306,7 @@ namespace SelraRio.WarehouseUI
         private DataTable dt = new DataTable();
         List<DevExpress.XtraGrid.Columns.GridColumn> lstColumnsUse = new List<DevExpress.XtraGrid.Columns.GridColumn>();
         List<lstStuffSelectedRow> lstSelectedRowWithPageNo = new List<lstStuffSelectedRow>();
+        bool IsLoadingPage = false;
 
         #region " Properties "
         public string strSQL { get; set; }
@@ -415,12 +416,14 @@ namespace SelraRio.WarehouseUI
                 if (dt != null)
                 {
                     bool ParamWithoutColumn4PuttingToDataSourceOfgrd = grdViewStuffs.Columns.Count <= 1;
+                    IsLoadingPage = true;
                     grdStuffs.DataSource = dt;
 
                     if (ParamWithoutColumn4PuttingToDataSourceOfgrd && grdViewStuffs.Columns.Count > 1)
                     {
                         FillGrid();
                     }
+                    IsLoadingPage = false;
                     if (this.lstSelectedRowWithPageNo.Count > 0)
                     {
                         for (var i = 0; i < grdViewStuffs.RowCount; i++)
@@ -624,14 +627,22 @@ namespace SelraRio.WarehouseUI
                 {
                     this.lstSelectedRowWithPageNo.Remove(this.lstSelectedRowWithPageNo.FirstOrDefault(x => x.ID == SharedLibrary.Extension.ToInt32(grdViewStuffs.GetRowCellValue(RowHandle, "GoodCodeID"))));
                 }
-                else if (e.Action == CollectionChangeAction.Refresh)
+                else if (e.Action == CollectionChangeAction.Refresh && !IsLoadingPage)
                 {
-                    lstSelectedRowWithPageNo.Clear();
+                    for (var i = 0; i < grdViewStuffs.RowCount; i++)
+                    {
+                        if (!grdViewStuffs.IsRowSelected(i))
+                        {
+                            int rowID = SharedLibrary.Extension.ToInt32(grdViewStuffs.GetRowCellValue(i, "GoodCodeID"));
+                            lstSelectedRowWithPageNo.RemoveAll(x => x.ID == rowID);
+                        }
+                    }
                     int[] selectedRowHandles = grdViewStuffs.GetSelectedRows();
                     foreach (int curRow in selectedRowHandles)
                     {
-
-                        this.lstSelectedRowWithPageNo.Add(new lstStuffSelectedRow { ID = SharedLibrary.Extension.ToInt32(grdViewStuffs.GetRowCellValue(curRow, "GoodCodeID")), IsSelected = true });
+                        int selID = SharedLibrary.Extension.ToInt32(grdViewStuffs.GetRowCellValue(curRow, "GoodCodeID"));
+                        if (!this.lstSelectedRowWithPageNo.Exists(x => x.ID == selID))
+                            this.lstSelectedRowWithPageNo.Add(new lstStuffSelectedRow { ID = selID, IsSelected = true });
                     }
 
                 }
