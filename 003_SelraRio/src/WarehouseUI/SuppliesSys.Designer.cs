@@ -601,6 +601,7 @@ namespace SelraRio.WarehouseUI
 
 
                         List<PermissionLineXGoodCodeID> lstRef = new List<PermissionLineXGoodCodeID>();
+                        Dictionary<int, int> dicRowPermissionLine = new Dictionary<int, int>();
 
 
 
@@ -821,6 +822,7 @@ namespace SelraRio.WarehouseUI
                                                                                                          null);
 
                                                 lstRef.Add(new PermissionLineXGoodCodeID { GoodCodeID = drMatch.Cells["GoodCodeID"].Value.ToInt32(), PermissionLineID = permissionlineid });
+                                                dicRowPermissionLine[drMatch.Index] = permissionlineid;
 
                                             }
 
@@ -921,6 +923,7 @@ namespace SelraRio.WarehouseUI
                                                                                                          null);
 
                                                 lstRef.Add(new PermissionLineXGoodCodeID { GoodCodeID = drMatch.Cells["GoodCodeID"].Value.ToInt32(), PermissionLineID = permissionlineid });
+                                                dicRowPermissionLine[drMatch.Index] = permissionlineid;
 
                                             }
 
@@ -964,7 +967,7 @@ namespace SelraRio.WarehouseUI
 
                                         {
 
-                                            PermissionLineXGoodCodeID permissionref = lstRef.FirstOrDefault(x => x.GoodCodeID == grdSuppliesSys.Rows[i].Cells["GoodCodeID"].Value.ToInt32());
+                                            PermissionLineXGoodCodeID permissionref = lstRef.FirstOrDefault(x => dicRowPermissionLine.ContainsKey(i) && x.PermissionLineID == dicRowPermissionLine[i]);
 
                                             if(!permissionref.IsNullOrEmpty())
 
@@ -1317,6 +1320,7 @@ namespace SelraRio.WarehouseUI
                                                                                                          null);
 
                                                 lstRef.Add(new PermissionLineXGoodCodeID { GoodCodeID = drMatch.Cells["GoodCodeID"].Value.ToInt32(), PermissionLineID = permissionlineid });
+                                                dicRowPermissionLine[drMatch.Index] = permissionlineid;
 
                                             }
 
@@ -1457,6 +1461,7 @@ namespace SelraRio.WarehouseUI
                                                                                                              null);
 
                                                     lstRef.Add(new PermissionLineXGoodCodeID { GoodCodeID = drMatch.Cells["GoodCodeID"].Value.ToInt32(), PermissionLineID = permissionlineid });
+                                                    dicRowPermissionLine[drMatch.Index] = permissionlineid;
 
                                                 }
 
@@ -1611,6 +1616,7 @@ namespace SelraRio.WarehouseUI
                                                                                                                 null);
 
                                                         lstRef.Add(new PermissionLineXGoodCodeID { GoodCodeID = item.Cells["GoodCodeID"].Value.ToInt32(), PermissionLineID = permissionlineid });
+                                                        dicRowPermissionLine[item.Index] = permissionlineid;
 
                                                     }
 
@@ -1675,6 +1681,7 @@ namespace SelraRio.WarehouseUI
                                                         lstPermissionStore.Add(new PermissionStoreView { PermissionID = PermissionID, StoreID = item.Cells["StoreID"].Value.ToInt32(), MustDelete = false });
 
                                                         lstRef.Add(new PermissionLineXGoodCodeID { GoodCodeID = item.Cells["GoodCodeID"].Value.ToInt32(), PermissionLineID = permissionlineid });
+                                                        dicRowPermissionLine[item.Index] = permissionlineid;
 
                                                     }
 
@@ -1778,7 +1785,7 @@ namespace SelraRio.WarehouseUI
 
                                             {
 
-                                                PermissionLineXGoodCodeID permissionref = lstRef.FirstOrDefault(x => x.GoodCodeID == grdSuppliesSys.Rows[i].Cells["GoodCodeID"].Value.ToInt32());
+                                                PermissionLineXGoodCodeID permissionref = lstRef.FirstOrDefault(x => dicRowPermissionLine.ContainsKey(i) && x.PermissionLineID == dicRowPermissionLine[i]);
 
 
 
@@ -1904,7 +1911,7 @@ namespace SelraRio.WarehouseUI
 
                                         {
 
-                                            PermissionLineXGoodCodeID permissionref = lstRef.FirstOrDefault(x => x.GoodCodeID == grdSuppliesSys.Rows[i].Cells["GoodCodeID"].Value.ToInt32());
+                                            PermissionLineXGoodCodeID permissionref = lstRef.FirstOrDefault(x => dicRowPermissionLine.ContainsKey(i) && x.PermissionLineID == dicRowPermissionLine[i]);
 
 
 
@@ -1979,6 +1986,8 @@ namespace SelraRio.WarehouseUI
                             else
 
                             {
+
+                                TransactionManager.RollBackTransaction();
 
                                 rdsMessageBox.Show("لیست کالا خالی می باشد", "");
 
