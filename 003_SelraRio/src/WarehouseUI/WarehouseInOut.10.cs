@@ -129,10 +129,11 @@ namespace SelraRio.WarehouseUI
                                 var qtyForFormula = dr.IsExistQty is null ? serialQties.Item1 : dr.IsExistQty;
                                 var qtLineForFormula = dr.IsExistQty2 is null ? serialQties.Item2 : dr.IsExistQty2;
                                 var result = objGoodCodeUnitFormula.ComputeSerialQtyWithFormula(dr.GoodCodeID, null, 0, drGoodCodeUnitFormulaRow.Formula, dr.Qty2.Value, qtyForFormula, qtLineForFormula);
-                                // If IsExistQty is null, the lifted comparison is false and no
-                                // warning appears, even though the formula itself used the fetched
-                                // stock value.
-                                if (result > dr.IsExistQty)
+                                // The check uses the same stock value as the formula, so a null
+                                // cached value falls back to the fetched stock; as in
+                                // FinalValidationQty, what the line already saved is not counted
+                                // twice.
+                                if (result - dr.SavedQty > qtyForFormula)
                                 {
                                     rdsMessageBox.Show("موجودی واحد اصلی کافی نیست", "");
                                     // On a shortage, Qty is left unchanged while the new Qty2
