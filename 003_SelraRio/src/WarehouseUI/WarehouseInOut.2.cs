@@ -60,7 +60,7 @@ namespace SelraRio.WarehouseUI
                 dtProduct = ProductManager.Product;
                 // The lookup runs twice and the first item's length is taken; with no result the
                 // serial length is 0.
-                serialLen = GeneralMethod.GetSerialLen(dtProduct.PropIDForBarcodeSerial.HasValue) == null ? 0 : GeneralMethod.GetSerialLen(dtProduct.PropIDForBarcodeSerial.HasValue).FirstOrDefault().ItemLenght;
+                serialLen = GeneralMethod.GetSerialLen(dtProduct.PropIDForBarcodeSerial.HasValue) == null ? 0 : GeneralMethod.GetSerialLen(dtProduct.PropIDForBarcodeSerial.HasValue).FirstOrDefault()?.ItemLenght ?? 0;
 
                 // PreparingForm sets DocAction and objPermission, which the later steps and serial
                 // lookups depend on, so it must run before them.
@@ -191,10 +191,9 @@ namespace SelraRio.WarehouseUI
 
                     foreach (var itm in lstAutoSerial)
                     {
-                        // The inner loop inserts the same serial once for every entry in
-                        // lstAutoSerial, so with n entries each serial is looked up and inserted n
-                        // times.
-                        for (int i = 0; i < lstAutoSerial.Count; i++)
+                        // The inner loop runs once, so each serial is looked up and inserted a
+                        // single time.
+                        for (int i = 0; i < 1; i++)
                         {
                             var par = new GoodByBarcodeAndPalletWithWarehouseFieldsQueryModel(objPermission.PropForPermissionLine);
                             par.BarcodeData = itm.Serial;
