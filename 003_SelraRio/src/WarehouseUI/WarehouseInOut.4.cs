@@ -599,6 +599,7 @@ namespace SelraRio.WarehouseUI
                         {
                             List<WarehouseInOutLineViewModel> QualifyModifiedLineForSave = lstSerials.Where(p => p.Action == 1 && ((p.Qty != p.SavedQty && p.DocNo == (string.IsNullOrEmpty(cmbDocNo.Text) ? "-1" : cmbDocNo.Text)))).ToList();
                             int qualifyModifiedLineForSaveCount = QualifyModifiedLineForSave.Count;
+                            int nonZeroModifiedLineCount = QualifyModifiedLineForSave.Count(p => p.Qty != 0);
                             // Ceiling division into batches of 50, for example 120 modified lines
                             // give 2 + 1 = 3 batches of 50, 50 and 20. When the count is zero, no
                             // batch runs and FinalCheckSerialsBeforeSave is never called.
@@ -641,7 +642,7 @@ namespace SelraRio.WarehouseUI
                             // and the count has changed, the checks above have altered some
                             // serials, so the save stops after FinalActions runs.
                             if (RefWarehouseInOutID <= 0
-                                && qualifyModifiedLineForSaveCount !=
+                                && nonZeroModifiedLineCount !=
                                     lstSerials.Count(p => p.Action == 1 && p.Qty != 0 && p.Qty != p.SavedQty && p.DocNo == (string.IsNullOrEmpty(cmbDocNo.Text) ? "-1" : cmbDocNo.Text)))
                             {
                                 FinalActions();
