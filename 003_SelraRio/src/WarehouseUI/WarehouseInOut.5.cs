@@ -361,6 +361,7 @@ namespace SelraRio.WarehouseUI
                                 goodByBarcodeAndPalletWithWarehouseFieldsQueryModel.PeriodID = General.GetActiveAndStatusValidPeriodIDByStore(StoreID == 0 ? cmbStore.SelectedValue.ToInt32() : StoreID, IsFinisher);
                                 goodByBarcodeAndPalletWithWarehouseFieldsQueryModel.IsHav = DocAction < 0;
                                 goodByBarcodeAndPalletWithWarehouseFieldsQueryModel.BarcodeType = BarcodeType_Sql.StringList;
+                                goodByBarcodeAndPalletWithWarehouseFieldsQueryModel.IsReturnDoc = IsReturn;
                                 var goodInfo = objGood.GetGoodByBarcodeAndPalletWithWarehouseFields(goodByBarcodeAndPalletWithWarehouseFieldsQueryModel);
                                 if (goodInfo != null)
                                 {
