@@ -30,12 +30,12 @@ namespace SelraRio.WarehouseUI
                 WarehouseInOutManager manager = objWarehouseInOut;
                 WarehouseInOutLineGoodQueryModel query = new WarehouseInOutLineGoodQueryModel();
                 query.WarehouseInOutID = FillRefRec ? RecieptWarehouseInOutID : HavWarehouseInOutID;
-                // Unlike ShowDocInformation, this query adds the Types join whenever a
-                // permission-line property exists, without checking IsMultiValue.
-                query.JoinQ = objPermission.PropForPermissionLine != null
+                // As in ShowDocInformation, this query adds the Types join only for a
+                // single-value permission-line property.
+                query.JoinQ = objPermission.PropForPermissionLine != null && !objPermission.PropForPermissionLine.IsMultiValue
                     ? " INNER JOIN  Types AS Types_" + objPermission.PropForPermissionLine.NameEng + " ON G." + objPermission.PropForPermissionLine.NameEng + "ID = Types_" + objPermission.PropForPermissionLine.NameEng + ".ID "
                     : "";
-                query.ColQ = objPermission.PropForPermissionLine != null
+                query.ColQ = objPermission.PropForPermissionLine != null && !objPermission.PropForPermissionLine.IsMultiValue
                     ? ",Types_" + objPermission.PropForPermissionLine.NameEng + ".ID AS [PermissionLineTypesID] "
                     : "";
                 query.GoodID = goodID;
@@ -312,6 +312,8 @@ namespace SelraRio.WarehouseUI
                         dtDoc = objWarehouseInOut.GetWarehouseInOutByID(RecieptWarehouseInOutID, General.CurrentUserID, -1);
                         FillRefRec = true;
                     }
+                    else
+                        FillRefRec = false;
                     txtDocNo.Text = dtDoc.Rows[0]["DocNo"].ToString();
                     storeID = Extension.ToInt32(dtDoc.Rows[0]["StoreID"]);
                     cmbDocDate.Text = dtDoc.Rows[0]["DocDate"].ToString();
