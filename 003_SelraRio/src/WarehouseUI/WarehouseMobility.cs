@@ -268,9 +268,9 @@ namespace SelraRio.WarehouseUI
                 lstStoreDByUserAccess = new StoreManager().GetStoreByUserAccess(new SharedLibrary.Store.QueryModel() { UserID = General.CurrentUserID, HasDestinationAccess = true });
                 lstButtonPermission = new ObjectUserManager().GetrdsButtonsPermission(General.CurrentUserID, General.ProductID, Name);
                 SetgrdSerialDataSource();
-                // GetSerialLen is called twice. When it returns null the length is 0, but an empty
-                // list makes FirstOrDefault null and reading ItemLenght throws.
-                serialLen = GeneralMethod.GetSerialLen(dtProduct.PropIDForBarcodeSerial.HasValue) == null ? 0 : GeneralMethod.GetSerialLen(dtProduct.PropIDForBarcodeSerial.HasValue).FirstOrDefault().ItemLenght;
+                // GetSerialLen is called twice. When it returns null or an empty list the length
+                // is 0.
+                serialLen = GeneralMethod.GetSerialLen(dtProduct.PropIDForBarcodeSerial.HasValue) == null ? 0 : GeneralMethod.GetSerialLen(dtProduct.PropIDForBarcodeSerial.HasValue).FirstOrDefault()?.ItemLenght ?? 0;
                 objWarehouseInOutClass.FillcmbSubject5(cmbSubject5);
                 objWarehouseInOutClass.FillcmbSubject6(cmbSubject6);
                 objWarehouseInOutClass.FillcmbCostCenter(cmbCostCenter);
