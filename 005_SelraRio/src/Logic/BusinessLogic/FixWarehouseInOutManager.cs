@@ -104,9 +104,10 @@ namespace Logic.BusinessLogic
             #endregion
             try
             {
-                // The returned result is discarded, so a server-side failure that does not throw
-                // goes unnoticed here.
-                Api.POST<string>(url, saveModel);
+                // A server-side failure that does not throw is surfaced as an exception here.
+                var result = Api.POST<string>(url, saveModel);
+                if (!result.IsSuccess)
+                    throw new InvalidOperationException("FinalizeFixWarehouse was not successful.");
             }
             catch (Exception ex)
             {
