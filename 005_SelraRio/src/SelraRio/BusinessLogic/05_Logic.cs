@@ -215,7 +215,7 @@ FROM WarehouseInOut AS W
                 string qry0 = @"DECLARE @TblUnGroup TABLE (ID VARCHAR(50),GoodCodeID int, LocationID UNIQUEIDENTIFIER,LocationName VARCHAR(20),GoodCode VARCHAR(50), SecGoodCode VARCHAR(20),GoodCodeName NVARCHAR(500),GS1 VARCHAR(15)" + (PropNameSchema == "" ? "" : "," + PropNameSchema) + @"); 
  
 INSERT INTO @TblUnGroup 
- 		SELECT CAST(G.ID  AS VARCHAR(50)) AS ID, G.GoodCodeID, G.LocationID,(L.X+'.'+ L.Y+'.'+ L.Z " + (General.IsActivelevel4InLoaction ? "+ '.' + Loc.T " : "") + @") AS LocationName,GC.GoodCode,GC.SecGoodCode, GC.GoodCodeName,GC.GS1 
+ 		SELECT CAST(G.ID  AS VARCHAR(50)) AS ID, G.GoodCodeID, G.LocationID,(L.X+'.'+ L.Y+'.'+ L.Z " + (General.IsActivelevel4InLoaction ? "+ '.' + L.T " : "") + @") AS LocationName,GC.GoodCode,GC.SecGoodCode, GC.GoodCodeName,GC.GS1 
 ";
                 foreach (GoodPropertyModel prop in lstModelProp)
                 {
