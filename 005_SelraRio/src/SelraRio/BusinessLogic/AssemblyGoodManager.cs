@@ -275,21 +275,21 @@ FROM   CTE_AllData Q
 ");
                 // Each ComboBox or LOV column added above needs its matching Types_ alias joined
                 // here, so the two loops must keep the same filter. ComboBox joins through
-                // GoodCode.<NameEng>ID and LOV through Good.<NameEng>ID. Because these are INNER
-                // JOINs, a good with no matching Types row is dropped from the tree.
+                // GoodCode.<NameEng>ID and LOV through Good.<NameEng>ID. Because these are LEFT
+                // JOINs, a good with no matching Types row stays in the tree with a null value.
                 for (int i = 0; i < SelectedLst.Count; i++)
                 {
                     if (!SelectedLst[i].IsMultiValue)
                     {
                         if (SelectedLst[i].SelectionMode == (int)Util.SelectionMode.ComboBox)
                         {
-                            SqlCommand.Append(@"       INNER JOIN ");
+                            SqlCommand.Append(@"       LEFT JOIN ");
                             SqlCommand.Append(@"dbo.Types AS Types_" + SelectedLst[i].NameEng + @" with(nolock) ON GoodCode." + SelectedLst[i].NameEng + @"ID = Types_" + SelectedLst[i].NameEng + @".ID 
 ");
                         }
                         else if (SelectedLst[i].SelectionMode == (int)Util.SelectionMode.LOV)
                         {
-                            SqlCommand.Append(@"       INNER JOIN ");
+                            SqlCommand.Append(@"       LEFT JOIN ");
                             SqlCommand.Append(@"dbo.Types AS Types_" + SelectedLst[i].NameEng + @" with(nolock) ON Good." + SelectedLst[i].NameEng + @"ID = Types_" + SelectedLst[i].NameEng + @".ID 
 ");
                         }
@@ -524,6 +524,7 @@ GROUP BY G.Barcode " + (DynamicCol.IsNullOrEmpty() ? "" : ",G.[" + DynamicCol.Re
             try
             {
               var result = API.Api.POST<string>("AssemblyGood/SaveAssemblyGoodByTemplate", model);
+              if (result.IsSuccess == false) throw new Exception("Saving the assembly template was not successful.");
               
             }
             catch (Exception ex)
