@@ -137,6 +137,19 @@ namespace SelraRio.Tests
             }
         }
 
+        // A part code that no colour system holds shows no colours and no part count, not an error.
+        [Fact]
+        public void WeighingAPartWithNoColoursShowsNone()
+        {
+            using (var form = Open(new ColorSysWeighing(), "CMDColorSysWeighing"))
+            {
+                Get<Control>(form, "txtLineCode").Text = "NO-PART";
+                Assert.Empty(Click(form, "btnShow"));
+                Assert.Equal(0, Get<DataGridView>(form, "grdColors").Rows.Count);
+                Assert.Equal("تعداد قطعه : 0", Get<Label>(form, "lblPartNo").Text);
+            }
+        }
+
         // The clients using the program (each login's row) are listed by address with their user;
         // one removed leaves the list.
         [Fact]

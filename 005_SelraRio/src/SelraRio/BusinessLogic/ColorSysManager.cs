@@ -301,7 +301,8 @@ namespace SelraRio.BusinessLogic
                     // LinePartNo is read from the first row only, so every row of one line is
                     // expected to carry the same value; it stays 0 when the table is null or the
                     // column is DBNull.
-                    LinePartNo = dt.Rows[0]["LinePartNo"].GetType() == typeof(DBNull) ? 0 : dt.Rows[0]["LinePartNo"].ToInt32();
+                    if (dt.Rows.Count > 0)
+                        LinePartNo = dt.Rows[0]["LinePartNo"].GetType() == typeof(DBNull) ? 0 : dt.Rows[0]["LinePartNo"].ToInt32();
                 }
                 return lst;
             }
