@@ -171,10 +171,10 @@ namespace SelraRio.BusinessLogic
 
                 // Only one default division per good code: setting IsDefault clears it on the
                 // good's other divisions.
-                if (Colname == "IsDefault")
+                if (Colname == "IsDefault" && Value != null && (Value.Trim() == "1" || string.Equals(Value.Trim(), "true", StringComparison.OrdinalIgnoreCase)))
                 {
-                    // This runs even when the new value is 0, which leaves the good with no
-                    // default at all.
+                    // This runs only when the new value sets the flag, so clearing it leaves the
+                    // other divisions as they are.
                     string strquery = "UPDATE dbo.DivisionMaterial set IsDefault = 0 where GoodCodeID = " + GoodCodeID.ToString() + " AND ID <> " + DivisioinID.ToString();
                     TransactionManager.ExecuteQueryVoid(strquery);
                 }
