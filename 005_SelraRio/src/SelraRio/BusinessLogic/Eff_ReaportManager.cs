@@ -37,6 +37,8 @@ namespace SelraRio.BusinessLogic
 
                 for (int loop = 0; loop < dtGoodFields.Rows.Count; loop++)
                 {
+                    if (dtGoodFields.Rows[loop]["IsMultiValue"].ToBoolean() && (Convert.ToInt16(dtGoodFields.Rows[loop]["SelectionMode"].ToString()) == 1 || Convert.ToInt16(dtGoodFields.Rows[loop]["SelectionMode"].ToString()) == 2))
+                        continue;
                     sb.Append(", K." + dtGoodFields.Rows[loop]["NameEng"]?.ToString());
                 }
 
@@ -144,6 +146,8 @@ namespace SelraRio.BusinessLogic
 
                 for (int loop = 0; loop < dtGoodFields.Rows.Count; loop++)
                 {
+                    if (dtGoodFields.Rows[loop]["IsMultiValue"].ToBoolean() && (Convert.ToInt16(dtGoodFields.Rows[loop]["SelectionMode"].ToString()) == 1 || Convert.ToInt16(dtGoodFields.Rows[loop]["SelectionMode"].ToString()) == 2))
+                        continue;
                     sb.Append(", K." + dtGoodFields.Rows[loop]["NameEng"]?.ToString());
                 }
 
