@@ -97,9 +97,9 @@ namespace SelraRio.BusinessLogic
                {
                   for (var j = 0; j < dt.Columns.Count; j++)
                   {
-                     // Values are written unquoted, so a comma or line break inside a value shifts
-                     // the columns.
-                     writer.Write(dt.Rows[i][j].ToString());
+                     // Values holding a comma, quote or line break are quoted so the columns stay
+                     // aligned.
+                     writer.Write(CsvField(dt.Rows[i][j].ToString()));
                      if (j != dt.Columns.Count - 1)
                      {
                         writer.Write(",");
@@ -108,7 +108,8 @@ namespace SelraRio.BusinessLogic
                   writer.WriteLine();
                }
 
-               // The mail is sent while the writer is still open.
+               // The writer is closed before the mail is sent.
+               writer.Close();
                using (var message = new MailMessage())
                {
                   var smtp = new SmtpClient();
@@ -155,6 +156,13 @@ namespace SelraRio.BusinessLogic
             return ("", e.Message);
          }
          return ("", "");
+      }
+
+      private static string CsvField(string value)
+      {
+         if (value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
+            return value;
+         return "\"" + value.Replace("\"", "\"\"") + "\"";
       }
 
    }
