@@ -360,12 +360,12 @@ namespace SelraRio.BusinessLogic
                 strMainSQLQuery.Append("SELECT DISTINCT w2.ID, w2.Serial, w2.GoodCode,w2.SecGoodCode,w2.PackingUser");
                 for (int i = 0, loopTo = GoodPropertyTable.Rows.Count - 1; i <= loopTo; i++)
                 {
-                    if (Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list1)
+                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list1)
                     {
                         strMainSQLQuery.Append(" ,w2.[" + GoodPropertyTable.Rows[i]["NameEng"] + "]");
                     }
 
-                    if (Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list2)
+                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list2)
                     {
                         strMainSQLQuery.Append(" ,w2.[" + GoodPropertyTable.Rows[i]["NameEng"] + "]");
                     }
