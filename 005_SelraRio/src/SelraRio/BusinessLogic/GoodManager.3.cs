@@ -58,7 +58,7 @@ namespace SelraRio.BusinessLogic
                     else if (PaletLevel == 3)
                     {
 
-                        sbSqlQuery.Append("  ( Select h.PWeight from(  Select p3.PaletID,p3.PaletWeight, p3.PaletWeight + SUM(ISNULL(p4.PaletWeight,0)) + SUM(ISNULL(p5.PaletWeight,0)) AS PWeight FROM   Palet p3");
+                        sbSqlQuery.Append("  ( Select h.PWeight from(  Select p3.PaletID,p3.PaletWeight, p3.PaletWeight + ISNULL((Select SUM(p6.PaletWeight) From Palet p6 Where p6.ParentID = p3.PaletID),0) + SUM(ISNULL(p5.PaletWeight,0)) AS PWeight FROM   Palet p3");
                         sbSqlQuery.Append("  LEFT OUTER JOIN palet p4  ON  p4.ParentID = p3.PaletID LEFT OUTER JOIN palet p5  ON  p5.ParentID = p4.PaletID Where p3.PaletID = " + PaletID.ToString() + " And p3.ProductID=" + ProductID.ToString() + "  GROUP BY p3.PaletID,p3.PaletWeight ) h ) AS AllPaletWeight");
 
                     }
@@ -179,7 +179,7 @@ namespace SelraRio.BusinessLogic
                     }
                     else if (PaletLevel == 3)
                     {
-                        sbSqlQuery.Append("  ( Select h.PWeight from(  Select p3.PaletID,p3.PaletWeight, p3.PaletWeight + SUM(ISNULL(p4.PaletWeight,0)) + SUM(ISNULL(p5.PaletWeight,0)) AS PWeight FROM   Palet p3");
+                        sbSqlQuery.Append("  ( Select h.PWeight from(  Select p3.PaletID,p3.PaletWeight, p3.PaletWeight + ISNULL((Select SUM(p6.PaletWeight) From Palet p6 Where p6.ParentID = p3.PaletID),0) + SUM(ISNULL(p5.PaletWeight,0)) AS PWeight FROM   Palet p3");
                         sbSqlQuery.Append("  LEFT OUTER JOIN palet p4  ON  p4.ParentID = p3.PaletID LEFT OUTER JOIN palet p5  ON  p5.ParentID = p4.PaletID Where p3.PaletID = " + PaletID.ToString() + " And p3.ProductID=" + ProductID.ToString() + "  GROUP BY p3.PaletID,p3.PaletWeight ) h ) AS AllPaletWeight");
                     }
                     dtShipmentProperty = objProperty.GetPropByProductID(ProductID, false);
@@ -355,7 +355,7 @@ namespace SelraRio.BusinessLogic
                         if (Convert.ToInt16(dtShipmentProperty.Rows[i]["SelectionMode"].ToString()) == 3)
                         {
                             sbSqlQuery.Append(",Good." + dtShipmentProperty.Rows[i]["NameEng"]?.ToString() + " AS [Shamsi" + dtShipmentProperty.Rows[i]["NameEng"]?.ToString() + "]");
-                            sbSqlQuery.Append(",( Case When CONVERT(VARCHAR(10),QC.VerifiedDateTime,110)  >= '" + FromDate?.Replace("'", "''") + "'  And  CONVERT(VARCHAR(10),QC.VerifiedDateTime,110) <= '" + ToDate?.Replace("'", "''") + " ' THEN  1  ELSE 0 END  ) AS IsWeightening");
+                            sbSqlQuery.Append(",( Case When CAST(QC.VerifiedDateTime AS DATE)  >= CONVERT(DATE,'" + FromDate?.Replace("'", "''") + "',110)  And  CAST(QC.VerifiedDateTime AS DATE) <= CONVERT(DATE,'" + ToDate?.Replace("'", "''") + "',110) THEN  1  ELSE 0 END  ) AS IsWeightening");
                         }
 
                     }
@@ -429,14 +429,11 @@ namespace SelraRio.BusinessLogic
                 }
                 sbSqlQuery.Append(" LEFT OUTER JOIN (SELECT     GoodID, COUNT(GoodID) AS TransNo FROM WarehouseInOutLine GROUP BY GoodID) AS WL ON WL.GoodID = Good.ID");
 
-                if (QCCheck)
-                {
-                    sbSqlQuery.Append("  LEFT OUTER JOIN  (SELECT     GoodsID ");
-                    sbSqlQuery.Append("  ,Cast((Select Top(1) IsVerified From VerifiedGoods AS V2  WHERE V2.GoodsID = V1.GoodsID  ) as int)As VerifiedStatus ,   CreateDateTime AS VerifiedDateTime ");
-                    sbSqlQuery.Append("   FROM         VerifiedGoods AS V1 ");
-                    sbSqlQuery.Append("   GROUP BY GoodsID ,CreateDateTime ) As QC ON  ");
-                    sbSqlQuery.Append("    QC.GoodsID=Good.ID  ");
-                }
+                sbSqlQuery.Append("  LEFT OUTER JOIN  (SELECT     GoodsID ");
+                sbSqlQuery.Append("  ,Cast((Select Top(1) IsVerified From VerifiedGoods AS V2  WHERE V2.GoodsID = V1.GoodsID  ) as int)As VerifiedStatus ,   CreateDateTime AS VerifiedDateTime ");
+                sbSqlQuery.Append("   FROM         VerifiedGoods AS V1 ");
+                sbSqlQuery.Append("   GROUP BY GoodsID ,CreateDateTime ) As QC ON  ");
+                sbSqlQuery.Append("    QC.GoodsID=Good.ID  ");
 
 
                 sbSqlQuery.Append(ProductDateWhere);
@@ -472,7 +469,7 @@ namespace SelraRio.BusinessLogic
                     }
                 }
 
-                sbSqlQuery.Append(",( Case When CONVERT(VARCHAR(10),  Good.CreateDateTime ,110) >= '" + FromDate?.Replace("'", "''") + " ' And  CONVERT(VARCHAR(10),  Good.CreateDateTime ,110)  <= '" + ToDate?.Replace("'", "''") + "' THEN 1 ELSE 0 END ) AS IsProduct ");
+                sbSqlQuery.Append(",( Case When CAST(Good.CreateDateTime AS DATE) >= CONVERT(DATE,'" + FromDate?.Replace("'", "''") + "',110) And  CAST(Good.CreateDateTime AS DATE)  <= CONVERT(DATE,'" + ToDate?.Replace("'", "''") + "',110) THEN 1 ELSE 0 END ) AS IsProduct ");
 
                 for (int i = 0; i < dtShipmentProperty.Rows.Count; i++)
                 {
@@ -561,14 +558,11 @@ namespace SelraRio.BusinessLogic
                 }
                 sbSqlQuery.Append(" LEFT OUTER JOIN (SELECT     GoodID, COUNT(GoodID) AS TransNo FROM WarehouseInOutLine GROUP BY GoodID) AS WL ON WL.GoodID = Good.ID");
 
-                if (QCCheck)
-                {
-                    sbSqlQuery.Append("  LEFT OUTER JOIN  (SELECT     GoodsID ");
-                    sbSqlQuery.Append("  ,Cast((Select Top(1) IsVerified From VerifiedGoods AS V2  WHERE V2.GoodsID = V1.GoodsID ) as int)As VerifiedStatus ,   CreateDateTime AS VerifiedDateTime");
-                    sbSqlQuery.Append("   FROM         VerifiedGoods AS V1 ");
-                    sbSqlQuery.Append("   GROUP BY GoodsID , CreateDateTime) As QC ON  ");
-                    sbSqlQuery.Append("    QC.GoodsID=Good.ID  ");
-                }
+                sbSqlQuery.Append("  LEFT OUTER JOIN  (SELECT     GoodsID ");
+                sbSqlQuery.Append("  ,Cast((Select Top(1) IsVerified From VerifiedGoods AS V2  WHERE V2.GoodsID = V1.GoodsID ) as int)As VerifiedStatus ,   CreateDateTime AS VerifiedDateTime");
+                sbSqlQuery.Append("   FROM         VerifiedGoods AS V1 ");
+                sbSqlQuery.Append("   GROUP BY GoodsID , CreateDateTime) As QC ON  ");
+                sbSqlQuery.Append("    QC.GoodsID=Good.ID  ");
 
 
                 sbSqlQuery.Append(WeighteningDateWhere);
