@@ -62,7 +62,7 @@ namespace SelraRio.BusinessLogic
                             {
                                 sbqrGoodAtt.Append(" " + row.First().propName + " = " +
                                     Convert.ToString(((lstPropXValue.FirstOrDefault(r => r.propID == row.Key && r.Value != null).Value == "" ? 0 : Convert.ToDecimal(lstPropXValue.FirstOrDefault(r => r.propID == row.Key && r.Value != null).Value)) -
-                                    (lstPropXValue.FirstOrDefault(r => r.propID == row.Key && r.DevideValue != null).DevideValue == "" ? 0 : Convert.ToDecimal(lstPropXValue.FirstOrDefault(r => r.propID == row.Key && r.DevideValue != null && r.Value != "").DevideValue))) + ","));
+                                    (lstPropXValue.FirstOrDefault(r => r.propID == row.Key && r.DevideValue != null).DevideValue == "" ? 0 : Convert.ToDecimal(lstPropXValue.FirstOrDefault(r => r.propID == row.Key && r.DevideValue != null && r.Value != "").DevideValue))), CultureInfo.InvariantCulture) + ",");
                                 break;
                             }
                     }
@@ -170,7 +170,7 @@ namespace SelraRio.BusinessLogic
                         default:
                             {
                                 sbqrGoodAtt.Append(" " + row.First().propName + " = " +
-                                    (lstPropXValue.FirstOrDefault(r => r.propID == row.Key && r.DevideValue != null).DevideValue == "" ? "0" : Convert.ToString(Convert.ToDecimal(lstPropXValue.FirstOrDefault(r => r.propID == row.Key && r.DevideValue != null).DevideValue))) + ",");
+                                    (lstPropXValue.FirstOrDefault(r => r.propID == row.Key && r.DevideValue != null).DevideValue == "" ? "0" : Convert.ToString(Convert.ToDecimal(lstPropXValue.FirstOrDefault(r => r.propID == row.Key && r.DevideValue != null).DevideValue), CultureInfo.InvariantCulture)) + ",");
                                 break;
                             }
                     }

@@ -560,7 +560,7 @@ SELECT @json";
                     {
                         case 1:
                         case 2: ToQuery += " " + item.propName + "ID = " + ReturnTypesID4Divided(item, Newval) + ","; break;
-                        default: ToQuery += " " + item.propName + " = " + Newval + ","; break;
+                        default: ToQuery += " " + item.propName + " = " + Newval.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","; break;
                     }
                 }
 
