@@ -44,7 +44,9 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                API.Api.POST<string>("GoodPropPicture/SaveGoodPropPicture", saveModel);
+                RdApiResultModel<string> result = API.Api.POST<string>("GoodPropPicture/SaveGoodPropPicture", saveModel);
+                if (!result.IsSuccess)
+                    throw new Exception("Saving the picture properties failed.");
             }
             catch (Exception exc)
             {
@@ -57,7 +59,9 @@ namespace SelraRio.BusinessLogic
             try
             {
                 // The Guid itself is posted as the request body.
-                API.Api.POST<string>("GoodPropPicture/DeleteGoodPropPictureByID", ID);
+                RdApiResultModel<string> result = API.Api.POST<string>("GoodPropPicture/DeleteGoodPropPictureByID", ID);
+                if (!result.IsSuccess)
+                    throw new Exception("Deleting the picture property failed.");
             }
             catch (Exception exc)
             {
