@@ -264,7 +264,7 @@ namespace SelraRio.BusinessLogic
 
                 return IsGetBothProp
                     ? PropertyList.Where(p => p.ProductID == General.ProductID 
-                            && p.IsTracking == null || p.IsTracking == IsTracking).ToList()
+                            && (p.IsTracking == null || p.IsTracking == IsTracking)).ToList()
                     : PropertyList.Where(p => p.ProductID == General.ProductID 
                             && p.IsTracking == IsTracking).ToList();
             }
@@ -319,7 +319,7 @@ namespace SelraRio.BusinessLogic
             try
             {
                 return PropertyList.Where(p =>
-                p.ProductID == ProductID && (p.IsTracking == null) || p.IsTracking == IsTracking).ToList();
+                p.ProductID == ProductID && (p.IsTracking == null || p.IsTracking == IsTracking)).ToList();
             }
             catch (Exception ex)
             {
