@@ -28,9 +28,15 @@ namespace SelraRio.BusinessLogic
 					SoundRoot = @".\Sound\Error.wav";
 				}
 				SoundPlayer player = new SoundPlayer(SoundRoot);
-				// If the sound file can't be loaded, control jumps to the catch, so the error is
-				// neither logged nor shown in the normal way.
-				player.Play();
+				// If the sound file can't be loaded, no sound is played, but the error is still
+				// logged and shown in the normal way.
+				try
+				{
+					player.Play();
+				}
+				catch (Exception)
+				{
+				}
 				// This check must stay ahead of the "REFERENCE" branch. The runtime-binding text
 				// also contains "REFERENCE" and would otherwise get the in-use message.
 				if (ex.Message.ToUpper().Contains("Cannot perform runtime binding on a null reference".ToUpper()))
