@@ -970,7 +970,7 @@ GROUP BY inv.InvoiceLine.GoodCodeID, inv.InvoiceLine.StoreID";
             try
             {
                 StringBuilder queryBuilder = new StringBuilder();
-                queryBuilder.Append("select * from dbo.InvoiceXPermissionXWarehouseXStuffWareHouse where PermissionLineID = " + PlineID + " And StuffWareHouseInOutLineID = " + SLineID + " Order By ID DESC");
+                queryBuilder.Append("select * from inv.InvoiceXPermissionXWarehouseXStuffWareHouse where PermissionLineID = " + PlineID + " And StuffWareHouseInOutLineID = " + SLineID + " Order By ID DESC");
 
                 return TransactionManager.ExecuteQuery(queryBuilder.ToString(), true);
             }
@@ -1335,7 +1335,7 @@ GROUP BY inv.InvoiceLine.GoodCodeID, inv.InvoiceLine.StoreID";
                                                             );
                                 }
 
-                                if (PermissionLineID.HasValue && dt.InvoiceLineID != 0)
+                                if (PermissionLineID.HasValue && dt.InvoiceLineID != 0 && dt.ActionOfItem != ActionItems.Delete)
                                 {
                                     //مقادیر فاکتور را بروزرسانی نماید
                                     InsertUpdateInvoiceXPermissionXWarehouseXStuffWareHouse(-1,
@@ -1375,7 +1375,7 @@ GROUP BY inv.InvoiceLine.GoodCodeID, inv.InvoiceLine.StoreID";
                     foreach (var storeitem in lstStuffs.Where(u => u.IsStuff == true
                         && u.GoodCodeTypesID != (int)SystemGoodTypeClass.PermissionLine).GroupBy(x => new { x.StoreID }).Select(p => new InvoiceLine() { StoreID = p.FirstOrDefault().StoreID }))
                     {
-                        if (config.AutoPermission)
+                        if (config.ReturnAutoPermission)
                         {
                             if (lstStuffs.Any(x => x.StoreID == storeitem.StoreID && !x.PermissionID.IsNullOrEmpty()))
                                 iOHeaderID = lstStuffs.FirstOrDefault(x => x.StoreID == storeitem.StoreID && !x.PermissionID.IsNullOrEmpty()).PermissionID;
@@ -1434,9 +1434,11 @@ GROUP BY inv.InvoiceLine.GoodCodeID, inv.InvoiceLine.StoreID";
 
                         foreach (InvoiceLine dt in lstStuffs.Where(x => x.StoreID == storeitem.StoreID && x.GoodCodeTypesID != (int)SystemGoodTypeClass.PermissionLine))
                         {
+                            PermissionLineID = null;
+                            StuffWarehouseInOutLineID = null;
                             if (dt.ActionOfItem != ActionItems.Delete)
                             {
-                                if (config.AutoPermission)
+                                if (config.ReturnAutoPermission)
                                 {
                                     // For edited lines the existing permission line ID is reused
                                     // so the save updates it. Added lines, or lines without a
