@@ -191,7 +191,7 @@ namespace SelraRio.BusinessLogic
                 PropTable = objProperty.GetPropByProductID(ProductID);
                 for (int i = 0; i < PropTable.Rows.Count; i++)
                 {
-                    if (Convert.ToInt16(PropTable.Rows[i]["SelectionMode"].ToString()) == 1)
+                    if (Convert.ToInt16(PropTable.Rows[i]["SelectionMode"].ToString()) == 1 && PropTable.Rows[i]["IsMultiValue"].ToBoolean() == false)
                     {
                         sbr.Append(",t2.[" + PropTable.Rows[i]["NameEng"] + "]");
                     }
@@ -199,7 +199,7 @@ namespace SelraRio.BusinessLogic
                 }  
                 for (int i = 0; i < PropTable.Rows.Count; i++)
                 {
-                    if (Convert.ToInt16(PropTable.Rows[i]["SelectionMode"].ToString()) == 1)
+                    if (Convert.ToInt16(PropTable.Rows[i]["SelectionMode"].ToString()) == 1 && PropTable.Rows[i]["IsMultiValue"].ToBoolean() == false)
                     {
                         sbr.Append(",t2.[" + PropTable.Rows[i]["NameEng"] + "ID]");
                     }
@@ -298,7 +298,7 @@ namespace SelraRio.BusinessLogic
                 PropTable = objProperty.GetPropByProductID(ProductID); 
                 for (int i = 0; i < PropTable.Rows.Count; i++)
                 {
-                    if (Convert.ToInt16(PropTable.Rows[i]["SelectionMode"].ToString()) == 1)
+                    if (Convert.ToInt16(PropTable.Rows[i]["SelectionMode"].ToString()) == 1 && PropTable.Rows[i]["IsMultiValue"].ToBoolean() == false)
                     {
                         sbr.Append(",t2.[" + PropTable.Rows[i]["Name"] + "]");
                     }
