@@ -245,8 +245,8 @@ namespace SelraRio.BusinessLogic
         }
         /// <summary>
         /// Builds SQL text only and runs nothing. PermissionID and PermissionTypeID are put into
-        /// the text as integers, so the generated SQL depends only on these values and the product
-        /// setting.
+        /// the text as integers, so the generated SQL depends only on these values, the store ID
+        /// and the product setting.
         /// </summary>
         public string MakeGoodInfoForStuffSQLQueryByPermissionLineID(List<GridOptionModel> lstOption, int PermissionID, int PermissionTypeID, bool? Drafted, int? storeID)
         {
@@ -323,11 +323,11 @@ CTE_Hav(StuffBatchID,cnt1Hav , cnt2Hav)    --فقط حواله های مجوز �
   AS     
   (    
 							   SELECT StuffBatch.StuffBatchID,ISNULL(SUM(IsNull(StuffWarehouseInOutLine.Qty,0) * DocType.DocAction),0) AS Qty1 ,ISNULL(SUM(IsNull(StuffWarehouseInOutLine.Qty2,0) * DocType.DocAction),0) AS Qty2 ,  StuffBatch.StuffBatchName     
-								FROM   #tmp_StuffBatch as StuffBatch     
+								FROM   (SELECT DISTINCT StuffBatchID, StuffBatchName FROM #tmp_StuffBatch) as StuffBatch     
                                             INNER JOIN StuffWarehouseInOutLine ON StuffBatch.StuffBatchID = StuffWarehouseInOutLine.StuffBatchID     
                                             INNER JOIN StuffWarehouseInOut ON StuffWarehouseInOutLine.IOHeaderID = StuffWarehouseInOut.ID      
                                             ----------------------------------------     
-                                            AND StuffWarehouseInOut.PeriodID IN(SELECT ID FROM Period WHERE  StoreID = 1 AND  ( (PeriodStatusID = 3) OR (PeriodStatusID = 2)))     
+                                            AND StuffWarehouseInOut.PeriodID IN(SELECT ID FROM Period WHERE " + FilterStoreID + @" ( (PeriodStatusID = 3) OR (PeriodStatusID = 2)))     
                                             ----------------------------------------     
                                             INNER JOIN DocType ON StuffWarehouseInOut.DocTypeID = DocType.ID     
                                             -----------------------------------------------------------------------                                                
@@ -421,11 +421,11 @@ CTE_Hav(GoodCodeID,cnt1Hav , cnt2Hav)    --فقط حواله های مجوز ا�
   AS      
   (     
 	SELECT tmpBatch.GoodCodeID,ISNULL(SUM(IsNull(StuffWarehouseInOutLine.Qty,0) * DocType.DocAction),0) AS Qty1 ,ISNULL(SUM(IsNull(StuffWarehouseInOutLine.Qty2,0) * DocType.DocAction),0) AS Qty2       
-	FROM   #tmp_StuffBatch as tmpBatch      
+	FROM   (SELECT DISTINCT GoodCodeID, StuffBatchID FROM #tmp_StuffBatch) as tmpBatch      
                 INNER JOIN StuffWarehouseInOutLine ON tmpBatch.StuffBatchID = StuffWarehouseInOutLine.StuffBatchID      
                 INNER JOIN StuffWarehouseInOut ON StuffWarehouseInOutLine.IOHeaderID = StuffWarehouseInOut.ID       
                 ----------------------------------------      
-                AND StuffWarehouseInOut.PeriodID IN(SELECT ID FROM Period WHERE  StoreID = 1 AND  ( (PeriodStatusID = 3) OR (PeriodStatusID = 2)))      
+                AND StuffWarehouseInOut.PeriodID IN(SELECT ID FROM Period WHERE " + FilterStoreID + @" ( (PeriodStatusID = 3) OR (PeriodStatusID = 2)))      
                 ----------------------------------------      
                 INNER JOIN DocType ON StuffWarehouseInOut.DocTypeID = DocType.ID      
                 -----------------------------------------------------------------------                                                 
