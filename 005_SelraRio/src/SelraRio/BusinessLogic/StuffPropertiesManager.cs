@@ -62,7 +62,7 @@ namespace SelraRio.BusinessLogic
                         CheckValue = bool.Parse(dr["CheckValue"].ToString()),
                         OrderNo = dr["OrderNo"] == DBNull.Value ? (int?)null : int.Parse(dr["OrderNo"].ToString()),
                         UseInGoodCodeName = bool.Parse(dr["UseInGoodCodeName"].ToString()),
-                        DelimitersGoodCodeName = dr["DelimitersGoodCodeName"].ToString()[0],
+                        DelimitersGoodCodeName = dr["DelimitersGoodCodeName"].ToString().FirstOrDefault(),
                         UseInUnitFormula = bool.Parse(dr["UseInUnitFormula"].ToString())
                     });
                 }
