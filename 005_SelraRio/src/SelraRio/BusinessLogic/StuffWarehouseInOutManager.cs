@@ -990,7 +990,7 @@ namespace SelraRio.BusinessLogic
                 (IsMovDoc ? "\tLEFT JOIN StuffWarehouseInOut WRec ON WRec.ID = W.ID + 1 AND " +
                 "SUBSTRING(CONVERT(VARCHAR, WRec.CreateDateTime, 120), 1, 13) = SUBSTRING(CONVERT(VARCHAR, W.CreateDateTime, 120), 1, 13) " + "\n" : "") +
                 (IsMovDoc ? "\tINNER JOIN Store S2 ON S2.ID = W.StoreDestinationID " + "\n" : "") +
-                (IsReplaceStoreWithFromTo ? "\tLEFT JOIN Store S2 ON S2.ID = W.StoreDestinationID " + "\n" : "") +
+                (IsReplaceStoreWithFromTo && !IsMovDoc ? "\tLEFT JOIN Store S2 ON S2.ID = W.StoreDestinationID " + "\n" : "") +
                 (HasRefID ? "\tLEFT JOIN StuffWarehouseInOut WRefDoc ON WRefDoc.ID = W.StuffWareHouseRefID  " + "\n" : "") +
                 "\tINNER JOIN Users ON W.UserID = Users.ID" +
                 (WithWLine ? "\n" + "\tINNER JOIN dbo.StuffWarehouseInOutLine AS WL ON WL.IOHeaderID = W.ID  " + "\n" +
@@ -1593,10 +1593,18 @@ SELECT @json = (SELECT StuffBatch.StuffBatchID,ISNULL(SUM(CTE_Stored.StoredMainU
                         fixStuffWarehouses.Add(fixStuffWarehous);
                     }
                     TransactionManager.BeginTransaction();
-                    Dictionary<string, Type> dicColTypes = new Dictionary<string, Type>();
-                    dicColTypes.Add("ID", typeof(Guid));
-                    TransactionManager.BulkInsert("FixStuffWarehouse", fixStuffWarehouses.ToDataTable(), dicColTypes);
-                    TransactionManager.EndTransaction();
+                    try
+                    {
+                        Dictionary<string, Type> dicColTypes = new Dictionary<string, Type>();
+                        dicColTypes.Add("ID", typeof(Guid));
+                        TransactionManager.BulkInsert("FixStuffWarehouse", fixStuffWarehouses.ToDataTable(), dicColTypes);
+                        TransactionManager.EndTransaction();
+                    }
+                    catch
+                    {
+                        TransactionManager.RollBackTransaction();
+                        throw;
+                    }
                 }
             }
             catch (Exception ex)
@@ -1798,7 +1806,7 @@ GROUP BY
             {
                 StringBuilder sp = new StringBuilder();
                 sp.Append("Update FixStuffWarehouse set ");
-                sp.Append((Qty2 ? "Qty2No" : "QtyNo") + StageLevel.ToString() + " = " + (Value == decimal.Zero ? "0" : (object)Value));
+                sp.Append((Qty2 ? "Qty2No" : "QtyNo") + StageLevel.ToString() + " = " + (Value == decimal.Zero ? "0" : Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
                 sp.Append(" ,CreateDateTime" + StageLevel.ToString() + " = GetDate() , UserID" + StageLevel.ToString() + " = " + General.CurrentUserID.ToString() + " ");
                 sp.Append(" Where ID = '" + EscapeSqlString(ID) + "'");
                 TransactionManager.ExecuteQuery(sp.ToString(), false);

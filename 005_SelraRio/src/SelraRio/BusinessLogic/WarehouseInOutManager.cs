@@ -2153,7 +2153,7 @@ ORDER BY WIOLine.ID DESC";
 	INNER JOIN WarehouseStatus ON W.StatusID = WarehouseStatus.WarehouseStatusID  
 {(IsMovDoc ? $@"	LEFT JOIN WarehouseInOut WRec ON WRec.ID = W.ID + 1 AND SUBSTRING(CONVERT(VARCHAR, WRec.TransDate, 120), 1, 13) = SUBSTRING(CONVERT(VARCHAR, W.TransDate, 120), 1, 13) 
 " : "")}{(IsMovDoc ? $@"	INNER JOIN Store S2 ON S2.ID = W.StoreDestinationID 
-" : "")}{(IsReplaceStoreWithFromTo ? $@"	LEFT JOIN Store S2 ON S2.ID = W.StoreDestinationID 
+" : "")}{(IsReplaceStoreWithFromTo && !IsMovDoc ? $@"	LEFT JOIN Store S2 ON S2.ID = W.StoreDestinationID 
 " : "")}{(IsShowLastStatus ? $@"	LEFT JOIN api.SentDocToApiCompany AS SentDoc ON SentDoc.WarehouseInOutID = W.ID 
 " : "")}{(HasRefID ? $@"	LEFT JOIN WarehouseInOut WRefDoc ON WRefDoc.ID = W.WareHouseRefID  
 " : "")}	INNER JOIN Users ON W.UserID = Users.ID{(WithWLine ? $@"
