@@ -275,9 +275,9 @@ namespace SelraRio.BusinessLogic
 SET @json =(SELECT        dbo.SuppliesInquiry.SuppliesID AS BaseID 
 FROM            dbo.SuppliesInquiryLine INNER JOIN 
                          dbo.SuppliesInquiry ON dbo.SuppliesInquiryLine.InquiryID = dbo.SuppliesInquiry.ID 
-WHERE        (dbo.SuppliesInquiryLine.InquiryLineStatusID = 1) AND (dbo.SuppliesInquiry.SuppliesID = @SuppliesID) 
+WHERE        (dbo.SuppliesInquiryLine.InquiryLineStatusID = 1) AND (dbo.SuppliesInquiry.SuppliesID = " + ToSqlNumber(SuppliesID) + @") 
 GROUP BY dbo.SuppliesInquiry.SuppliesID 
-for json path,INCLUDE_NULL_VALUES,root('root'));";
+for json path,INCLUDE_NULL_VALUES,root('root')); SELECT @json WHERE @json IS NOT NULL;";
 
                 DataTable dt = TransactionManager.ExecuteQuery(query , false);
                 // No rows means no inquiry line with status 1 exists for this request, and that
@@ -1130,11 +1130,11 @@ GROUP BY dbo.SuppliesInquiry.SuppliesID";
         {
 
 
-            // The value is compared with PermissionLine.PermissionLineID.
+            // The value is compared with PermissionLine.PermissionID.
             string str = @"DELETE FROM SuppliesXPermission 
 FROM            SuppliesXPermission INNER JOIN 
                          PermissionLine ON SuppliesXPermission.PermissionLineID = PermissionLine.PermissionLineID 
-WHERE        (PermissionLine.PermissionLineID = " + PermissionID.ToString() + ")";
+WHERE        (PermissionLine.PermissionID = " + PermissionID.ToString() + ")";
             TransactionManager.ExecuteQuery(str , false);
         }
 
