@@ -359,7 +359,7 @@ namespace SelraRio.BusinessLogic
                     {
                         newcolumns += newc + " AS " + (newc.Contains(".") ? prefix + newc.Split('.')[1] : prefix + newc);
                     }
-                    if (newc != cols.Last())
+                    if (col != cols.Last())
                     {
                         newcolumns += ", ";
                     }
