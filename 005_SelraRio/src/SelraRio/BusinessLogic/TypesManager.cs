@@ -409,7 +409,12 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                var ddd = TypesAllList.Select(s => new
+                parameters = new Dictionary<string, object>();
+                parameters.Add("ProductID", ProductID);
+                parameters.Add("IsRefresh", true);
+                var productTypeIDs = new HashSet<int>(API.Api.POST("Public/Stable/GetTypesByProductID", parameters).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["ID"])));
+
+                var ddd = TypesAllList.Where(p => productTypeIDs.Contains(p.ID)).Select(s => new
                 {
                     s.ID,
                     s.Code,
