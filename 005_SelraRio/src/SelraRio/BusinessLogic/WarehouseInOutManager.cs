@@ -858,7 +858,7 @@ namespace SelraRio.BusinessLogic
 
                 SQlExpr.Append(" ,Users.FirstName + ' ' + Users.LastName AS StoreKeeper, WarehouseInOut.DocNo,WarehouseInOut.TransDate, ");
                 SQlExpr.Append("WarehouseInOut.DocDate,DocType.ID AS DocTypeID, DocType.Name" + (IsEnglishField ? "Eng" : "") + " AS DocType, WarehouseInOut.CustomerAddress AS Address, FromTo.Name" + (IsEnglishField ? "Eng" : "") + " AS FromTo, FromTo.Code FromToCode, ");
-                SQlExpr.Append(" FromTo.Mobile As FromToMobile, FromTo.PhoneNumber As FromToPhoneNumber , Store.Name" + (IsEnglishField ? "Eng" : "") + " AS Store,StoreDestination.Name " + (IsEnglishField ? "Eng" : "") + " AS StoreDestination ,");
+                SQlExpr.Append(" FromTo.Mobile As FromToMobile, FromTo.PhoneNumber As FromToPhoneNumber , Store.Name" + (IsEnglishField ? "Eng" : "") + " AS Store,StoreDestination.Name" + (IsEnglishField ? "Eng" : "") + " AS StoreDestination ,");
                 SQlExpr.Append("WarehouseInOut.PermissionNo, WarehouseInOut.PermissionDate, ");
                 SQlExpr.Append("WarehouseInOut.Driver, WarehouseInOut.Barname, ");
                 SQlExpr.Append("WarehouseInOut.RequestNo, WarehouseInOut.RequestDate, WarehouseInOut.RequestID, ");
@@ -1228,7 +1228,7 @@ namespace SelraRio.BusinessLogic
                 }
                 SQlExpr.Append("SELECT Distinct Good.ID,Good.Serial ,Good.Barcode ,Good.ProductDate ,GoodCode.GoodCode ,");
                 SQlExpr.Append("Good.CreateDateTime, ");
-                SQlExpr.Append("N'" + storeName + "' As StoreName");
+                SQlExpr.Append("N'" + storeName?.Replace("'", "''") + "' As StoreName");
 
                 _DT_Prop = objProperty.GetBothPropByProductID(ProductID, false);
                 _DT_FunctionalityFields = objFanctionalityField.GetFunctionalityFieldByProductID(ProductID, false);
@@ -1655,7 +1655,7 @@ GROUP BY WL.WarehouseInOutID, W.DocNo, W.TransDate, W.[Description], GoodCode.ID
                 foreach (DataRow item in dtDetail.Rows)
                 {
                     _DT1 = TransactionManager.ExecuteQuery(objGood.MakeGoodInfoSQLQuery_EngFields("English",true,true,false,false,true,false) + " WHERE Good.ID = " + Convert.ToInt32(item["GoodID"]).ToString(), false);
-                    if (_DT1.Rows[0]["TheoryWeight"] == null && _DT1.Rows[0]["TheoryWeight"] == DBNull.Value)
+                    if (_DT1.Rows[0]["TheoryWeight"] == null || _DT1.Rows[0]["TheoryWeight"] == DBNull.Value)
                         throw new Exception("وزن تئوری سریال " + _DT1.Rows[0]["Serial"].ToString() + " وارد نشده است");
                 }
                 TransactionManager.BeginTransaction();
@@ -1783,8 +1783,8 @@ ORDER BY WIOLine.ID DESC";
                                     assemblayMan.MergeAssemblyGoodForDeleteDivide(dt.Rows[0]["AssemblyGoodID"].ToString(), GoodIDRefer.ToString(),
                                         Math.Abs(row["Qty"].ToDecimal()).ToString());
                                 }
-                                DeleteWarehouseInOutLine(row["WarehouseInOutID"].ToInt32(), GoodID);
                             }
+                            DeleteWarehouseInOutLine(row["WarehouseInOutID"].ToInt32(), GoodID);
                         }
 
                         if (propValues.Any(x => x.propName == "Qty"))
