@@ -55,8 +55,8 @@ namespace SelraRio.GeneralClass
                 bool beforeOfSerial = true;
                 foreach (SerialFormatClass si in SerialList.Where((p) => p.LabelGroup == "Packing" && p.TypesID == BarcodeSerialTypesID).OrderBy((o) => o.OrderNo))
                 {
-                    // Both lengths count toward the full barcode length, but only ItemLenght of
-                    // the items before the serial moves the start index.
+                    // Both lengths count toward the full barcode length, and both lengths of
+                    // the items before the serial move the start index.
                     BarcodeLen += si.ItemLenght + si.ItemScaleLenght;
                     if (si.ItemNameEng == "Serial")
                     {
@@ -69,7 +69,7 @@ namespace SelraRio.GeneralClass
                         // SerialStartIndex.
                         if (beforeOfSerial)
                         {
-                            SerialStartIndex += si.ItemLenght;
+                            SerialStartIndex += si.ItemLenght + si.ItemScaleLenght;
                         }
                     }
                 }
