@@ -18,11 +18,11 @@ namespace SelraRio.OtherCompaniesAPI
     {
      
         /// <summary>
-        /// Every instance reads this static URL, so the most recent constructor that received a
-        /// company decides where all later calls go. When CommonManager.ConfirmToRunAPI() is true,
+        /// Each instance reads its own URL, set by the constructor that received its company.
+        /// When CommonManager.ConfirmToRunAPI() is true,
         /// an empty base is returned and each service path is used on its own.
         /// </summary>
-        private static string Url
+        private string Url
         {
             get
             {
@@ -42,10 +42,10 @@ namespace SelraRio.OtherCompaniesAPI
         #region متغیر های عمومی
 
         /// <summary>
-        /// This field is static, unlike the authentication data. The URL therefore outlives the
-        /// instance that set it, while the credentials do not.
+        /// This field belongs to the instance, like the authentication data, so the URL and the
+        /// credentials always come from the same company.
         /// </summary>
-        private static string _url="";
+        private string _url="";
         HamkaranAPI.AuthenticationData authenticationData = new HamkaranAPI.AuthenticationData();
 
         #endregion
@@ -864,9 +864,14 @@ namespace SelraRio.OtherCompaniesAPI
                 {
                     result = new ValueTuple<string, int>("",d.Number.ToInt32());
                     // When enabled, the ERP number overwrites the local DocNo. This path updates
-                    // only the warehouse table, even when IsStuff is true.
+                    // the stuff table or the warehouse table, chosen by IsStuff.
                     if (OptionalParameter["IsUpdateDocNoToRahkaranID"].DefaultValue.ToBoolean())
-                        objWarehouseInOutManager.UpdateWarehouseInOutByField(WarehouseInOutID, $"DocNo={d.Number}");
+                    {
+                        if (!IsStuff)
+                            objWarehouseInOutManager.UpdateWarehouseInOutByField(WarehouseInOutID, $"DocNo={d.Number}");
+                        else
+                            objStuffWarehouseInOutManager.UpdateStuffWarehouseInOutByField(WarehouseInOutID, $"DocNo={d.Number}");
+                    }
                 }
 
                 return new Tuple<string, int>(result.Item1,result.Item2);
