@@ -388,7 +388,7 @@ namespace SelraRio.OtherCompaniesAPI
                             // from the stored entry, or otherwise from the default IsRequired. For
                             // example, a missing stored ReservationLevel becomes active, because
                             // its IsRequired is true.
-                            method.OptionalParameter = method.OptionalParameter.GroupJoin(item.OptionalParameter, fix => fix.Key, db => db.Key, (fix, db) => new { fix, db })
+                            method.OptionalParameter = method.OptionalParameter.GroupJoin(item.OptionalParameter ?? new Dictionary<string, ApiMethodDescrib>(), fix => fix.Key, db => db.Key, (fix, db) => new { fix, db })
                                 .SelectMany(x => x.db.DefaultIfEmpty(), (x, db) => new { x.fix, db }).ToList()
                                 .Select(s => new { s.fix.Key, val = new PrivateMethodDescrib() { IsActive = !SharedLibrary.Extension.IsNull(s.db.Key) ? s.db.Value.IsActive : s.fix.Value.IsRequired, IsRequired = s.fix.Value.IsRequired, DefaultValue = !SharedLibrary.Extension.IsNull(s.db.Key) ? s.db.Value.DefaultValue : s.fix.Value.DefaultValue } })
                                 .ToDictionary(dic => dic.Key, dic => (ApiMethodDescrib)dic.val);

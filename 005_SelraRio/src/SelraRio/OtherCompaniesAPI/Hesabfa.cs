@@ -435,7 +435,7 @@ namespace SelraRio.OtherCompaniesAPI
                             // Every built-in key survives, and stored keys with no built-in match
                             // are dropped.
                             var marge= from fix in hesabfaMethod.OptionalParameter
-                                       join db in item.OptionalParameter on fix.Key equals db.Key into temp
+                                       join db in item.OptionalParameter ?? new Dictionary<string, ApiMethodDescrib>() on fix.Key equals db.Key into temp
                                        from x in temp.DefaultIfEmpty()
                                        select new { fix,db=x};
 

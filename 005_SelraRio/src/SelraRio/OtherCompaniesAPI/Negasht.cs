@@ -113,7 +113,7 @@ namespace SelraRio.OtherCompaniesAPI
                         if (fLm.OptionalParameter != null && fLm.OptionalParameter.Count > 0)
                         {
                             var transferDics = from fix in fLm.OptionalParameter
-                                               join db in item.OptionalParameter
+                                               join db in item.OptionalParameter ?? new Dictionary<string, ApiMethodDescrib>()
                                                on fix.Key
                                                equals db.Key
                                                into res

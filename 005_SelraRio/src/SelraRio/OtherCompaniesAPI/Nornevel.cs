@@ -191,7 +191,7 @@ namespace SelraRio.OtherCompaniesAPI
                         // inactive with "".
                         if (currentMethod.OptionalParameter != null && currentMethod.OptionalParameter.Count > 0)
                             currentMethod.OptionalParameter = currentMethod.OptionalParameter
-                                .GroupJoin(item.OptionalParameter, fix => fix.Key, db => db.Key, (fix, db) => new { fix, db })
+                                .GroupJoin(item.OptionalParameter ?? new Dictionary<string, ApiMethodDescrib>(), fix => fix.Key, db => db.Key, (fix, db) => new { fix, db })
                                 .SelectMany(x => x.db.DefaultIfEmpty(), (x, db) => new { fix = x.fix, db })
                                 .ToList()
                                 .Select(s => new

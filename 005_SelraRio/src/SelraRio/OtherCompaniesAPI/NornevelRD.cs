@@ -95,10 +95,10 @@ namespace SelraRio.OtherCompaniesAPI
                         if (EditMethod.OptionalParameter != null && EditMethod.OptionalParameter.Count > 0)
                         {
                             // Left outer join, so every registered key survives even when the
-                            // stored method has no matching entry. The join reads
-                            // item.OptionalParameter, so that dictionary must not be null here.
+                            // stored method has no matching entry. A stored method with no parameters
+                            // (null) joins as an empty dictionary.
                             var diff = from fix in EditMethod.OptionalParameter
-                                       join db in item.OptionalParameter
+                                       join db in item.OptionalParameter ?? new Dictionary<string, ApiMethodDescrib>()
                                            on fix.Key equals db.Key into outer
                                        from x in outer.DefaultIfEmpty()
                                        select new { fix, db = x };

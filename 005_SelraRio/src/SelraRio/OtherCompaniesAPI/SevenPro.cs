@@ -101,7 +101,7 @@ namespace SelraRio.OtherCompaniesAPI
                             // dropped, and an unmatched key yields a default pair whose Key is
                             // null.
                             var dictionary = from fix in oldMethodInfo.OptionalParameter
-                                join db in item.OptionalParameter on fix.Key equals db.Key
+                                join db in item.OptionalParameter ?? new Dictionary<string, ApiMethodDescrib>() on fix.Key equals db.Key
                                 into rslt
                                 from x in rslt.DefaultIfEmpty()
                                 select new { fix , db = x};
