@@ -194,7 +194,7 @@ namespace SelraRio.OtherCompaniesAPI
                     {
                         if (methodInList.OptionalParameter != null && !ResetOptionalParameterFromList)
                         {
-                            var OptionalParameter = methodInList.OptionalParameter.GroupJoin(item.OptionalParameter,
+                            var OptionalParameter = methodInList.OptionalParameter.GroupJoin(item.OptionalParameter ?? new Dictionary<string, ApiMethodDescrib>(),
                                         fix => fix.Key, db => db.Key,
                                         (fix, db) => new { fix, db })
                                 .SelectMany(x => x.db.DefaultIfEmpty(), (x, db) => new { x.fix, db })
