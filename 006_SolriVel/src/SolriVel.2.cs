@@ -351,6 +351,8 @@ namespace SolriVel
                     // Each item takes 6 bytes (2 for the code and 4 for the price) after a 5-byte
                     // header that ends with Qty. TotalLen is a byte, so Qty must be 41 or less: 41
                     // gives 251 bytes. KalaCodes and FiForoushes need at least Qty entries each.
+                    if (Qty * 6 + 5 > byte.MaxValue)
+                        return g;
                     TotalLen = (byte)(Qty * 6 + 5);
                     byte[] ComArr = new byte[(int)TotalLen];
                     this._InitializForSendCommand(148);
