@@ -860,11 +860,11 @@ namespace SolriVel
                 for (int index = 0; index < length; index++)
                 {
                     trueSerialNo = serialX.Substring(index, 1);
-                    // Position 6 must hold '-', yet 10-character serials must be all digits, so no
-                    // 10-character serial with a '-' there passes.
+                    // Position 6 must hold a digit, like every other position, so 10-character
+                    // serials are all digits.
                     if (index == 6)
                     {
-                        if (trueSerialNo != "-")
+                        if ("0123456789".IndexOf(trueSerialNo) < 0)
                             flag = false;
                     }
                     else
