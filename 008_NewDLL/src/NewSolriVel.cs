@@ -32,6 +32,7 @@ namespace NewDLL
 
 
         Thread threadInitialize;
+        private volatile bool isDisposed;
 
         public string[] IPs;
         public bool isActiveEventIP;
@@ -236,6 +237,7 @@ namespace NewDLL
         public void StartCommunication(bool Network, string ServerIP, int PortNumber, string ComPort, int _BaudRate, bool _isNewProtcol)
         {
             WriteToLogFile("StartCommunication Start", "");
+            isDisposed = false;
 
             isNewProtcol = _isNewProtcol;
             BaudRate = _BaudRate;
@@ -303,16 +305,17 @@ namespace NewDLL
 
         /// <summary>
         /// This is a watchdog. Every 10 s it restarts the sale thread when that thread is no longer
-        /// running or sleeping. It loops forever, and Dispose does not stop it.
+        /// running or sleeping. It loops until Dispose stops it.
         /// </summary>
         public void RestartGetSaleResponseForAllScales()
         {
             if (IsDLLWithSale)
             {
                 bool setK = true;
-                while (setK)
+                while (setK && !isDisposed)
                 {
                     Thread.Sleep(10000);
+                    if (isDisposed) break;
                     if (threadOnlineSale == null)
                     {
                         IsThreadOnlineSaleRunning = false;
@@ -479,6 +482,7 @@ namespace NewDLL
         /// </summary>
         public void Dispose()
         {
+            isDisposed = true;
             try
             {
                 if (this.IsDLLWithSale)
@@ -686,7 +690,7 @@ namespace NewDLL
 
         /// <summary>
         /// Builds and initialises a scale on a serial port, with the same retry pattern as
-        /// InitializeScaleRefrash. It returns true even when the scale fails to identify and is
+        /// InitializeScaleRefrash. It returns false when the scale fails to identify and is
         /// disposed; in that case the scale object stays in its slot.
         /// </summary>
         private bool PrefillScaleForm(int _selectedScaleID, string strIP, string strPort, bool isNetwork, int BaudRate)
@@ -701,7 +705,7 @@ namespace NewDLL
             Serial = "";
             SIndex = "";
             FactorNo = "";
-            bool flag = true;
+            bool flag = false;
             SolriVel.SolriVel Scale;
             System.Net.Sockets.TcpClient tcpClient = new System.Net.Sockets.TcpClient();
             // For serial ports the slot index is the single character at position 3 of the port
