@@ -554,7 +554,7 @@ namespace FarsiConverterForZPL {
                     #region ChangTab32264
                     // A char is shifted when it has a space on both sides, or when it is first and
                     // a space follows. Unlike FarsiToZPL, only the space itself counts as a
-                    // separator, and the char itself is not checked. Punctuation next to a letter
+                    // separator. Punctuation next to a letter
                     // therefore does not mark a one-letter word here. The last char is never
                     // shifted.
                     if (((((i > 0) 
@@ -568,7 +568,14 @@ namespace FarsiConverterForZPL {
                         // forms, for example U+FEB3 minus 2 gives U+FEB1. The left neighbour is
                         // read from Outbuffer, but the switch only produces codes other than
                         // space, so a rewritten neighbour never matches ' '.
-                        Outbuffer[i] = ((char)((Outbuffer[i] - 2)));
+                        if (IsPersionChar(Outbuffer[i]) 
+                                        && (Outbuffer[i] != '\ufeed') 
+                                        && (Outbuffer[i] != '\ufeaf') 
+                                        && (Outbuffer[i] != '\ufead') 
+                                        && (Outbuffer[i] != '\ufeab') 
+                                        && (Outbuffer[i] != '\ufea9')) {
+                            Outbuffer[i] = ((char)((Outbuffer[i] - 2)));
+                        }
                     }
                     #endregion
                     #region ReplSnkToIndv40x16
@@ -1058,7 +1065,7 @@ namespace FarsiConverterForZPL {
                             Outbuffer[i] = 'á';
                             break;
                         case 'ﯿ':
-                            Outbuffer[i] = 'á';
+                            Outbuffer[i] = 'â';
                             break;
                         case 'ﻳ':
                             Outbuffer[i] = 'á';
@@ -1067,7 +1074,7 @@ namespace FarsiConverterForZPL {
                             Outbuffer[i] = 'â';
                             break;
                         case 'ﯾ':
-                            Outbuffer[i] = 'â';
+                            Outbuffer[i] = 'á';
                             break;
                         case 'ﻴ':
                             Outbuffer[i] = 'â';
