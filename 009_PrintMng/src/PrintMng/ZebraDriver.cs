@@ -277,6 +277,7 @@ namespace PrintMng
                 int ByteWritten = 0;
                 int i;
             IntPtr FileHandle = IntPtr.Zero;
+            IntPtr Prn = IntPtr.Zero;
             string[] LabelLines;
             string Line = "";
             
@@ -293,7 +294,7 @@ namespace PrintMng
                 // line goes out with a new CR LF.
                 LabelLines = TemplateString.Split((char)13);
 
-                IntPtr Prn = CreateFile(Port, GENERIC_WRITE, 0, IntPtr.Zero, OPEN_EXISTING, FILE_ATTRIBUTE_NORMAL, IntPtr.Zero);
+                Prn = CreateFile(Port, GENERIC_WRITE, 0, IntPtr.Zero, OPEN_EXISTING, FILE_ATTRIBUTE_NORMAL, IntPtr.Zero);
 
                 if (IsPrintToFile == true)
                 {
@@ -349,16 +350,20 @@ namespace PrintMng
                 }
 
 
-                CloseHandle(Prn);
-
-                if (IsPrintToFile == true)
-                {
-                    CloseHandle(FileHandle);
-                }
             }
             catch (Exception ex)
             {
                 throw new StrongTypingException("اشکال در چاپ لیبل", ex);
+            }
+            finally
+            {
+                if (Prn != IntPtr.Zero)
+                    CloseHandle(Prn);
+
+                if (IsPrintToFile == true && FileHandle != IntPtr.Zero)
+                {
+                    CloseHandle(FileHandle);
+                }
             }
         
         }
