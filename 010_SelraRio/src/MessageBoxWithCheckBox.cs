@@ -68,15 +68,15 @@ public class MessageBoxWithCheckBox : IDisposable
                 break;
         }
 
-        // DefaultButtonIndex takes the enum's integer value, so Button1, Button2 and Button3 must
-        // map to 0, 1 and 2 for the index to land on the intended button.
+        // DefaultButtonIndex is zero-based, so Button1, Button2 and Button3 (0, 256 and 512) are
+        // mapped to 0, 1 and 2 for the index to land on the intended button.
         var args = new XtraMessageBoxArgs
         {
             Caption = caption,
             Text = msg,
             Buttons = dialogResults,
             Icon = messageIcon,
-            DefaultButtonIndex = (int)defaultButton,
+            DefaultButtonIndex = (int)defaultButton / 256,
             DoNotShowAgainCheckBoxVisible = true,
             DoNotShowAgainCheckBoxText = checkBoxText,
             DoNotShowAgainCheckBoxPadding = new Padding(400, 0, -90, 0),
