@@ -19,6 +19,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Utility;
 
@@ -261,7 +262,7 @@ public class PackingClass : IDisposable
                 else if (SelraRio.BusinessLogic.FunctionalityFieldManager.FunctionalityFieldList.Where(p => p.FieldNameEng == itm.ItemNameEng).Any())
                 {
                     string _fieldVal = dtGoodsInfo.Rows[0][SelraRio.BusinessLogic.FunctionalityFieldManager.FunctionalityFieldList.Where(p => p.FieldNameEng == itm.ItemNameEng).Single().FieldNameEng].ToString();
-                    if (decimal.TryParse(_fieldVal, out decimal d1))
+                    if (decimal.TryParse(_fieldVal, out decimal d1) && !itm.ItemNameEng.Contains("txt"))
                     {
                         string Format = "{0:";
                         for (int i = 0; i < itm.ItemLenght + itm.ItemScaleLenght; i++)
@@ -359,7 +360,7 @@ public class PackingClass : IDisposable
                 {
                     rptPar[i++] = new ReportParameter(itm.Name, "file:" + Environment.GetEnvironmentVariable("temp") + "\\imgRotateGoodCode.jpg");
                 }
-                else if (itm.Name.Contains("Code") && !itm.Name.Contains("IranCode"))
+                else if (itm.Name.Contains("Code") && !itm.Name.Contains("IranCode") && !(lstBarcodeText?.Any(b => itm.Name == "img" + b.strBarcodeName || itm.Name == "imgRotate" + b.strBarcodeName || itm.Name == b.strBarcodeName + "Text") ?? false))
                 {
                     rptPar[i++] = new ReportParameter(itm.Name, objTypes.GetTypesByID(Convert.ToInt32(objGood.GetGoodByID(GoodID.ToString()).Rows[0][itm.Name.Replace("Code", "") + "ID"].ToString())).Rows[0]["Code"].ToString());
                 }
@@ -756,7 +757,7 @@ public class PackingClass : IDisposable
     private void cmbChild_Validating(object sender, System.ComponentModel.CancelEventArgs e)
     {
         // ItemIndex -1 means nothing is selected. Focus stays and an error icon is shown.
-        if (((DevExpress.XtraEditors.LookUpEdit)(rdsComboBox)sender).ItemIndex == -1)
+        if (sender is rdsComboBox && ((DevExpress.XtraEditors.LookUpEdit)(rdsComboBox)sender).ItemIndex == -1)
         {
             e.Cancel = true;
             this.errorProvider1.SetIconAlignment((rdsComboBox)sender, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
@@ -767,7 +768,7 @@ public class PackingClass : IDisposable
     private void cmbChild_Validated(object sender, EventArgs e)
     {
         this.errorProvider1.Clear();
-        if (((DevExpress.XtraEditors.LookUpEdit)(rdsComboBox)sender).ItemIndex != -1)
+        if (sender is rdsComboBox && ((DevExpress.XtraEditors.LookUpEdit)(rdsComboBox)sender).ItemIndex != -1)
         {
             this.errorProvider1.SetError((rdsComboBox)sender, "");
         }
@@ -936,9 +937,9 @@ public class PackingClass : IDisposable
 
                             if (!txtValue.Trim().IsNullOrEmpty())
                             {
-                                // Replace substitutes every occurrence of the name, including
-                                // inside longer names that contain it.
-                                Formula = Formula.Replace(result.NameEng, txtValue.Contains('.') ? txtValue.Trim() : txtValue.Trim() + ".0");
+                                // Only whole occurrences of the name are replaced, not parts
+                                // of longer names that contain it.
+                                Formula = Regex.Replace(Formula, @"\b" + Regex.Escape(result.NameEng) + @"\b", m => txtValue.Contains('.') ? txtValue.Trim() : txtValue.Trim() + ".0");
                             }
                             else
                             {
@@ -2394,6 +2395,13 @@ public class PackingClass : IDisposable
                                 lstSource.Add(i.ToString());
                             }
                             break;
+                        case "PreSerialDay":
+                            //Day
+                            for (int i = 1; i < 32; i++)
+                            {
+                                lstSource.Add(i.ToString());
+                            }
+                            break;
                     }
                     this.CreateControls(-1, -1, itm.ItemName, "Name", itm.ItemNameEng, 6, 2, Container, false, false, null);
                     var cmbControl = Container.Controls.Find("cmb" + itm.ItemNameEng, true)[0] as rdsComboBox;
@@ -2476,7 +2484,7 @@ public class PackingClass : IDisposable
                 {
                     if (!(!IsOnly1_1 && IsCheckNotN2N && drProp.RelationType == 3))
                     {
-                        this.FindAndCreateParentProperty((int)drProp.ParentID, panel, IsCheckNotN2N);
+                        this.FindAndCreateParentProperty((int)drProp.ParentID, panel, IsCheckNotN2N, IsOnly1_1);
                     }
                 }
             }

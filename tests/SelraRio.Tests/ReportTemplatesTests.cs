@@ -313,5 +313,17 @@ namespace SelraRio.Tests
             Picture(() => Dialogs(() => new Printing().Run(weight, "", barcode, "", new PackingClass(null, Utility.General.ProductID).MakeParameterForLabel(1, weight,
                 new Dictionary<string, string>(), barcode), new System.Data.DataTable(), "", rdsTextBox.Languages.English, true)));
         }
+
+        // A label that prints a barcode item's text (here the good code's, GoodCodeText) takes it from that item, as it takes its picture.
+        [Fact]
+        public void LabelTakesTheTextOfItsBarcodeItem()
+        {
+            var label = Path.Combine(Path.GetTempPath(), "GoodCodeTextLabel.rdlc");
+            File.WriteAllText(label, "<?xml version=\"1.0\" encoding=\"utf-8\"?><Report xmlns=\"http://schemas.microsoft.com/sqlserver/reporting/2008/01/reportdefinition\">"
+                + "<ReportParameters><ReportParameter Name=\"GoodCodeText\"><DataType>String</DataType></ReportParameter></ReportParameters></Report>");
+            var barcode = new List<Barcode_SymbologyClass> { new Barcode_SymbologyClass { strBarcodeName = "GoodCode", strBarcodeValue = "1001", strSymbologyID = 1 } };
+            var parameters = new PackingClass(null, Utility.General.ProductID).MakeParameterForLabel(1, label, new Dictionary<string, string>(), barcode);
+            Assert.Equal("1001", parameters.Single(p => p.Name == "GoodCodeText").Values[0]);
+        }
     }
 }
