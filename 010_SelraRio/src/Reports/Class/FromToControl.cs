@@ -39,7 +39,7 @@ namespace Reports.Class
                 _StoreIDs = value;
                 if (!this.DesignMode && _StoreIDs != null)
                 {
-                    cmbFromToCompany.EditValue = null;
+                    SetNewEditValueCompanyFromTo(null);
                     cmbFromTo.Properties.View.ActiveFilterString = string.Empty;
                     FillcmbFromTo();
                 }
