@@ -187,6 +187,7 @@ namespace Reports.Class
             try
             {
                 FillComboGoodCodeName(StuffGroupID);
+                SetNewEditValue(null);
             }
             catch (Exception exp)
             {
