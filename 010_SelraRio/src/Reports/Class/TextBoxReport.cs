@@ -43,6 +43,13 @@ namespace Reports.Class
             cbTypeOfFilter.ItemIndex = 0;
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            txtFilter.Name = Name;
+            cbTypeOfFilter.Name = "TypeOfFilter_" + Name;
+            base.OnLoad(e);
+        }
+
         private string GetData()
         {
             if (txtFilter.Text.IsNullOrEmpty())
