@@ -299,24 +299,24 @@ namespace SelraRio.ReportViewer
 
         private void RefreshParameter()
         {
-            ReportParameter[] paras = new ReportParameter[this.reportViewer1.LocalReport.GetParameters().Count];
-            paras[0] = new ReportParameter("ReportDate", General.SolarDateNow());
+            List<ReportParameter> paras = new List<ReportParameter>();
+            paras.Add(new ReportParameter("ReportDate", General.SolarDateNow()));
             if (this.reportViewer1.LocalReport.GetParameters()["FromDate"] != null)
             {
-                paras[1] = new ReportParameter("FromDate", FromDate.Text);
+                paras.Add(new ReportParameter("FromDate", FromDate.Text));
             }
             if (this.reportViewer1.LocalReport.GetParameters()["ToDate"] != null)
             {
-                paras[2] = new ReportParameter("ToDate", ToDate.Text);
+                paras.Add(new ReportParameter("ToDate", ToDate.Text));
             }
             if (this.reportViewer1.LocalReport.GetParameters()["WithDetail"] != null)
             {
-                paras[3] = new ReportParameter("WithDetail", ReportWithDetail ? "1" : "0");
+                paras.Add(new ReportParameter("WithDetail", ReportWithDetail ? "1" : "0"));
             }
             if (this.reportViewer1.LocalReport.GetParameters()["ReportConditions"] != null)
             {
-                paras[this.reportViewer1.LocalReport.GetParameters().Count - 1] = new ReportParameter("ReportConditions",
-                                                                                           GetConditions());
+                paras.Add(new ReportParameter("ReportConditions",
+                                                                                           GetConditions()));
             }
             this.reportViewer1.LocalReport.SetParameters(paras);
         }
@@ -521,6 +521,7 @@ namespace SelraRio.ReportViewer
                     {
                         WhereClause += " AND (WarehouseInOut.FromToID = " + (cmbFromTo.EditValue)?.ToString() + ")";
                     }
+                    StoreID = StoreID.IsNullOrEmpty() ? "-1" : StoreID;
                     WhereClause += " AND (WarehouseInOut.StoreID IN( " + StoreID + ") ) ";
                     if (!(cmbFromToArea.EditValue).IsNullOrDBNullOrEmpty() && (cmbFromToArea.EditValue).ToInt32() > 0)
                     {
