@@ -175,7 +175,7 @@ namespace SelraRio.ReportViewer
 
                 if (ToDateW.Value.HasValue)
                 {
-                    where += " AND ColorSysLineColors.WeighingDateTime <= '" + ToDateW.Value.Value.ToString("yyyy/MM/dd") + "'";
+                    where += " AND ColorSysLineColors.WeighingDateTime < '" + ToDateW.Value.Value.Date.AddDays(1).ToString("yyyy/MM/dd") + "'";
                 }
 
                 return where + "  /*";
