@@ -336,6 +336,8 @@ namespace SelraRio.ReportViewer
                     strPeriod += ((Model.View.PeriodList4ListBox)chlPeriodID.CheckedItems[i]).ID.ToString() + (i == chlPeriodID.CheckedItems.Count - 1 ? ")" : ",");
                 }
                 string reportPath = @".\ReportItems\" + General.CompanyName + @"\InOutDetail.mrt";
+                try
+                {
                 if (!System.IO.File.Exists(reportPath)) throw new Exception("فایل گزارش موجود نیست");
 
                 // Each click opens a separate, non-modal detail report window.
@@ -357,6 +359,11 @@ namespace SelraRio.ReportViewer
                 report["GoodCodeDesc"] = (sender as Stimulsoft.Report.Components.StiComponent).DrillDownParameters["GoodCodeDesc"];
                 report.Render(false);
                 report.Show(false);
+                }
+                catch (Exception ex)
+                {
+                    rdsMessageBox.Show(ex.Message, "");
+                }
             }
         }
         bool IsFirst = true;
