@@ -92,7 +92,7 @@ namespace SelraRio.ReportViewer
                         GoodInfo GoodAttribute = new GoodInfo
                         {
                             PropertyName = dtProperties.Rows[i]["NameEng"].ToString(),
-                            PropertyValue =  dtProperties.Rows[0][0].ToString() 
+                            PropertyValue =  dtProperties.Rows[i][0].ToString() 
                         };
                         Parameters.Add(GoodAttribute);
                         

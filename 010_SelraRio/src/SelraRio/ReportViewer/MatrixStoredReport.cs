@@ -74,7 +74,7 @@ namespace SelraRio.ReportViewer
                         }
 
                         PropName = dtbl.Rows[i]["NameEng"].ToString();
-                        GoodInfo gi = new GoodInfo() { PropertyName = dtbl.Rows[i]["NameEng"].ToString(), PropertyValue = dtbl.Rows[0][0].ToString() };
+                        GoodInfo gi = new GoodInfo() { PropertyName = dtbl.Rows[i]["NameEng"].ToString(), PropertyValue = dtbl.Rows[i][0].ToString() };
                         ParamsList.Add(gi);
                     }
 
@@ -82,13 +82,13 @@ namespace SelraRio.ReportViewer
                         this.RefreshReport();
                     else
                         this.RefreshBraveLinReport(this.reportViewer1.LocalReport);
+                }
 
-                    //Report We's Parameters
-                    j = 0;
-                    for ( ; j < this.reportViewer1.LocalReport.GetParameters().Count - 1; j++)
-                    {
-                        reportParameter[j] = new Microsoft.Reporting.WinForms.ReportParameter(this.reportViewer1.LocalReport.GetParameters()[j].Name, FindParamsByName(ParamsList, this.reportViewer1.LocalReport.GetParameters()[j].Name));
-                    }
+                //Report We's Parameters
+                j = 0;
+                for ( ; j < this.reportViewer1.LocalReport.GetParameters().Count - 1; j++)
+                {
+                    reportParameter[j] = new Microsoft.Reporting.WinForms.ReportParameter(this.reportViewer1.LocalReport.GetParameters()[j].Name, FindParamsByName(ParamsList, this.reportViewer1.LocalReport.GetParameters()[j].Name));
                 }
 
 

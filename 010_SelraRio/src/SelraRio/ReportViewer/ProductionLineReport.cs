@@ -155,7 +155,7 @@ namespace SelraRio.ReportViewer
                             GoodInfo g = new GoodInfo
                             {
                                 PropertyName = dtProp.Rows[i]["NameEng"].ToString(),
-                                PropertyValue = dtProp.Rows[0][0].ToString()
+                                PropertyValue = dtProp.Rows[i][0].ToString()
                             };
                             Params.Add(g);
                         }

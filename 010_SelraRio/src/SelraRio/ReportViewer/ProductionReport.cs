@@ -135,7 +135,7 @@ namespace SelraRio.ReportViewer
                             propertyName = objGoodInfoTypeDt.Rows[i]["NameEng"].ToString();
                             GoodInfo objGoodInfo = new GoodInfo();
                             objGoodInfo.PropertyName = objGoodInfoTypeDt.Rows[i]["NameEng"].ToString();
-                            objGoodInfo.PropertyValue = objGoodInfoTypeDt.Rows[0][0].ToString();
+                            objGoodInfo.PropertyValue = objGoodInfoTypeDt.Rows[i][0].ToString();
                             objGoodInfoList.Add(objGoodInfo);
                         }
                     }

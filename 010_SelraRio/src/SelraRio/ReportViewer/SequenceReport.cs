@@ -81,7 +81,7 @@ namespace SelraRio.ReportViewer
                                 GoodInfo goodInfo = new GoodInfo()
                                 {
                                     PropertyName = dt1.Rows[i]["NameEng"].ToString(),
-                                    PropertyValue = dt1.Rows[0][0].ToString()
+                                    PropertyValue = dt1.Rows[i][0].ToString()
                                 };
                                 goodInfoList.Add(goodInfo);
                             }

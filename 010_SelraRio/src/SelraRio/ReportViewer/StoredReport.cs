@@ -97,7 +97,7 @@ namespace SelraRio.ReportViewer
                         && dtProp.Rows[j]["SelectionMode"].ToString() != "2")
                             continue;
 
-                        GoodInfo a = new GoodInfo { PropertyName = dtProp.Rows[j]["NameEng"].ToString(), PropertyValue = dtProp.Rows[0][0].ToString() };
+                        GoodInfo a = new GoodInfo { PropertyName = dtProp.Rows[j]["NameEng"].ToString(), PropertyValue = dtProp.Rows[j][0].ToString() };
                         l.Add(a);
                     }
                     #region RefreshReport

@@ -91,7 +91,7 @@ namespace SelraRio.ReportViewer.Stuff
                             GoodInfo ob = new GoodInfo()
                             {
                                 PropertyName = dtGoodProperty.Rows[i]["NameEng"].ToString(),
-                                PropertyValue = dtGoodProperty.Rows[0][0].ToString()
+                                PropertyValue = dtGoodProperty.Rows[i][0].ToString()
                             };
                             lstInfo.Add(ob);
                         }
