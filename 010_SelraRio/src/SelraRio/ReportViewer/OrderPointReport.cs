@@ -71,17 +71,17 @@ namespace SelraRio.ReportViewer
                         GoodInfo objGoodInfo = new GoodInfo
                         {
                             PropertyName = dtProperties.Rows[j]["NameEng"].ToString(),
-                            PropertyValue = dtProperties.Rows[0][0].ToString()
+                            PropertyValue = dtProperties.Rows[j][0].ToString()
                         };
                         lstGoodInfo.Add(objGoodInfo);
                     }
                     RefreshReport();
+                }
 
 
-                    for (i = 0; i < reportViewer1.LocalReport.GetParameters().Count - 1; i++)
-                    {
-                        rptParameter[i] = new ReportParameter(reportViewer1.LocalReport.GetParameters()[i].Name, FindParamsByName(lstGoodInfo, reportViewer1.LocalReport.GetParameters()[i].Name));
-                    }
+                for (i = 0; i < reportViewer1.LocalReport.GetParameters().Count - 1; i++)
+                {
+                    rptParameter[i] = new ReportParameter(reportViewer1.LocalReport.GetParameters()[i].Name, FindParamsByName(lstGoodInfo, reportViewer1.LocalReport.GetParameters()[i].Name));
                 }
                 rptParameter[i] = new ReportParameter("ReportDate", General.SolarDateNow());
 
