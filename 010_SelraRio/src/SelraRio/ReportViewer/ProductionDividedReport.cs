@@ -6,6 +6,7 @@ using Rds.UI;
 using rdsControls;
 using SharedLibrary;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.ComponentModel;
@@ -299,18 +300,18 @@ namespace SelraRio.ReportViewer
         {
             try
             {
-                ReportParameter[] reportParameters = new ReportParameter[reportViewer1.LocalReport.GetParameters().Count];
-                reportParameters[0] = new ReportParameter("FromDate", FromDate.Text);
-                reportParameters[1] = new ReportParameter("ToDate", ToDate.Text);
-                reportParameters[2] = new ReportParameter("ReportDate", General.SolarDateNow());
+                List<ReportParameter> reportParameters = new List<ReportParameter>();
+                reportParameters.Add(new ReportParameter("FromDate", FromDate.Text));
+                reportParameters.Add(new ReportParameter("ToDate", ToDate.Text));
+                reportParameters.Add(new ReportParameter("ReportDate", General.SolarDateNow()));
                
                 if (reportViewer1.LocalReport.GetParameters()["ReportConditions"] != null)
                 {
-                    reportParameters[3] = new ReportParameter("ReportConditions", GetConditions());
+                    reportParameters.Add(new ReportParameter("ReportConditions", GetConditions()));
                 }
                 if (reportViewer1.LocalReport.GetParameters()["ReportReferSerial"] != null)
                 {
-                    reportParameters[4] = new ReportParameter("ReportReferSerial", "-1");
+                    reportParameters.Add(new ReportParameter("ReportReferSerial", "-1"));
                 }
 
                 reportViewer1.LocalReport.SetParameters(reportParameters);
