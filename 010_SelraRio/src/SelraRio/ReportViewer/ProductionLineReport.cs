@@ -481,11 +481,11 @@ namespace SelraRio.ReportViewer
             }
             if (FromDate.Value != null || FromDate.Value != null)
             {
-                sqlWhereFields += " AND CONVERT(VARCHAR(10),QC.VerifiedDateTime,110)  >= '" + FromDate.Value.Value.ToString("MM'-'dd'-'yyyy") + "'";
+                sqlWhereFields += " AND CONVERT(VARCHAR(8),QC.VerifiedDateTime,112)  >= '" + FromDate.Value.Value.ToString("yyyyMMdd") + "'";
             }
             if (ToDate.Value != null || ToDate.Value != null)
             {
-                sqlWhereFields += " AND CONVERT(VARCHAR(10),QC.VerifiedDateTime,110) <= '" + ToDate.Value.Value.ToString("MM'-'dd'-'yyyy") + "'";
+                sqlWhereFields += " AND CONVERT(VARCHAR(8),QC.VerifiedDateTime,112) <= '" + ToDate.Value.Value.ToString("yyyyMMdd") + "'";
             }
             if (chkEnableFromTime.Checked)
             {
