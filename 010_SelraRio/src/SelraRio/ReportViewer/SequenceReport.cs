@@ -140,6 +140,8 @@ namespace SelraRio.ReportViewer
                     {
                         if (good_is.SimilarID.HasValue)
                             objPacking.CreateControls(good_is.ID, good_is.SimilarID.Value, good_is.Name, "Name", good_is.NameEng, Convert.ToInt32(good_is.InputType), 2, Container, false, CheckedDependency, null, 20, -1);
+                        else
+                            objPacking.CreateControls(good_is.ID, good_is.ID, good_is.Name, "Name", good_is.NameEng, Convert.ToInt32(good_is.InputType), 2, Container, false, CheckedDependency, null, 20, -1);
                         ((DevExpress.XtraEditors.LookUpEdit)Container.Controls.Find("cmb" + good_is.NameEng, true)[0]).Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
                         ((DevExpress.XtraEditors.LookUpEdit)Container.Controls.Find("cmb" + good_is.NameEng, true)[0]).ItemIndex = -1;
                         ((DevExpress.XtraEditors.LookUpEdit)Container.Controls.Find("cmb" + good_is.NameEng, true)[0]).Text = "";
