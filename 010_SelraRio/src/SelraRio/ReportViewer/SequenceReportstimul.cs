@@ -146,7 +146,7 @@ namespace SelraRio.ReportViewer
                         {
                             if (dr["Repeating"].ToBoolean())
                             {
-                                objPacking.CreateControls(objProp.ID, objProp.SimilarID.Value, objProp.Name, "Name", objProp.NameEng, Convert.ToInt32(objProp.InputType),
+                                objPacking.CreateControls(objProp.ID, objProp.SimilarID ?? objProp.ID, objProp.Name, "Name", objProp.NameEng, Convert.ToInt32(objProp.InputType),
                                 7, Container, false, CheckedDependency, null, 20);
                             }
                             else
@@ -154,6 +154,11 @@ namespace SelraRio.ReportViewer
                                 if (objProp.SimilarID.HasValue)
                                 {
                                     objPacking.CreateControls(objProp.ID, objProp.SimilarID.Value, objProp.Name, "Name", objProp.NameEng, Convert.ToInt32(objProp.InputType),
+                                    2, Container, false, CheckedDependency, null, 20);
+                                }
+                                else
+                                {
+                                    objPacking.CreateControls(objProp.ID, objProp.ID, objProp.Name, "Name", objProp.NameEng, Convert.ToInt32(objProp.InputType),
                                     2, Container, false, CheckedDependency, null, 20);
                                 }
 
