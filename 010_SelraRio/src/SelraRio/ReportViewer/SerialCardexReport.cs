@@ -160,6 +160,8 @@ namespace SelraRio.ReportViewer
                                        , true, true);
                         reportViewer1.LocalReport.DataSources["objWarehouseReportDataSource"].Value
                           = objReportManager.GetSerialCardexInfo(General.ProductID, dtGood.Rows[0]["Serial"].ToString(), "");
+                        reportViewer1.LocalReport.DataSources["objQCDataSource"].Value
+                          = objReportManager.GetQCInfo(" WHERE ( Good.Serial = '" + EscapeSql(dtGood.Rows[0]["Serial"]?.ToString()) + "' ) ");
                     }
                     else if (dtGood.Rows.Count > 1)
                     {
@@ -171,6 +173,8 @@ namespace SelraRio.ReportViewer
                           = objReportManager.GetProductInfo(" WHERE (Serial = '-1') ", true, true);
                         reportViewer1.LocalReport.DataSources["objWarehouseReportDataSource"].Value
                           = objReportManager.GetSerialCardexInfo(General.ProductID, "-1", "");
+                        reportViewer1.LocalReport.DataSources["objQCDataSource"].Value
+                          = objReportManager.GetQCInfo(@" WHERE (Serial = '-1') ");
                     }
 
                 }
@@ -188,7 +192,7 @@ namespace SelraRio.ReportViewer
 
         private void txtSerial_TextChanged(object sender, EventArgs e)
         {
-            if (!FromAssemblyGoodReport)
+            if (!FromAssemblyGoodReport && !txtSerial.Text.IsNullOrEmpty())
             {
                 txtCarpetNo.Text = "";
                 txtBarcode.Text = "";
@@ -197,6 +201,7 @@ namespace SelraRio.ReportViewer
         }
         private void txtCarpetNo_TextChanged(object sender, EventArgs e)
         {
+            if (txtCarpetNo.Text.IsNullOrEmpty()) return;
             txtSerial.Text = "";
             txtBarcode.Text = "";
             txtSubSerial.Text = "";
@@ -212,6 +217,7 @@ namespace SelraRio.ReportViewer
 
         private void txtBarcode_TextChanged(object sender, EventArgs e)
         {
+            if (txtBarcode.Text.IsNullOrEmpty()) return;
             txtCarpetNo.Text = "";
             txtSerial.Text = "";
             txtSubSerial.Text = "";
@@ -228,6 +234,7 @@ namespace SelraRio.ReportViewer
         public string ParentFormSerial { get; set; }
         private void txtSubSerial_TextChanged(object sender, EventArgs e)
         {
+            if (txtSubSerial.Text.IsNullOrEmpty()) return;
             txtCarpetNo.Text = "";
             txtSerial.Text = "";
             txtBarcode.Text = "";
