@@ -372,7 +372,7 @@ namespace SelraRio.ReportViewer
                         {
                             rptCond +=
                                 (rptCond.Length > 0 ? " ، ( " : "(")
-                                + base.Controls.Find("lbl" + (ctrl as rdsTextBox).Name.Substring(3, (ctrl as rdsTextBox).Name.Length - 3), true)[0].Text
+                                + base.Controls.Find("lbl" + (ctrl as TextBox).Name.Substring(3, (ctrl as TextBox).Name.Length - 3), true)[0].Text
                                 + " "
                                 + (ctrl as TextBox).Text
                                 + " ) ";
