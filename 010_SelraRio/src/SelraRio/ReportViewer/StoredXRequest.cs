@@ -122,7 +122,7 @@ namespace SelraRio.ReportViewer
                             GoodInfo obj = new GoodInfo()
                             {
                                 PropertyName = DataProp.Rows[j]["NameEng"].ToString(),
-                                PropertyValue = DataProp.Rows[0][0].ToString(),
+                                PropertyValue = DataProp.Rows[j][0].ToString(),
                             };
 
                             ParamList.Add(obj);
