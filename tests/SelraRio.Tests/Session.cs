@@ -18,6 +18,8 @@ namespace SelraRio.Tests
         const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         static bool loggedIn;
         static Func<Form, bool> answering;
+        // How many Dialogs calls are running, one inside another's action or answer.
+        static int depth;
 
         public static void LogIn(ServerFixture server)
         {
@@ -80,10 +82,12 @@ namespace SelraRio.Tests
         /// <summary>Runs the action and returns the texts of the modal windows it raised (message boxes, dialogs),
         /// each answered with its accept button where it has one, else closed. A window raised by an answer is answered by a
         /// closer of its own (Mono fires no timer again while its Tick runs), one that refuses its accept button is closed when
-        /// seen again, and an exception thrown in an answer is thrown again once the action is done, so none waits for good.</summary>
+        /// seen again, and an exception thrown in an answer is thrown again once the action is done, so none waits for good.
+        /// Only the innermost closer answers: a window raised inside an answer's own Dialogs is that call's, not its caller's.</summary>
         public static List<string> Dialogs(Action action)
         {
             var said = new List<string>();
+            int level = ++depth;
             var before = Application.OpenForms.Cast<Form>().ToList();
             var accepted = new List<Form>();
             System.Runtime.ExceptionServices.ExceptionDispatchInfo failed = null;
@@ -91,6 +95,7 @@ namespace SelraRio.Tests
             {
                 closer.Tick += (s, e) =>
                 {
+                    if (depth != level) return;
                     foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f) && f.GetType().Name != "Splash").ToList())
                     {
                         if (accepted.Contains(f)) { f.Close(); continue; }
@@ -108,8 +113,12 @@ namespace SelraRio.Tests
                     }
                 };
                 closer.Start();
-                action();
-                Application.DoEvents();
+                try
+                {
+                    action();
+                    Application.DoEvents();
+                }
+                finally { depth--; }
             }
             failed?.Throw();
             return said;
