@@ -191,9 +191,7 @@ namespace SelraRio.WarehouseUI
 
                     foreach (var itm in lstAutoSerial)
                     {
-                        // The inner loop runs once, so each serial is looked up and inserted a
-                        // single time.
-                        for (int i = 0; i < 1; i++)
+                        // Each serial is looked up and inserted a single time.
                         {
                             var par = new GoodByBarcodeAndPalletWithWarehouseFieldsQueryModel(objPermission.PropForPermissionLine);
                             par.BarcodeData = itm.Serial;
