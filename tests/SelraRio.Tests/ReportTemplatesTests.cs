@@ -32,6 +32,22 @@ namespace SelraRio.Tests
             }
         }
 
+        // A good picked in the supply report's filter closes the parenthesis its condition opens.
+        [Fact]
+        public void SupplyReportFilteredByAGoodHasBalancedParentheses()
+        {
+            using (var form = new SelraRio.ReportViewer.SupplieStepReportStimul(SharedLibrary.Enum.SuppliesSysFormType.SupplieReqGood))
+            {
+                Open(form);
+                typeof(Reports.Class.AllGoodCodeControl).GetMethod("SetNewEditValue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(Get<Control>(form, "AllGoodCodeControl1"), new object[] { new[] { 1 } });   // as a good ticked in its list
+                Assert.Empty(Click(form, "btnRefresh_Report"));
+                var sql = ((Stimulsoft.Report.Dictionary.StiSqlSource)Get<Stimulsoft.Report.StiReport>(form, "stiReport1").DataSources.Items[0]).SqlCommand;
+                Assert.Contains("GoodCode.ID IN(1)", sql);
+                Assert.Equal(sql.Count(c => c == '('), sql.Count(c => c == ')'));
+            }
+        }
+
         [Fact]
         public void ReportViewerReportFillsTheParametersItsTemplateDeclares()
         {

@@ -365,7 +365,7 @@ namespace SelraRio.ReportViewer
                 }
                 if (AllGoodCodeControl1.GoodCodeID.Length > 0)
                 {
-                    whereClause += " AND ( GoodCode.ID IN(" + AllGoodCodeControl1.GoodCodeID + ")";
+                    whereClause += " AND ( GoodCode.ID IN(" + AllGoodCodeControl1.GoodCodeID + ") )";
                 }
                 if (AllGoodCodeControl1.GoodCode != "")
                 {
