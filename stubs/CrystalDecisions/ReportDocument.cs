@@ -33,6 +33,9 @@ namespace CrystalDecisions.CrystalReports.Engine
             for (int i = 0; i < names.Count; i++) Database.Tables[i].Name = names[i].Trim();
         }
 
+        // Unloads the report: the document no longer holds its file.
+        public void Close() => FileName = null;
+
         internal ReportContent Content()
         {
             var c = new ReportContent { Title = Path.GetFileNameWithoutExtension((FileName ?? "Report").Replace('\\', '/')) };

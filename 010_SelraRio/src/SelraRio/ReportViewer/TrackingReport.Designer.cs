@@ -34,6 +34,12 @@ namespace SelraRio.ReportViewer
             {
                 components.Dispose();
             }
+            if (disposing && (objCrystalReport != null))
+            {
+                rptViewer.ReportSource = null;
+                objCrystalReport.Close();
+                objCrystalReport.Dispose();
+            }
             base.Dispose(disposing);
         }
 
