@@ -564,7 +564,7 @@ namespace SelraRio
                 StateManager objStateManager = new StateManager();
                 cmb.Properties.DisplayMember = "State";
                 cmb.Properties.ValueMember = "ID";
-                cmb.Properties.DataSource = objStateManager.GetStatesList().OrderBy(ob => ob.State).Select(S => new { State = S.State, ID = S.ID });
+                cmb.Properties.DataSource = objStateManager.GetStatesList().OrderBy(ob => ob.State).Select(S => new { State = S.State, ID = S.ID }).ToList();
 
 
                 cmb.Properties.ForceInitialize();
@@ -671,7 +671,7 @@ namespace SelraRio
                     chlErrors.DisplayMember = "Name";
                     for (int i = 0; i < chlErrors.Items.Count; i++)
                     {
-                        chlErrors.SetSelected(i, true);
+                        chlErrors.SetItemChecked(i, true);
                     }
                 }
 
@@ -683,7 +683,7 @@ namespace SelraRio
                     chlVerifies.DisplayMember = "Name";
                     for (int i = 0; i < chlVerifies.Items.Count; i++)
                     {
-                        chlVerifies.SetSelected(i, true);
+                        chlVerifies.SetItemChecked(i, true);
                     }
                 }
             }
