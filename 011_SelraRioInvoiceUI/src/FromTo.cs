@@ -80,7 +80,7 @@ namespace SelraRio.InvoiceUI
                         {
                             objFromTo.SaveFromTo("-1"
                                 , txtCode.Text
-                                    , null, null, null, null
+                                    , txtName.Text, null, txtNameEng.Text, null
                                     , " "
                                     , this.ProductID.ToString()//خط و محل تولید دریافت می شود
                                     , txtAddress.Text
@@ -108,7 +108,7 @@ namespace SelraRio.InvoiceUI
                         // row, which the disabled grid keeps fixed since the fields were filled.
                         objFromTo.SaveFromTo(EditBool ? grdFromTo.CurrentRow.Cells["ID"].Value.ToString() : "-1"
                         , txtCode.Text
-                        , null, null, null, null
+                        , txtName.Text, null, txtNameEng.Text, null
                         , " "
                         , this.ProductID.ToString()//خط و محل تولید دریافت می شود
                         , txtAddress.Text
