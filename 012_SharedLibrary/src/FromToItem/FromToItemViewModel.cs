@@ -60,8 +60,8 @@ namespace SharedLibrary.FromToItem
         {
             get
             {
-                // Splits before checking the type, so a null Value throws even for non-address
-                // items.
+                // Checks the type before splitting, so a non-address item never splits its Value.
+                if (FromToPropsID != FromToPropType.Address) return "";
                 var zipPlusAddress = GetAddressAndZipCode(Value);
                 // Empty when there is no part after '&'.
                 if (FromToPropsID != FromToPropType.Address || zipPlusAddress is null || zipPlusAddress.Length <= 1) return "";
