@@ -273,7 +273,7 @@ namespace Utility.Classes
                     case StringId.FilterEditorValueEditorBetweenItem:
                         return "بین";
                     case StringId.FilterEditorDateToday:
-                        return "سال جاری";
+                        return "امروز";
                     case StringId.FilterEditorDateThisMonth:
                         return "ماه جاری";
                     case StringId.FilterEditorDateThisWeek:
@@ -287,7 +287,7 @@ namespace Utility.Classes
                     case StringId.FilterEditorDateLastWeek:
                         return "هفته قبل";
                     case StringId.FilterAboveAverageText:
-                        return "شروع شود با";
+                        return "بالاتر از میانگین";
                     case StringId.FilterEndsWithText:
                         return "تمام شود با";
                     case StringId.FilterContainsText:
