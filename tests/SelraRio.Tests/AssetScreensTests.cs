@@ -110,6 +110,24 @@ namespace SelraRio.Tests
         }
     
 
+        // A Ctrl+click on the selected row unselects it and leaves it current: its edit still saves.
+        [Fact]
+        public void ACostCentreEditedWithItsRowUnselectedIsSaved()
+        {
+            var manager = new BusinessLogic.AssetManager();
+            manager.SaveCostCenter("-1", "مالی", "C3");
+            using (var form = Open(new SelraRio.Asset.CostCenter(), "CMDAssetCostCenter"))
+            {
+                var grid = Get<DataGridView>(form, "grdCostCenter");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Code"].Value.ToString() == "C3").Cells["Code"];
+                grid.ClearSelection();
+                Press(form, a => a.btnEdit);
+                Get<Control>(form, "txtCostCenterName").Text = "مالی و اداری";
+                Quiet(Press(form, a => a.btnSave));
+            }
+            Assert.Equal("مالی و اداری", new BusinessLogic.AssetManager().GetCostCenter().Rows.Cast<DataRow>().Single(r => r["Code"].ToString() == "C3")["Name"]);
+        }
+
         // Two persons are saved with their cost centres (one without a name is refused), listed on reopening,
         // one given a new web password; two settings are saved and read back, one without a name refused.
         [Fact]

@@ -360,7 +360,7 @@ namespace Utility
         {
             if (Grid.Rows.Count > 0)
             {
-                return Grid.SelectedRows[0].Index;
+                return Grid.SelectedRows.Count > 0 ? Grid.SelectedRows[0].Index : 0;
             }
             return 0;
         }
@@ -619,7 +619,7 @@ namespace Utility
         {
             if (imageByte != null && imageByte.Length > 0)
             {
-                using (MemoryStream ms = new MemoryStream(imageByte))
+                MemoryStream ms = new MemoryStream(imageByte);
                 {
                     return Image.FromStream(ms);
                 }
