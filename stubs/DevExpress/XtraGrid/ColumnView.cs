@@ -673,6 +673,9 @@ namespace DevExpress.XtraGrid.Views.Base
         void BuildColumns(DataGridView g)
         {
             columnsDirty = false;
+            // Mono's grid leaves its current cell while it clears the columns; a button cell left then (a row's save button, clicked,
+            // rebuilding the columns) repaints a column already gone and breaks the grid. It is left before.
+            g.CurrentCell = null;
             if (g.RowCount > 0 && !g.AllowUserToAddRows) g.RowCount = 0;
             g.Columns.Clear();
             if (CheckBoxSelect) g.Columns.Add(new DataGridViewCheckBoxColumn { Width = 30, HeaderText = "", Tag = "select", SortMode = DataGridViewColumnSortMode.NotSortable });
