@@ -12,7 +12,7 @@ namespace SharedLibrary.Enum
         PhoneNumber = 3,
         Mobile = 4,
         // Other names the 005 callers use
-        Person = 5,
+        Person = Address, // the kind whose value holds the postal code after '&' (FillFromToItemsByFromToIDAndFromToProps splits it)
         // Names the FromToItemDefinition form uses
         آدرس = Address,
         ایمیل = Email,
