@@ -227,6 +227,65 @@ namespace SelraRio.Tests
             }
         }
 
+        // A party's addresses («اطلاعات تکمیلی» → آدرس in «طرف حساب ها»): two saved with a click on the row's save button, one
+        // with its postal code, state, county and city, are listed with them when the definitions open again; one without an
+        // address gets the screen's message. (An exception thrown in the grid's events is kept: unhandled, Mono ends the windows.)
+        [Fact]
+        public void APartysAddressesAreSavedAndListedAgainWithTheirCity()
+        {
+            int city = new BusinessLogic.CityManager().SaveCity(null, 1, "Karaj", "Karaj");
+            var fields = new[] { "Value", "ZipCode", "StateID", "CountyCityID", "CityID" };
+            var thrown = new List<string>();
+            System.Threading.ThreadExceptionEventHandler keep = (s, e) => thrown.Add(e.Exception.Message);
+            Application.ThreadException += keep;
+            try
+            {
+                using (var form = Open(new WarehouseUI.FromTo(), "CMDFromTo"))
+                {
+                    var parties = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewFromTo");
+                    List<string> Addresses(Action<DevExpress.XtraGrid.Views.Grid.GridView, Action> work) => InDialog<WarehouseUI.FromToItemDefinition>(() =>
+                    {
+                        parties.FocusedRowHandle = Column(parties, "ID").IndexOf("1");
+                        parties.FocusedColumn = parties.Columns.First(c => c.Name == "colFromToItem");
+                        parties.ShowEditor();
+                        parties.ActiveEditor.EditValue = ((DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox)parties.FocusedColumn.ColumnEdit).Items.First(i => i.Description == "آدرس").Value;
+                    }, d =>
+                    {
+                        var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(d, "grdViewCompeleteDetail");
+                        var grid = Get<DataGridView>(Get<object>(d, "grdCompeleteDetail"), "Grid");
+                        work(view, () =>
+                        {
+                            var at = grid.GetCellDisplayRectangle(grid.Columns["colAccept"].Index, view.FocusedRowHandle, false);
+                            MouseClick(grid, new System.Drawing.Point(at.X + at.Width / 2, at.Y + at.Height / 2));
+                        });
+                        d.Close();
+                    });
+                    var said = Addresses((view, save) =>
+                    {
+                        foreach (var cells in new[] { new object[] { "Main St", "123", 1, 1, city }, new object[] { "Side St" }, new object[] { null, "9" } })
+                        {
+                            view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.NewItemRowHandle;
+                            foreach (var (field, value) in fields.Zip(cells, (f, v) => (f, v)).Where(c => c.v != null))
+                                Quiet(Dialogs(() =>
+                                {
+                                    view.FocusedColumn = view.Columns[field];
+                                    view.ShowEditor();
+                                    view.ActiveEditor.EditValue = value;
+                                    view.CloseEditor();
+                                }));
+                            save();
+                        }
+                    });
+                    Assert.Contains("آدرس نمی تواند خالی باشد", Assert.Single(said, m => !m.Contains("آيا مي خواهيد اضافه کنيد؟")));
+                    var listed = new List<string>();
+                    Quiet(Addresses((view, save) => listed = Enumerable.Range(0, view.RowCount).Select(i => string.Join(" ", fields.Select(c => view.GetRowCellValue(i, c)))).ToList()));
+                    Assert.Equal(new[] { "Main St 123 1 1 " + city, "Side St    " }, listed);
+                }
+            }
+            finally { Application.ThreadException -= keep; }
+            Assert.Empty(thrown);
+        }
+
             // A user's stores: the access tab lists every store; the ticked ones are saved with their
         // access and come back linked when the tab opens again; a change updates the same link.
         [Fact]
