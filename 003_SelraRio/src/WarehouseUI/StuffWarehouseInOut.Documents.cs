@@ -95,7 +95,7 @@ namespace SelraRio.WarehouseUI
                     ss.IOHeaderID = iOHeaderID;
                     ss.GoodCodeID = GoodCodeID;
                     ss.StuffBatchID = stuffBatchID;
-                    ss.StatusName = statusName == "" ? "" : statusName;
+                    ss.StatusName = statusName;
                     ss.StatusCode = ss.StatusName == "" ? 0 : statusCode;
                     ss.Qty = qty;
                     ss.Qty2 = qty2;
