@@ -741,12 +741,10 @@ namespace SelraRio.WarehouseUI
                                             // is recorded as -12 against the batch's location.
                                             objlocation.SaveLocationXGood(item.StuffBatchID.ToString(), null, item.LocationID.ToString(), (-1M * ((object)item.Qty).ToDecimal()).ToString(), General.CurrentUserID.ToString(), "false");
                                         }
+                                        // A line with no tracking list skips only the serial
+                                        // handling below.
                                         if ( item.ActionOfItem != RowStatus.Deleted && !item.lstTracking.IsNullOrDBNullOrEmpty())
                                         {
-                                            // A line with no tracking list skips only the serial
-                                            // handling below.
-                                            if (item.lstTracking.IsNullOrDBNullOrEmpty())
-                                                continue;
                                             foreach (var sn in item.lstTracking.Where(x => x.ActionOfItem == RowStatus.Deleted))
                                             {
                                                 // A serial cannot be removed once a later document
