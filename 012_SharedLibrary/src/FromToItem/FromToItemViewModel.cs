@@ -64,7 +64,7 @@ namespace SharedLibrary.FromToItem
                 if (FromToPropsID != FromToPropType.Address) return "";
                 var zipPlusAddress = GetAddressAndZipCode(Value);
                 // Empty when there is no part after '&'.
-                if (FromToPropsID != FromToPropType.Address || zipPlusAddress is null || zipPlusAddress.Length <= 1) return "";
+                if (zipPlusAddress is null || zipPlusAddress.Length <= 1) return "";
                 // Example: "Main St 5&12345" gives "12345"; only the part after the first '&' is
                 // returned.
                 return zipPlusAddress[1]; 
