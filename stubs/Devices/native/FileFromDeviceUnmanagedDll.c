@@ -1,4 +1,4 @@
-/* Stand-in for FileFromDeviceUnmanagedDll (the native PDA file link of 004_FileFromDeviceManagedDll): the device is
+/* Stand-in for FileFromDeviceUnmanagedDll (the native PDA file link of FileFromDeviceManagedDll): the device is
    the folder named by SELRARIO_PDA_FOLDER; connect, copy to and from and remove do the real file work there.
    Built on non-Windows hosts by Devices.csproj. Codes: 0 done, 1 no device, 2 not connected, 3 cannot read,
    4 cannot write, 5 cannot remove. */
