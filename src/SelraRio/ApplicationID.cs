@@ -2,7 +2,7 @@ namespace SelraRio
 {
     /// <summary>
     /// The application an object (menu, button) belongs to. The desktop program saves its tree as Web
-    /// (Users.2.cs), reads it as Desktop (ObjectsManager) and marks its button rights 1 (ObjectUserManager): one application.
+    /// (Users.UserEditing.cs), reads it as Desktop (ObjectsManager) and marks its button rights 1 (ObjectUserManager): one application.
     /// </summary>
     public enum ApplicationID
     {

@@ -12,7 +12,7 @@ namespace SelraRio.PackingUI
 {
 	/// <summary>
 	/// Makes an assembly group from scanned barcodes or pallets: the group header is saved, then the
-	/// assembly form opens on the group's barcodes (its group save path, AssemblyGood.4.cs). The
+	/// assembly form opens on the group's barcodes (its group save path, AssemblyGood.SaveAssembly.cs). The
 	/// saved groups are listed.
 	/// </summary>
 	public partial class AssemblyGoodGroup : DevExpress.XtraEditors.XtraForm

@@ -1,6 +1,0 @@
-namespace SelraRio.WarehouseUI
-{
-    public partial class StuffWarehouseMobility : DevExpress.XtraEditors.XtraForm
-    {
-    }
-}

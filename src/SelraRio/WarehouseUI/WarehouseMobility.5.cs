@@ -1,5 +1,0 @@
-namespace SelraRio.WarehouseUI {
-    public partial class WarehouseMobility : DevExpress.XtraBars.Ribbon.RibbonForm
-    {
-    }
-}
