@@ -1,7 +1,7 @@
 namespace Configuration
 {
     /// <summary>
-    /// The server controllers that the location, sequence and currency calls of 05_Logic are
+    /// The server controllers that the location, sequence and currency calls (LocationManager, SequenceManager, CurrencyManager) are
     /// built on (Subdomain + "/Action").
     /// </summary>
     public static class Subdomains
