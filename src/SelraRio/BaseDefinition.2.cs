@@ -290,9 +290,9 @@ namespace SelraRio
             try
             {
                 // EditBool chooses between the edit prompt and the add prompt.
-                DialogResult aa = EditBool ? rdsMessageBox.Show("آيا مايل به ويرايش هستيد؟", "ويرايش کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) : rdsMessageBox.Show("آيا مي خواهيد اضافه کنيد؟", "اضافه کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                DialogResult answer = EditBool ? rdsMessageBox.Show("آيا مايل به ويرايش هستيد؟", "ويرايش کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) : rdsMessageBox.Show("آيا مي خواهيد اضافه کنيد؟", "اضافه کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
-                if (aa == DialogResult.Yes)
+                if (answer == DialogResult.Yes)
                 {
                     // A format code is required only when the field type is none of text, weight,
                     // date, solar date, formula or picture, which leaves the selection modes. The
@@ -487,9 +487,9 @@ namespace SelraRio
         {
             try
             {
-                DialogResult aa = rdsMessageBox.Show("آيا مي خواهيد حذف کنيد؟", "حذف کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                DialogResult answer = rdsMessageBox.Show("آيا مي خواهيد حذف کنيد؟", "حذف کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
-                if (aa == DialogResult.Yes)
+                if (answer == DialogResult.Yes)
                 {
                     // Tab index 0 is the products tab, so deleting there removes the selected
                     // product instead of a property.
@@ -561,16 +561,16 @@ namespace SelraRio
         {
             try
             {
-                DialogResult aa;
+                DialogResult answer;
                 if (EditBoolProduct)
                 {
-                    aa = rdsMessageBox.Show("آيا مايل به ويرايش هستيد؟", "ويرايش کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                    answer = rdsMessageBox.Show("آيا مايل به ويرايش هستيد؟", "ويرايش کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 }
                 else
                 {
-                    aa = rdsMessageBox.Show("آيا مي خواهيد اضافه کنيد؟", "اضافه کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                    answer = rdsMessageBox.Show("آيا مي خواهيد اضافه کنيد؟", "اضافه کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 }
-                if (aa == DialogResult.Yes)
+                if (answer == DialogResult.Yes)
                 {
                     string ID;
                     byte[] image = null;
@@ -617,8 +617,8 @@ namespace SelraRio
         {
             try
             {
-                DialogResult aa = rdsMessageBox.Show("آيا مي خواهيد حذف کنيد؟", "حذف کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-                if (aa == DialogResult.Yes)
+                DialogResult answer = rdsMessageBox.Show("آيا مي خواهيد حذف کنيد؟", "حذف کردن", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                if (answer == DialogResult.Yes)
                 {
                     objProduct.DeleteProducts(GridProducts.SelectedRows[0].Cells["ID"].Value.ToString());
                     FillProductsGrid();
