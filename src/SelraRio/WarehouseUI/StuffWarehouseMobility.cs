@@ -610,14 +610,14 @@ namespace SelraRio.WarehouseUI
                                             {
                                                 if (item.Qty > answer.Select("StuffBatchID = " + item.StuffBatchID)[0]["StoredMainUnit"].ToDecimal())
                                                 {
-                                                    var aaaa = lstStuffs.FirstOrDefault(i => i.StuffBatchID == item.StuffBatchID);
-                                                    strMessage += aaaa.GoodCode + "\n";
+                                                    var stuffLine = lstStuffs.FirstOrDefault(i => i.StuffBatchID == item.StuffBatchID);
+                                                    strMessage += stuffLine.GoodCode + "\n";
                                                 }
                                             }
                                             else
                                             {
-                                                var aaaa = lstStuffs.FirstOrDefault(i => i.StuffBatchID == item.StuffBatchID);
-                                                strMessage += aaaa.GoodCode + "\n";
+                                                var stuffLine = lstStuffs.FirstOrDefault(i => i.StuffBatchID == item.StuffBatchID);
+                                                strMessage += stuffLine.GoodCode + "\n";
                                             }
                                         }
                                     }
