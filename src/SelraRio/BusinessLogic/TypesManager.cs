@@ -97,7 +97,7 @@ namespace SelraRio.BusinessLogic
                 // Distinct on anonymous types compares every property by value. TypesImage is a
                 // byte array, though, so it compares by reference, and rows differing only in
                 // their image array instance still count as distinct.
-                var ddd = TypesAllList.Where(p => p.PropID == PropID && p.Visible == Visible).Select(s => new
+                var rows = TypesAllList.Where(p => p.PropID == PropID && p.Visible == Visible).Select(s => new
                 {
                     s.ID,
                     s.Code,
@@ -110,7 +110,7 @@ namespace SelraRio.BusinessLogic
                     s.TypesImage
                 }).Distinct().ToList();
 
-                return ddd.ToDataTable();
+                return rows.ToDataTable();
 
 
             }
@@ -125,7 +125,7 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                var ddd = TypesAllList.Where(p => p.ParentID == ParentID && p.PropID == PropID && p.Visible == Visible).Select(s => new
+                var rows = TypesAllList.Where(p => p.ParentID == ParentID && p.PropID == PropID && p.Visible == Visible).Select(s => new
                 {
                     s.ID,
                     s.Code,
@@ -138,7 +138,7 @@ namespace SelraRio.BusinessLogic
                     s.TypesImage
                 }).Distinct().ToList();
 
-                return ddd.ToDataTable();
+                return rows.ToDataTable();
 
 
             }
@@ -153,7 +153,7 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                var ddd = TypesAllList.Where(p => p.PropID == Convert.ToInt32(PropID)).Select(s => new
+                var rows = TypesAllList.Where(p => p.PropID == Convert.ToInt32(PropID)).Select(s => new
                 {
                     s.ID,
                     s.Code,
@@ -166,7 +166,7 @@ namespace SelraRio.BusinessLogic
                     s.TypesImage
                 }).Distinct().ToList();
 
-                return ddd.ToDataTable();
+                return rows.ToDataTable();
             }
             catch (Exception ex)
             {
@@ -414,7 +414,7 @@ namespace SelraRio.BusinessLogic
                 parameters.Add("IsRefresh", true);
                 var productTypeIDs = new HashSet<int>(API.Api.POST("Public/Stable/GetTypesByProductID", parameters).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["ID"])));
 
-                var ddd = TypesAllList.Where(p => productTypeIDs.Contains(p.ID)).Select(s => new
+                var rows = TypesAllList.Where(p => productTypeIDs.Contains(p.ID)).Select(s => new
                 {
                     s.ID,
                     s.Code,
@@ -424,7 +424,7 @@ namespace SelraRio.BusinessLogic
                 }).Distinct().ToList();
 
 
-                return ddd.ToDataTable();
+                return rows.ToDataTable();
             }
             catch (Exception ex)
             {
@@ -759,7 +759,7 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                var ddd = TypesAllList.Where(p => p.ID == Convert.ToInt32(ID)).Select(s => new
+                var rows = TypesAllList.Where(p => p.ID == Convert.ToInt32(ID)).Select(s => new
                 {
                     s.ID,
                     s.Code,
@@ -772,7 +772,7 @@ namespace SelraRio.BusinessLogic
                     s.TypesImage
                 }).Distinct().ToList();
 
-                return ddd.ToDataTable();
+                return rows.ToDataTable();
             }
             catch (Exception ex)
             {
