@@ -125,10 +125,10 @@ namespace SelraRio.OtherCompaniesAPI
                             // no stored entry become active only when they are required. Stored
                             // IsActive and DefaultValue win over the fixed ones when the key
                             // matches.
-                            Dictionary<string, ApiMethodDescrib> ccc = (from s in transferDics.ToList()
+                            Dictionary<string, ApiMethodDescrib> optionalParameters = (from s in transferDics.ToList()
                                                                         select new { key = s.fix.Key, val = new PrivateMethodDescrib() { IsActive = !s.db.Key.IsNull() ? s.db.Value.IsActive : s.fix.Value.IsRequired, IsRequired = s.fix.Value.IsRequired, DefaultValue = !s.db.Key.IsNull() ? s.db.Value.DefaultValue : s.fix.Value.DefaultValue } }).ToDictionary(dic => dic.key, dic => (ApiMethodDescrib)dic.val);
 
-                            fLm.OptionalParameter = ccc;
+                            fLm.OptionalParameter = optionalParameters;
                         }
 
                         fLm.UseFor = item.UseFor;
