@@ -904,11 +904,11 @@ namespace SelraRio.OtherCompaniesAPI
                     // BaseDocNo is an int and is formatted into the SQL text rather than passed as
                     // a parameter.
                     string query = $"SELECT [VchItmID],[PartCode] FROM [dbo].[vwInventoryVoucher] WHERE VchHdrRef={BaseDocNo}";
-                    var conkami = new SqlConnection(authenticationData.ConnectionstringDB);
+                    var connection = new SqlConnection(authenticationData.ConnectionstringDB);
                     try
                     {
-                        if (conkami.State != ConnectionState.Open)
-                            conkami.Open();
+                        if (connection.State != ConnectionState.Open)
+                            connection.Open();
                         using (SqlDataAdapter sqlDataAdapter = new SqlDataAdapter())
                         {
                             using (DataSet dataSet = new DataSet())
@@ -921,10 +921,10 @@ namespace SelraRio.OtherCompaniesAPI
 
                                         command.CommandType = CommandType.Text;
                                         command.CommandText = query;
-                                        command.Connection = conkami;
+                                        command.Connection = connection;
                                         // The command timeout reuses the connection timeout from
                                         // ConnectTimeOutDB.
-                                        command.CommandTimeout = conkami.ConnectionTimeout;
+                                        command.CommandTimeout = connection.ConnectionTimeout;
                                         sqlDataAdapter.SelectCommand = command;
                                         sqlDataAdapter.Fill(dataSet);
                                         dBaseData = dataSet.Tables[0];
@@ -954,9 +954,9 @@ namespace SelraRio.OtherCompaniesAPI
                     }
                     finally
                     {
-                        if (conkami.State == ConnectionState.Open)
-                            conkami.Close();
-                        conkami.Dispose();
+                        if (connection.State == ConnectionState.Open)
+                            connection.Close();
+                        connection.Dispose();
                     }
                 }
 
