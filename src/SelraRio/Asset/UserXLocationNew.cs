@@ -302,10 +302,10 @@ namespace SelraRio.Asset
 				var pt = view.GridControl.PointToScreen(e.Location);
 				pt = edit.PointToClient(pt);
 				var viewInfo = edit.GetViewInfo() as DevExpress.XtraEditors.ViewInfo.ButtonEditViewInfo;
-				var ehi = viewInfo.CalcHitInfo(pt);
-				if (ehi.HitTest == DevExpress.XtraEditors.ViewInfo.EditHitTest.Button)
+				var hitInfo = viewInfo.CalcHitInfo(pt);
+				if (hitInfo.HitTest == DevExpress.XtraEditors.ViewInfo.EditHitTest.Button)
 				{
-					edit.PerformClick(ehi.HitObject as DevExpress.XtraEditors.Controls.EditorButton);
+					edit.PerformClick(hitInfo.HitObject as DevExpress.XtraEditors.Controls.EditorButton);
 					((DevExpress.Utils.DXMouseEventArgs)e).Handled = true;
 				}
 			}
