@@ -39,8 +39,8 @@ namespace SelraRio.WarehouseUI
                     return;
                 }
 
-                string spNress = gridViewStuffLine.FocusedColumn.Name;
-                switch (spNress)
+                string columnName = gridViewStuffLine.FocusedColumn.Name;
+                switch (columnName)
                 {
                     case "GoodCodeID":
                         {
