@@ -2597,16 +2597,16 @@ public class PackingClass : IDisposable
     {
         try
         {
-            int dsd = lstProp.Count;
+            int propCount = lstProp.Count;
             Container.RowStyles.Clear();
             Container.Controls.Clear();
             // Two properties go in each row. Note that a RowStyle is added for every property, not
             // for every row.
-            Container.RowCount = Convert.ToInt32(Math.Ceiling(dsd.ToDecimal() / 2));
+            Container.RowCount = Convert.ToInt32(Math.Ceiling(propCount.ToDecimal() / 2));
             SizeType ss = SizeType.Absolute;
             // Since ss is fixed at Absolute, every row is 150 pixels high.
-            float Normal_Row_height = ss == SizeType.Percent ? 100f / dsd : 150f;
-            for (int i = 0; i < dsd; i++)
+            float Normal_Row_height = ss == SizeType.Percent ? 100f / propCount : 150f;
+            for (int i = 0; i < propCount; i++)
             {
                 Container.RowStyles.Add(new RowStyle(ss, Normal_Row_height));
             }
