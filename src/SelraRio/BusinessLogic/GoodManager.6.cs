@@ -293,18 +293,18 @@ namespace SelraRio.BusinessLogic
 
                         var lstTypesCodes = TypesManager.TypesAllList.Where(w => w.PropID == propXVal.propID).Select(s => new Tuple<int, int?>(Extension.ToInt32(s.Code), s.ParentID)).OrderBy(o => o).ToList();
 
-                        var nonSuy = Enumerable.Range(1, (Extension.ToInt32("1" + propType.FormatCode) - 1));
+                        var allCodes = Enumerable.Range(1, (Extension.ToInt32("1" + propType.FormatCode) - 1));
                         List<int> excludeArray = new List<int>();
                         if (propType.ParentID != null && propType.RelationType == 1)
                         {
                             var lstFilterInserted = lstTypesCodes.Where(w => w.Item2 == (!Extension.IsNull(propType.ParentID) ? propXVal.typesParentID : null))
                                   .Select(s => s.Item1).ToList();
-                            excludeArray = nonSuy.Except(lstFilterInserted).ToList();
+                            excludeArray = allCodes.Except(lstFilterInserted).ToList();
                         }
                         else
                         {
                             List<int> lstFilterInserted = lstTypesCodes.Select(s => s.Item1).Distinct().ToList();
-                            excludeArray = nonSuy.Except(lstFilterInserted).ToList();
+                            excludeArray = allCodes.Except(lstFilterInserted).ToList();
                         }
 
                         excludeArray = excludeArray.Except(lstTypesCodesInserted.Where(w =>
