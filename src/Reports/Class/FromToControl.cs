@@ -247,12 +247,12 @@ namespace Reports.Class
 
             switch (ids)
             {
-                case Array ewq:
-                    if (ewq.Length > 1)
+                case Array idArray:
+                    if (idArray.Length > 1)
                     {
                         return " IN(" + string.Join(",", ids as int[]) + ") ";
                     }
-                    else if (ewq.Length == 1)
+                    else if (idArray.Length == 1)
                     {
                         return string.Format(" ={0} ", (ids as int[])[0]);
                     }
