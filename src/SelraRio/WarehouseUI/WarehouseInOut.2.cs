@@ -268,10 +268,10 @@ namespace SelraRio.WarehouseUI
                     FinalActions();
                 }
 
-                PaletManager pvm = new PaletManager();
+                PaletManager palletManager = new PaletManager();
                 // Pallet abbreviations are kept in PaletLevelID order so that their position
                 // follows the pallet level.
-                lstPaletAbbreviation.AddRange(pvm.GetPalletLevelByProductID(General.ProductID).Rows.OfType<DataRow>().OrderBy(r => r["PaletLevelID"]).Select(S => S["Abbreviation"].ToString()).ToList());
+                lstPaletAbbreviation.AddRange(palletManager.GetPalletLevelByProductID(General.ProductID).Rows.OfType<DataRow>().OrderBy(r => r["PaletLevelID"]).Select(S => S["Abbreviation"].ToString()).ToList());
 
 
 
