@@ -918,9 +918,9 @@ namespace Reports.Class.Stuff
                     DevExpress.Utils.HorzAlignment.Center;
                 ((LookUpEdit) cmb).Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
                 ((LookUpEdit) cmb).Properties.ShowFooter = false;
-                List<clsStuffGroup> dtStuffGroup =
+                List<clsStuffGroup> lstStuffGroup =
                     StuffManager.GetStuffGroupsNameUseInGoodCode();
-                ((LookUpEdit) cmb).Properties.DataSource = dtStuffGroup.Distinct().ToList();
+                ((LookUpEdit) cmb).Properties.DataSource = lstStuffGroup.Distinct().ToList();
                 ((LookUpEdit) cmb).Properties.DisplayMember = "StuffGroupName";
                 ((LookUpEdit) cmb).Properties.ValueMember = "StuffGroupID";
                 ((LookUpEdit) cmb).Properties.ForceInitialize();
