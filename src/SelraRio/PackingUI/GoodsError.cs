@@ -141,8 +141,8 @@ namespace SelraRio.PackingUI
                 _lstGoodsErrorXTypes = new List<Model.Table.GoodsError.GoodsErrorXTypes>();
               if (PropID != null && ((rdsComboBox)this.Controls.Find("cmb" + PropForGoodsError.NameEng, true)[0]).EditValue != null)
               {
-                      DataTable lstGoodsErrorXTypesTemplate = objGoodsError.GetGoodsErrorXTypeByTypesId(((rdsComboBox)this.Controls.Find("cmb" + PropForGoodsError.NameEng, true)[0]).EditValue.ToInt32());
-                      foreach (DataRow row in lstGoodsErrorXTypesTemplate.Rows)
+                      DataTable dtGoodsErrorXTypesTemplate = objGoodsError.GetGoodsErrorXTypeByTypesId(((rdsComboBox)this.Controls.Find("cmb" + PropForGoodsError.NameEng, true)[0]).EditValue.ToInt32());
+                      foreach (DataRow row in dtGoodsErrorXTypesTemplate.Rows)
                       {
                           _lstGoodsErrorXTypes.Add(new GoodsErrorXTypes()
                           {
