@@ -224,14 +224,14 @@ namespace SelraRio
                 // Substring(3) drops the first three characters of the item name, so an item named
                 // "CMDxyz" is matched against subject "xyz"; a name shorter than three characters
                 // throws and ends the whole load.
-                var ss5 = SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(fd => fd.FormTypeID == 2 && fd.SubjectName == CMDSubjectBaseColor.Name.Substring(3));
-                if (ss5 != null) CMDSubjectBaseColor.Caption = ss5.FieldNameName;
-                var ss6 = SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(fd => fd.FormTypeID == 2 && fd.SubjectName == CMDSubjectColor.Name.Substring(3));
-                if (ss6 != null) CMDSubjectColor.Caption = ss6.FieldNameName;
-                var ss7 = SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(fd => fd.FormTypeID == 3 && fd.SubjectName == "Subject5");
-                if (ss7 != null) CMDStuffWarehouseSubject5.Caption = ss7.FieldNameName;
-                var ss8 = SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(fd => fd.FormTypeID == 3 && fd.SubjectName == "Subject6");
-                if (ss8 != null) CMDStuffWarehouseSubject6.Caption = ss8.FieldNameName;
+                var baseColorSubject = SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(fd => fd.FormTypeID == 2 && fd.SubjectName == CMDSubjectBaseColor.Name.Substring(3));
+                if (baseColorSubject != null) CMDSubjectBaseColor.Caption = baseColorSubject.FieldNameName;
+                var colorSubject = SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(fd => fd.FormTypeID == 2 && fd.SubjectName == CMDSubjectColor.Name.Substring(3));
+                if (colorSubject != null) CMDSubjectColor.Caption = colorSubject.FieldNameName;
+                var stuffSubject5 = SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(fd => fd.FormTypeID == 3 && fd.SubjectName == "Subject5");
+                if (stuffSubject5 != null) CMDStuffWarehouseSubject5.Caption = stuffSubject5.FieldNameName;
+                var stuffSubject6 = SubjectManager.AllListFormSubjectsFieldName.FirstOrDefault(fd => fd.FormTypeID == 3 && fd.SubjectName == "Subject6");
+                if (stuffSubject6 != null) CMDStuffWarehouseSubject6.Caption = stuffSubject6.FieldNameName;
 
                 backstageViewControl1.SelectedTab = this.bsvAboutCompany;
                 // Runs the timer handler once so the list is filled at startup instead of waiting
