@@ -244,16 +244,16 @@ namespace SelraRio
                     {
                         // Entries are matched on the (child, parent) pair, and the parent is the
                         // row currently selected in GridProp.
-                        LinkClass dttmp = lstLink.FirstOrDefault(fd => fd.ChildID == dr.ID && fd.ParentID == GridProp.SelectedRows[0].Cells["ID"].Value.ToInt32());
+                        LinkClass link = lstLink.FirstOrDefault(fd => fd.ChildID == dr.ID && fd.ParentID == GridProp.SelectedRows[0].Cells["ID"].Value.ToInt32());
                         string ctlName = (sender as Button).Name.Substring(3, (sender as Button).Name.Length - 3);
                         DataGridView grd = this.panel1.Controls.Find("grd" + ctlName, true)[0] as DataGridView;
                         // A new row is only shown when no link exists or a link was marked for
                         // deletion. Picking a child that is already linked adds no duplicate row.
-                        if (dttmp.IsNull() || dttmp.Action == (int)General.EnumAction.Delete)
+                        if (link.IsNull() || link.Action == (int)General.EnumAction.Delete)
                         {
                             grd.Rows.Add(new string[] { dr.ID.ToString(), dr.PropID.ToString(), dr.Code.ToString(), dr.Name.ToString(), dr.NameEng.ToString() });
                         }
-                        if (dttmp.IsNull())
+                        if (link.IsNull())
                         {
                             LinkClass objLink = new LinkClass();
                             objLink.Action = (int)General.EnumAction.Insert;
@@ -261,9 +261,9 @@ namespace SelraRio
                             objLink.ParentID = GridProp.SelectedRows[0].Cells["ID"].Value.ToInt32();
                             lstLink.Add(objLink);
                         }
-                        else if (dttmp.Action == (int)General.EnumAction.Delete)
+                        else if (link.Action == (int)General.EnumAction.Delete)
                         {
-                            dttmp.Action = (int)General.EnumAction.Non;
+                            link.Action = (int)General.EnumAction.Non;
                         }
                     }
                 }
@@ -289,18 +289,18 @@ namespace SelraRio
                 {
                     // First throws if the selected child has no entry for the current parent. That
                     // exception is caught below, so the row is then not removed.
-                    LinkClass dttmp = lstLink.First(fd => fd.ChildID == grd.SelectedRows[0].Cells["ID"].Value.ToInt32()
+                    LinkClass link = lstLink.First(fd => fd.ChildID == grd.SelectedRows[0].Cells["ID"].Value.ToInt32()
                        && fd.ParentID == GridProp.SelectedRows[0].Cells["ID"].Value.ToInt32());
                     // An entry still marked Non was loaded from the database, so it is flagged for
                     // deletion. Any other entry was only added in this session and is dropped from
                     // the list, because nothing needs to be undone.
-                    if (dttmp.Action == (int)General.EnumAction.Non)
+                    if (link.Action == (int)General.EnumAction.Non)
                     {
-                        dttmp.Action = (int)General.EnumAction.Delete;
+                        link.Action = (int)General.EnumAction.Delete;
                     }
                     else
                     {
-                        lstLink.Remove(dttmp);
+                        lstLink.Remove(link);
                     }
                     grd.Rows.Remove(grd.SelectedRows[0]);
                 }
