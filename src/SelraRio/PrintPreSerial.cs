@@ -42,8 +42,8 @@ namespace SelraRio
                 // Pallet levels are ordered by PaletLevelID. The default "P" entry is appended
                 // last.
                 var dt = objPalet.GetPalletLevelByProductID(General.ProductID).AsEnumerable().OrderBy(r => r["PaletLevelID"]); ;
-                var Query = dt.Select(S => new af<string, string>(S.Field<string>("Name"), S.Field<string>("Abbreviation"))).ToList();
-                Query.Add(new af<string, string>("پالت بندی معمولی", "P"));
+                var Query = dt.Select(S => new NameAndAbbreviation<string, string>(S.Field<string>("Name"), S.Field<string>("Abbreviation"))).ToList();
+                Query.Add(new NameAndAbbreviation<string, string>("پالت بندی معمولی", "P"));
                 cmbCharPalet.DataSource = Query;
 
                 lstSerialFormat = SerialFormatManager.SerialFormatList.Where(w => w.LabelGroup == "PrePackingSerial").OrderBy(o => o.OrderNo).ToList();

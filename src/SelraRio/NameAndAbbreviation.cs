@@ -3,9 +3,9 @@ namespace SelraRio
     /// <summary>
     /// A name and its abbreviation, as a list item bound by DisplayMember "Name" and ValueMember "Abbreviation".
     /// </summary>
-    public class af<TName, TAbbreviation>
+    public class NameAndAbbreviation<TName, TAbbreviation>
     {
-        public af(TName name, TAbbreviation abbreviation)
+        public NameAndAbbreviation(TName name, TAbbreviation abbreviation)
         {
             Name = name;
             Abbreviation = abbreviation;
