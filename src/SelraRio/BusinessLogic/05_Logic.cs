@@ -209,7 +209,7 @@ FROM WarehouseInOut AS W
             try
 
             {
-                List<GoodPropertyModel> lstModelProp = GoodPropertyManager.GetPropertiesBySelectionMode((int)SelectionMode.AutonomousAssignment);
+                List<GoodPropertyModel> lstModelProp = GoodPropertyManager.GetPropertiesBySelectionMode(SelectionMode.AutonomousAssignment);
                 var PropName = string.Join(",", lstModelProp.Select(s => "[" + s.Name + "]").ToArray());
                 var PropNameSchema = string.Join(",", lstModelProp.Select(s => "[" + s.Name + "] NVARCHAR(500)").ToArray());
                 string qry0 = @"DECLARE @TblUnGroup TABLE (ID VARCHAR(50),GoodCodeID int, LocationID UNIQUEIDENTIFIER,LocationName VARCHAR(20),GoodCode VARCHAR(50), SecGoodCode VARCHAR(20),GoodCodeName NVARCHAR(500),GS1 VARCHAR(15)" + (PropNameSchema == "" ? "" : "," + PropNameSchema) + @"); 
@@ -359,7 +359,7 @@ WHERE        (LxGC.LocationID = '" + LocID.ToString() + "')");
                 else
                 {
                     List<GoodPropertyModel> lstModelProp = GoodPropertyManager.
-                   GetPropertiesBySelectionMode((int)SelectionMode.AutonomousAssignment);
+                   GetPropertiesBySelectionMode(SelectionMode.AutonomousAssignment);
                     query.Append(@"SELECT  GC.GoodCode, GC.GoodCodeName 
 ");
                     foreach (GoodPropertyModel gp in lstModelProp)

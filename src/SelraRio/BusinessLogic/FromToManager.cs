@@ -145,7 +145,7 @@ namespace SelraRio.BusinessLogic
                 {
                     var dt = CommonManager.ConvertJsonTo<DataTable>(Json, "root");
                     var dtFromToList = dt.ToFormatedDataTable(new Dictionary<string, Type>() { { "PostalCode", typeof(string) } });
-                    var totalRow = (uint)((WithTotalRows) ? CommonManager.ConvertJsonTo<uint>(Json, "TotalRows") : 0);
+                    var totalRow = (WithTotalRows) ? CommonManager.ConvertJsonTo<uint>(Json, "TotalRows") : 0;
                     return (dtFromToList, totalRow);
                 }
                 else

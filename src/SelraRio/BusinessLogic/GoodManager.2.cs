@@ -48,14 +48,14 @@ namespace SelraRio.BusinessLogic
                     // Multi-value properties get no column and no join here.
                     if (!item.IsMultiValue)
                     {
-                        if (item.SelectionMode == (int)General.SelectionMode.list1 || item.SelectionMode == (int)General.SelectionMode.list2)
+                        if (item.SelectionMode == General.SelectionMode.list1 || item.SelectionMode == General.SelectionMode.list2)
                         {
                             // list1 and list2 properties both read the joined Types row. They
                             // differ only in where the join's ID comes from: GoodCode for list1,
                             // Good for list2.
                             SQLCommand.Append(",Types_" + item.NameEng + ".Name AS [" + item.Name + "]");
                         }
-                        else if (item.SelectionMode == (int)General.SelectionMode.txt || item.SelectionMode == (int)General.SelectionMode.Date || item.SelectionMode == (int)General.SelectionMode.dec || item.SelectionMode == (int)General.SelectionMode.num)
+                        else if (item.SelectionMode == General.SelectionMode.txt || item.SelectionMode == General.SelectionMode.Date || item.SelectionMode == General.SelectionMode.dec || item.SelectionMode == General.SelectionMode.num)
                         {
                             // Text, date, decimal and number properties are stored as columns on
                             // Good named by NameEng.
@@ -102,7 +102,7 @@ namespace SelraRio.BusinessLogic
                 {
                     if (item.IsMultiValue == false)
                     {
-                        if (item.SelectionMode == (int)General.SelectionMode.list1 || item.SelectionMode == (int)General.SelectionMode.list2)
+                        if (item.SelectionMode == General.SelectionMode.list1 || item.SelectionMode == General.SelectionMode.list2)
                         {
                             // A list property gives four Eng_ columns. For a property Color they
                             // are Eng_Color, Eng_ColorEng, Eng_ColorCode and Eng_ColorID.
@@ -111,7 +111,7 @@ namespace SelraRio.BusinessLogic
                             SQLCommand.Append(",Types_" + item.NameEng + ".Code AS [Eng_" + item.NameEng + "Code]");
                             SQLCommand.Append(",Types_" + item.NameEng + ".ID AS [Eng_" + item.NameEng + "ID]");
                         }
-                        else if (item.SelectionMode == (int)General.SelectionMode.txt || item.SelectionMode == (int)General.SelectionMode.Date || item.SelectionMode == (int)General.SelectionMode.dec || item.SelectionMode == (int)General.SelectionMode.num)
+                        else if (item.SelectionMode == General.SelectionMode.txt || item.SelectionMode == General.SelectionMode.Date || item.SelectionMode == General.SelectionMode.dec || item.SelectionMode == General.SelectionMode.num)
                         {
                             SQLCommand.Append(",Good." + item.NameEng + " AS [Eng_" + item.NameEng + "]");
                         }
@@ -150,7 +150,7 @@ namespace SelraRio.BusinessLogic
                 {
                     if (!item.IsMultiValue)
                     {
-                        if (item.SelectionMode == (int)General.SelectionMode.list1)
+                        if (item.SelectionMode == General.SelectionMode.list1)
                         {
                             // These are INNER JOINs, so a good whose list property ID has no Types
                             // row drops out of the result.
@@ -159,7 +159,7 @@ namespace SelraRio.BusinessLogic
                         }
                         else
                         {
-                            if (item.SelectionMode == (int)General.SelectionMode.list2)
+                            if (item.SelectionMode == General.SelectionMode.list2)
                             {
                                 SQLCommand.Append(" INNER JOIN ");
                                 SQLCommand.Append("Types AS Types_" + item.NameEng + " ON Good." + item.NameEng + "ID = Types_" + item.NameEng + ".ID ");
@@ -257,12 +257,12 @@ namespace SelraRio.BusinessLogic
                     // are not selected.
                     if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean())
                     {
-                        if (Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list1)
+                        if (Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list1)
                         {
                             strMainSQLQuery.Append(",Types_" + GoodPropertyTable.Rows[i]["NameEng"] + "." + strlanguage + " AS [" + GoodPropertyTable.Rows[i]["NameEng"] + "]");
                         }
 
-                        if (Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list2)
+                        if (Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list2)
                         {
                             strMainSQLQuery.Append(",Types_" + GoodPropertyTable.Rows[i]["NameEng"] + "." + strlanguage + " AS [" + GoodPropertyTable.Rows[i]["NameEng"] + "]");
                         }
@@ -286,7 +286,7 @@ namespace SelraRio.BusinessLogic
                 {
                     // list1 joins go through GoodCode and list2 joins through Good, matching the
                     // columns selected above.
-                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list1)
+                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list1)
                     {
                         strMainSQLQuery.Append(" INNER JOIN ");
                         strMainSQLQuery.Append("Types AS Types_" + GoodPropertyTable.Rows[i]["NameEng"] + " ON GoodCode." + GoodPropertyTable.Rows[i]["NameEng"] + "ID = Types_" + GoodPropertyTable.Rows[i]["NameEng"] + ".ID ");
@@ -296,7 +296,7 @@ namespace SelraRio.BusinessLogic
                 //'Make Q8EL Command To Inner Join Types To Get ListValue Of DealingDmDateProperty For Each Named ListField
                 for (int i = 0, loopTo2 = GoodPropertyTable.Rows.Count - 1; i <= loopTo2; i++)
                 {
-                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list2)
+                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list2)
                     {
                         strMainSQLQuery.Append(" INNER JOIN ");
                         strMainSQLQuery.Append("Types AS Types_" + GoodPropertyTable.Rows[i]["NameEng"] + " ON Good." + GoodPropertyTable.Rows[i]["NameEng"] + "ID = Types_" + GoodPropertyTable.Rows[i]["NameEng"] + ".ID ");
@@ -360,12 +360,12 @@ namespace SelraRio.BusinessLogic
                 strMainSQLQuery.Append("SELECT DISTINCT w2.ID, w2.Serial, w2.GoodCode,w2.SecGoodCode,w2.PackingUser");
                 for (int i = 0, loopTo = GoodPropertyTable.Rows.Count - 1; i <= loopTo; i++)
                 {
-                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list1)
+                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list1)
                     {
                         strMainSQLQuery.Append(" ,w2.[" + GoodPropertyTable.Rows[i]["NameEng"] + "]");
                     }
 
-                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list2)
+                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list2)
                     {
                         strMainSQLQuery.Append(" ,w2.[" + GoodPropertyTable.Rows[i]["NameEng"] + "]");
                     }
@@ -388,12 +388,12 @@ namespace SelraRio.BusinessLogic
                 {
                     if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean())
                     {
-                        if (Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list1)
+                        if (Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list1)
                         {
                             strMainSQLQuery.Append(",Types_" + GoodPropertyTable.Rows[i]["NameEng"] + "." + strlanguage + " AS [" + GoodPropertyTable.Rows[i]["NameEng"] + "]");
                         }
 
-                        if (Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list2)
+                        if (Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list2)
                         {
                             // list2 values live on each good, so the placeholder row gives '0' for
                             // them, while list1 values still come from the good code.
@@ -416,7 +416,7 @@ namespace SelraRio.BusinessLogic
                 //Make Q8EL Command To Inner Join Types To Get ListValue Of DealingDmDateProperty For Each Named 
                 for (int i = 0, loopTo2 = GoodPropertyTable.Rows.Count - 1; i <= loopTo2; i++)
                 {
-                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list1)
+                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list1)
                     {
                         strMainSQLQuery.Append(" INNER JOIN ");
                         strMainSQLQuery.Append("Types AS Types_" + GoodPropertyTable.Rows[i]["NameEng"] + " ON GoodCode." + GoodPropertyTable.Rows[i]["NameEng"] + "ID = Types_" + GoodPropertyTable.Rows[i]["NameEng"] + ".ID ");
@@ -426,7 +426,7 @@ namespace SelraRio.BusinessLogic
                  //Make Q8EL Command To Inner Join Types To Get ListValue Of DealingDmDateProperty For Each Named 
                 for (int i = 0, loopTo3 = GoodPropertyTable.Rows.Count - 1; i <= loopTo3; i++)
                 {
-                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == (int)General.SelectionMode.list2)
+                    if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list2)
                     {
                         strMainSQLQuery.Append(" INNER JOIN ");
                         strMainSQLQuery.Append("Types AS Types_" + GoodPropertyTable.Rows[i]["NameEng"] + " ON Good." + GoodPropertyTable.Rows[i]["NameEng"] + "ID = Types_" + GoodPropertyTable.Rows[i]["NameEng"] + ".ID ");
@@ -607,7 +607,7 @@ namespace SelraRio.BusinessLogic
                 {
                     if (!item.IsMultiValue)
                     {
-                        if (item.SelectionMode == (int)General.SelectionMode.list1 || item.SelectionMode == (int)General.SelectionMode.list2)
+                        if (item.SelectionMode == General.SelectionMode.list1 || item.SelectionMode == General.SelectionMode.list2)
                         {
                             // The value column is named by NameEng alone, and Code, ID and, when
                             // HasImage is set, Image get suffixed aliases.
@@ -627,11 +627,11 @@ namespace SelraRio.BusinessLogic
                 {
                     if (!item.IsMultiValue)
                     {
-                        if (item.SelectionMode == (int)General.SelectionMode.txt || item.SelectionMode == (int)General.SelectionMode.Date || item.SelectionMode == (int)General.SelectionMode.dec || item.SelectionMode == (int)General.SelectionMode.num)
+                        if (item.SelectionMode == General.SelectionMode.txt || item.SelectionMode == General.SelectionMode.Date || item.SelectionMode == General.SelectionMode.dec || item.SelectionMode == General.SelectionMode.num)
                         {
                             SQLCommand.Append(",Good." + item.NameEng + " AS [" + item.NameEng + "]");
                         }
-                        if (item.SelectionMode == (int)General.SelectionMode.Date)
+                        if (item.SelectionMode == General.SelectionMode.Date)
                         {
                             // A date property is selected twice with the same value. The second
                             // copy carries the Shamsi prefix.
@@ -677,7 +677,7 @@ namespace SelraRio.BusinessLogic
                 {
                     if (item.IsMultiValue == false)
                     {
-                        if (item.SelectionMode == (int)General.SelectionMode.list1)
+                        if (item.SelectionMode == General.SelectionMode.list1)
                         {
                             // When IsStuffBatchFromlabeling is set, list1 uses a LEFT JOIN, so
                             // goods whose code lacks that type still appear with null values.
@@ -685,7 +685,7 @@ namespace SelraRio.BusinessLogic
                             SQLCommand.Append(IsStuffBatchFromlabeling ? " LEFT JOIN " : " INNER JOIN ");
                             SQLCommand.Append("Types AS Types_" + item.NameEng + " with(nolock) ON GoodCode." + item.NameEng + "ID = Types_" + item.NameEng + ".ID ");
                         }
-                        if (item.SelectionMode == (int)General.SelectionMode.list2)
+                        if (item.SelectionMode == General.SelectionMode.list2)
                         {
                             SQLCommand.Append(" INNER JOIN ");
                             SQLCommand.Append("Types AS Types_" + item.NameEng + " with(nolock) ON Good." + item.NameEng + "ID = Types_" + item.NameEng + ".ID ");
@@ -765,11 +765,11 @@ namespace SelraRio.BusinessLogic
             //Make QMIN Command To Get ListValue Of DealingDmDateProperty For Each Named TextField With Props of the Product
             foreach (GoodPropertyModel item in ListProps)
             {
-                if (item.SelectionMode == (int)General.SelectionMode.txt || item.SelectionMode == (int)General.SelectionMode.num || item.SelectionMode == (int)General.SelectionMode.dec)
+                if (item.SelectionMode == General.SelectionMode.txt || item.SelectionMode == General.SelectionMode.num || item.SelectionMode == General.SelectionMode.dec)
                 {
                     SQLCommand.Append(",Good." + item.NameEng + " AS [" + Prefix + item.NameEng + "]");
                 }
-                if (item.SelectionMode == (int)General.SelectionMode.Date)
+                if (item.SelectionMode == General.SelectionMode.Date)
                 {
                     // Date properties appear only under the Prefix + "Shamsi" alias here, not
                     // under their plain name.

@@ -506,7 +506,7 @@ WHERE  (ID = " + ID.ToString() + ")";
             {
                 parameters = new Dictionary<string, object>();
                 parameters.Add("WarehouseInOutID", WarehouseInOutID);
-                parameters.Add("WarehouseImage", ((byte[])WarehouseImage).ToBase64String());
+                parameters.Add("WarehouseImage", WarehouseImage.ToBase64String());
                 return int.Parse(Api.POST("WarehouseInOutImage/InsertWarehouseInOutImage", parameters).Rows[0][0].ToString());
             }
             catch (Exception ex)

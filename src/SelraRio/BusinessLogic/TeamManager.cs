@@ -52,8 +52,8 @@ namespace SelraRio.BusinessLogic
             }
         }
         /// <summary>
-        /// A null TeamHeaderID is sent as-is; the returned ID is cast from the response, so a null
-        /// Data or ID throws.
+        /// A null TeamHeaderID is sent as-is; the returned ID is read from the response, so a null
+        /// Data throws.
         /// </summary>
         public int SaveTeamHeader(int? TeamHeaderID, string TeamHeaderName, int StationID)
         {
@@ -61,13 +61,13 @@ namespace SelraRio.BusinessLogic
             {
                 var model = new SaveModel
                 {
-                    ID = (int?)TeamHeaderID,
+                    ID = TeamHeaderID,
                     Name = TeamHeaderName,
                     StationID = StationID,
                     CreateUserID = General.CurrentUserID
                 };
                 var apiResponse = API.Api.POST<ViewModel>("POD/TeamHeader/SaveTeamHeader", model);
-                return (int)apiResponse.Data.ID;
+                return apiResponse.Data.ID;
             }
             catch (Exception ex)
             {
@@ -107,7 +107,7 @@ namespace SelraRio.BusinessLogic
             {
                 var model = new TeamLine.SaveModel
                 {
-                    ID = TeamLineID.IsNullOrEmpty() ? null : (int?)TeamLineID,
+                    ID = TeamLineID.IsNullOrEmpty() ? null : TeamLineID,
                     TeamHeaderID = TeamHeaderID,
                     TypesParentID = TypesParentID,
                     TypesChildID = TypesChildID,
@@ -115,7 +115,7 @@ namespace SelraRio.BusinessLogic
                     LastModifier = General.CurrentUserID
                 };
                 var apiResponse = API.Api.POST<TeamLine.ViewModel>("POD/TeamLine/SaveTeamLine", model);
-                return (int)apiResponse.Data.ID;
+                return apiResponse.Data.ID;
             }
             catch (Exception ex)
             {
