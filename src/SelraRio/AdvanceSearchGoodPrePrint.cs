@@ -62,7 +62,7 @@ namespace SelraRio
 
                 new PackingClass(this, General.ProductID)
                     .CreateControls(PropRow.ID, PropRow.SimilarID.HasValue ? PropRow.SimilarID : PropRow.ID,
-                    PropRow.Name, "Name", PropRow.NameEng, PropRow.InputType, PropRow.SelectionMode == 8 ? (int)0 : PropRow.SelectionMode, pnlFields, false,
+                    PropRow.Name, "Name", PropRow.NameEng, PropRow.InputType, PropRow.SelectionMode == 8 ? 0 : PropRow.SelectionMode, pnlFields, false,
                      checkBoxDependency.Checked, null);
                 if (General.LanguageIsRtl)
                 {

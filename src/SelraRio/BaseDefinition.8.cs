@@ -538,7 +538,7 @@ namespace SelraRio
             }
             catch (System.Exception ex)
             {
-                HandleException.GetError((Exception)ex);
+                HandleException.GetError(ex);
             }
 
         }

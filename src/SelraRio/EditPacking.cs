@@ -455,17 +455,17 @@ namespace SelraRio
                     if (IsStuffBatchFromlabeling && item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DropDownFromGoodCode)
                         continue;
                     
-                    if ((int)item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DropDowbnFromPropertiesDefValuesTable || (int)item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DropDownFromGoodCode)
+                    if (item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DropDowbnFromPropertiesDefValuesTable || item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DropDownFromGoodCode)
                     {
                         NameEng = item.NameEng;
                         (this.Controls.Find("cmb" + NameEng, true)[0] as rdsComboBox).EditValue = Convert.ToInt32(dtGoodInfo.Rows[0][NameEng + "ID"].ToString());
                     }
-                    else if ((int)item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.TextBox)
+                    else if (item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.TextBox)
                     {
                         NameEng = item.NameEng;
                         (this.Controls.Find("txt" + NameEng, true)[0] as rdsTextBox).Text = dtGoodInfo.Rows[0][NameEng].ToString();
                     }
-                    else if ((int)item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.Weight)
+                    else if (item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.Weight)
                     {
                         // In spec mode the weight comes from the live weight control rather than
                         // the stored value.
@@ -475,22 +475,22 @@ namespace SelraRio
                             (this.Controls.Find("txt" + NameEng, true)[0] as rdsTextBox).Text = dtGoodInfo.Rows[0][NameEng].ToString();
                         }
                     }
-                    else if ((int)item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.NumberSolar)
+                    else if (item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.NumberSolar)
                     {
                         NameEng = item.NameEng;
                         (this.Controls.Find("dpk" + NameEng, true)[0] as Rds.UI.DateTimeSelector).Text = dtGoodInfo.Rows[0][NameEng].ToString();
                     }
-                    else if ((int)item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.NumberDateTime)
+                    else if (item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.NumberDateTime)
                     {
                         NameEng = item.NameEng;
                         (this.Controls.Find("dpk" + NameEng, true)[0] as DateTimePicker).Value = dtGoodInfo.Rows[0][NameEng].ToDateTime("en-US");
                     }
-                    else if ((int)item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DigitalTextValue)
+                    else if (item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DigitalTextValue)
                     {
                         NameEng = item.NameEng;
                         this.Controls.Find("txt" + item.NameEng, true)[0].Text = dtGoodInfo.Rows[0][NameEng].ToString();
                     }
-                    else if ((int)item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.Picture)
+                    else if (item.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.Picture)
                     {
                         // Pictures are kept as they are on Refresh, so unsaved picture edits are
                         // not lost.
@@ -953,19 +953,19 @@ namespace SelraRio
                         if (tempProp.IsMultiValue == false)
                         {
                             string NameEng = tempProp.NameEng;
-                            if (tempProp.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DropDowbnFromPropertiesDefValuesTable || (int)tempProp.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DropDownFromGoodCode)
+                            if (tempProp.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DropDowbnFromPropertiesDefValuesTable || tempProp.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.DropDownFromGoodCode)
                             {
                                 (this.Controls.Find("cmb" + NameEng, true)[0] as rdsComboBox).EditValue = item.Value.ToInt32();
                             }
-                            else if ((int)tempProp.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.TextBox)
+                            else if (tempProp.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.TextBox)
                             {
                                 (this.Controls.Find("txt" + NameEng, true)[0] as rdsTextBox).Text = item.Value;
                             }
-                            else if ((int)tempProp.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.NumberSolar)
+                            else if (tempProp.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.NumberSolar)
                             {
                                 (this.Controls.Find("dpk" + NameEng, true)[0] as Rds.UI.DateTimeSelector).Text = item.Value;
                             }
-                            else if ((int)tempProp.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.NumberDateTime)
+                            else if (tempProp.SelectionMode == (int)SharedLibrary.Enum.SelectionModes.NumberDateTime)
                             {
                                 (this.Controls.Find("dpk" + NameEng, true)[0] as DateTimePicker).Value = item.Value.ToDateTime("en-US");
                             }

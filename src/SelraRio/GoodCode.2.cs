@@ -458,7 +458,7 @@ namespace SelraRio
                 this.GoodCodeSelected = new Model.View.GoodCodeFormSelectedModel()
                 {
                     IsStuffSelected = this.rdBatchGC_select.Checked,
-                    ID = (int)this.grdViewProp.GetFocusedRowCellValue("ID").ToInt32(),
+                    ID = this.grdViewProp.GetFocusedRowCellValue("ID").ToInt32(),
                     GoodCode = this.grdViewProp.GetFocusedRowCellValue("GoodCode").ToString(),
                     GoodCodeName = this.grdViewProp.GetFocusedRowCellValue("GoodCodeName").ToString(),
                     SecGoodCode = this.grdViewProp.GetFocusedRowCellValue("SecGoodCode").ToString(),

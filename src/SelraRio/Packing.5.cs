@@ -431,11 +431,11 @@ namespace SelraRio
                 // for its type plus the property's NameEng.
                 foreach (var p in lstGoodProperties.Where(p => p.ClearValue))
                 {
-                    if (p.SelectionMode == ((int)SelectionMode.Text))
+                    if (p.SelectionMode == SelectionMode.Text)
                     {
                         Controls.Find("txt" + p.NameEng, true)[0].Text = "";
                     }
-                    else if (p.SelectionMode == ((int)SelectionMode.ComboBox) || p.SelectionMode == ((int)SelectionMode.MultiChoice))
+                    else if (p.SelectionMode == SelectionMode.ComboBox || p.SelectionMode == SelectionMode.MultiChoice)
                     {
                         var cmb = Controls.Find("cmb" + p.NameEng, true)[0] as rdsComboBox;
                         cmb.EditValue = null;

@@ -52,9 +52,9 @@ namespace SelraRio
                     // a missing or duplicated day in lstStartShiftTime ends in the error message
                     // below.
                     StartShiftTimeInSecond =
-                                (int)lstStartShiftTime.Where(p => p.DayOfWeek == CurrentDayOfWeek).Single().StartTime.Hour * 3600 +
-                                (int)lstStartShiftTime.Where(p => p.DayOfWeek == CurrentDayOfWeek).Single().StartTime.Minute * 60 +
-                                (int)lstStartShiftTime.Where(p => p.DayOfWeek == CurrentDayOfWeek).Single().StartTime.Second;
+                                lstStartShiftTime.Where(p => p.DayOfWeek == CurrentDayOfWeek).Single().StartTime.Hour * 3600 +
+                                lstStartShiftTime.Where(p => p.DayOfWeek == CurrentDayOfWeek).Single().StartTime.Minute * 60 +
+                                lstStartShiftTime.Where(p => p.DayOfWeek == CurrentDayOfWeek).Single().StartTime.Second;
                 }
                 catch (Exception ex)
                 {

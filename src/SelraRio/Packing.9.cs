@@ -180,7 +180,7 @@ namespace SelraRio
                             var dt = PaletSerial.IsNullOrEmpty() == false
                                 ? objPallet.GetPaletNameEngByFilter("PaletSerial='" + PaletSerial.Replace("'", "''") + "' And Palet.ProductID=" + General.ProductID)
                                 : null;
-                            if ((dt as DataTable).Rows.Count == 0)
+                            if (dt.Rows.Count == 0)
                             {
                                 rdsMessageBox.Show("پالت وجود ندارد", "");
                                 txtPropBarcode.Text = "";
@@ -191,10 +191,10 @@ namespace SelraRio
                             }
                             // A pallet at any other level returns here without clearing the field
                             // or the earlier pallet selection.
-                            if ((dt as DataTable).Rows[0]["PaletLevelID"].ToInt32() != 1) { return; }
-                            PaletID = (dt as DataTable).Rows[0]["PaletID"].ToInt32();
+                            if (dt.Rows[0]["PaletLevelID"].ToInt32() != 1) { return; }
+                            PaletID = dt.Rows[0]["PaletID"].ToInt32();
 
-                            if ((objGood.GetGoodByPaletID(PaletID.ToInt32(), General.ProductID) as DataTable).Rows.Count != 0)
+                            if (objGood.GetGoodByPaletID(PaletID.ToInt32(), General.ProductID).Rows.Count != 0)
                             {
                                 rdsMessageBox.Show("پالت قبلا پر شده است", "");
                                 txtPropBarcode.Text = "";
@@ -205,7 +205,7 @@ namespace SelraRio
                             }
                             // A missing pallet weight is kept as 0, not null, so a selected pallet
                             // always has a numeric weight.
-                            PaletWeight = (dt as DataTable).Rows[0]["PaletWeight"].IsDBNull() == false ? (dt as DataTable).Rows[0]["PaletWeight"].ToSingle() : 0;
+                            PaletWeight = dt.Rows[0]["PaletWeight"].IsDBNull() == false ? dt.Rows[0]["PaletWeight"].ToSingle() : 0;
                             lblPallet.Text = "سریال پالت :" + PaletSerial + "  وزن پالت :" + $"{PaletWeight}";
                         }
                         else

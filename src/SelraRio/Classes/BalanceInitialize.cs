@@ -342,19 +342,19 @@ namespace SelraRio.Classes
                 int ss = 0;
                 for (j = 1; j <= 8; j++)
                 {
-                    ss = (int)(buffer[0] % 2);
+                    ss = buffer[0] % 2;
                     buffer[0] = (byte)(buffer[0] / 2);
                     str = ss.ToString() + str;
                 }
                 for (j = 1; j <= 8; j++)
                 {
-                    ss = (int)(buffer[1] % 2);
+                    ss = buffer[1] % 2;
                     buffer[1] = (byte)(buffer[1] / 2);
                     str = ss.ToString() + str;
                 }
                 for (j = 1; j <= 8; j++)
                 {
-                    ss = (int)(buffer[2] % 2);
+                    ss = buffer[2] % 2;
                     buffer[2] = (byte)(buffer[2] / 2);
                     str = ss.ToString() + str;
                 }
@@ -362,7 +362,7 @@ namespace SelraRio.Classes
 
                 for (j = 23; j >= 0; j--)
                 {
-                    if (str[(int)j] == '1')
+                    if (str[j] == '1')
                     {
                         sum += Power(2, i);
                     }

@@ -291,7 +291,7 @@ namespace SelraRio.OtherCompaniesAPI
 
                 return new Tuple<string, string>(WarehouseInOut.Rows.Count > 0 ? ResultValidation.Description : "سطری جهت ارسال یافت نشد"
                     ,
-                    $"{(int)ResultValidation.ErrorCode}");
+                    $"{ResultValidation.ErrorCode}");
 
 
             }
