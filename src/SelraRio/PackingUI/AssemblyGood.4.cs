@@ -286,7 +286,7 @@ namespace SelraRio.PackingUI
                                             StuffWarehouseInOutID = SharedLibrary.Extension.ToInt32(StuffWarehouseInOutIDT);
 
                                             // An active-period key of 0 is passed as -1.
-                                            dtStuffWarehouseInOutID = objStuffWareHouseInOut.GetStuffWarehouseInOutByID((int)StuffWarehouseInOutID, ActivePeriodItem.Key == 0 ? -1 : ActivePeriodItem.Key);
+                                            dtStuffWarehouseInOutID = objStuffWareHouseInOut.GetStuffWarehouseInOutByID(StuffWarehouseInOutID, ActivePeriodItem.Key == 0 ? -1 : ActivePeriodItem.Key);
 
                                             // This test is true for any row count. The line list
                                             // below is always read.
@@ -647,7 +647,7 @@ namespace SelraRio.PackingUI
                                         {
                                             var StuffWarehouseInOutIDT = RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_AssemblyGood_StuffWareHouseInOutID");
                                             StuffWarehouseInOutID = SharedLibrary.Extension.ToInt32(StuffWarehouseInOutIDT);
-                                            dtStuffWarehouseInOutID = objStuffWareHouseInOut.GetStuffWarehouseInOutByID((int)StuffWarehouseInOutID, ActivePeriodItem.Key == 0 ? -1 : ActivePeriodItem.Key);
+                                            dtStuffWarehouseInOutID = objStuffWareHouseInOut.GetStuffWarehouseInOutByID(StuffWarehouseInOutID, ActivePeriodItem.Key == 0 ? -1 : ActivePeriodItem.Key);
                                         }
 
                                         // The same one-document-per-day rule as for serial applies
@@ -955,7 +955,7 @@ namespace SelraRio.PackingUI
                                         var StuffWarehouseInOutIDT = RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_AssemblyGood_StuffWareHouseInOutID");
                                         StuffWarehouseInOutID = SharedLibrary.Extension.ToInt32(StuffWarehouseInOutIDT);
 
-                                        dtStuffWarehouseInOutID = objStuffWareHouseInOut.GetStuffWarehouseInOutByID((int)StuffWarehouseInOutID, ActivePeriodItem.Key == 0 ? -1 : ActivePeriodItem.Key);
+                                        dtStuffWarehouseInOutID = objStuffWareHouseInOut.GetStuffWarehouseInOutByID(StuffWarehouseInOutID, ActivePeriodItem.Key == 0 ? -1 : ActivePeriodItem.Key);
 
                                         if (dtStuffWarehouseInOutID.Rows.Count == 0 || dtStuffWarehouseInOutID.Rows.Count > 0)
                                         {
@@ -1233,7 +1233,7 @@ namespace SelraRio.PackingUI
                                     {
                                         var StuffWarehouseInOutIDT = RegisteryManager.GetStringValue("Software\\Mirenix\\IA", "IA_AssemblyGood_StuffWareHouseInOutID");
                                         StuffWarehouseInOutID = SharedLibrary.Extension.ToInt32(StuffWarehouseInOutIDT);
-                                        dtStuffWarehouseInOutID = objStuffWareHouseInOut.GetStuffWarehouseInOutByID((int)StuffWarehouseInOutID, ActivePeriodItem.Key == 0 ? -1 : ActivePeriodItem.Key);
+                                        dtStuffWarehouseInOutID = objStuffWareHouseInOut.GetStuffWarehouseInOutByID(StuffWarehouseInOutID, ActivePeriodItem.Key == 0 ? -1 : ActivePeriodItem.Key);
                                     }
 
                                     if (dtStuffWarehouseInOutID.Rows.Count == 0 ||

@@ -86,7 +86,7 @@ namespace SelraRio.PackingUI
                 switch (grdViewBOM.FocusedColumn.Name)
                 {
                     case "colTelorance":
-                        var GCID_ = ((object)grdViewBOM.GetFocusedRowCellValue("GoodCodeID")).ToInt32();
+                        var GCID_ = grdViewBOM.GetFocusedRowCellValue("GoodCodeID").ToInt32();
                         // A tolerance change is refused on any row whose good has no main row, so
                         // tolerance can only be set from goods with one.
                         if (!lstBomEx.Any(f => f.GoodCodeID == GCID_ && f.IsMain))
@@ -107,10 +107,10 @@ namespace SelraRio.PackingUI
                         // Stuff rows are handled by batch, through ChildID. Non-stuff rows may
                         // change quantity only when dtProduct.IsActiveQtyInSerialWarehouse is set.
                         // Otherwise the edit is refused as a serial item.
-                        var IsStuff_ = ((object)grdViewBOM.GetFocusedRowCellValue("IsStuff")).ToBoolean();
+                        var IsStuff_ = grdViewBOM.GetFocusedRowCellValue("IsStuff").ToBoolean();
                         if (IsStuff_)
                         {
-                            var state_ = ((object)grdViewBOM.GetFocusedRowCellValue("State")).ToString();
+                            var state_ = grdViewBOM.GetFocusedRowCellValue("State").ToString();
                             // Admin mode is checked first, so an administrator skips the edit-mode
                             // requirement and the tolerance-range check.
                             if (AdminMode)
@@ -122,7 +122,7 @@ namespace SelraRio.PackingUI
                                     e.Valid = false;
                                     return;
                                 }
-                                else if (((object)e.Value).ToString() == "0")
+                                else if (e.Value.ToString() == "0")
                                 {
                                     focusedRow.Batch_Serial = null;
                                     focusedRow.OldChildID = focusedRow.ChildID.Value;
@@ -161,7 +161,7 @@ namespace SelraRio.PackingUI
                                         // CheckQty's tuple gives a pass flag in Item2 and a reason
                                         // code in Item1. -1 means more than stock, and 0 means the
                                         // batch has no stock.
-                                        var result = CheckQty(dt, 0, Qty, 0, true, focusedRow, ((object)e.Value).ToDecimal(), false);
+                                        var result = CheckQty(dt, 0, Qty, 0, true, focusedRow, e.Value.ToDecimal(), false);
                                         if (!result.Item2)
                                         {
                                             if (result.Item1 == -1)
@@ -192,7 +192,7 @@ namespace SelraRio.PackingUI
                                 {
                                     decimal Qty = 0;
                                     decimal? SavedQty = 0;
-                                    var assembelygoodID = ((object)grdViewBOM.GetFocusedRowCellValue("AssemblyGoodID")).ToInt32();
+                                    var assembelygoodID = grdViewBOM.GetFocusedRowCellValue("AssemblyGoodID").ToInt32();
                                     var focusedGoods = lstBomEx.Where(x => x.GoodCodeID == focusedRow.GoodCodeID);
                                     // SingleOrDefault throws if two rows of the same good share an
                                     // AssemblyGoodID. The exception is handled by the catch and
@@ -205,7 +205,7 @@ namespace SelraRio.PackingUI
                                         // the sum below includes it. Every exit from this branch
                                         // puts the previous SavedQty back, so the list is left
                                         // unchanged whether validation passes or fails.
-                                        item.SavedQty = ((object)e.Value).ToDecimal();
+                                        item.SavedQty = e.Value.ToDecimal();
                                     }
 
 
@@ -261,7 +261,7 @@ namespace SelraRio.PackingUI
                                     }
                                     // Unlike the admin path, the stock check here is given the
                                     // previous saved quantity, not the group total.
-                                    var result = CheckQty(dt, 0, SavedQty ?? 0, 0, true, focusedRow, ((object)e.Value).ToDecimal(), false);
+                                    var result = CheckQty(dt, 0, SavedQty ?? 0, 0, true, focusedRow, e.Value.ToDecimal(), false);
                                     if (!result.Item2)
                                     {
                                         if (result.Item1 == -1)
@@ -289,13 +289,13 @@ namespace SelraRio.PackingUI
 
                             // This check runs for every mode that did not return above, including
                             // admin edits that passed.
-                            if (((object)grdViewBOM.GetFocusedRowCellValue("ChildID")).IsNullOrEmpty())
+                            if (grdViewBOM.GetFocusedRowCellValue("ChildID").IsNullOrEmpty())
                             {
                                 e.ErrorText = "ابتدا بارکد محصول را وارد نماید";
                                 e.Valid = false;
                                 return;
                             }
-                            var fChildID_ = ((object)grdViewBOM.GetFocusedRowCellValue("ChildID")).ToString();
+                            var fChildID_ = grdViewBOM.GetFocusedRowCellValue("ChildID").ToString();
                             if (fChildID_.IsNullOrEmpty())
                             {
                                 e.ErrorText = "ابتدا بچ مورد نظر را وارد کنید";
@@ -310,9 +310,9 @@ namespace SelraRio.PackingUI
                                 // entered.
                                 if (!AdminMode && !EditInUserMode)
                                 {
-                                    var GCID = ((object)grdViewBOM.GetFocusedRowCellValue("GoodCodeID")).ToInt32();
+                                    var GCID = grdViewBOM.GetFocusedRowCellValue("GoodCodeID").ToInt32();
                                     var Qty = lstBomEx.Where(x => x.GoodCodeID == GCID && x.State == RowStatus.Loaded).Sum(x => x.ReadedQty);
-                                    if ((e.Value).ToDecimal() + Qty > ((object)grdViewBOM.GetFocusedRowCellValue("_Qty")).ToDecimal())
+                                    if ((e.Value).ToDecimal() + Qty > grdViewBOM.GetFocusedRowCellValue("_Qty").ToDecimal())
                                     {
                                         e.ErrorText = "مقدار وارد شده از مقدار مجاز بیشتر است";
                                         e.Valid = false;
@@ -330,7 +330,7 @@ namespace SelraRio.PackingUI
                                 // The admin delete path does not check ChildID here, so a row
                                 // without a batch throws at ChildID.Value. The exception goes to
                                 // HandleException.GetError.
-                                if (((object)e.Value).ToString() == "0")
+                                if (e.Value.ToString() == "0")
                                 {
                                     focusedRow.Batch_Serial = null;
                                     focusedRow.OldChildID = focusedRow.ChildID.Value;
@@ -356,7 +356,7 @@ namespace SelraRio.PackingUI
 
                                         if (!objConfigModel.IsNull())
                                         {
-                                            var result = CheckQty(null, 0, Qty, 0, true, focusedRow, ((object)e.Value).ToDecimal(), true);
+                                            var result = CheckQty(null, 0, Qty, 0, true, focusedRow, e.Value.ToDecimal(), true);
                                             if (!result.Item2)
                                             {
                                                 if (result.Item1 == -1)
@@ -384,13 +384,13 @@ namespace SelraRio.PackingUI
                                 var focusedRow = lstBomEx.FirstOrDefault(x => x == (BOMForSerial)grdViewBOM.GetFocusedRow());
                                 decimal Qty = 0;
                                 decimal? SavedQty = 0;
-                                var assembelygoodID = ((object)grdViewBOM.GetFocusedRowCellValue("AssemblyGoodID")).ToInt32();
+                                var assembelygoodID = grdViewBOM.GetFocusedRowCellValue("AssemblyGoodID").ToInt32();
                                 var focusedGoods = lstBomEx.Where(x => x.GoodCodeID == focusedRow.GoodCodeID);
                                 var item = focusedGoods.Where(x => x.AssemblyGoodID == assembelygoodID).SingleOrDefault();
                                 if (!item.IsNullOrEmpty())
                                 {
                                     SavedQty = item.SavedQty;
-                                    item.SavedQty = ((object)e.Value).ToDecimal();
+                                    item.SavedQty = e.Value.ToDecimal();
                                 }
 
 
@@ -432,7 +432,7 @@ namespace SelraRio.PackingUI
                                 {
                                     // This path passes the band maximum to CheckQty, where the
                                     // batch path passes 0.
-                                    var result = CheckQty(null, max, SavedQty.Value, 0, true, focusedRow, ((object)e.Value).ToDecimal(), true);
+                                    var result = CheckQty(null, max, SavedQty.Value, 0, true, focusedRow, e.Value.ToDecimal(), true);
                                     if (!result.Item2)
                                     {
                                         if (result.Item1 == -1)
@@ -461,7 +461,7 @@ namespace SelraRio.PackingUI
                             // This check does not return, so the plain-user limit below is skipped
                             // when there is no barcode. It also applies whether or not automatic
                             // documents are on.
-                            if (((object)grdViewBOM.GetFocusedRowCellValue("ChildID")).IsNullOrEmpty())
+                            if (grdViewBOM.GetFocusedRowCellValue("ChildID").IsNullOrEmpty())
                             {
                                 e.ErrorText = "ابتدا بارکد محصول را وارد نماید";
                                 e.Valid = false;
@@ -470,9 +470,9 @@ namespace SelraRio.PackingUI
                             {
                                 if (!AdminMode && !EditInUserMode)
                                 {
-                                    var GCID = ((object)grdViewBOM.GetFocusedRowCellValue("GoodCodeID")).ToInt32();
+                                    var GCID = grdViewBOM.GetFocusedRowCellValue("GoodCodeID").ToInt32();
                                     var Qty = lstBomEx.Where(x => x.GoodCodeID == GCID && x.State == RowStatus.Loaded).Sum(x => x.ReadedQty);
-                                    if ((e.Value.ToDecimal() + Qty) > ((object)grdViewBOM.GetFocusedRowCellValue("_Qty")).ToDecimal())
+                                    if ((e.Value.ToDecimal() + Qty) > grdViewBOM.GetFocusedRowCellValue("_Qty").ToDecimal())
                                     {
                                         e.ErrorText = "مقدار وارد شده از مقدار مجاز بیشتر است";
                                         e.Valid = false;

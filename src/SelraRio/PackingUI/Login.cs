@@ -376,7 +376,7 @@ public class Login : FormProvider
 				else
 				{
 					main.MainStatusStrip.ItemLinks.SingleOrDefault((BarItemLink sd) => sd.Item.Name == "lblPeriodName").Caption = "دوره ها";
-					(main.MainStatusStrip.ItemLinks.SingleOrDefault((BarItemLink sd) => sd.Item.Name == "lblPeriodName").Item as BarListItem).Strings.AddRange(((IEnumerable<string>)General.ActivePeriod.Values.Select((ActivePeriodClass s) => s.Name).Zip(General.ActivePeriod.Values.Select((ActivePeriodClass s) => s.StoreName), (string period, string store) => store + " :" + period).Zip(General.ActivePeriod.Values.Select((ActivePeriodClass s) => s.PeriodStatusName), (string l1, string PStatus) => l1 + " | " + PStatus)).ToArray());
+					(main.MainStatusStrip.ItemLinks.SingleOrDefault((BarItemLink sd) => sd.Item.Name == "lblPeriodName").Item as BarListItem).Strings.AddRange(General.ActivePeriod.Values.Select((ActivePeriodClass s) => s.Name).Zip(General.ActivePeriod.Values.Select((ActivePeriodClass s) => s.StoreName), (string period, string store) => store + " :" + period).Zip(General.ActivePeriod.Values.Select((ActivePeriodClass s) => s.PeriodStatusName), (string l1, string PStatus) => l1 + " | " + PStatus).ToArray());
 				}
 			}
 			List<UsersAPI> listAllUsersAPI = TokenManager.ListAllUsersAPI;
