@@ -455,7 +455,7 @@ namespace SelraRio.ReportViewer
                 sOrderBy = " Order BY Serial";
             }
             DataTable dtM;
-            dtM = (DataTable)objReport.GetWarehouseInOutInfo(General.ProductID, WhereClauseGood, WhereClause, sOrderBy, chkShowAllDoc.Checked, this.IsEnglishField, true, false);
+            dtM = objReport.GetWarehouseInOutInfo(General.ProductID, WhereClauseGood, WhereClause, sOrderBy, chkShowAllDoc.Checked, this.IsEnglishField, true, false);
             usersCountryData.Value = dtM;
             if (e.ReportPath == "Detail")
             {
@@ -620,13 +620,13 @@ namespace SelraRio.ReportViewer
                     {
                         (this.objCrystalReport.DataDefinition.FormulaFields["ShowSignature"]).Text = "1";
                     }
-                    objCrystalReport.Database.Tables[0].SetDataSource((DataTable)objReport.GetWarehouseInOutInfo(General.ProductID, WhereClauseGood, WhereClause, sOrderBy, chkShowAllDoc.Checked, this.IsEnglishField,true,false));
+                    objCrystalReport.Database.Tables[0].SetDataSource(objReport.GetWarehouseInOutInfo(General.ProductID, WhereClauseGood, WhereClause, sOrderBy, chkShowAllDoc.Checked, this.IsEnglishField,true,false));
                 }
                 else
                 {
                     DataTable dt = new DataTable();
                     RefreshParameter();
-                    dt = (DataTable)objReport.GetWarehouseInOutInfo(General.ProductID, WhereClauseGood, WhereClause, sOrderBy, chkShowAllDoc.Checked, this.IsEnglishField, true, chkShowPairedMovDocOrNot());
+                    dt = objReport.GetWarehouseInOutInfo(General.ProductID, WhereClauseGood, WhereClause, sOrderBy, chkShowAllDoc.Checked, this.IsEnglishField, true, chkShowPairedMovDocOrNot());
                     this.reportViewer1.LocalReport.DataSources[0].Value = dt; ;
                     this.dtReportDataSource = dt;
 
@@ -773,7 +773,7 @@ namespace SelraRio.ReportViewer
             {
                 if (cmbStore.EditValue != null)
                 {
-                    int[] selectedStorID = (int[])cmbStore.EditValue;
+                    int[] selectedStorID = cmbStore.EditValue;
                     FillchlPeriodID(selectedStorID);
                     objWarehouseInOutClass.FillcmbFromToByStoreID(cmbFromTo, cmbStore.StoreID, null);
                     objWarehouseInOutClass.FillcmbFromToAreaByStoreID(cmbFromToArea, cmbStore.StoreID, AllFromToAreaList);

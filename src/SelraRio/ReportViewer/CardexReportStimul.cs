@@ -516,7 +516,7 @@ namespace SelraRio.ReportViewer
                 // Unchecking needs no action.
                 if (e.CurrentValue == CheckState.Checked) return;
 
-                var ex = ((PeriodList4ListBox)chlPeriodID.CheckedItems.Cast<PeriodList4ListBox>().FirstOrDefault(df => df.StoreID == ((PeriodList4ListBox)this.chlPeriodID.Items[e.Index]).StoreID));
+                var ex = chlPeriodID.CheckedItems.Cast<PeriodList4ListBox>().FirstOrDefault(df => df.StoreID == ((PeriodList4ListBox)this.chlPeriodID.Items[e.Index]).StoreID);
 
                 if (ex != null)
                 {

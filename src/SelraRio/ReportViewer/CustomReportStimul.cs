@@ -146,7 +146,7 @@ namespace SelraRio.ReportViewer
                             // it is the value saved in the .mrt. An empty Value is stored as null,
                             // meaning no default. Two parameters with the same name make Add
                             // throw.
-                            lstDefValueProp.Add(crparam.ParameterName, stiReport1.Dictionary.Variables[crparam.ParameterName].Value.IsNullOrEmpty() ? null : (object)stiReport1.Dictionary.Variables[crparam.ParameterName].ValueObject);
+                            lstDefValueProp.Add(crparam.ParameterName, stiReport1.Dictionary.Variables[crparam.ParameterName].Value.IsNullOrEmpty() ? null : stiReport1.Dictionary.Variables[crparam.ParameterName].ValueObject);
                         }
                     }
                 }

@@ -118,15 +118,15 @@ namespace SelraRio.ReportViewer
                     checkBox.AutoSize = false;
                     checkBox.Width = 140;
 
-                    checkBox.Name = ((DataRow)dr)["NameEng"].ToString();
-                    checkBox.Text = ((DataRow)dr)["Name"].ToString();
+                    checkBox.Name = dr["NameEng"].ToString();
+                    checkBox.Text = dr["Name"].ToString();
                     checkBox.Left = 130;
                     // Stacks boxes 23 px apart by the current control count: the first at 10, the
                     // second at 33.
                     checkBox.Top = 10 + grpDocType.Controls.Count * 23;
                     // Tag holds the type ID that ReadyReportViewer puts into the DocTypeID IN
                     // list.
-                    checkBox.Tag = ((DataRow)dr)["ID"].ToString();
+                    checkBox.Tag = dr["ID"].ToString();
                     checkBox.Checked = true;
                     grpDocType.Controls.Add(checkBox);
                 }

@@ -182,11 +182,11 @@ namespace SelraRio.ReportViewer
                         }
                         else if (C.GetType() == typeof(rdsTextBox) && !string.IsNullOrEmpty((C as rdsTextBox).Text))
                         {
-                            Where += ((Where.Length > 0) ? " ، ( " : "(") + Controls.Find("lbl" + (C as rdsTextBox).Name.Substring(3, ((rdsTextBox)C as rdsTextBox).Name.Length - 3), true)[0].Text + " " + (C as rdsTextBox).Text + " ) ";
+                            Where += ((Where.Length > 0) ? " ، ( " : "(") + Controls.Find("lbl" + (C as rdsTextBox).Name.Substring(3, ((rdsTextBox)C).Name.Length - 3), true)[0].Text + " " + (C as rdsTextBox).Text + " ) ";
                         }
                         else if (C.GetType() == typeof(CheckedComboBoxEdit) && (C as CheckedComboBoxEdit).Properties.GetItems().GetCheckedValues().Count > 0)
                         {
-                            Where += ((Where.Length > 0) ? " ، ( " : "(") + Controls.Find("lbl" + (C as CheckedComboBoxEdit).Name.Substring(3, ((CheckedComboBoxEdit)C as CheckedComboBoxEdit).Name.Length - 3), true)[0].Text + " " + (C as CheckedComboBoxEdit).Text + " ) ";
+                            Where += ((Where.Length > 0) ? " ، ( " : "(") + Controls.Find("lbl" + (C as CheckedComboBoxEdit).Name.Substring(3, ((CheckedComboBoxEdit)C).Name.Length - 3), true)[0].Text + " " + (C as CheckedComboBoxEdit).Text + " ) ";
                         }
 
 
@@ -203,7 +203,7 @@ namespace SelraRio.ReportViewer
                     }
                     else if (C.GetType() == typeof(rdsTextBox) && !string.IsNullOrEmpty((C as rdsTextBox).Text))
                     {
-                        Where += ((Where.Length > 0) ? " ، ( " : "(") + FindLabelText("lbl" + (C as rdsTextBox).Name.Substring(3, ((rdsTextBox)C as rdsTextBox).Name.Length - 3)) + " " + (C as rdsTextBox).Text + " ) ";
+                        Where += ((Where.Length > 0) ? " ، ( " : "(") + FindLabelText("lbl" + (C as rdsTextBox).Name.Substring(3, ((rdsTextBox)C).Name.Length - 3)) + " " + (C as rdsTextBox).Text + " ) ";
                     }
                 }
                 #endregion
@@ -217,7 +217,7 @@ namespace SelraRio.ReportViewer
                     }
                     else if (C.GetType() == typeof(rdsTextBox) && !string.IsNullOrEmpty((C as rdsTextBox).Text))
                     {
-                        Where += ((Where.Length > 0) ? " ، ( " : "(") + (C == txtFilterT_ ? labelT_.Text : FindLabelText("lbl" + (C as rdsTextBox).Name.Substring(3, ((rdsTextBox)C as rdsTextBox).Name.Length - 3))) + " " + (C as rdsTextBox).Text + " ) ";
+                        Where += ((Where.Length > 0) ? " ، ( " : "(") + (C == txtFilterT_ ? labelT_.Text : FindLabelText("lbl" + (C as rdsTextBox).Name.Substring(3, ((rdsTextBox)C).Name.Length - 3))) + " " + (C as rdsTextBox).Text + " ) ";
                     }
                     else if (C.GetType() == typeof(Rds.UI.DateTimeSelector) && !string.IsNullOrEmpty((C as Rds.UI.DateTimeSelector).Text))
                     {

@@ -60,8 +60,8 @@ namespace SelraRio.ReportViewer
                 {
                     for (int j = 0; j < dtProperties.Rows.Count; j++)
                     {
-                        if (dtProperties.Rows[j]["SelectionMode"].ToString() != ((int)PropSlectionMode.CheckedComboBox.GetHashCode()).ToString() &&
-                            dtProperties.Rows[j]["SelectionMode"].ToString() != ((Int32)PropSlectionMode.Combobox.GetHashCode()).ToString())
+                        if (dtProperties.Rows[j]["SelectionMode"].ToString() != PropSlectionMode.CheckedComboBox.GetHashCode().ToString() &&
+                            dtProperties.Rows[j]["SelectionMode"].ToString() != PropSlectionMode.Combobox.GetHashCode().ToString())
                         {
                             continue;
                         }

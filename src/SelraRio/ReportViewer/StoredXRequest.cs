@@ -164,7 +164,7 @@ namespace SelraRio.ReportViewer
             {
                 if (control.GetType() == typeof(rdsComboBox))
                 {
-                    if ((int)((DevExpress.XtraEditors.LookUpEdit)control).ItemIndex > -1)
+                    if (((DevExpress.XtraEditors.LookUpEdit)control).ItemIndex > -1)
                         str1 = str1 + " AND (" + ((Control)(control as DevExpress.XtraEditors.LookUpEdit)).Name.Substring(3, ((Control)(control as DevExpress.XtraEditors.LookUpEdit)).Name.Length - 3) + "ID = " + (((DevExpress.XtraEditors.LookUpEdit)control).EditValue)?.ToString() + ") ";
                 }
                 else if (control.GetType() == typeof(rdsTextBox))
@@ -175,7 +175,7 @@ namespace SelraRio.ReportViewer
                         if (controlArray != null && controlArray.Length != 0)
                         {
                             string str2 = "=";
-                            string sign = (((DevExpress.XtraEditors.LookUpEdit)(controlArray[0] as DevExpress.XtraEditors.LookUpEdit)).EditValue as Tuple<string, string>).Item1;
+                            string sign = ((controlArray[0] as DevExpress.XtraEditors.LookUpEdit).EditValue as Tuple<string, string>).Item1;
                             str1 = str1 + " AND (" + ((Control)(control as rdsTextBox)).Name.Substring(3, ((Control)(control as rdsTextBox)).Name.Length - 3) + " " + sign + " N'" + ((Control)(rdsTextBox)control).Text.Replace("'", "''") + "')";
                         }
                         else
