@@ -101,7 +101,7 @@ namespace SelraRio.WarehouseUI
             // reach the next save; InvoiceHeaderID -1 and myFromToID 0 mark a document not yet
             // saved with no party chosen.
             resultHeader = new InvoiceHeader();
-            resultHeader.InvoiceStatusID = (int)InvoiceStatusItems.New.ToInt32();
+            resultHeader.InvoiceStatusID = InvoiceStatusItems.New.ToInt32();
             resultHeader.InvoiceTypeID = InvoiceTypeID;
             resultHeader.UserID = General.CurrentUserID;
             resultHeader.ParentID = null;
@@ -406,7 +406,7 @@ namespace SelraRio.WarehouseUI
                         // stores and other stores.
                         IsStuff =
                             lstStuffs.FirstOrDefault(x => x.GoodCodeID == ParentID).IsStuff =
-                                (bool?)dtGoodCode.Rows[0]["IsStuff"].ToBooleanNull();
+                                dtGoodCode.Rows[0]["IsStuff"].ToBooleanNull();
                     }
 
                     // When remaining quantity must be checked and the document is not a purchase,

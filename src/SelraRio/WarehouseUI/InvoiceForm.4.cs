@@ -249,9 +249,9 @@ namespace SelraRio.WarehouseUI
 
                         // An empty entry counts as zero. Any other value has already passed the
                         // positive-decimal check above.
-                        var price = ((object)e.Value).ToString() == ""
+                        var price = e.Value.ToString() == ""
                             ? 0
-                            : ((object)e.Value).ToDecimal();
+                            : e.Value.ToDecimal();
                         CalcFinalPrice(gridViewInvoiceLine.FocusedRowHandle, price);
                         break;
                     case nameof(ShippingPrice):
@@ -262,9 +262,9 @@ namespace SelraRio.WarehouseUI
                             return;
                         }
 
-                        var shippingPrice = ((object)e.Value).ToString() == ""
+                        var shippingPrice = e.Value.ToString() == ""
                             ? 0
-                            : ((object)e.Value).ToDecimal();
+                            : e.Value.ToDecimal();
                         CalcFinalPrice(gridViewInvoiceLine.FocusedRowHandle, shippingPrice: shippingPrice);
                         break;
                     case nameof(TotalPrice):
@@ -278,7 +278,7 @@ namespace SelraRio.WarehouseUI
                         // When a total is entered, the unit price is worked out from it. For
                         // example, a total of 1200 with quantity 4 sets the price to 300. Quantity
                         // must be above zero, or the division would fail.
-                        var totalPrice = ((object)e.Value).ToDecimal();
+                        var totalPrice = e.Value.ToDecimal();
                         var qty = gridViewInvoiceLine.GetFocusedRowCellValue("Qty").IsNullOrEmpty()
                             ? 0
                             : gridViewInvoiceLine.GetFocusedRowCellValue("Qty").ToDecimal();
@@ -301,9 +301,9 @@ namespace SelraRio.WarehouseUI
                             return;
                         }
 
-                        var discount = ((object)e.Value).ToString() == ""
+                        var discount = e.Value.ToString() == ""
                             ? 0
-                            : ((object)e.Value).ToDecimal();
+                            : e.Value.ToDecimal();
                         CalcFinalPrice(gridViewInvoiceLine.FocusedRowHandle, discount: discount);
 
                         break;
@@ -315,9 +315,9 @@ namespace SelraRio.WarehouseUI
                             return;
                         }
 
-                        var additions = ((object)e.Value).ToString() == ""
+                        var additions = e.Value.ToString() == ""
                             ? 0
-                            : ((object)e.Value).ToDecimal();
+                            : e.Value.ToDecimal();
                         CalcFinalPrice(gridViewInvoiceLine.FocusedRowHandle, additions: additions);
 
                         break;
@@ -379,7 +379,7 @@ namespace SelraRio.WarehouseUI
                             return;
                         }
 
-                        var qty1 = ((object)e.Value).ToString() == "" ? 0 : ((object)e.Value).ToDecimal();
+                        var qty1 = e.Value.ToString() == "" ? 0 : e.Value.ToDecimal();
                         // The price is recalculated before the stock check. A quantity that is
                         // rejected below has therefore already been passed to CalcFinalPrice.
                         CalcFinalPrice(gridViewInvoiceLine.FocusedRowHandle, qty: qty1);

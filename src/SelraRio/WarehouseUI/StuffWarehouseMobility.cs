@@ -129,8 +129,8 @@ namespace SelraRio.WarehouseUI
                         // The status with the highest ID in the status list is treated as the
                         // closed state, and a document in it cannot be saved from here. When the
                         // list has no data source this check is skipped.
-                        if (!((object)cmbStatusOfDoc.DataSource).IsNullOrEmpty())
-                           if (((object)cmbStatusOfDoc.SelectedValue).ToInt32() == cmbStatusOfDoc.Items.Cast<DataRowView>().Select(s => s["ID"].ToInt32()).Max())
+                        if (!cmbStatusOfDoc.DataSource.IsNullOrEmpty())
+                           if (cmbStatusOfDoc.SelectedValue.ToInt32() == cmbStatusOfDoc.Items.Cast<DataRowView>().Select(s => s["ID"].ToInt32()).Max())
                                throw new Exception("سند "+cmbStatusOfDoc.Text+" می باشد. جهت ویرایش سند با مدیر انبار تماس بگیرید! ");
                         // An active period is looked up separately for the source store and the
                         // destination store, because the issue and the receipt are booked in
@@ -881,7 +881,7 @@ namespace SelraRio.WarehouseUI
                                 // The user is offered to close the permission only if it has not
                                 // yet been drafted. In that case the form resets and the
                                 // permission browser tied to this form's handle is closed.
-                                if (!((object)txtPermissionNo.Tag).IsNullOrEmpty() && !((object)txtPermissionNo.Text).IsNullOrEmpty() && objPermission.ThisPermissionNotDrafted(txtPermissionNo.Tag.ToString()))
+                                if (!txtPermissionNo.Tag.IsNullOrEmpty() && !((object)txtPermissionNo.Text).IsNullOrEmpty() && objPermission.ThisPermissionNotDrafted(txtPermissionNo.Tag.ToString()))
                                 {
                                     if (rdsMessageBox.Show("آیا می خواهید مجوز شماره " + txtPermissionNo.Text + " بسته شود؟ ", "سوال", MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                    MessageBoxDefaultButton.Button2) == DialogResult.Yes)

@@ -219,7 +219,7 @@ namespace SelraRio.WarehouseUI
 
                         // After the grid is rebuilt, focus moves to the row above the deleted one.
                         // From the top row, the focus-changed handler is called by hand.
-                        var cnt_rows = ((GridView)grdViewSerial).FocusedRowHandle;
+                        var cnt_rows = grdViewSerial.FocusedRowHandle;
                         SetgrdSerialDataSource();
                         if (cnt_rows > 0)
                         {

@@ -580,7 +580,7 @@ namespace SelraRio.WarehouseUI
                                                 if (s.Qty.IsNullOrDBNull())
                                                     drSerialLine["Qty"] = -1;
                                                 else
-                                                    drSerialLine["Qty"] = (decimal)s.Qty * (-1);
+                                                    drSerialLine["Qty"] = s.Qty * (-1);
                                                 if (s.Qty2.IsNullOrDBNull())
                                                     drSerialLine["Qty2"] = -1;
                                                 else
