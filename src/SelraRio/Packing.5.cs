@@ -440,7 +440,7 @@ namespace SelraRio
                         var cmb = Controls.Find("cmb" + p.NameEng, true)[0] as rdsComboBox;
                         cmb.EditValue = null;
                     }
-                    else if (p.SelectionMode == 9)//تصویر
+                    else if (p.SelectionMode == SelectionMode.Picture)//تصویر
                     {
                         var pic = Controls.Find("pic" + p.NameEng, true)[0] as evvevikPictureBox;
                         pic.LoadImageData = null;
