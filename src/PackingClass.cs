@@ -901,7 +901,7 @@ public class PackingClass : IDisposable
                     var result = GoodPropertyManager.GetPropertiesByNameEngAndProductID(itm);
                     if (result != null)
                     {
-                        Control[] ctrImg = this.ActiveForm.Controls.Find(General.GetPreNameForControl((int)result.SelectionMode) + result.NameEng, true);
+                        Control[] ctrImg = this.ActiveForm.Controls.Find(General.GetPreNameForControl(result.SelectionMode) + result.NameEng, true);
                         if (ctrImg.Length != 0)
                         {
                             string txtValue = "";
@@ -1443,7 +1443,7 @@ public class PackingClass : IDisposable
                 }
                 else if (sender.GetType() == typeof(DevExpress.XtraEditors.CheckedComboBoxEdit))
                 {
-                    ((DevExpress.XtraEditors.CheckedComboBoxEdit)(CheckedComboBoxEdit)sender).EditValue = null;
+                    ((CheckedComboBoxEdit)sender).EditValue = null;
                     ((DevExpress.XtraEditors.PopupBaseEdit)(CheckedComboBoxEdit)sender).RefreshEditValue();
 
                 }
@@ -2490,8 +2490,8 @@ public class PackingClass : IDisposable
             }
 
             this.CreateControls(drProp.ID, drProp.SimilarID.Value, drProp.Name, "Name", drProp.NameEng, Convert.ToInt32(drProp.InputType), 1, panel, false, true, null);
-            ((Control)panel.Controls.Find("cmb" + drProp.NameEng, true)[0] as rdsComboBox).Anchor = (AnchorStyles.Top | (General.LanguageIsRtl ? AnchorStyles.Right : AnchorStyles.Left));
-            ((Control)panel.Controls.Find("lbl" + drProp.NameEng, true)[0] as rdsLabel).Anchor = (AnchorStyles.Top | (General.LanguageIsRtl ? AnchorStyles.Right : AnchorStyles.Left));
+            (panel.Controls.Find("cmb" + drProp.NameEng, true)[0] as rdsComboBox).Anchor = (AnchorStyles.Top | (General.LanguageIsRtl ? AnchorStyles.Right : AnchorStyles.Left));
+            (panel.Controls.Find("lbl" + drProp.NameEng, true)[0] as rdsLabel).Anchor = (AnchorStyles.Top | (General.LanguageIsRtl ? AnchorStyles.Right : AnchorStyles.Left));
 
             // Exactly two controls means this is the first label and combo pair, so this property
             // is the top parent.

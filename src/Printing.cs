@@ -440,7 +440,7 @@ public class Printing : IDisposable
 
                         if (objLbl.IDs.Split(',').Distinct().Count() - 1 == objLbl.IDs.Split(',').Count() - 1)
                         {
-                            pr.Copies = (short)PrintNo;
+                            pr.Copies = PrintNo;
                         }
                         else
                         {

@@ -1211,7 +1211,7 @@ namespace NewDLL
                                         if (solriVels[p].isReceivedSalePacket)
                                         {
                                             solriVels[p].WriteToLogFile("NewDLL: Call AppendKala ", "");
-                                            AppendKala(p, (List<object>)solriVels[p].SalesArray, solriVels[p].SaleNumber, solriVels[p].CommPort);
+                                            AppendKala(p, solriVels[p].SalesArray, solriVels[p].SaleNumber, solriVels[p].CommPort);
                                         }
                                     }
                                     catch (Exception exp2)

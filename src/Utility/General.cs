@@ -876,23 +876,23 @@ namespace Utility
             {
                 string myReturn = "";
 
-                if (SelectionMode == (int)General.SelectionMode.GoodCode
-                    || SelectionMode == (int)General.SelectionMode.Good)
+                if (SelectionMode == General.SelectionMode.GoodCode
+                    || SelectionMode == General.SelectionMode.Good)
                 {
                     myReturn = "cmb";
                 }
-                else if (SelectionMode == (int)General.SelectionMode.Text
-                        || SelectionMode == (int)General.SelectionMode.Weight
-                        || SelectionMode == (int)General.SelectionMode.Formula)
+                else if (SelectionMode == General.SelectionMode.Text
+                        || SelectionMode == General.SelectionMode.Weight
+                        || SelectionMode == General.SelectionMode.Formula)
                 {
                     myReturn = "txt";
                 }
-                else if (SelectionMode == (int)General.SelectionMode.SolarDate
-                        || SelectionMode == (int)General.SelectionMode.Date)
+                else if (SelectionMode == General.SelectionMode.SolarDate
+                        || SelectionMode == General.SelectionMode.Date)
                 {
                     myReturn = "dpk";
                 }
-                else if (SelectionMode == (int)General.SelectionMode.Picture)
+                else if (SelectionMode == General.SelectionMode.Picture)
                 {
                     myReturn = "pic";
                 }

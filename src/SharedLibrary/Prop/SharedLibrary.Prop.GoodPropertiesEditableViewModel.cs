@@ -23,16 +23,16 @@ namespace SharedLibrary.Prop
                 return SelectionMode switch
                 {
                     null => "",
-                    (int)SelectionModeType.Text => "Text",
-                    (int)SelectionModeType.GoodCode => "GoodCode",
-                    (int)SelectionModeType.Good => "Good",
-                    (int)SelectionModeType.SolarDate => "SolarDate",
-                    (int)SelectionModeType.Weight => "Weight",
-                    (int)SelectionModeType.Date => "Date",
-                    (int)SelectionModeType.MultiLineText => "MultiLineText",
-                    (int)SelectionModeType.MultiSelectCmb => "MultiSelectCmb",
-                    (int)SelectionModeType.Formula => "Formula",
-                    (int)SelectionModeType.Picture => "Picture",
+                    SelectionModeType.Text => "Text",
+                    SelectionModeType.GoodCode => "GoodCode",
+                    SelectionModeType.Good => "Good",
+                    SelectionModeType.SolarDate => "SolarDate",
+                    SelectionModeType.Weight => "Weight",
+                    SelectionModeType.Date => "Date",
+                    SelectionModeType.MultiLineText => "MultiLineText",
+                    SelectionModeType.MultiSelectCmb => "MultiSelectCmb",
+                    SelectionModeType.Formula => "Formula",
+                    SelectionModeType.Picture => "Picture",
                     _ => throw new System.NotImplementedException("SelectionMode not defined!"),
                 };
             }

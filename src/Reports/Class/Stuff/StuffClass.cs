@@ -768,12 +768,12 @@ namespace Reports.Class.Stuff
                         {
                             CreateContorols(drProp.ID, drProp.Name, "Name", drProp.NameEng, drProp.InputType,
                                 drProp.PropsType, Container, CheckedDependency, null, 20);
-                            ((rdsComboBox) ((Control.ControlCollection) Container.Controls)
+                            ((rdsComboBox) Container.Controls
                                 .Find("cmb" + drProp.NameEng, true)[0]).Properties.TextEditStyle =
                                 DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
-                            ((rdsComboBox) ((Control.ControlCollection) Container.Controls)
+                            ((rdsComboBox) Container.Controls
                                 .Find("cmb" + drProp.NameEng, true)[0]).ItemIndex = -1;
-                            ((rdsComboBox) ((Control.ControlCollection) Container.Controls)
+                            ((rdsComboBox) Container.Controls
                                 .Find("cmb" + drProp.NameEng, true)[0]).Text = "";
                         }
                         else
@@ -794,7 +794,7 @@ namespace Reports.Class.Stuff
                             drProp.InputType == (int) StuffPropertiesManager.InputTypeList.Int ||
                             drProp.InputType == (int) StuffPropertiesManager.InputTypeList.Integer)
                         {
-                            var txt = ((Control.ControlCollection) Container.Controls)
+                            var txt = Container.Controls
                                 .Find("txt" + drProp.NameEng, true)[0] as rdsTextBox;
                             ConfigControl4Reports(txt, Container);
                         }
@@ -803,7 +803,7 @@ namespace Reports.Class.Stuff
                     {
                         CreateContorols(drProp.ID, drProp.Name, "Name", drProp.NameEng, drProp.InputType, 5, Container,
                             false, null, 20);
-                        var dpk = ((Control.ControlCollection) Container.Controls)
+                        var dpk = Container.Controls
                             .Find("dpk" + drProp.NameEng, true)[0] as DateTimePicker;
                         ConfigControl4Reports(dpk, Container);
                     }
@@ -812,7 +812,7 @@ namespace Reports.Class.Stuff
                         CreateContorols(drProp.ID, drProp.Name, "Name", drProp.NameEng, drProp.InputType, 3, Container,
                             false, null, 20);
 
-                        var dpk = ((Control.ControlCollection) Container.Controls)
+                        var dpk = Container.Controls
                             .Find("dpk" + drProp.NameEng, true)[0] as DateTimeSelector;
                         ConfigControl4Reports(dpk, Container);
                     }
