@@ -36,7 +36,7 @@ namespace Reports.Class
       this.cbTypeOfFilter.Properties.BestFitMode = DevExpress.XtraEditors.Controls.BestFitMode.BestFitResizePopup;
       this.cbTypeOfFilter.Properties.ShowFooter = false;
       List<Tuple<string, string>> tupleList = new List<Tuple<string, string>>();
-      tupleList.AddRange((IEnumerable<Tuple<string, string>>) new Tuple<string, string>[5]
+      tupleList.AddRange(new Tuple<string, string>[5]
       {
         new Tuple<string, string>("=", "برابر"),
         new Tuple<string, string>("<", "کوچکتر"),
@@ -44,7 +44,7 @@ namespace Reports.Class
         new Tuple<string, string>(">", "بزرگتر"),
         new Tuple<string, string>(">=", "بزرگترمساوی")
       });
-      this.cbTypeOfFilter.Properties.DataSource = (object) tupleList;
+      this.cbTypeOfFilter.Properties.DataSource = tupleList;
       this.cbTypeOfFilter.Properties.DisplayMember = "Item1";
       this.cbTypeOfFilter.Properties.ForceInitialize();
       this.cbTypeOfFilter.Properties.PopulateColumns();
