@@ -89,8 +89,7 @@ public class MessageBoxWithCheckBox : IDisposable
         args.Closed += Args_Closed;
         args.Showing += XtraMessageBoxArgs_Showing;
 
-        DialogResult result = XtraMessageBox.Show(args);
-        return result;
+        return XtraMessageBox.Show(args);
     }
     public DialogResult Show(string msg, string caption = "راهنما", string checkBoxText = "این پیام را، تا باز بودن فرم نمایش نده")
     {

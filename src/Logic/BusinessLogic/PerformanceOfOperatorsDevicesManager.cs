@@ -32,8 +32,7 @@ namespace Logic.BusinessLogic
         {
             try
             {
-                var data = Api.POST<List<SharedLibrary.POD.Types.ViewModel>>("POD/Types/GetPODTypes", new SharedLibrary.POD.Types.QueryModel { PropID = PropID }).Data;
-                return data;
+                return Api.POST<List<SharedLibrary.POD.Types.ViewModel>>("POD/Types/GetPODTypes", new SharedLibrary.POD.Types.QueryModel { PropID = PropID }).Data;
             }
             catch (Exception ex)
             {
@@ -45,8 +44,7 @@ namespace Logic.BusinessLogic
         {
             try
             {
-                var data = Api.POST<List<SharedLibrary.POD.Link.ViewModel>>("POD/Link/GetPODLink", new SharedLibrary.POD.Link.QueryModel { ParentID = ParentID }).Data;
-                return data;
+                return Api.POST<List<SharedLibrary.POD.Link.ViewModel>>("POD/Link/GetPODLink", new SharedLibrary.POD.Link.QueryModel { ParentID = ParentID }).Data;
             }
             catch (Exception ex)
             {
@@ -85,8 +83,7 @@ namespace Logic.BusinessLogic
         {
             try
             {
-                var data = Api.POST<List<SharedLibrary.POD.TimeSheet.ViewModel>>("POD/TimeSheet/GetTimeSheet", new SharedLibrary.POD.TimeSheet.QueryModel { StationID = StationID, ZoneID = ZoneID, ReferenceNo = ReferenceNo }).Data;
-                return data;
+                return Api.POST<List<SharedLibrary.POD.TimeSheet.ViewModel>>("POD/TimeSheet/GetTimeSheet", new SharedLibrary.POD.TimeSheet.QueryModel { StationID = StationID, ZoneID = ZoneID, ReferenceNo = ReferenceNo }).Data;
             }
             catch (Exception ex)
             {
@@ -98,8 +95,7 @@ namespace Logic.BusinessLogic
         {
             try
             {
-                var data = Api.POST<List<SharedLibrary.POD.Properties.ViewModel>>("POD/Properties/GetpropertiesByFilters", new SharedLibrary.POD.Properties.QueryModel { ID = PropID }).Data;
-                return data;
+                return Api.POST<List<SharedLibrary.POD.Properties.ViewModel>>("POD/Properties/GetpropertiesByFilters", new SharedLibrary.POD.Properties.QueryModel { ID = PropID }).Data;
             }
             catch (Exception ex)
             {
@@ -111,8 +107,7 @@ namespace Logic.BusinessLogic
         {
             try
             {
-                var data = Api.POST<List<SharedLibrary.POD.PerformanceOfOperatorDevicesHeader.ViewModel>>("POD/PerformanceOfOperatorDevicesHeader/GetPODHeader", new SharedLibrary.POD.PerformanceOfOperatorDevicesHeader.QueryModel { StationID = StationID, ZoneID = ZoneID, ReferenceNo = ReferenceNo }).Data;
-                return data;
+                return Api.POST<List<SharedLibrary.POD.PerformanceOfOperatorDevicesHeader.ViewModel>>("POD/PerformanceOfOperatorDevicesHeader/GetPODHeader", new SharedLibrary.POD.PerformanceOfOperatorDevicesHeader.QueryModel { StationID = StationID, ZoneID = ZoneID, ReferenceNo = ReferenceNo }).Data;
             }
             catch (Exception ex)
             {
@@ -136,8 +131,7 @@ namespace Logic.BusinessLogic
                 else
                     Model = new SharedLibrary.POD.PerformanceOfOperatorDevicesHeader.SaveModel { ID = ID, ZoneID = ZoneID, StationID = StationID, ProcessID = ProcessID, ReferenceNo = ReferenceNo, LastModifier = General.CurrentUserID };
 
-                var data = Api.POST<SharedLibrary.POD.PerformanceOfOperatorDevicesHeader.ViewModel>("POD/PerformanceOfOperatorDevicesHeader/SavePODHeader", Model);
-                return data.Data.ID;
+                return Api.POST<SharedLibrary.POD.PerformanceOfOperatorDevicesHeader.ViewModel>("POD/PerformanceOfOperatorDevicesHeader/SavePODHeader", Model).Data.ID;
             }
             catch (Exception ex)
             {
@@ -175,8 +169,7 @@ namespace Logic.BusinessLogic
             try
             {
                 SharedLibrary.POD.PerformanceOfOperatorDevicesLine.SaveModel Model = new SharedLibrary.POD.PerformanceOfOperatorDevicesLine.SaveModel { ID = ID, HeaderID = HeaderID, TypesChildID = ChildiD, TypesParentID = ParentID, LastModifier = General.CurrentUserID, CreateUserID = General.CurrentUserID };
-                var data = Api.POST<SharedLibrary.POD.PerformanceOfOperatorDevicesLine.ViewModel>("POD/PerformanceOfOperatorDevicesLine/SavePODLine", Model);
-                return data.Data.ID;
+                return Api.POST<SharedLibrary.POD.PerformanceOfOperatorDevicesLine.ViewModel>("POD/PerformanceOfOperatorDevicesLine/SavePODLine", Model).Data.ID;
             }
             catch (Exception ex)
             {
@@ -195,8 +188,7 @@ namespace Logic.BusinessLogic
             {
                 SharedLibrary.POD.TimeSheet.SaveModel Model = new SharedLibrary.POD.TimeSheet.SaveModel { ID = ID, StartDateTime = StartDateTime, EndDateTime = EndDateDime, ReasonStoppingID = ReasonStopID, LineID = LineID, Status = Status, LastModifier = General.CurrentUserID, CreateUserID = General.CurrentUserID };
 
-                var data = Api.POST<SharedLibrary.POD.TimeSheet.ViewModel>("POD/TimeSheet/SaveTimeSheet", Model);
-                return data.Data.ID;
+                return Api.POST<SharedLibrary.POD.TimeSheet.ViewModel>("POD/TimeSheet/SaveTimeSheet", Model).Data.ID;
             }
             catch (Exception ex)
             {
@@ -209,8 +201,7 @@ namespace Logic.BusinessLogic
             try
             {
                 SharedLibrary.POD.Link.SaveModel Model = new SharedLibrary.POD.Link.SaveModel { ID = ID, ChildID = ChildID, ParentID = ParentID };
-                var data = Api.POST<SharedLibrary.POD.Link.ViewModel>("POD/Link/SaveLink", Model);
-                return data.Data.ID;
+                return Api.POST<SharedLibrary.POD.Link.ViewModel>("POD/Link/SaveLink", Model).Data.ID;
             }
             catch (Exception ex)
             {
@@ -580,8 +571,7 @@ GROUP BY Zone.Name, Station.Name";
         {
             try
             {
-                var data = Api.POST<List<SharedLibrary.POD.ProcessXTypes.ViewModel>>("POD/ProcessXTypes/GetProcessXTypes", new SharedLibrary.POD.ProcessXTypes.QueryModel { ProcessID = ID }).Data;
-                return data;
+                return Api.POST<List<SharedLibrary.POD.ProcessXTypes.ViewModel>>("POD/ProcessXTypes/GetProcessXTypes", new SharedLibrary.POD.ProcessXTypes.QueryModel { ProcessID = ID }).Data;
             }
             catch (Exception ex)
             {
@@ -594,8 +584,7 @@ GROUP BY Zone.Name, Station.Name";
         {
             try
             {
-                var data = Api.POST<List<SharedLibrary.POD.Process.ViewModel>>("POD/Process/GetProcess", new SharedLibrary.POD.Process.QueryModel { ID = ID }).Data;
-                return data;
+                return Api.POST<List<SharedLibrary.POD.Process.ViewModel>>("POD/Process/GetProcess", new SharedLibrary.POD.Process.QueryModel { ID = ID }).Data;
             }
             catch (Exception ex)
             {
@@ -615,8 +604,7 @@ GROUP BY Zone.Name, Station.Name";
                     ProcessName = ProcessName,
                     IsActive = IsActive
                 };
-                var data = Api.POST<SharedLibrary.POD.Process.ViewModel>("POD/Process/SaveProcess", Model);
-                return data.Data.ID;
+                return Api.POST<SharedLibrary.POD.Process.ViewModel>("POD/Process/SaveProcess", Model).Data.ID;
             }
             catch (Exception ex)
             {
@@ -638,8 +626,7 @@ GROUP BY Zone.Name, Station.Name";
                     ChkPass = ChkPass,
                     HasPrinting = HasPrinting
                 };
-                var data = Api.POST<SharedLibrary.POD.ProcessXTypes.ViewModel>("POD/ProcessXTypes/SaveProcessXTypes", Model);
-                return data.Data.ID;
+                return Api.POST<SharedLibrary.POD.ProcessXTypes.ViewModel>("POD/ProcessXTypes/SaveProcessXTypes", Model).Data.ID;
             }
             catch (Exception ex)
             {

@@ -59,8 +59,7 @@ namespace Reports.Class
             {
                 if (!SharedLibrary.Extension.IsNullOrDBNullOrEmpty(cmbStore.EditValue))
                 {
-                    int[] _Value = (int[])cmbStore.EditValue;
-                    return _Value;
+                    return (int[])cmbStore.EditValue;
                 }
                 else
                 {
