@@ -801,7 +801,7 @@ namespace Reports.Class.Stuff
                     }
                     else if (drProp.PropsType == (int) CommonDataType.GoodPropertyType.Date)
                     {
-                        CreateContorols(drProp.ID, drProp.Name, "Name", drProp.NameEng, drProp.InputType, 5, Container,
+                        CreateContorols(drProp.ID, drProp.Name, "Name", drProp.NameEng, drProp.InputType, (int) CommonDataType.GoodPropertyType.Date, Container,
                             false, null, 20);
                         var dpk = Container.Controls
                             .Find("dpk" + drProp.NameEng, true)[0] as DateTimePicker;
@@ -809,7 +809,7 @@ namespace Reports.Class.Stuff
                     }
                     else if (drProp.PropsType == (int) CommonDataType.GoodPropertyType.SolarDate)
                     {
-                        CreateContorols(drProp.ID, drProp.Name, "Name", drProp.NameEng, drProp.InputType, 3, Container,
+                        CreateContorols(drProp.ID, drProp.Name, "Name", drProp.NameEng, drProp.InputType, (int) CommonDataType.GoodPropertyType.SolarDate, Container,
                             false, null, 20);
 
                         var dpk = Container.Controls
