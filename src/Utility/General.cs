@@ -1229,7 +1229,7 @@ namespace Utility
             public const int MultiSelectCmb = 7;
             public const int Formula = 8;
             public const int Picture = 9;
-            // Other names the 005 callers use
+            // Other names the callers use
             public const int txt = Text, list1 = GoodCode, list2 = Good, num = SolarDate, dec = Weight;
         }
     }

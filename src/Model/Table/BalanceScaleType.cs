@@ -22,7 +22,7 @@ namespace Model.Table
         CalcMeters,
         AandD_EF1000,
         AandD_EK,
-        // The scales that BalanceInitialize (003) drives; None is NoName under its other name.
+        // The scales that BalanceInitialize drives; None is NoName under its other name.
         None = NoName, Pand6400 = 14, Pand15000, Pand6400S, Afzoodar, Faran, Faran2, Faran3, Pioneer, Parspoyandeh, Core, Smd5Cel, Mettler, Telmarco
     }
 }

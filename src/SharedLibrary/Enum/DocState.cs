@@ -12,9 +12,9 @@ namespace SharedLibrary.Enum
         Edit = 2,
         Delete = 3,
        RePrint=4,
-        // Other names the 005 callers use
+        // Other names some callers use
         Update = Edit,
-        // Other names the 003 callers use
+        // More names that other callers use
         Insert = New, LabelPrinted = 5
     }
 }

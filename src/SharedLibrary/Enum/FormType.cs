@@ -13,9 +13,9 @@ namespace SharedLibrary.Enum
         GoodCode = 3,
         WIO_Divide = 4,
         Types = 5,
-        // Other names the 005 callers use
+        // Other names some callers use
         Good = 6, WarehouseInOut = 7, Warehouse_DocsInOut_OtherSide = 8,
-        // Other names the 003 callers use
+        // More names that other callers use
         Type = Types, FixPacking = 9, SubSerialMergePack = 10, Labeling = Packing,
         // The name the permission form uses for production serials
         Production = 11

@@ -11,7 +11,7 @@ namespace SharedLibrary.Enum
         Email = 2,
         PhoneNumber = 3,
         Mobile = 4,
-        // Other names the 005 callers use
+        // Other names the callers use
         Person = Address, // the kind whose value holds the postal code after '&' (FillFromToItemsByFromToIDAndFromToProps splits it)
         // Names the FromToItemDefinition form uses
         آدرس = Address,

@@ -15,7 +15,7 @@ namespace SharedLibrary.Enum
         Receipt = 5,
         Produce = 6,
         ImportAsset = 7,
-        // Other names the 005 callers use
+        // Other names the callers use
         WarehouseReceipt = 8, WarehouseDraft = 9, Draft = 10,
         // Other names the permission form uses
         Exit = NormalHav, PermissionLineExcel = NormalHav, Enter = MovHav, WarehouseInOut = MovHav, Production = Produce, Sale = Receipt, BuildProduct = Receipt

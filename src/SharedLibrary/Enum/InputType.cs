@@ -12,7 +12,7 @@ namespace SharedLibrary.Enum
         PositiveDecimal = 4,
         PositiveInteger = 5,
         String = 6,
-        // Other names the 005 callers use
+        // Other names the callers use
         Int = Integer, Date = 7, Time = 8
     }
 }

@@ -14,7 +14,7 @@ namespace SharedLibrary.Enum
         Usual = 7,
         Cancel = 8,
         FinalFactor = 9,
-        // Other names the 005 callers use
+        // Other names the callers use
         Return = 10,
         // The names the invoice screen's pieces use
         New = Draft, Saved = Registered, WarehouseEqual = 11, CantCancel = 12, WarehouseReceiptIsset = 13, Received = 14,

@@ -11,7 +11,7 @@ namespace SharedLibrary.Enum
         Invoice,
         ReturnInvoice,
         PurchaseInvoice,
-        // Other names the 005 callers use
+        // Other names the callers use
         BackOffice = 5,
         وضعیت_پیش_فاکتور = PreInvoice, وضعیت_فاکتور = Invoice,
         // The names the permission form uses for the sale and purchase invoice lists

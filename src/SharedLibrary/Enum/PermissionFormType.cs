@@ -21,7 +21,7 @@ namespace SharedLibrary.Enum
         StuffMidLevel = 11,
         StuffTopLevel = 12,
         ReceptPermission = ReciptStuff, MovePermission = MoveStuff, ExitPermissionTopLevel = TopLevel,
-        // Other names the 005 callers use
+        // Other names some callers use
         ReceiptForm = Receipt, ExitForm = Exit, ProductionReceiptForm = Produce, StuffPermission_Input = ReciptStuff, StuffPermission_Output = ExitStuff, StuffPermission_Transfer = MoveStuff,
         Distribution = 13, Good = 14, HavaleKharji = 15, HavaleDakheli = 16, PermanentHavaleKharji = 17, PermanentHavaleDakheli = 18, FactorFroosh = 19, FactorKharid = 20,
         RahkaehEtebari = 21, Standby = 22, RealDocNotExists = 23, CheqDoc2 = 24, StuffReturnPermissionForm = 25,
@@ -29,7 +29,7 @@ namespace SharedLibrary.Enum
         Removal = Exit, ProductionRequest = Produce, PermissionGood = Exit, RecipitPermissionGood = Receipt, PermissionGoodService = OnlineOrder,
         ConsumablePermissionGood = ExitStuff, ConsumableReceiptPermissionGood = ReciptStuff, ConsumableTransferStuff = MoveStuff,
         PermissionDepartment = 26, FeezibilityUseableFormType = 27, ConsumableTransferWorkshopPermission = 28,
-        // Other names the 003 callers use
+        // More names that other callers use
         OutputFromProduction = Produce, Packing = 29, Labeling = 30,
         // Other names the users and user-permission screens use
         Received = Receipt, ExitPermissionToplevel = TopLevel, Product = Produce, StuffExit = ExitStuff, StuffRecipt = ReciptStuff, PG_Production = Produce, RSL_PardazeshBack = 32,

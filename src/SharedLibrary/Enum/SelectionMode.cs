@@ -21,9 +21,9 @@ namespace SharedLibrary.Enum
         /// </summary>
         public const int Picture = 9;
 
-        // Other name the 005 callers use
+        // Other name some callers use
         public const int AutonomousAssignment = Formula;
-        // Other names the 003 packing callers use
+        // Other names the packing callers use
         public const int TextBox = Text, ActiveList = GoodCode, LastXml = Good, ComboBox = Good, MultiChoice = MultiSelectCmb;
     }
 }

@@ -66,14 +66,14 @@ namespace Model.Table.ApiCompanyModel
         InsertInventoryDelivery = 103,
         InsertInvoiceInventoryDelivery = 104,
         InsertInventoryTransport = 105,
-        // Methods the 005 list adds, without a counterpart here
+        // Methods the company classes add, without a counterpart here
         ViewData = 106, SendData = 107
     }
     public enum NegashtMethod
     {
         AddWarehouseTransaction = 1,
         GetWarehouseList = 2,
-        // A method the 005 list adds, without a counterpart here
+        // A method the company classes add, without a counterpart here
         AddDocToSanad = 3
     }
 
@@ -88,7 +88,7 @@ namespace Model.Table.ApiCompanyModel
         contact_getcontacts,
         invoice_SaveWarehouseReceipt,
         invoice_save,
-        // Other names the 005 callers use
+        // Other names the callers use
         person_getpersons = 6, invoice_save_warehouse_receipt = 7
     }
     /// <summary>
@@ -108,7 +108,7 @@ namespace Model.Table.ApiCompanyModel
         ApproveBargasht,
         InitializeMovement,
         ApproveMovement,
-        // The names the 005 Tadbir class uses for the same methods (it writes them with nameof)
+        // The names the Tadbir class uses for the same methods (it writes them with nameof)
         InitializeWarehouseInOutForTadbir = InitializeResid, ApproveWarehouseInOutForTadbir = ApproveResid, InitializeWarehouseInOutForTadbir_Out = InitializeHavale, ApproveWarehouseInOutForTadbir_Out = ApproveHavale,
         InitializeWarehouseInOutForTadbir_Return = InitializeBargasht, ApproveWarehouseInOutForTadbir_Return = ApproveBargasht, InitializeWarehouseInOutForTadbir_Move = InitializeMovement, ApproveWarehouseInOutForTadbir_Move = ApproveMovement,
         GetAllCustomer = GetCustomerInfo, GetAllGoodCodeWithLevel = ListGoodCodeWithLevel, GetAllPermissionStuffWarehouseInOut = GetAllPermission,

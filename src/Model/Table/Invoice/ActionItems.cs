@@ -12,7 +12,7 @@ namespace Model.Table.Invoice
          Saved=0,
         NewInsert=1,
         Updated =2,
-        // Other names the 005 callers use
+        // Other names the callers use
         Add = NewInsert, Delete = Deleted, Edit = Updated,
         // The names the invoice screen's pieces use (N: loaded as saved, R: removed)
         New = NewInsert, None = Saved, N = Saved, R = Deleted, InsertInBratFromInvoice = 3, EditOrAdd = 4, Y = 5
