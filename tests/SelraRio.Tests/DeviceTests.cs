@@ -132,7 +132,7 @@ namespace SelraRio.Tests
             Assert.Equal(12345u, scale.Weight);
         }
 
-        // PDA transfer through the managed wrapper of 004 against the device folder (SELRARIO_PDA_FOLDER).
+        // PDA transfer through the managed wrapper (FileFromDeviceManagedDll) against the device folder (SELRARIO_PDA_FOLDER).
         [Fact]
         public void PdaFilesGoToAndFromTheDeviceFolder()
         {

@@ -14,7 +14,7 @@ using Xunit;
 namespace SelraRio.Tests
 {
     /// <summary>
-    /// The rules the 005 managers add on top of the server calls, through the managers as the
+    /// The rules the business managers add on top of the server calls, through the managers as the
     /// screens call them, against a local HTTP peer.
     /// </summary>
     [Collection("Api")]
