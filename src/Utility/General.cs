@@ -876,23 +876,23 @@ namespace Utility
             {
                 string myReturn = "";
 
-                if (SelectionMode == (int)General.SelectionMode.GoodCode
-                    || SelectionMode == (int)General.SelectionMode.Good)
+                if (SelectionMode == General.SelectionMode.GoodCode
+                    || SelectionMode == General.SelectionMode.Good)
                 {
                     myReturn = "cmb";
                 }
-                else if (SelectionMode == (int)General.SelectionMode.Text
-                        || SelectionMode == (int)General.SelectionMode.Weight
-                        || SelectionMode == (int)General.SelectionMode.Formula)
+                else if (SelectionMode == General.SelectionMode.Text
+                        || SelectionMode == General.SelectionMode.Weight
+                        || SelectionMode == General.SelectionMode.Formula)
                 {
                     myReturn = "txt";
                 }
-                else if (SelectionMode == (int)General.SelectionMode.SolarDate
-                        || SelectionMode == (int)General.SelectionMode.Date)
+                else if (SelectionMode == General.SelectionMode.SolarDate
+                        || SelectionMode == General.SelectionMode.Date)
                 {
                     myReturn = "dpk";
                 }
-                else if (SelectionMode == (int)General.SelectionMode.Picture)
+                else if (SelectionMode == General.SelectionMode.Picture)
                 {
                     myReturn = "pic";
                 }
@@ -1229,7 +1229,7 @@ namespace Utility
             public const int MultiSelectCmb = 7;
             public const int Formula = 8;
             public const int Picture = 9;
-            // Other names the 005 callers use
+            // Other names the callers use
             public const int txt = Text, list1 = GoodCode, list2 = Good, num = SolarDate, dec = Weight;
         }
     }
