@@ -4,7 +4,7 @@ using Reports.Class;
 using SharedLibrary.Enum;
 using Xunit;
 
-// The test classes that make WinForms controls (these, RdsControlsTests, Screens003Tests) crashed
+// The test classes that make WinForms controls (these, RdsControlsTests, ScreenRulesTests) crashed
 // libgdiplus when run side by side; the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace SelraRio.Tests
 {
-    public class Screens003Tests
+    public class ScreenRulesTests
     {
         static string Weight(string raw, byte decimals, bool? roundUp)
         {
