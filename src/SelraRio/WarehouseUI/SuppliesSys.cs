@@ -13,7 +13,7 @@ namespace SelraRio.WarehouseUI
     /// <summary>
     /// The supplies screen of one step (request for goods or purchase, their approvals, inquiry,
     /// purchase order …): its header, its line grid and the New/Edit/Delete/Save/Cancel/Print/Excel
-    /// bar whose clicks btnActions_OnClick (SuppliesSys.Designer.cs) handles. The tree holds that
+    /// bar whose clicks btnActions_OnClick (SuppliesSys.Actions.cs) handles. The tree holds that
     /// handler only; this is the rest of the form it reads.
     /// </summary>
     public partial class SuppliesSys
