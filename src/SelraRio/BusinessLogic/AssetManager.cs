@@ -282,10 +282,9 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                var res = IsGroup
+                return IsGroup
                     ? Api.GET<SharedLibrary.Asset.AssetTypeGroup.MaxCodeViewModel>("Asset/GetMaxAssetTypeGroupCode").Data?.Code
                     : Api.GET<SharedLibrary.Asset.AssetType.MaxCodeViewModel>("Asset/GetMaxAssetTypeCode").Data?.Code;
-                return res;
             }
             catch (Exception ex)
             {

@@ -452,8 +452,7 @@ FROM dbo.GoodCode WHERE ID = " + ToSqlInteger(parentGoodCodeID) + @"
 for json path,INCLUDE_NULL_VALUES,root('root'))  
 Select @json";
 
-                System.Data.DataTable dt = TransactionManager.ExecuteQuery(sql);
-                return dt;
+                return TransactionManager.ExecuteQuery(sql);
             }
             catch (Exception exc)
             {
@@ -512,8 +511,7 @@ WHERE R.IsDefault=1
 for json path,INCLUDE_NULL_VALUES,root('root'))  
 Select @json";
 
-                System.Data.DataTable dt = TransactionManager.ExecuteQuery(sql);
-                return dt;
+                return TransactionManager.ExecuteQuery(sql);
             }
             catch (Exception exc)
             {

@@ -28,8 +28,7 @@ namespace SelraRio.BusinessLogic
                     ClientID = ClientID,
                     IsCheckOrderPoints = isCheckOrderPoints
                 };
-                var ApiResponse = await API.Api.POST_Async<IList<ClientChangeDataViewModel>>("ClientChangeData/GetClientChangeDataByClientID", query);
-                return ApiResponse;
+                return await API.Api.POST_Async<IList<ClientChangeDataViewModel>>("ClientChangeData/GetClientChangeDataByClientID", query);
             }
             catch (Exception ex)
             {

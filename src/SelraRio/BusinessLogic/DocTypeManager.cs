@@ -89,8 +89,7 @@ namespace SelraRio.BusinessLogic
                 parameters.Add("DocGroup", DocGroup);
                 // Unlike the other list queries, the table is returned as it comes, and ID keeps
                 // whatever type the API gave it.
-                DataTable dt = Api.POST("DocType/GetDocTypeNonFinisherBiginerByDocAction", parameters);
-                return dt;
+                return Api.POST("DocType/GetDocTypeNonFinisherBiginerByDocAction", parameters);
             }
             catch (Exception ex)
             {
@@ -233,8 +232,7 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                DataTable dt = Api.GET("DocType/GetDocTypeXStore");
-                return dt;
+                return Api.GET("DocType/GetDocTypeXStore");
             }
             catch (Exception ex)
             {
@@ -354,9 +352,7 @@ namespace SelraRio.BusinessLogic
 
 
                 string strSql = @"SELECT DocType.ID from DocType  Where ID IN(" + string.Join(",", checkConfigInput) + ")";
-                DataTable DocTypes = TransactionManager.ExecuteQuery(strSql);
-
-                return DocTypes;
+                return TransactionManager.ExecuteQuery(strSql);
             }
             catch (Exception ex)
             {

@@ -150,8 +150,7 @@ namespace SelraRio.BusinessLogic
                 parameters.Add("ID", ID);
 
                 string path = "DocTypeXRole/GetDocTypeXRoleByID";
-                DataTable result = Api.POST(path, parameters, "root");
-                return result;
+                return Api.POST(path, parameters, "root");
             }
             catch (Exception ex)
             {
@@ -175,8 +174,7 @@ namespace SelraRio.BusinessLogic
                 parameters.Add("pDocTypeID", pDocTypeID.ToString());
 
                 string path = "DocTypeXRole/GetDocTypeXRoleByDocTypeID";
-                DataTable result = Api.POST(path, parameters, "root");
-                return result;
+                return Api.POST(path, parameters, "root");
             }
             catch (Exception ex)
             {
@@ -204,8 +202,7 @@ namespace SelraRio.BusinessLogic
                 parameters.Add("DocTypeID", DocTypeID.ToString());
 
                 string path = "DocTypeXRole/SaveDocTypeXRole";
-                DataTable result = Api.POST(path, parameters, "root");
-                return result;
+                return Api.POST(path, parameters, "root");
             }
             catch (Exception ex)
             {
@@ -225,8 +222,7 @@ namespace SelraRio.BusinessLogic
                 parameters = new Dictionary<string, object>();
                 parameters.Add("ID", ID.ToString());
                 string path = "DocTypeXRole/DeleteDocTypeXRoleByID";
-                DataTable result = Api.POST(path, parameters, "root");
-                return result;
+                return Api.POST(path, parameters, "root");
             }
             catch (Exception ex)
             {
@@ -250,8 +246,7 @@ namespace SelraRio.BusinessLogic
                 parameters.Add("pDocTypeID", pDocTypeID.ToString());
 
                 string path = "DocTypeXRole/DeleteDocTypeXRoleByDocTypeID";
-                DataTable result = Api.POST(path, parameters, "root");
-                return result;
+                return Api.POST(path, parameters, "root");
             }
             catch (Exception ex)
             {

@@ -120,8 +120,7 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                var dt = Api.GET("FromTo/GetFromToColRolesName", "root");
-                return dt;
+                return Api.GET("FromTo/GetFromToColRolesName", "root");
             }
             catch (Exception ex)
             {
@@ -306,9 +305,7 @@ namespace SelraRio.BusinessLogic
                 parameters.Add("RoleID", RoleID.ToString());
                 parameters.Add("FilterName", FilterName);
 
-                var dt = Api.POST("FromTo/GetFromToByFilterName", parameters, "root");
-
-                return dt;
+                return Api.POST("FromTo/GetFromToByFilterName", parameters, "root");
             }
             catch (Exception)
             {
@@ -568,8 +565,7 @@ namespace SelraRio.BusinessLogic
             {
                 var dt = Api.GET("FromTo/GetCompanyFromTo", "root");
 
-                var dtCompanies = dt.ToFormatedDataTable(new Dictionary<string, Type>() { { "ID", typeof(int) } });
-                return dtCompanies;
+                return dt.ToFormatedDataTable(new Dictionary<string, Type>() { { "ID", typeof(int) } });
             }
             catch (Exception ex)
             {

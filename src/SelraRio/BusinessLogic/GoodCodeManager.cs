@@ -67,8 +67,7 @@ namespace SelraRio.BusinessLogic
 		{
 			try
 			{
-				DataTable root = Api.GET("GoodCode/GetGoodCode", "root");
-				return root;
+				return Api.GET("GoodCode/GetGoodCode", "root");
 			}
 			catch (Exception ex)
 			{
@@ -83,8 +82,7 @@ namespace SelraRio.BusinessLogic
 				parameters = new Dictionary<string, object>();
 				parameters.Add("GoodCode", GoodCode);
 				parameters.Add("IsStuff", IsStuff.ToString());
-				DataTable result = Api.POST("GoodCode/GetGoodCodeByGoodCode", parameters, "root");
-				return result;
+				return Api.POST("GoodCode/GetGoodCodeByGoodCode", parameters, "root");
 			}
 			catch (Exception ex)
 			{
@@ -98,8 +96,7 @@ namespace SelraRio.BusinessLogic
 			{
 				parameters = new Dictionary<string, object>();
 				parameters.Add("GoodCode", GoodCode);
-				DataTable result = Api.POST("GoodCode/GetGoodCodeByGoodCodeOrSecGoodCode", parameters, "root");
-				return result;
+				return Api.POST("GoodCode/GetGoodCodeByGoodCodeOrSecGoodCode", parameters, "root");
 			}
 			catch (Exception ex)
 			{
@@ -132,8 +129,7 @@ namespace SelraRio.BusinessLogic
 				parameters.Add("DefaultGoodCodeUnitID", DefaultGoodCodeUnitID.ToString());
 				parameters.Add("FieldsName", FieldsName);
 				parameters.Add("FieldsValue", FieldsValue);
-				DataTable result = Api.POST("GoodCode/InsertGoodCode", parameters, "root");
-				return result;
+				return Api.POST("GoodCode/InsertGoodCode", parameters, "root");
 			}
 			catch (Exception ex)
 			{
@@ -150,8 +146,7 @@ namespace SelraRio.BusinessLogic
 				parameters = new Dictionary<string, object>();
 				parameters.Add("ID", ID.ToString());
 				parameters.Add("FieldsName_value", FieldsName_value);
-				DataTable result = Api.POST("GoodCode/UpdateGoodCode", parameters, "root");
-				return result;
+				return Api.POST("GoodCode/UpdateGoodCode", parameters, "root");
 			}
 			catch (Exception ex)
 			{
@@ -277,8 +272,7 @@ namespace SelraRio.BusinessLogic
 					{ "GoodCodeUnitID", typeof(int) }
 				};
 
-				DataTable result = Api.GET("GoodCode/GetGoodCodeUnit", "root").ToFormatedDataTable(columns);
-				return result;
+				return Api.GET("GoodCode/GetGoodCodeUnit", "root").ToFormatedDataTable(columns);
 			}
 			catch (Exception ex)
 			{
@@ -294,8 +288,7 @@ namespace SelraRio.BusinessLogic
 				parameters.Add("GoodCodeID", GoodCodeID);
 				parameters.Add("UnitID", UnitID);
 				parameters.Add("ForMainUnit", ForMainUnit.ToString());
-				DataTable result = Api.POST("GoodCode/GetGoodCodeUnitByID", parameters, "root");
-				return result;
+				return Api.POST("GoodCode/GetGoodCodeUnitByID", parameters, "root");
 			}
 			catch (Exception ex)
 			{
@@ -370,8 +363,7 @@ namespace SelraRio.BusinessLogic
 		{
 			try
 			{
-				DataTable dt = Api.GET("GoodCode/GetAllGoodCodeUnitX", "root");
-				return dt;
+				return Api.GET("GoodCode/GetAllGoodCodeUnitX", "root");
 			}
 			catch (Exception ex)
 			{
@@ -389,10 +381,8 @@ namespace SelraRio.BusinessLogic
 				parameters.Add("IsActiveMultiGTIN", General.IsActiveMultiGTIN.ToString());
 				// Column types come from GetColumeFromGoodCodeForFormatting, which also depends on
 				// the current product's property list.
-				DataTable dt = Api.POST("GoodCode/GetGoodCodeByID", parameters, "root").
+				return Api.POST("GoodCode/GetGoodCodeByID", parameters, "root").
 					ToFormatedDataTable(GetColumeFromGoodCodeForFormatting());
-
-				return dt;
 			}
 			catch (Exception ex)
 			{
@@ -406,8 +396,7 @@ namespace SelraRio.BusinessLogic
 			{
 				parameters = new Dictionary<string, object>();
 				parameters.Add("SecGoodCode", SecGoodCode);
-				DataTable result = Api.POST("GoodCode/GetGoodCodeBySecGoodCode", parameters, "root");
-				return result;
+				return Api.POST("GoodCode/GetGoodCodeBySecGoodCode", parameters, "root");
 			}
 			catch (Exception ex)
 			{
@@ -514,8 +503,7 @@ namespace SelraRio.BusinessLogic
 		{
 			try
 			{
-				DataTable goodCodeTypes = Api.GET("GoodCode/GetAllGoodCodeTypes", "root");
-				return goodCodeTypes;
+				return Api.GET("GoodCode/GetAllGoodCodeTypes", "root");
 			}
 			catch (Exception ex)
 			{
@@ -530,8 +518,7 @@ namespace SelraRio.BusinessLogic
 		{
 			try
 			{
-				DataTable dt = Api.GET("GoodCode/GetAllGoodCodeAndGoodCodesWithoutSubSerial", "root");
-				return dt;
+				return Api.GET("GoodCode/GetAllGoodCodeAndGoodCodesWithoutSubSerial", "root");
 			}
 			catch (Exception ex)
 			{
@@ -779,8 +766,7 @@ namespace SelraRio.BusinessLogic
 		{
 			try
 			{
-				var result = Api.GET("GoodCode/GetAllVisibleGoodCode", "root");				
-				return result;
+				return Api.GET("GoodCode/GetAllVisibleGoodCode", "root");				
 			}
 			catch (Exception ex)
 			{
@@ -874,8 +860,7 @@ namespace SelraRio.BusinessLogic
 			{
 				parameters = new Dictionary<string, object>();
 				parameters.Add("GoodCodeUnitID", GoodCodeUnitID);
-				DataTable result = Api.POST("GoodCode/GetGoodCodeUnitByGoodCodeUnitID", parameters, "root");
-				return result;
+				return Api.POST("GoodCode/GetGoodCodeUnitByGoodCodeUnitID", parameters, "root");
 			}
 			catch (Exception ex)
 			{
@@ -907,8 +892,7 @@ namespace SelraRio.BusinessLogic
 				parameters.Add("IsStuff", IsStuff.ToString());
 				parameters.Add("IsActiveMultiGTIN", General.IsActiveMultiGTIN.ToString());
 
-				DataTable result = Api.POST("GoodCode/GetGoodCodeByGTIN", parameters, "root");
-				return result;
+				return Api.POST("GoodCode/GetGoodCodeByGTIN", parameters, "root");
 			}
 			catch (Exception ex)
 			{
@@ -1060,8 +1044,7 @@ namespace SelraRio.BusinessLogic
 				parameters = new Dictionary<string, object>();
 				parameters.Add("CheckExist", CheckExist.ToString());
 				parameters.Add("WithStored", WithStored.ToString());
-				DataTable result = Api.POST("GoodCode/GetGoodCodeExpireDateWarning", parameters, "root");
-				return result;
+				return Api.POST("GoodCode/GetGoodCodeExpireDateWarning", parameters, "root");
 			}
 			catch (Exception ex)
 			{
@@ -1080,8 +1063,7 @@ namespace SelraRio.BusinessLogic
 				parameters.Add("WithStored", WithStored.ToString());
 				parameters.Add("ExpireDateCol", ExpireDateCol);
 				parameters.Add("StoreID", StoreID);
-				DataTable result = Api.POST("GoodCode/GetSerialGoodCodeExpireDateWarning", parameters, "root");
-				return result;
+				return Api.POST("GoodCode/GetSerialGoodCodeExpireDateWarning", parameters, "root");
 			}
 			catch (Exception ex)
 			{
@@ -1097,8 +1079,7 @@ namespace SelraRio.BusinessLogic
 				// concatenating them cannot break the quoting.
 				var query = @"SELECT * FROM dbo.GoodCodeUnitFormula Where GoodCodeID = " + GoodCodeID + " AND UnitID = " + GoodCodeUnitID + @" And MainToSec = 0 ";
 
-				var response = TransactionManager.ExecuteQuery(query, ToJson: true);
-				return response;
+				return TransactionManager.ExecuteQuery(query, ToJson: true);
 			}
 			catch (Exception ex)
 			{

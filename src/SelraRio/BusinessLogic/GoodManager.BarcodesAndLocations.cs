@@ -114,8 +114,7 @@ WHERE G.Barcode = '" + barcode?.Replace("'", "''") + @"' for json path,INCLUDE_N
             {
                 parameters = new Dictionary<string, object>();
                 parameters.Add("listGoodCode", listGoodCode);
-                var dt = API.Api.POST("Good/GetGoodByListGoodCode", parameters);
-                return dt;
+                return API.Api.POST("Good/GetGoodByListGoodCode", parameters);
             }
             catch (Exception ex)
             {
@@ -128,8 +127,7 @@ WHERE G.Barcode = '" + barcode?.Replace("'", "''") + @"' for json path,INCLUDE_N
             {
                 parameters = new Dictionary<string, object>();
                 parameters.Add("AllSerial", AllSerial);
-                var dt = API.Api.POST("Good/GetSerialInfo", parameters);
-                return dt;
+                return API.Api.POST("Good/GetSerialInfo", parameters);
             }
             catch (Exception ex)
             {
@@ -274,8 +272,7 @@ WHERE G.Barcode = '" + barcode?.Replace("'", "''") + @"' for json path,INCLUDE_N
                 parameters.Add("GoodColName", GoodColName);
                 parameters.Add("GoodID", GoodID);
 
-                DataTable dt = API.Api.POST("Good/GetGoodColumnByGoodID", parameters);
-                return dt;
+                return API.Api.POST("Good/GetGoodColumnByGoodID", parameters);
             }
             catch (Exception ex)
             {
@@ -440,8 +437,7 @@ INNER JOIN (
                 parameters = new Dictionary<string, object>();
                 parameters.Add("GetThisColumn", GetThisColumn);
                 parameters.Add("Where", Where);
-                var ErrorParent = API.Api.POST("Good/GetGoodCustomColumnByCustomWhere", parameters);
-                return ErrorParent;
+                return API.Api.POST("Good/GetGoodCustomColumnByCustomWhere", parameters);
             }
             catch (Exception ex)
             {
@@ -521,8 +517,7 @@ SELECT @json";
 
                 parameters = new Dictionary<string, object>();
                 parameters.Add("ReferID", ReferID);
-                DataTable dt = API.Api.POST("Good/GetGoodByGoodIDRefere", parameters);
-                return dt;
+                return API.Api.POST("Good/GetGoodByGoodIDRefere", parameters);
             }
             catch (Exception ex)
             {

@@ -119,8 +119,7 @@ namespace SelraRio.BusinessLogic
                 parameters = new Dictionary<string, object>();
                 parameters.Add("GoodID", GoodID.ToString());
                 var dt=  Api.POST("Good/IsMaxSerialByGoodID", parameters, "root");
-                var r = Convert.ToInt32(dt.Rows[0][0]);
-                return r;
+                return Convert.ToInt32(dt.Rows[0][0]);
             }
             catch (Exception ex)
             {

@@ -112,9 +112,7 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                var objectProperties = PropertyList.Where(p => p.SelectionMode == SelectionMode1 || p.SelectionMode == SelectionMode2).ToList();
-
-                return objectProperties;
+                return PropertyList.Where(p => p.SelectionMode == SelectionMode1 || p.SelectionMode == SelectionMode2).ToList();
             }
             catch (Exception ex)
             {
@@ -143,10 +141,8 @@ namespace SelraRio.BusinessLogic
             {
                 // The inner Single throws when ID is absent or duplicated; the outer
                 // SingleOrDefault gives null for a property without a parent.
-                GoodPropertyModel GoodPropertyModels = PropertyList.SingleOrDefault(q => q.ID ==
+                return PropertyList.SingleOrDefault(q => q.ID ==
                                                 PropertyList.Single(p => p.ID == ID).ParentID);
-
-                return GoodPropertyModels;
             }
             catch (Exception ex)
             {
@@ -352,8 +348,7 @@ namespace SelraRio.BusinessLogic
             {
                 parameters = new Dictionary<string, object>();
                 parameters.Add("ParentID", ParentID);
-                var dt = Api.POST("GoodProperty/GetChildAllByParentID", parameters, "root");
-                return dt;
+                return Api.POST("GoodProperty/GetChildAllByParentID", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -367,8 +362,7 @@ namespace SelraRio.BusinessLogic
             {
                 parameters = new Dictionary<string, object>();
                 parameters.Add("ParentID", ParentID);
-                var dt = Api.POST("GoodProperty/GetChild_1_n_ByParentID", parameters, "root");
-                return dt;
+                return Api.POST("GoodProperty/GetChild_1_n_ByParentID", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -381,8 +375,7 @@ namespace SelraRio.BusinessLogic
             {
                 parameters = new Dictionary<string, object>();
                 parameters.Add("ParentID", ParentID);
-                var dt = Api.POST("GoodProperty/GetChild_n_1_ByParentID", parameters, "root");
-                return dt;
+                return Api.POST("GoodProperty/GetChild_n_1_ByParentID", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -449,9 +442,7 @@ namespace SelraRio.BusinessLogic
                     return null;
 
                 // SingleOrDefault throws if the cache holds the same ID twice.
-                GoodPropertyModel GoodPropertyModels = PropertyList.SingleOrDefault(q => q.ID == ParentID.Value);
-
-                return GoodPropertyModels;
+                return PropertyList.SingleOrDefault(q => q.ID == ParentID.Value);
             }
             catch (Exception ex)
             {
@@ -515,9 +506,7 @@ namespace SelraRio.BusinessLogic
                 parameters = new Dictionary<string, object>();
                 parameters.Add("ProductID", ProductID.ToString());
 
-                DataTable dt = Api.POST("GoodProperty/FindWeightProperty", parameters, "root");
-
-                return dt;
+                return Api.POST("GoodProperty/FindWeightProperty", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -532,9 +521,7 @@ namespace SelraRio.BusinessLogic
                 parameters = new Dictionary<string, object>();
                 parameters.Add("ProductID", ProductID.ToString());
 
-                DataTable dt = Api.POST("GoodProperty/GetPropsForSplitSerial", parameters, "root");
-
-                return dt;
+                return Api.POST("GoodProperty/GetPropsForSplitSerial", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -549,9 +536,7 @@ namespace SelraRio.BusinessLogic
                 parameters = new Dictionary<string, object>();
                 parameters.Add("ProductID", ProductID.ToString());
 
-                DataTable dt = Api.POST("GoodProperty/GetPropsForEditSerialAfterSplit", parameters, "root");
-
-                return dt;
+                return Api.POST("GoodProperty/GetPropsForEditSerialAfterSplit", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -634,9 +619,7 @@ namespace SelraRio.BusinessLogic
                 parameters = new Dictionary<string, object>();
                 parameters.Add("PropID", PropID.ToString());
 
-                DataTable dt = Api.POST("GoodProperty/GetPropertiesFormula", parameters, "root");
-
-                return dt;
+                return Api.POST("GoodProperty/GetPropertiesFormula", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -681,9 +664,7 @@ namespace SelraRio.BusinessLogic
                 parameters = new Dictionary<string, object>();
                 parameters.Add("ProductID", ProductID.ToString());
 
-                DataTable dt = Api.POST("GoodProperty/GetPropsForMergeSerial", parameters, "root");
-
-                return dt;
+                return Api.POST("GoodProperty/GetPropsForMergeSerial", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -698,9 +679,7 @@ namespace SelraRio.BusinessLogic
                 parameters = new Dictionary<string, object>();
                 parameters.Add("ProductID", ProductID.ToString());
 
-                DataTable dt = Api.POST("GoodProperty/GetPropsForEditSerialAfterMerge", parameters, "root");
-
-                return dt;
+                return Api.POST("GoodProperty/GetPropsForEditSerialAfterMerge", parameters, "root");
             }
             catch (Exception ex)
             {

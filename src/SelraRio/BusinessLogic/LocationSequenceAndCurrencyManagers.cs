@@ -254,8 +254,7 @@ SELECT GoodCodeID, LocationID,LocationName,GoodCode, SecGoodCode,GoodCodeName,GS
 WHERE LocationID  IS NULL 
 GROUP BY GoodCodeID, LocationID,LocationName,GoodCode, SecGoodCode,GoodCodeName,GS1" + (PropName == "" ? "" : "," + PropName) + @"
 ) as tblMain for json path,INCLUDE_NULL_VALUES,root('root')) Select @json";
-                DataTable dt = TransactionManager.ExecuteQuery(qry0);
-                return dt;
+                return TransactionManager.ExecuteQuery(qry0);
             }
             catch (Exception ex)
             {

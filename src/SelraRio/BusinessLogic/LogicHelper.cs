@@ -61,8 +61,7 @@ for json path,INCLUDE_NULL_VALUES,root('root')) Select @json ";
                 }
                 Dictionary<string, object> parameters = new Dictionary<string, object>();
                 parameters.Add("strSQL", Query);
-                var result =  Api.POST("Public/Stable/ExecuteQuery", parameters);
-                return result;
+                return Api.POST("Public/Stable/ExecuteQuery", parameters);
             }
             catch (Exception ex)
             {
@@ -117,8 +116,7 @@ for json path,INCLUDE_NULL_VALUES,root('root'))
 Select @json ";
                 Dictionary<string, object> parameters = new Dictionary<string, object>();
                 parameters.Add("strSQL", strSQL);
-                var result = Api.POST("Public/Stable/ExecuteQuery", parameters);
-                return result;
+                return Api.POST("Public/Stable/ExecuteQuery", parameters);
             }
             catch (Exception ex)
             {
@@ -140,8 +138,7 @@ WHERE prop.major_id = OBJECT_ID('{safeTableName}')
 Select @json ";
                 Dictionary<string, object> parameters = new Dictionary<string, object>();
                 parameters.Add("strSQL", strSQL);
-                var result = Api.POST("Public/Stable/ExecuteQuery", parameters).Tolist<Model.View.ColumnDescriptionByTableName>();
-                return result;
+                return Api.POST("Public/Stable/ExecuteQuery", parameters).Tolist<Model.View.ColumnDescriptionByTableName>();
             }
             catch (Exception ex)
             {
@@ -602,8 +599,7 @@ WHERE  (ID = " + ID.ToString() + ")";
             {
                 parameters = new Dictionary<string, object>();
                 parameters.Add("TrackingProcessID", TrackingProcessID.ToString());
-                DataTable dt = Api.POST("TrackingProcess/GetTrackingProcessXSequenceByTrackingProcessID", parameters);
-                return dt;
+                return Api.POST("TrackingProcess/GetTrackingProcessXSequenceByTrackingProcessID", parameters);
             }
             catch (Exception ex)
             {

@@ -1002,8 +1002,7 @@ namespace SelraRio.BusinessLogic
                       { "BasePermissionID", BasePermissionID},
                         {"PermissionTypeID", PermissionTypeID } };
 
-                DataTable dt = API.Api.POST("Permission/GetAllPermissionRefrenceByTypeAndID", parameters, "root");
-                return dt;
+                return API.Api.POST("Permission/GetAllPermissionRefrenceByTypeAndID", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -1657,8 +1656,7 @@ namespace SelraRio.BusinessLogic
             {
                 parameters = new Dictionary<string, object> {
                       { "Serial" , Serial}};
-                DataTable dt = API.Api.POST("Permission/GetNotDraftedPermissionSerialsBySerial", parameters, "root");
-                return dt;
+                return API.Api.POST("Permission/GetNotDraftedPermissionSerialsBySerial", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -1673,8 +1671,7 @@ namespace SelraRio.BusinessLogic
             {
                 parameters = new Dictionary<string, object> {
                       { "SupplieID",SupplieID }};
-                DataTable dt = API.Api.POST("Permission/GetPermissionBySupplieID", parameters, "root");
-                return dt;
+                return API.Api.POST("Permission/GetPermissionBySupplieID", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -1687,8 +1684,7 @@ namespace SelraRio.BusinessLogic
             {
                 parameters = new Dictionary<string, object> {
                       { "BasePermissionID",BasePermissionID }};
-                DataTable dt = API.Api.POST("Permission/GetPermissionByBasepermissionID", parameters, "root");
-                return dt;
+                return API.Api.POST("Permission/GetPermissionByBasepermissionID", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -1761,7 +1757,7 @@ namespace SelraRio.BusinessLogic
             try
             {
                 var v = API.Api.GET<DistributionConfigViewModel>("Permission/GetDistributionConfig");
-                var wpView = !v.IsSuccess
+                return !v.IsSuccess
                     ? new DistributionConfigViewModel
                     {
                         IsActiveAutoFillLowerLevelForPermissionExit = "00",
@@ -1771,7 +1767,6 @@ namespace SelraRio.BusinessLogic
                         IsActivePermissionMidLevel = false
                     }
                     : v.Data;
-                return wpView;
             }
             catch (Exception ex)
             {
@@ -2547,11 +2542,10 @@ WHERE        (Stuff.Visible = 1) AND Stuff.IsStuff = 1
         {
             try
             {
-                string sqlQ = @"
+                return @"
  ORDER BY Stuff.GoodCode 
  OFFSET (" + pageNumber.ToString() + @"-1)*" + rowsOfPage.ToString() + @" ROWS 
  FETCH NEXT " + rowsOfPage.ToString() + " ROWS ONLY";
-                return sqlQ;
             }
             catch (Exception ex)
             {

@@ -16,9 +16,7 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                DataTable dt = Api.GET("PrintSerialGoodCode/GetPrintSerialGoodCode", "root");
-
-                return dt;
+                return Api.GET("PrintSerialGoodCode/GetPrintSerialGoodCode", "root");
             }
             catch (Exception ex)
             {
@@ -60,9 +58,7 @@ namespace SelraRio.BusinessLogic
 
                 parameters.Add("ID", ID);
 
-                DataTable dt = Api.POST("PrintSerialGoodCode/GetPrintSerialGoodCodeByID", parameters, "root");
-
-                return dt;
+                return Api.POST("PrintSerialGoodCode/GetPrintSerialGoodCodeByID", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -139,9 +135,7 @@ namespace SelraRio.BusinessLogic
 
                 parameters.Add("GoodCodeID", GoodCodeID.ToString());
                 parameters.Add("Date", Date);
-                DataTable dt = Api.POST("PrintSerialGoodCode/GetPrintSerialGoodCodeByGoodCodeID", parameters, "root");
-
-                return dt;
+                return Api.POST("PrintSerialGoodCode/GetPrintSerialGoodCodeByGoodCodeID", parameters, "root");
             }
             catch (Exception ex)
             {

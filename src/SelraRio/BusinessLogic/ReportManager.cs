@@ -52,8 +52,7 @@ namespace SelraRio.BusinessLogic
         }
         public string GetProductInfoSQlQuery(string WhereCluase, bool HasSubSerial, bool IncludeTransNoCol = true)
         {
-            string SQLQuery = objGood.MakeGoodInfoSQLQuery_EngFields("Farsi", false, HasSubSerial,false, true, IncludeTransNoCol) + WhereCluase;
-            return SQLQuery;
+            return objGood.MakeGoodInfoSQLQuery_EngFields("Farsi", false, HasSubSerial,false, true, IncludeTransNoCol) + WhereCluase;
         }
         public DataTable GetDividedReport(string WhereCluase, bool HasSubSerial)
         {            
@@ -410,8 +409,7 @@ SELECT @AllPaletSerial AS AllPaletSerial FOR json PATH,INCLUDE_NULL_VALUES,root(
         {
             try
             {
-                string SQLQuery = objWarehouseInOut.MakeWarehouseInOutInfoSQLQuery(ProductID, GoodWhereClause, WarehouseInOutWhereClause, OrderExpression, ShowAllDoc, IsEnglishField, IsEnglishHeader, ShowPairedMovDoc);
-                return SQLQuery;
+                return objWarehouseInOut.MakeWarehouseInOutInfoSQLQuery(ProductID, GoodWhereClause, WarehouseInOutWhereClause, OrderExpression, ShowAllDoc, IsEnglishField, IsEnglishHeader, ShowPairedMovDoc);
             }
             catch (Exception ExceptionObj)
             {

@@ -22,9 +22,7 @@ namespace SelraRio.BusinessLogic
                 Dictionary<string, Type> intColumn = new Dictionary<string, Type>();
                 intColumn.Add("ID", typeof(int));
 
-                var dt1=dt.ToFormatedDataTable(intColumn);
-
-                return dt1;
+                return dt.ToFormatedDataTable(intColumn);
             }
             catch (Exception ex)
             {
@@ -65,9 +63,7 @@ namespace SelraRio.BusinessLogic
                 parameters = new Dictionary<string, object>();
 
                 parameters.Add("ShiftId", ShiftId.ToString());
-                DataTable dt = Api.POST("ShiftTime/GetShiftByID", parameters, "root");
-
-                return dt;
+                return Api.POST("ShiftTime/GetShiftByID", parameters, "root");
             }
             catch (Exception ex)
             {
@@ -84,9 +80,7 @@ namespace SelraRio.BusinessLogic
 
                 parameters.Add("ShiftId", ShiftId.ToString());
                 parameters.Add("DayofWeek", DayofWeek.ToString());
-                DataTable dt = Api.POST("ShiftTime/GetShiftTimeByIDDayofWeek", parameters, "root");
-
-                return dt;
+                return Api.POST("ShiftTime/GetShiftTimeByIDDayofWeek", parameters, "root");
             }
             catch (Exception ex)
             {

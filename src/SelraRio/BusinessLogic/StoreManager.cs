@@ -37,9 +37,7 @@ namespace SelraRio.BusinessLogic
             try
             {
                 List<SharedLibrary.Store.ViewModel> Stores = GetStoreByUserAccess(new QueryModel() { UserID = ID, HasFullAccess = HasFullAccess, HasSourceAccess= HasSourceAccess , HasDestinationAccess = HasDestinationAccess, IsStuffStore = StoreType != null ? !StoreType : null });
-                List<StoreRow> StoreList = Stores.Select(s => new StoreRow { StoreID = s.StoreID, Code = s.Code, Name = s.Name, NameEng = s.NameEng, IsActiveFEFO = s.IsActiveFEFO, IsStuffStore = s.IsStuffStore, IsCheckGoodCode=s.IsCheckGoodCode,IsCheckReturnDoc = s.IsCheckReturnDoc,CheckQC=s.CheckQC,ParentID =s.ParentID.GetValueOrDefault(),GroupName = s.GroupName,GroupCode=s.GroupCode,IsDefault=s.IsDefault }).ToList();
-                
-                return StoreList;
+                return Stores.Select(s => new StoreRow { StoreID = s.StoreID, Code = s.Code, Name = s.Name, NameEng = s.NameEng, IsActiveFEFO = s.IsActiveFEFO, IsStuffStore = s.IsStuffStore, IsCheckGoodCode=s.IsCheckGoodCode,IsCheckReturnDoc = s.IsCheckReturnDoc,CheckQC=s.CheckQC,ParentID =s.ParentID.GetValueOrDefault(),GroupName = s.GroupName,GroupCode=s.GroupCode,IsDefault=s.IsDefault }).ToList();
             }
             catch (Exception ExceptionObj)
             {

@@ -83,9 +83,7 @@ namespace SelraRio.BusinessLogic
 
                 DataTable dt = Api.POST("StuffBatch/InsertUpdateStuffBatch", parameters, "root");
 
-                int StuffBatchIDT = int.Parse(dt.Rows[0][0].ToString());
-
-                return StuffBatchIDT;
+                return int.Parse(dt.Rows[0][0].ToString());
             }
             catch (Exception ex)
             {

@@ -50,8 +50,7 @@ namespace SelraRio.BusinessLogic
             {
                 parameters = new Dictionary<string, object>();
                 parameters.Add("PermissionID", PermissionID);
-                DataTable dt = Api.POST("StuffPermission/GetStuffPermissionByPermissionID", parameters);
-                return dt;
+                return Api.POST("StuffPermission/GetStuffPermissionByPermissionID", parameters);
             }
             catch (Exception ex)
             {
@@ -64,8 +63,7 @@ namespace SelraRio.BusinessLogic
             {
                 parameters = new Dictionary<string, object>();
                 parameters.Add("PermissionLineID", PermissionLineID);
-                DataTable dt = Api.POST("StuffPermission/GetStuffPermissionByPermissionLineID", parameters);
-                return dt;
+                return Api.POST("StuffPermission/GetStuffPermissionByPermissionLineID", parameters);
             }
             catch (Exception ex)
             {
@@ -162,8 +160,7 @@ namespace SelraRio.BusinessLogic
                 parameters.Add("Qty", Qty);
                 parameters.Add("BatchID", BatchID);
                 parameters.Add("ForDelete", ForDelete);
-                DataTable dt = Api.POST("StuffPermission/GetStuffPermissionReadedByPermissionLineIDAndBatchID", parameters);
-                return dt;
+                return Api.POST("StuffPermission/GetStuffPermissionReadedByPermissionLineIDAndBatchID", parameters);
             }
             catch (Exception ex)
             {
@@ -176,8 +173,7 @@ namespace SelraRio.BusinessLogic
             {
                 parameters = new Dictionary<string, object>();
                 parameters.Add("PermissionID", PermissionID);
-                DataTable dt = Api.POST("StuffPermission/GetPermissionLineForStuffPermissoinByPermissionID", parameters);
-                return dt;
+                return Api.POST("StuffPermission/GetPermissionLineForStuffPermissoinByPermissionID", parameters);
             }
             catch (Exception ex)
             {
@@ -482,8 +478,7 @@ WHERE        (PermissionLine.PermissionID = " + PermissionID + @") for json path
             try
             {
                 parameters = new Dictionary<string, object>() { { "PermissionID", PermissionID } };
-                DataTable dt = Api.POST("StuffPermission/GetAllStuffPermissionReadedByPermissionID", parameters);
-                return dt;
+                return Api.POST("StuffPermission/GetAllStuffPermissionReadedByPermissionID", parameters);
             }
             catch (Exception ex)
             {
@@ -497,8 +492,7 @@ WHERE        (PermissionLine.PermissionID = " + PermissionID + @") for json path
                 // OnlyShowRemained is always "0" here, so every line is returned and not just
                 // those with quantity left.
                 parameters = new Dictionary<string, object>() { { "PermissionID", PermissionID }, { "OnlyShowRemained", "0" }, { "WhichQty", WhichQty }, { "WithoutStuffBatch", WithoutStuffBatch.ToString() } };
-                DataTable dt = Api.POST("StuffPermission/GetStuffPermissionByPermissionIDFull", parameters);
-                return dt;
+                return Api.POST("StuffPermission/GetStuffPermissionByPermissionIDFull", parameters);
             }
             catch (Exception ex)
             {
@@ -514,8 +508,7 @@ WHERE        (PermissionLine.PermissionID = " + PermissionID + @") for json path
             try
             {
                 parameters = new Dictionary<string, object>() { { "PermissionLineID", PermissionLineID },{ "GoodCodeID", GoodCodeID } };
-                DataTable dt = Api.POST("StuffPermission/CanDeleteStuffPermissionReadedByCheckWareHouseLines", parameters);
-                return dt;
+                return Api.POST("StuffPermission/CanDeleteStuffPermissionReadedByCheckWareHouseLines", parameters);
             }
             catch (Exception ex)
             {
@@ -607,8 +600,7 @@ WHERE        (PermissionLine.PermissionID = " + PermissionID + @") for json path
                                             { "IsActiveMultiGTIN", IsActiveMultiGTIN.ToString()},
                 };
 
-                DataTable dt = Api.POST("StuffPermission/GetBarcodeDataValidate", parameters);
-                return dt;
+                return Api.POST("StuffPermission/GetBarcodeDataValidate", parameters);
 
             }
             catch (Exception ex)

@@ -192,8 +192,7 @@ namespace SelraRio.BusinessLogic
             parameters.Add("OrderNo", OrderNo.ToString());
             // Expects the service to return one row whose first cell parses as a bool; an empty
             // table throws on Rows[0].
-            var res = bool.Parse(API.Api.POST("StuffProperties/UpdateStuffPropertiesOrderNoByID", parameters, "root").Rows[0][0].ToString());
-            return res;
+            return bool.Parse(API.Api.POST("StuffProperties/UpdateStuffPropertiesOrderNoByID", parameters, "root").Rows[0][0].ToString());
         }
         /// <summary>
         /// True when at least one child of the given parent uses the 1-n relation; relation checks
@@ -201,10 +200,9 @@ namespace SelraRio.BusinessLogic
         /// </summary>
         public bool IsRelation_1_n(int ParentID)
         {
-            var QueryStuffProp = (from p in StuffPropertyList
+            return (from p in StuffPropertyList
                                   where p.ParentID == ParentID && p.RelationType == (int)StuffProperties.Rel_1_n
                                   select p).Any();
-            return QueryStuffProp;
         }
         /// <summary>
         /// Unlike its siblings this takes the property's own ID and asks whether that property is a
@@ -212,33 +210,29 @@ namespace SelraRio.BusinessLogic
         /// </summary>
         public bool IsRelation_1_1(int ID)
         {
-            var QueryStuffProp = (from p in StuffPropertyList
+            return (from p in StuffPropertyList
                                   where p.ID == ID && p.RelationType == (int)StuffProperties.Rel_1_1
                                   && p.ParentID != null
                                   select p).Any();
-            return QueryStuffProp;
         }
         public bool IsRelation_n_n(int ParentID)
         {
-            var QueryStuffProp = (from p in StuffPropertyList
+            return (from p in StuffPropertyList
                                   where p.ParentID == ParentID && p.RelationType == (int)StuffProperties.Rel_n_n
                                   select p).Any();
-            return QueryStuffProp;
         }
         public bool IsRelation_n_1(int ParentID)
         {
-            var QueryStuffProp = (from p in StuffPropertyList
+            return (from p in StuffPropertyList
                                   where p.ParentID == ParentID && p.RelationType == (int)StuffProperties.Rel_n_1
                                   select p).Any();
-            return QueryStuffProp;
         }
 
         public static bool IsCheckValueStuffProperty(int ID)
         {
-            var QueryStuffProp = (from p in StuffPropertyList
+            return (from p in StuffPropertyList
                                   where p.ID == ID && p.CheckValue
                                   select p).Any();
-            return QueryStuffProp;
         }
         public static StuffPropertyRow GetStuffPropertiesByID(int ID)
         {
@@ -256,31 +250,27 @@ namespace SelraRio.BusinessLogic
         /// </summary>
         public static List<StuffPropertyRow> GetChild_All_ByParentID(int ParentID)
         {
-            var result = (from p in StuffPropertyList
+            return (from p in StuffPropertyList
                           where p.ParentID == ParentID && p.RelationType != null
                           select p).ToList();
-            return result;
         }
         public static List<StuffPropertyRow> GetChild_n_1_ByParentID(int ParentID)
         {
-            var result = (from p in StuffPropertyList
+            return (from p in StuffPropertyList
                           where p.ParentID == ParentID && p.RelationType == (int)StuffProperties.Rel_n_1
                           select p).ToList();
-            return result;
         }
         public static List<StuffPropertyRow> GetChild_1_n_ByParentID(int ParentID)
         {
-            var result = (from p in StuffPropertyList
+            return (from p in StuffPropertyList
                           where p.ParentID == ParentID && p.RelationType == (int)StuffProperties.Rel_1_n
                           select p).ToList();
-            return result;
         }
         public static List<StuffPropertyRow> GetChild_n_n_ByParentID(int ParentID)
         {
-            var result = (from p in StuffPropertyList
+            return (from p in StuffPropertyList
                           where p.ParentID == ParentID && p.RelationType == (int)StuffProperties.Rel_n_n
                           select p).ToList();
-            return result;
         }
 
 
@@ -292,11 +282,9 @@ namespace SelraRio.BusinessLogic
         {
             try
             {
-                var ID_Parent = (from q in StuffPropertyList
+                return (from q in StuffPropertyList
                                  where q.ID == StuffPropertyList.Single(p => p.ID == ID).ParentID
                                  select q).SingleOrDefault();
-
-                return ID_Parent;
             }
             catch (Exception ex)
             {

@@ -2162,8 +2162,7 @@ ORDER BY WIOLine.ID DESC";
 	INNER JOIN GoodCode GC ON G.GoodCodeID = GC.ID  " : "")}";
 
 
-                var _DT = TransactionManager.ExecuteQuery(Query + "\n" + WhereClause + "\n Order By W.ID Desc");
-                return _DT;
+                return TransactionManager.ExecuteQuery(Query + "\n" + WhereClause + "\n Order By W.ID Desc");
             }
             catch (Exception exp)
             {
@@ -2585,8 +2584,7 @@ for json path,INCLUDE_NULL_VALUES,root('root'))
                     }
                 }
                 sb.Append(" WHERE ((DT.IsDeficitDoc = 1) OR (DT.IsAdditionalDoc = 1)) AND W.PeriodID = " + PeriodID.ToString());
-                DataTable dt = TransactionManager.ExecuteQuery(sb.ToString());
-                return dt;
+                return TransactionManager.ExecuteQuery(sb.ToString());
             }
             catch (Exception exp)
             {
