@@ -1307,8 +1307,7 @@ namespace SelraRio.WarehouseUI
         }
         private System.Drawing.Point ConvertFromChildToForm(int x, int y, Control control)
         {
-            Point _point = new Point(x + control.Left, y + control.Top);
-            return _point;
+            return new Point(x + control.Left, y + control.Top);
         }
 
         private void grpGridConfig_MouseUp(object sender, MouseEventArgs e)
