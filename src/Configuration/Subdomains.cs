@@ -1,8 +1,8 @@
 namespace Configuration
 {
     /// <summary>
-    /// The server controllers that the location, sequence and currency calls (LocationManager, SequenceManager, CurrencyManager) are
-    /// built on (Subdomain + "/Action").
+    /// The server controllers that the location, sequence and currency calls (LocationManager,
+    /// SequenceManager, CurrencyManager) are built on (Subdomain + "/Action").
     /// </summary>
     public static class Subdomains
     {
