@@ -128,6 +128,38 @@ namespace SelraRio.Tests
             Assert.Equal("مالی و اداری", new BusinessLogic.AssetManager().GetCostCenter().Rows.Cast<DataRow>().Single(r => r["Code"].ToString() == "C3")["Name"]);
         }
 
+        // A user's sites saved when the server refuses the insert (a local peer answers: the stand-in keeps no
+        // user's sites): the old sites' delete runs in the insert's transaction, not committed first, and is
+        // rolled back, and the error is shown.
+        [Fact]
+        public void AUserSitesSaveWhoseInsertFailsRollsBackTheDelete()
+        {
+            string url = API.Api.BaseUrl;
+            using (var peer = new ApiPeer())
+            {
+                peer.Reply = (path, body) =>
+                    path.EndsWith("BeginTransaction") ? (200, "{\"ClientInfo\":[{\"ClientConnectionId\":\"c1\"}]}")
+                    : path.EndsWith("GetUsers2") ? (200, "{\"IsSuccess\":true,\"StatusCode\":200,\"Data\":[{\"ID\":7,\"UserName\":\"u7\"}]}")
+                    : path.EndsWith("GetLocationTree") ? (200, "{\"root\":[{\"ID\":3,\"Code\":\"L3\",\"Name\":\"انبار\",\"GroupLocationID\":null,\"ParentID\":null}]}")
+                    : path.EndsWith("BulkInsertUserXlocation") ? (200, "{\"Error\":[{\"Message\":\"insert refused\"}]}")
+                    : (200, "{\"root\":[]}");
+                API.Api.BaseUrl = peer.BaseUrl;
+                try
+                {
+                    using (var form = Open(new SelraRio.Asset.UserXLocationNew()))
+                    {
+                        Get<System.Collections.Generic.List<SelraRio.Asset.UserSelect>>(form, "lstUsers").Single().Checked = true;
+                        Get<System.Collections.Generic.List<SelraRio.Asset.LocationSelect>>(form, "lstLocations").Single().Checked = true;
+                        Assert.Contains("insert refused", string.Join("", Click(form, "btnSave")));
+                    }
+                }
+                finally { API.Api.BaseUrl = url; API.Api.ClientConnectionId = null; }
+                var steps = peer.Requests.Where(r => r.Path.Contains("Transaction") || r.Path.Contains("UserX") || r.Path.Contains("XUser")).ToList();
+                Assert.Equal(new[] { "BeginTransaction", "DeleteLocationXUserByUserID", "BulkInsertUserXlocation", "RollBackTransaction" }, steps.Select(r => r.Path.Split('/').Last()));
+                Assert.Equal("c1", steps[1].Headers["ClientConnectionId"]);
+            }
+        }
+
         // Two persons are saved with their cost centres (one without a name is refused), listed on reopening,
         // one given a new web password; two settings are saved and read back, one without a name refused.
         [Fact]

@@ -222,11 +222,12 @@ namespace SelraRio.Asset
 				// Checked locations are gathered once and paired with every checked user. For
 				// example, 3 users and 4 sites give 12 rows.
 				List<LocationSelect> lstSelectedLocations = lstLocations.Where(x => x.Checked).ToList();
+				TransactionManager.BeginTransaction();
 				foreach (UserSelect user in lstUsers.Where(x => x.Checked))
 				{
 					// Each checked user's previous site access is deleted before the new rows are
-					// built, so saving replaces access rather than adding to it. Each delete runs
-					// in its own transaction, separate from the later bulk insert.
+					// built, so saving replaces access rather than adding to it. The deletes run in
+					// the bulk insert's transaction, so a failed save rolls them back.
 					DeleteAllLocationXUsersByUserID(user.ID);
 					foreach (LocationSelect location in lstSelectedLocations)
 					{
@@ -241,10 +242,9 @@ namespace SelraRio.Asset
 				#region Insert To LocationXUser
 				if (LstLocationXUser.Count > 0)
 				{
-					TransactionManager.BeginTransaction();
 					objAssetManager.BulkInsertUserXlocation(LstLocationXUser);
-					TransactionManager.EndTransaction();
 				}
+				TransactionManager.EndTransaction();
 				#endregion
 				rdsMessageBox.Show("تغییرات با موفقیت ثبت شد");
 				#region Clear Inputs
@@ -258,7 +258,7 @@ namespace SelraRio.Asset
 				treeLocation.SelectNode(focusedNode);
 				#endregion
 			}
-			catch (Exception ex) { HandleException.GetError(ex); }
+			catch (Exception ex) { TransactionManager.RollBackTransaction(); HandleException.GetError(ex); }
 		}
 		private void UncheckedAllList(bool AfterInsert)
 		{
@@ -279,11 +279,9 @@ namespace SelraRio.Asset
 		{
 			try
 			{
-				TransactionManager.BeginTransaction();
 				objAssetManager.DeleteLocationXUserByUserID(UserID.ToString());
-				TransactionManager.EndTransaction();
 			}
-			catch (Exception ex) { HandleException.GetError(ex); }
+			catch (Exception ex) { throw ex; }
 		}
 		#endregion
 		private void gridView_MouseDown(object sender, MouseEventArgs e)
