@@ -271,6 +271,7 @@ public class Printing : IDisposable
                         if ((label.IDs.Split(',').Count() - 1) % (label.IDs.Split(',').Distinct().Count() - 1) != 0)
                         {
                             var index = (lstAllLabel4print.IndexOf(label));
+                            var position = AllLabel4Print.IndexOf(label);
                             var count = 0;
                             List<string> lstNewIDs = new List<string>();
                             foreach (var item in label.IDs.Split(','))
@@ -291,7 +292,7 @@ public class Printing : IDisposable
                             {
                                 if (count == 0)
                                 {
-                                    AllLabel4Print[index] = new Object4Print
+                                    AllLabel4Print[position] = new Object4Print
                                     {
                                         Error = new Dictionary<string, string>() { { item.Split(',')[0] + ",", lstAllLabel4print[index].Error[item.Split(',')[0] + ","] } },
                                         IDs = item,
@@ -300,7 +301,7 @@ public class Printing : IDisposable
                                 }
                                 else
                                 {
-                                    AllLabel4Print.Insert(index + count, new Object4Print
+                                    AllLabel4Print.Insert(position + count, new Object4Print
                                     {
                                         Error = new Dictionary<string, string>() { { item.Split(',')[0] + ",", lstAllLabel4print[index].Error[item.Split(',')[0] + ","] } },
                                         IDs = item,

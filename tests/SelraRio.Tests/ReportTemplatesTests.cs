@@ -330,6 +330,24 @@ namespace SelraRio.Tests
                 new Dictionary<string, string>(), barcode), new System.Data.DataTable(), "", rdsTextBox.Languages.English, true)));
         }
 
+        // Two labels whose goods repeat unevenly are each split into one entry per good, every entry in its place, as Packing
+        // hands them (here with no label file set, so each entry reports its error and is not printed).
+        [Fact]
+        public void TwoLabelsWithRepeatedGoodsAreEachSplit()
+        {
+            var error = "لیبل جهت چاپ مشخص نشده است";
+            Printing.Object4Print Label(string ids, string a, string b) => new Printing.Object4Print
+            {
+                IDs = ids,
+                PathAndPrinter = new[] { "", "PDF" },
+                Error = new Dictionary<string, string> { { a, error }, { b, error } }
+            };
+            var labels = new List<Printing.Object4Print> { Label("1,1,2,", "1,", "2,"), Label("3,3,4,", "3,", "4,") };
+            List<Printing.IDsPrinted> printed = null;
+            Dialogs(() => printed = new Printing().RunStimul(labels, 1, new Dictionary<string, string>(), false, 0));
+            Assert.Equal(new[] { "1,1,", "2,", "3,3,", "4," }, printed.Select(p => p.IDs));
+        }
+
         // A label that prints a barcode item's text (here the good code's, GoodCodeText) takes it from that item, as it takes its picture.
         [Fact]
         public void LabelTakesTheTextOfItsBarcodeItem()
