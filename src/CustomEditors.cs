@@ -321,9 +321,8 @@ public class evvevikPictureBox : DevExpress.XtraEditors.XtraUserControl
         {
             if (IsReadOnly || picEdit.Image == null) return;
 
-            // ThumbnailImage is not cleared here, so it still holds the previous thumbnail bytes
-            // after removal.
             OriginalImage = null;
+            ThumbnailImage = null;
             picEdit.Image = null;
             // Same rule as adding: removal marks the record changed only when it already has an
             // ID.

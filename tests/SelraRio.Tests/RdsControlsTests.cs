@@ -29,6 +29,21 @@ namespace SelraRio.Tests
             }
         }
 
+        // A picture removed from a picture property leaves no thumbnail behind to be saved with the record.
+        [Fact]
+        public void RemovedPictureKeepsNoThumbnail()
+        {
+            using (var pic = new evvevikPictureBox())
+            using (var png = new System.IO.MemoryStream())
+            {
+                new System.Drawing.Bitmap(4, 4).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                pic.LoadImageData = new SharedLibrary.GoodPropPicture.ViewModel { ID = Guid.NewGuid(), Thumbnail = png.ToArray() };
+                typeof(evvevikPictureBox).GetMethod("btnRemoveImage_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pic, null);
+                Assert.True(pic.ID.IsChanged);
+                Assert.Null(pic.ThumbnailImage);
+            }
+        }
+
         [Fact]
         public void DateSelectorShowsAndReadsSolarDates()
         {
