@@ -221,9 +221,9 @@ namespace PrintMng
                 string Result = "00000";
                 string LabelInQueueStr = "000";
 
-                // Loops until the reply's chars 1–3 are "014"; there is no retry limit, so a
-                // printer that never answers this way keeps the call looping.
-                while (Result.Substring(1, 3) != "014")
+                // Loops until a reply of full length arrives; one whose chars 1–3 are not "014"
+                // ends the loop too and gives -1 below.
+                while (Result == "00000")
                 {
                     ZebraDriver.CheckPort(Port);
                     ZebraDriver.WritePort(Port, "~HS");
