@@ -262,6 +262,15 @@ namespace SelraRio.Tests
             Assert.True(users.ChangeUserPassword(1, "next", "admin"));
         }
 
+        // The user a permit's serial reading joins to it (PermissionSerial) is its user when the permit's users are asked for.
+        [Fact]
+        public void AUserJoinedToAPermitIsAmongItsUsers()
+        {
+            var users = new UsersManager();
+            int id = users.SaveUserXPermission(null, 1, 4242);
+            Assert.Equal(new[] { id + " 1" }, users.GetUserXPermissionByPermissionID(4242).Select(u => u.ID + " " + u.UserID));
+        }
+
         [Fact]
         public void AnUpdateKeepsTheColumnsItWasNotSent()
         {

@@ -273,8 +273,7 @@ namespace SelraRio.BusinessLogic
                     UserID = UserID,
                     PermissionID = PermissionID
                 };
-                // This posts to the same endpoint that SaveUsersXStore uses.
-                var apiResult = API.Api.POST<SharedLibrary.UserXPermission.ViewModel>("User2/SaveUsers2XStore", model);
+                var apiResult = API.Api.POST<SharedLibrary.UserXPermission.ViewModel>("User2/SaveUser2XPermission", model);
                 return apiResult.Data.ID;
             }
             catch (Exception ex)
