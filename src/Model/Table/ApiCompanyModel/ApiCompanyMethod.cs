@@ -12,8 +12,8 @@ namespace Model.Table.ApiCompanyModel
    public class ApiCompanyMethod
     {
         /// <summary>
-        /// A null company leaves ApiCompanyID at 0, which matches no package, so reading
-        /// MethodGroup then throws.
+        /// A null company leaves ApiCompanyID at 0, which matches no package, so MethodGroup
+        /// then reads as no group (0).
         /// </summary>
         public ApiCompanyMethod(CompanyOfApi? company)
         {
@@ -23,11 +23,11 @@ namespace Model.Table.ApiCompanyModel
         public int ApiCompanyID { get; set; }
 
         /// <summary>
-        /// Computed on every read from ApiCompanyID and MethodID. The setter does nothing. The
-        /// .Value throws InvalidOperationException when the lookup returns null, which happens when
-        /// the company matches none of the packages below.
+        /// Computed on every read from ApiCompanyID and MethodID. The setter does nothing. It is
+        /// 0, no group, when the lookup returns null, which happens when the company matches none
+        /// of the packages below.
         /// </summary>
-        public ApiMethodGroup MethodGroup { get => GetMethodGroupIDByMethodID(this.ApiCompanyID,this.MethodID).Value; private set { } }
+        public ApiMethodGroup MethodGroup { get => GetMethodGroupIDByMethodID(this.ApiCompanyID,this.MethodID).GetValueOrDefault(); private set { } }
         /// <summary>
         /// MethodID values repeat across packages (for example, 1 is both
         /// HamkaranMethod.RegisterPart and NornevelMethod.GetAllProductInfo), so it only has meaning
