@@ -341,7 +341,9 @@ namespace SelraRio.BusinessLogic
          /// <summary>
          /// The inner part selects request placeholder rows: ID and Serial are 0, PackingUser is
          /// the text 'NULL', list2 and functionality values are '0', and IsRequest is 1. The outer
-         /// w2 column list must name the same aliases the inner SELECT produces.
+         /// list reads w1.PreSerial and the rest from w2, the request lines the caller joins on
+         /// (WarehouseInOutManager.GetStoredXRequestInfoSQLQuery), column for column as
+         /// MakeRequestXStoredInfoSQLQuery_EngFields, which the caller UNIONs with it (Barcode NULL).
          /// </summary>
          public string MakeNextRequestXStoredInfoSQLQuery_EngFields(int ProductID, string Language)
         {
@@ -357,7 +359,7 @@ namespace SelraRio.BusinessLogic
                 GoodPropertyTable = objProperty.GetPropByProductID(ProductID, false);
 
                 // DISTINCT folds identical placeholder rows into one.
-                strMainSQLQuery.Append("SELECT DISTINCT w2.ID, w2.Serial, w2.GoodCode,w2.SecGoodCode,w2.PackingUser");
+                strMainSQLQuery.Append("SELECT DISTINCT w2.ID, w2.Serial, NULL AS Barcode, w2.GoodCode,w2.SecGoodCode,w2.PackingUser");
                 for (int i = 0, loopTo = GoodPropertyTable.Rows.Count - 1; i <= loopTo; i++)
                 {
                     if (!GoodPropertyTable.Rows[i]["IsMultiValue"].ToBoolean() && Convert.ToInt16(GoodPropertyTable.Rows[i]["SelectionMode"].ToString()) == General.SelectionMode.list1)
