@@ -81,7 +81,7 @@ namespace SelraRio.InvoiceUI
                             objFromTo.SaveFromTo("-1"
                                 , txtCode.Text
                                     , txtName.Text, null, txtNameEng.Text, null
-                                    , " "
+                                    , "null"
                                     , this.ProductID.ToString()//خط و محل تولید دریافت می شود
                                     , txtAddress.Text
                                     , ""
@@ -109,7 +109,7 @@ namespace SelraRio.InvoiceUI
                         objFromTo.SaveFromTo(EditBool ? grdFromTo.CurrentRow.Cells["ID"].Value.ToString() : "-1"
                         , txtCode.Text
                         , txtName.Text, null, txtNameEng.Text, null
-                        , " "
+                        , "null"
                         , this.ProductID.ToString()//خط و محل تولید دریافت می شود
                         , txtAddress.Text
                        , ""
