@@ -227,6 +227,37 @@ namespace SelraRio.Tests
             }
         }
 
+        // A party edited in «طرف حساب» (InvoiceUI) without retyping its phone keeps its own phone, not the one typed for the
+        // party saved before it.
+        [Fact]
+        public void APartyEditedWithoutRetypingKeepsItsPhone()
+        {
+            Utility.General.IsCriticalAdminMode = true; // the screen's rights key "FromTo" has no rows in the stand-in
+            try
+            {
+                using (var form = Open(new InvoiceUI.FromTo(Utility.General.ProductID)))
+                {
+                    foreach (var (code, phone) in new[] { ("I-51", "0211111"), ("I-52", "0212222") })
+                    {
+                        Quiet(PermitScreensTests.Press(form, "rdsButtons1", "btnNew"));
+                        Get<Control>(form, "txtCode").Text = code;
+                        Get<Control>(form, "txtName").Text = "طرف " + code;
+                        Get<Control>(form, "txtPhoneNumber").Text = phone;
+                        Quiet(PermitScreensTests.Press(form, "rdsButtons1", "btnSave"));
+                    }
+                    var grid = Get<DataGridView>(form, "grdFromTo");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Code"].Value.ToString() == "I-51").Cells["Code"];
+                    Quiet(PermitScreensTests.Press(form, "rdsButtons1", "btnEdit"));
+                    Quiet(PermitScreensTests.Press(form, "rdsButtons1", "btnSave"));
+                }
+                Assert.Equal("0211111", new BusinessLogic.FromToManager().GetFromTo(Utility.General.ProductID, null).Single(p => p.Code == "I-51").PhoneNumber);
+            }
+            finally
+            {
+                Utility.General.IsCriticalAdminMode = false;
+            }
+        }
+
         // A party's addresses («اطلاعات تکمیلی» → آدرس in «طرف حساب ها»): two saved with a click on the row's save button, one
         // with its postal code, state, county and city, are listed with them when the definitions open again; one without an
         // address gets the screen's message. (An exception thrown in the grid's events is kept: unhandled, Mono ends the windows.)

@@ -203,7 +203,8 @@ namespace SelraRio.InvoiceUI
             {
 
                 // The columns ID, Code, Name, NameEng and Address must be in the result, because
-                // the lines below and FillTexts read them by name.
+                // the lines below and FillTexts read them by name (FillTexts also reads PhoneNumber,
+                // Mobile, PostalCode, DetailCode and Active).
                 grdFromTo.DataSource = objFromTo.GetFromTo(ProductID, null, "", null);
                 grdFromTo.Columns["ID"].Visible = false;
                 grdFromTo.Columns["Code"].HeaderText = "كد";
@@ -256,6 +257,11 @@ namespace SelraRio.InvoiceUI
                     txtName.Text = grdFromTo.CurrentRow.Cells["Name"].Value.ToString();
                     txtNameEng.Text = grdFromTo.CurrentRow.Cells["NameEng"].Value.ToString();
                     txtAddress.Text = grdFromTo.CurrentRow.Cells["Address"].Value.ToString();
+                    txtPhoneNumber.Text = Convert.ToString(grdFromTo.CurrentRow.Cells["PhoneNumber"].Value);
+                    txtMobile.Text = Convert.ToString(grdFromTo.CurrentRow.Cells["Mobile"].Value);
+                    txtPostalCode.Text = Convert.ToString(grdFromTo.CurrentRow.Cells["PostalCode"].Value);
+                    txtDetailCode.Text = Convert.ToString(grdFromTo.CurrentRow.Cells["DetailCode"].Value);
+                    chkActive.Checked = Convert.ToBoolean(grdFromTo.CurrentRow.Cells["Active"].Value);
                 }
             }
             catch (Exception ex)
