@@ -227,6 +227,22 @@ namespace SelraRio.Tests
             }
         }
 
+        // A party made with the counterparty picker's own «جدید» and «ذخیره» is stored with the names typed for it.
+        [Fact]
+        public void APartyMadeInThePickerKeepsItsNames()
+        {
+            using (var form = Open(new WarehouseUI.FromToFilter(true), "mnuFromTo"))
+            {
+                Quiet(PermitScreensTests.Press(form, "btnAction", "btnNew"));
+                Get<Control>(form, "txtCode").Text = "P-41";
+                Get<Control>(form, "txtName").Text = "پارس";
+                Get<Control>(form, "txtNameEng").Text = "Pars";
+                Quiet(PermitScreensTests.Press(form, "btnAction", "btnSave"));
+            }
+            var saved = new BusinessLogic.FromToManager().GetFromTo(Utility.General.ProductID, null).Single(p => p.Code == "P-41");
+            Assert.Equal("پارس Pars", saved.FirstCompanyName + " " + saved.FirstCompanyNameEng);
+        }
+
         // A party edited in «طرف حساب» (InvoiceUI) without retyping its phone keeps its own phone, not the one typed for the
         // party saved before it.
         [Fact]

@@ -139,7 +139,7 @@ namespace SelraRio.WarehouseUI
                                 throw new Exception("نام طرف حساب تکراری می باشد");
                         }
 
-                        objFromTo.SaveFromTo(ID, txtCode.Text, null, null, null, null, cmbArea.SelectedIndex == -1 ? "null" : cmbArea.SelectedValue.ToString(), General.ProductID.ToString(), txtAddress.Text, txtEmail.Text, txtPhone.Text, txtMobile.Text, chkActive.Checked, "null", txtDetailCode.Text, false, false, null, null, null, null, null, txtPostalCode.Text.Trim(), "");
+                        objFromTo.SaveFromTo(ID, txtCode.Text, txtName.Text, null, txtNameEng.Text, null, cmbArea.SelectedIndex == -1 ? "null" : cmbArea.SelectedValue.ToString(), General.ProductID.ToString(), txtAddress.Text, txtEmail.Text, txtPhone.Text, txtMobile.Text, chkActive.Checked, "null", txtDetailCode.Text, false, false, null, null, null, null, null, txtPostalCode.Text.Trim(), "");
                         // Saving, deleting and cancelling reload the grid through the filter
                         // handler so the current filter and page are kept.
                         txtFilter_TextChanged(txtFilter, e);
