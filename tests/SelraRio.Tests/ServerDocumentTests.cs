@@ -227,20 +227,29 @@ namespace SelraRio.Tests
             }
         }
 
-        // A party made with the counterparty picker's own «جدید» and «ذخیره» is stored with the names typed for it.
+        // Parties made with the counterparty picker's own «جدید» and «ذخیره» are stored with the names typed for them; one
+        // edited there without retyping its detail code keeps its own, not the one typed for the party saved after it.
         [Fact]
         public void APartyMadeInThePickerKeepsItsNames()
         {
             using (var form = Open(new WarehouseUI.FromToFilter(true), "mnuFromTo"))
             {
-                Quiet(PermitScreensTests.Press(form, "btnAction", "btnNew"));
-                Get<Control>(form, "txtCode").Text = "P-41";
-                Get<Control>(form, "txtName").Text = "پارس";
-                Get<Control>(form, "txtNameEng").Text = "Pars";
+                foreach (var (code, name, detail) in new[] { ("P-41", "پارس", "D-41"), ("P-42", "Alborz", "D-42") })
+                {
+                    Quiet(PermitScreensTests.Press(form, "btnAction", "btnNew"));
+                    Get<Control>(form, "txtCode").Text = code;
+                    Get<Control>(form, "txtName").Text = name;
+                    Get<Control>(form, "txtNameEng").Text = "Pars";
+                    Get<Control>(form, "txtDetailCode").Text = detail;
+                    Quiet(PermitScreensTests.Press(form, "btnAction", "btnSave"));
+                }
+                var view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "grdViewFromTo");
+                view.FocusedRowHandle = view.LocateByValue("Code", "P-41");
+                Quiet(PermitScreensTests.Press(form, "btnAction", "btnEdit"));
                 Quiet(PermitScreensTests.Press(form, "btnAction", "btnSave"));
             }
             var saved = new BusinessLogic.FromToManager().GetFromTo(Utility.General.ProductID, null).Single(p => p.Code == "P-41");
-            Assert.Equal("پارس Pars", saved.FirstCompanyName + " " + saved.FirstCompanyNameEng);
+            Assert.Equal("پارس Pars D-41", saved.FirstCompanyName + " " + saved.FirstCompanyNameEng + " " + saved.DetailCode);
         }
 
         // A party edited in «طرف حساب» (InvoiceUI) without retyping its phone keeps its own phone, not the one typed for the

@@ -392,6 +392,8 @@ namespace SelraRio.WarehouseUI
                     txtEmail.Text = grdViewFromTo.GetFocusedRowCellValue("Email").ToString();
                     txtMobile.Text = grdViewFromTo.GetFocusedRowCellValue("Mobile").ToString();
                     txtPhone.Text = grdViewFromTo.GetFocusedRowCellValue("PhoneNumber").ToString();
+                    txtDetailCode.Text = Convert.ToString(grdViewFromTo.GetFocusedRowCellValue("DetailCode"));
+                    txtPostalCode.Text = Convert.ToString(grdViewFromTo.GetFocusedRowCellValue("PostalCode"));
                     // A missing Active value shows as checked.
                     chkActive.Checked = grdViewFromTo.GetFocusedRowCellValue("Active") == null || Convert.ToBoolean(grdViewFromTo.GetFocusedRowCellValue("Active"));
                 }
