@@ -111,6 +111,23 @@ namespace SelraRio.Tests
                     .Select(r => r.Cells["GoodCode"].Value + " " + r.Cells["Count"].Value).OrderBy(x => x));
             }
         }
+        // An invoice picked with the permit's invoice button (btnFindInvoice) brings its lines into the permit's grid, one row
+        // a line with its good and count.
+        [Fact]
+        public void InvoicePickedInAPermitBringsItsLines()
+        {
+            using (var form = new Permission(PermissionFormType.Receipt))
+            {
+                Dialogs(() => { form.Show(); Application.DoEvents(); });
+                Press(form, "btnActions", "btnNew");
+                var header = API.Api.POST("Invoice/SaveInvoice", new Dictionary<string, object> { ["ID"] = "-1", ["InvoiceTypeID"] = ((int)InvoiceTypeItems.NoSinicFactor).ToString(), ["InvoiceNo"] = "5501", ["StoreID"] = Get<int>(form, "StoreID").ToString() }).Rows[0]["ID"].ToString();
+                foreach (var (code, count) in new[] { ("G55", "4"), ("G56", "2") })
+                    API.Api.POST("Invoice/SaveInvoiceLine", new Dictionary<string, object> { ["ID"] = "-1", ["InvoiceHeaderID"] = header, ["GoodCode"] = code, ["Count"] = count });
+                Quiet(InDialog<InvoiceList>(() => Call(form, "btnFindInvoice_Click", form, EventArgs.Empty), d => Call(d, "btnSelect_Click", d, EventArgs.Empty)));
+                Assert.Equal(new[] { "G55 4", "G56 2" }, Get<DataGridView>(form, "grdPermission").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["GoodCode"].Value + " " + r.Cells["Count"].Value));
+            }
+        }
         // The receipt permit's print menu (btnPrint) offers the templates of its type from Labels/<company>/Permission, and the
         // one chosen opens on the permit.
         [Fact]

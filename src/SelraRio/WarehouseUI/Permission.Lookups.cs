@@ -349,6 +349,9 @@ namespace SelraRio.WarehouseUI
                         foreach (DataRow item in dtInvoice.Rows)
                         {                            
                             CreateNewRow(true);
+                            // Each invoice line fills the row just added, as a good picked in the
+                            // goods browser does.
+                            ShowDocInformations(dtInvoice.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => item[c].ToString()), grdPermission.Rows.Count - 1, GetListGoodCodeRevision(new[] { item["ID"].ToString() }));
                         }
                     }
                 }
