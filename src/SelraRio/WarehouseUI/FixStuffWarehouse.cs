@@ -722,7 +722,9 @@ namespace SelraRio.WarehouseUI
                                 // The line quantity is negated, so the surplus line is always
                                 // positive.
                                 int HID = objStuffWarehouse.InsertUpdateStuffWarehouseInOutLine(-1, ID, item.StuffBatchID, (item.Qty * -1).ToString(), "", "", "", "سند خودکار اضافی انبار").Rows[0][0].ToInt32();
-                                    if (!item.Serial.IsNull() && item.Serial.Count > 0)
+                                    // A row without serials splits into one blank entry, which
+                                    // is no serial to record.
+                                    if (!item.Serial.IsNull() && item.Serial.Any(s => s != ""))
                                     {
                                         // if qty <0 تعدادی هم تصمیم داده شد که سریال ثبت شودن تا از cout جلوگیری گردد 
                                     
