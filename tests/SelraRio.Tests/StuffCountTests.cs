@@ -18,6 +18,10 @@ namespace SelraRio.Tests
 
         static double Status(int period) => new BusinessLogic.PeriodManager().GetPeriodByID(period).PeriodStatusID;
 
+        // The class's stuff goods, defined once on its stand-in whichever test comes first.
+        static bool defined;
+        static void DefineGoods() { if (!defined) PermitScreensTests.DefineStuff("C-1", "C-2"); defined = true; }
+
         // CMDFixStuffWarehouse on the stuff store, its period in progress (status 3): the start moves the period to the first
         // count and the user's team of goods saves at once; the counting screen (CMDFixStuffWarehouseCounting) lists no row in the
         // first count nor in the second (the count's rows come from the stock by raw SQL, empty from the stand-in; the next stage adds none);
@@ -25,7 +29,7 @@ namespace SelraRio.Tests
         [Fact]
         public void ACountTakesItsPeriodThroughTheStagesAndBack()
         {
-            PermitScreensTests.DefineStuff("C-1", "C-2");
+            DefineGoods();
             Session.LogInAs("admin", "admin", main =>
             {
                 Assert.All(Session.Dialogs(Session.Get<BarItem>(main, "CMDFixStuffWarehouse").PerformClick), d => Assert.StartsWith("SelectStore", d));
@@ -51,6 +55,25 @@ namespace SelraRio.Tests
                 Assert.Contains(Session.Click(form, "btnEnd"), d => d.Contains("هیچ شمارشی انجام نشده است"));
                 Session.Click(form, "btnUpdatePeriodStatusToNormal");
                 Assert.Equal(3, Status(2));
+            });
+        }
+
+        // A count taken back to in progress (btnReturnToPeriviusStage, status 3) saves no team of goods, as none is saved before the
+        // count starts: no team rows for a stage before the first count.
+        [Fact]
+        public void ACountTakenBackToInProgressSavesNoTeam()
+        {
+            DefineGoods();
+            Session.LogInAs("admin", "admin", main =>
+            {
+                Session.Dialogs(Session.Get<BarItem>(main, "CMDFixStuffWarehouse").PerformClick);
+                var form = main.MdiChildren.Single(f => f.Name == "CMDFixStuffWarehouse");
+                Session.Click(form, "btnStart");
+                Session.Click(form, "btnReturnToPeriviusStage");
+                Assert.Equal(3, Status(2));
+                foreach (var good in Session.Get<List<Model.View.AllVisibleGoodCodeView>>(form, "lstGoodCodeToShow")) good.CheckState = true;
+                Assert.DoesNotContain(Session.Click(form, "btnSaveTeamList"), d => d.Contains("ثبت با موفقیت انجام شد"));
+                Assert.Empty(API.Api.POST("StuffWarehouseInOut/GetFixWarehouseTeamByPeriodIDAndCountingNo", new Dictionary<string, object> { ["PeriodID"] = "2", ["CountingNo"] = "-1" }).Rows);
             });
         }
 

@@ -508,6 +508,7 @@ namespace SelraRio.WarehouseUI
                         objStuffWarehouse.DeleteFixWarehouseTeamByPeriodID(PeriodID);
                         objStuffWarehouse.FullDeleteFixWarehouseCounting(PeriodID);
                         objPeriod.UpdatePeriodStatusID(PeriodID, 3.0);
+                        PeriodRow.PeriodStatusID = 3.0;
                         btnStart.Enabled = true;
                         btnStart.Text = "شروع انبارگردانی";
                         btnReturnToPeriviusStage.Visible = false;
@@ -913,6 +914,7 @@ namespace SelraRio.WarehouseUI
                     return;
                 }
                 objPeriod.UpdatePeriodStatusID(PeriodID, 3.0);
+                PeriodRow.PeriodStatusID = 3.0;
                 ConfigProgresBar();
                 StageLevel = -1;
             }
