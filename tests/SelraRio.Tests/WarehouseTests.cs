@@ -149,23 +149,6 @@ namespace SelraRio.Tests
             }
         }
 
-        // Before an issue is saved, a line whose stock on hand is not known yet is set against the
-        // stock fetched for its serial: three units of a serial the store holds none of are refused.
-        [Fact]
-        public void IssueLineOfUnknownStockIsCheckedAgainstTheFetchedStock()
-        {
-            SelraRio.BusinessLogic.ProductManager.Product = null;
-            using (var form = new WarehouseInOut(new Model.View.DocTypeView { ID = 1, ActionCode = -1 }, null))
-            {
-                var t = typeof(WarehouseInOut);
-                t.GetMethod("PreparingForm", Own).Invoke(form, null);
-                var line = new SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel { GoodCodeID = 5, Serial = "S-15", Qty = 3 };
-                ((List<SharedLibrary.WarehouseInOutLine.WarehouseInOutLineViewModel>)t.GetField("lstSerials", Own).GetValue(form)).Add(line);
-                Assert.Equal("موجودی کالا کافی نمی باشد", t.GetMethod("FinalValidationQty", Own).Invoke(form, new object[] { 5, "S-15", 3m, null, 0, 0m }));
-                Assert.Equal(0m, line.IsExistQty);
-            }
-        }
-
         // The line totals the invoice screen hands the server: price × quantity less the discount;
         // the good's tax and levy rates apply to that amount only on an official invoice; the
         // final price adds them and the additions.

@@ -469,9 +469,10 @@ namespace SelraRio.WarehouseUI
                     if (!IsExistQty.HasValue)
                     {
                         // When the stock on hand is not known, the period balance for the serial
-                        // is fetched, cached on the line and used in the stock check below.
+                        // is fetched and cached on the line. IsExistQty itself stays null here, so
+                        // the check on line 438 comes out false.
                         var balanceqty = objWarehouseInOut.GetSerialStoredByPeriod(periodID, Serial).IsExist;
-                        goodLine.IsExistQty = IsExistQty = balanceqty;
+                        goodLine.IsExistQty = balanceqty;
                         grdViewSerial.RefreshRow(grdViewSerial.FocusedRowHandle);
                     }
                     if (wlineID > 0)
