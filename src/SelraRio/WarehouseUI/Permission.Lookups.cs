@@ -346,12 +346,13 @@ namespace SelraRio.WarehouseUI
                     DataTable dtInvoice = objInvoice.GetInvoiceLineByInvoiceHeaderIDForPermissionForm(obj.InvoiceHeaderID, StoreID);
                     if (dtInvoice.Rows.Count > 0)
                     {
+                        // Each invoice line fills the row added for it, as goods picked in the
+                        // goods browser do, with their revisions fetched once for all lines.
+                        var revisions = GetListGoodCodeRevision(dtInvoice.Rows.Cast<DataRow>().Select(r => r["ID"].ToString()).ToArray());
                         foreach (DataRow item in dtInvoice.Rows)
                         {                            
                             CreateNewRow(true);
-                            // Each invoice line fills the row just added, as a good picked in the
-                            // goods browser does.
-                            ShowDocInformations(dtInvoice.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => item[c].ToString()), grdPermission.Rows.Count - 1, GetListGoodCodeRevision(new[] { item["ID"].ToString() }));
+                            ShowDocInformations(dtInvoice.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => item[c].ToString()), grdPermission.Rows.Count - 1, revisions);
                         }
                     }
                 }
