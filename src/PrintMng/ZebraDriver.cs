@@ -316,11 +316,12 @@ namespace PrintMng
                             break;
                         else
                         {
-                            if (Line.IndexOf(LabelParam[i].ParamName) >= 0)
+                            // A parameter with a null value is skipped, as in PrintLabelFile.
+                            if (Line.IndexOf(LabelParam[i].ParamName) >= 0 && LabelParam[i].ParamValue != null)
                             {
-                                // After a replacement every space in the whole line is removed,
-                                // including spaces in the template around the value.
-                                Line = Line.Replace(LabelParam[i].ParamName, fa.FarsiToZPL(LabelParam[i].ParamValue.Trim().Trim())).Replace(" ", "");
+                                // Only the name is replaced, by the trimmed value; the spaces of the
+                                // value and of the template's own text are kept.
+                                Line = Line.Replace(LabelParam[i].ParamName, fa.FarsiToZPL(LabelParam[i].ParamValue.Trim().Trim()));
                             }
                         }
                     }
@@ -382,7 +383,7 @@ namespace PrintMng
             {
                 IntPtr Prn = CreateFile(Port, GENERIC_WRITE, 0, IntPtr.Zero, OPEN_EXISTING, FILE_ATTRIBUTE_NORMAL, IntPtr.Zero);
 
-                // Unlike PrintLabel, names are matched case-sensitively on the whole text and
+                // Unlike PrintLabel, names are matched case-sensitively on the whole text; as there,
                 // parameters with a null value are skipped.
                 for (i = 0; i < LabelParam.Length; i++)
                 {
