@@ -51,6 +51,7 @@ public class EnglishTextBox : TextBox
     InputLanguage OldInputLanguage;
     protected override void OnEnter(System.EventArgs e)
     {
+        base.OnEnter(e);
         try
         {
             // The current layout is saved first so OnLeave can restore it; if focus leaves before
@@ -71,6 +72,7 @@ public class EnglishTextBox : TextBox
     }
     protected override void OnLeave(System.EventArgs e)
     {
+        base.OnLeave(e);
         InputLanguage.CurrentInputLanguage = OldInputLanguage;
     }
 }

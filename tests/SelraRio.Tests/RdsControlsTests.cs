@@ -44,6 +44,24 @@ namespace SelraRio.Tests
             }
         }
 
+        // The barcode box of the warehouse screens raises Enter and Leave to their handlers, as every text box does.
+        [Fact]
+        public void EnglishBoxRaisesEnterAndLeave()
+        {
+            using (var txt = new EnglishTextBox())
+            {
+                var seen = "";
+                txt.Enter += (s, e) => seen += "enter ";
+                txt.Leave += (s, e) => seen += "leave";
+                Session.Dialogs(() =>
+                {
+                    typeof(Control).GetMethod("OnEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(txt, new object[] { EventArgs.Empty });
+                    typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(txt, new object[] { EventArgs.Empty });
+                });
+                Assert.Equal("enter leave", seen);
+            }
+        }
+
         [Fact]
         public void DateSelectorShowsAndReadsSolarDates()
         {
