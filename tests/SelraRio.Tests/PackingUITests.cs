@@ -63,6 +63,33 @@ namespace SelraRio.Tests
             }
         }
 
+        // The assembly template of a good without a bill (automatic batches) takes a batch read by its stuff's code, and
+        // gives it up again when the code is read in remove mode. Each change ends with the screen's own "Developing" note.
+        [Fact]
+        public void ABatchReadIntoTheAssemblyTemplateIsRemovedInRemoveMode()
+        {
+            var stuffs = new SelraRio.BusinessLogic.StuffManager();
+            int stuff = stuffs.InsertUpdateStuff(new SharedLibrary.Stuff.SaveModel { StuffCode = "7301", StuffName = "پیچ", StuffGroupID = int.Parse(stuffs.InsertUpdateStuffGroup("-1", "گروه", "AGC", "", null)), GoodUnitID = 1, Visible = true });
+            int batch = new SelraRio.BusinessLogic.StuffBatchManager().InsertUpdateStuffBatch("-1", stuff.ToString(), "بچ پیچ", "", null, "", "", "True");
+            new SelraRio.BusinessLogic.GoodCodeManager().InsertGoodCode("7300", 1, "");
+            using (var form = Session.Open(new AssemblyGoodContinuous(true) { GoodCode = "7300" }))
+            {
+                var list = (List<BOMForSerial>)typeof(AssemblyGoodContinuous).GetField("lstBomForGrid", Own).GetValue(form);
+                var box = Session.Get<System.Windows.Forms.Control>(form, "txtBarcode");
+                List<string> Read() => Session.Dialogs(() =>
+                {
+                    box.Text = "7301";
+                    typeof(AssemblyGoodContinuous).GetMethod("txtBarcode_KeyDown", Own).Invoke(form, new object[] { box, new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                });
+                Assert.All(Read(), m => Assert.Contains("Developing", m));
+                Assert.Equal(batch, list.Single().ChildID);
+                Session.Quiet(Session.Click(form, "btnAddDelete"));
+                Assert.All(Read(), m => Assert.Contains("Developing", m));
+                Assert.Null(list.Single().ChildID);
+                Assert.Null(list.Single().Batch_Serial);
+            }
+        }
+
         // With shifts and a weight property whose valid range the packing settings give, Packing opens with its title and the
         // weight box and saves an item in the shift that covers now; the shift that does not is refused (its CheckTimeOfShift).
         // With a list property in the good code and a good saved in «کد کالا», two new codes typed with two values are inserted.

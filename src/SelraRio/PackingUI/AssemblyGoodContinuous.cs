@@ -805,6 +805,58 @@ namespace SelraRio.PackingUI
                                                     IsStuff: true, ReadedQty: QueryQtyFromStore, MainQty: validQty, Telorance: obj.IsNull() ? 0 : obj.Telorance, LowTelorance: obj.IsNull() ? 0 : obj.LowTelorance, BatchSerial: dtStuffBatch.Rows[0]["StuffBatchName"].ToString(), AssemblyGoodID: null, checkQC: obj.CheckQC, isRequired: obj.IsRequired));
                                     }
                                 }
+                                else
+                                {
+                                    // A batch is removed as a serial is: the whole read amount,
+                                    // or the amount entered with manual quantity on.
+                                    decimal reduceQty = 0;
+                                    if (obj != null && obj.ChildID != null)
+                                    {
+                                        if (chkGetQty.IsOn == true)
+                                        {
+                                            GetQty frm = new GetQty() { ForSerialStore = false, lstButtonPermission = lstButtonPermission, Serial = dtStuffBatch.Rows[0]["StuffBatchName"].ToString() };
+                                            frm.ShowDialog();
+                                            if (frm.DialogResult == DialogResult.OK)
+                                            {
+                                                reduceQty = frm.Qty;
+                                            }
+                                            else
+                                            {
+                                                lblError.Text = "مقدار کالا/بچ وارد نشده است";
+                                                return;
+                                            }
+                                        }
+                                        else
+                                        {
+                                            reduceQty = obj.ReadedQty;
+                                        }
+                                        if (obj.ReadedQty <= reduceQty)
+                                        {
+                                            if (Count == 1)
+                                            {
+                                                obj.Batch_Serial = null;
+                                                obj.ReadedQty = 0;
+                                                obj.RemainQty = 0;
+                                                obj.ChildID = null;
+                                                obj.State = RowStatus.None;
+                                            }
+                                            else
+                                            {
+                                                lstBomForGrid.Remove(obj);
+                                            }
+                                        }
+                                        else
+                                        {
+                                            obj.ReadedQty -= reduceQty;
+                                            obj.State = RowStatus.Edited;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        lblError.Text = "این بارکد در لیست مونتاژ موجود نیست";
+                                        return;
+                                    }
+                                }
                             }
                             else
                             {// اگر کالای از این نوع وجود نداشته باشد
