@@ -64,9 +64,10 @@ namespace SelraRio.Tests
         }
 
         // The assembly template of a good without a bill (automatic batches) takes a batch read by its stuff's code, and
-        // gives it up again when the code is read in remove mode. Each change ends with the screen's own "Developing" note.
+        // gives it up again when the code is read in remove mode, or by its row's delete button. Each change ends with the
+        // screen's own "Developing" note.
         [Fact]
-        public void ABatchReadIntoTheAssemblyTemplateIsRemovedInRemoveMode()
+        public void ABatchReadIntoTheAssemblyTemplateIsRemovedAgain()
         {
             var stuffs = new SelraRio.BusinessLogic.StuffManager();
             int stuff = stuffs.InsertUpdateStuff(new SharedLibrary.Stuff.SaveModel { StuffCode = "7301", StuffName = "پیچ", StuffGroupID = int.Parse(stuffs.InsertUpdateStuffGroup("-1", "گروه", "AGC", "", null)), GoodUnitID = 1, Visible = true });
@@ -87,6 +88,14 @@ namespace SelraRio.Tests
                 Assert.All(Read(), m => Assert.Contains("Developing", m));
                 Assert.Null(list.Single().ChildID);
                 Assert.Null(list.Single().Batch_Serial);
+                // Read again, the batch is given up by its row's delete button too, once confirmed.
+                Session.Quiet(Session.Click(form, "btnAddDelete"));
+                Read();
+                Assert.Equal(batch, list.Single().ChildID);
+                Assert.All(Session.Dialogs(() => typeof(AssemblyGoodContinuous).GetMethod("repoItemButtonDeleteRow_ButtonClick", Own).Invoke(form, new object[] { null,
+                    new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)) })),
+                    m => Assert.True(m.Contains("بچ پیچ") || m.Contains("Developing"), m));
+                Assert.Null(list.Single().ChildID);
             }
         }
 

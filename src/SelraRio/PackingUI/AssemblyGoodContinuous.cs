@@ -315,10 +315,12 @@ namespace SelraRio.PackingUI
                         {
                             if (rdsMessageBox.Show("آیا سطر " + ob.Batch_Serial + " حذف گردد؟", "هشدار", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) != DialogResult.No)
                             {
-                                txtBarcode.Text = ob.Batch_Serial;
+                                txtBarcode.Text = ob.IsStuff ? ob.GoodCode + (lstSerialFormatOfStuff.Any(x => x.ItemNameEng == "BatchID" && x.ItemLenght == -1) ? ob.ChildID.ToString() : "") : ob.Batch_Serial;
                                 // Only the presence of DeleteQty matters: it forces remove mode
                                 // whatever the add/remove toggle shows. The row's barcode is
-                                // placed in the text box so the normal remove path finds the row.
+                                // placed in the text box so the normal remove path finds the row:
+                                // a batch row's is its good code, followed by its batch ID where
+                                // the Stuff format ends in a batch part, not the batch name.
                                 KeyDownEvent(DeleteQty: 0);
                             }
                         }
