@@ -202,6 +202,25 @@ namespace SelraRio.Tests
                 Assert.Equal(new[] { "PS-2 2" }, Lines());
             });
         }
+
+        // A receipt from a permit with two lines of 10 of one good saves a line of 15 of it: more than each line holds, not more than both.
+        [Fact]
+        public void ALineLargerThanEachPermitLineOfItsGoodSaves()
+        {
+            new CostCenterManager().SaveCostCenter("-1", "مرکز", "Center", "C6");
+            StuffReceiptFromPermitTests.OnPermit("99", new[] { "PT-1", "PT-1" });
+            int good = Convert.ToInt32(new GoodCodeManager().GetGoodCodeByGoodCode("PT-1", true).Rows[0]["ID"]);
+            LogInAs("admin", "admin", main =>
+            {
+                var form = StuffReceiptFromPermitTests.FromPermit(main, "99");
+                var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewStuffLine");
+                Click(form, "toolStripBtnAddLine");
+                grid.SetFocusedRowCellValue("GoodCodeID", good);
+                grid.SetFocusedRowCellValue("StuffBatchID", Convert.ToInt32(new StuffBatchManager().GetStuffBatchByParentID(good.ToString()).Rows[0]["StuffBatchID"]));
+                grid.SetFocusedRowCellValue("Qty", 15m);
+                Assert.Contains(Dialogs(() => form.btn_Click(Get<object>(form, "btnSave"), EventArgs.Empty)), m => m.Contains("سند با موفقیت ثبت شد"));
+            });
+        }
     }
 
     /// <summary>A stuff receipt opened before its goods, batches and permit are made, on a stand-in of its own.</summary>

@@ -967,21 +967,21 @@ namespace SelraRio.WarehouseUI
                                                 // line. For example, lines of 10 and 10 with items
                                                 // of 8 and 8: the first takes line 1, and the second
                                                 // no longer fits there and takes line 2. If none
-                                                // fits, FirstOrDefault yields null and the update
-                                                // throws.
+                                                // fits, the first line of the code takes it, as the
+                                                // check above allows up to their sum.
                                                 if (this.dtPermissionLine.AsEnumerable().Where(dr => dr.Field<long>("GoodCodeID") == item.GoodCodeID).Count() > 1)//اقلام مشابه در مجوز موجود است
                                                 {
 
                                                     //شماره ردیف مجوز که کالا را میتوان از آن برداشت
                                                     item.PermissionLineID = this.dtPermissionLine.AsEnumerable().
-                                                    Where(dr => dr.Field<long>("GoodCodeID") == item.GoodCodeID && (dr["Qty"].ToDecimal() - dr["ReadedQty"].ToDecimal()) >= item.Qty).
+                                                    Where(dr => dr.Field<long>("GoodCodeID") == item.GoodCodeID).OrderBy(dr => dr["Qty"].ToDecimal() - dr["ReadedQty"].ToDecimal() < item.Qty).
                                                     Select(dr => dr.Field<long>("PermissionLineID")).FirstOrDefault().ToInt32();
 
                                                     //بروز رسانی میزان برداشت
                                                     this.dtPermissionLine.AsEnumerable().
-                                                                        Where(dr => dr.Field<long>("GoodCodeID") == item.GoodCodeID && (dr["Qty"].ToDecimal() - dr["ReadedQty"].ToDecimal()) >= item.Qty).
+                                                                        Where(dr => dr.Field<long>("GoodCodeID") == item.GoodCodeID).OrderBy(dr => dr["Qty"].ToDecimal() - dr["ReadedQty"].ToDecimal() < item.Qty).
                                                                         FirstOrDefault()["ReadedQty"] = this.dtPermissionLine.AsEnumerable().
-                                                                        Where(dr => dr.Field<long>("GoodCodeID") == item.GoodCodeID && (dr["Qty"].ToDecimal() - dr["ReadedQty"].ToDecimal()) >= item.Qty).
+                                                                        Where(dr => dr.Field<long>("GoodCodeID") == item.GoodCodeID).OrderBy(dr => dr["Qty"].ToDecimal() - dr["ReadedQty"].ToDecimal() < item.Qty).
                                                                         FirstOrDefault()["ReadedQty"].ToDecimal() + item.Qty;
                                                 }
                                                 else//جاری سند،اقلم مشابه در مجوز ندارد
