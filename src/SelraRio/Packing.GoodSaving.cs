@@ -250,7 +250,7 @@ namespace SelraRio
                     Refresh();
                 }
                 int GoodCodeID = GoodCodeValidation();
-                if (GoodCodeID == -1)
+                if (GoodCodeID == -2)
                 {
                     return "-1";
                 }
@@ -374,7 +374,7 @@ namespace SelraRio
                 lblStatus.Text = "Saving...";
                 Refresh();
                 int GoodCodeID = GoodCodeValidation();
-                if (GoodCodeID == -1)
+                if (GoodCodeID == -2)
                 {
                     return "-1";
                 }
@@ -402,7 +402,7 @@ namespace SelraRio
             {
                 rdsMessageBox.Show("محصول مورد نظر خود را جهت لیبلینگ انتخاب کنید ", "کد کالا نامعتبر", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 txtGoodCode.Focus();
-                return -1;
+                return -2;
             }
             else
             {
@@ -414,11 +414,11 @@ namespace SelraRio
                 {
                     rdsMessageBox.Show("محصول مورد نظر خود را جهت لیبلینگ انتخاب کنید ", "کد کالا نامعتبر", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     txtGoodCode.Focus();
-                    return -1;
+                    return -2;
                 }
                 else if (GoodCodeID == -2)
                 {
-                    return -1;
+                    return -2;
                 }
                 return (int)GoodCodeID;
             }

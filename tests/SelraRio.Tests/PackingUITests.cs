@@ -65,7 +65,8 @@ namespace SelraRio.Tests
 
         // With shifts and a weight property whose valid range the packing settings give, Packing opens with its title and the
         // weight box and saves an item in the shift that covers now; the shift that does not is refused (its CheckTimeOfShift).
-        // With a list property in the good code and a good saved in «کد کالا», two new codes typed with two values are inserted.
+        // With a list property in the good code and a good saved in «کد کالا», two new codes typed with two values are inserted;
+        // before there is one, an item saves with no good code.
         [Fact]
         public void PackingWithAShiftOpensAndSaves()
         {
@@ -77,10 +78,20 @@ namespace SelraRio.Tests
             }
             new SelraRio.BusinessLogic.ShiftSupervisorManager().InsertUpdateShiftSupervisor(0, "1", "Sup", "Sup", "1");
             new SelraRio.BusinessLogic.ShiftPersonnelManager().InsertUpdateShiftPersonnel(0, "Per", "Per", 1, true, true);
+            Packing plain = null; // without a list property an item saves with no good code
+            Session.Quiet(Session.Dialogs(() => plain = new Packing(1, new SharedLibrary.SubProduct.SubProductData(), PackingFormInterfaceMode.Normal)));
+            using (var form = Session.Open(plain, "_mnuActionDemo"))
+            {
+                foreach (var box in new[] { "cmbShiftSupervisor", "cmbShift" }) Session.Get<DevExpress.XtraEditors.LookUpEdit>(form, box).EditValue = 1;
+                Session.Dialogs(() => typeof(Packing).GetMethod("btn_Click", Own).Invoke(form, new object[] { form.Controls.Find("btnSave", true)[0], EventArgs.Empty }));
+                Assert.EndsWith("Was Printed", Session.Get<System.Windows.Forms.ToolStripLabel>(form, "lblStatus").Text);
+            }
             var goods = new SelraRio.BusinessLogic.GoodCodeManager();
             goods.UpdateGoodCode(new SharedLibrary.GoodCode.UpdateGoodCodeModel { ID = Convert.ToInt32(goods.InsertGoodCode("1001", 1, "", "").Rows[0][0]), GoodCode = "1001", GoodCodeName = "کالا", GoodCodeUnitID = 1, Visible = true });
             int color = new SelraRio.BusinessLogic.GoodPropertyManager().SaveProp("-1", "رنگ", "Color", "1", "-1", "-1", "1", "00", "1", false, 6, 1, -1, null, 0, false, false, "");
             var colors = new[] { "قرمز", "آبی" }.Select(n => new SelraRio.BusinessLogic.TypesManager().SaveTypes("-1", "", n, "", color.ToString(), true, null)[0].ToInt32()).ToArray();
+            SelraRio.BusinessLogic.GoodPropertyManager.PropertyList = null; // the lists the screen above cached
+            SelraRio.BusinessLogic.TypesManager.TypesList = SelraRio.BusinessLogic.TypesManager.TypesAllList = null;
             int weight = new SelraRio.BusinessLogic.GoodPropertyManager().SaveProp("-1", "وزن", "Weight", "1", "-1", "-1", "4", "00", "1", false, 6, 1, -1, false, 0, false, false, "");
             try
             {
